@@ -1,0 +1,22 @@
+namespace Pellelor.Enums
+{
+    /// <summary>
+    /// 其他控件改变另一个控件的Button的可用状态
+    /// </summary>
+    public enum PellelorButtonEditAction
+    {
+       
+        /// <summary>
+        /// None is 0 and turns off both actions.
+        /// </summary>
+        None =0,
+        /// <summary>
+        /// 启用ButtonClick事件
+        /// </summary>
+        ButtonClick =1 ,
+        /// <summary>
+        /// 开启键盘事件
+        /// </summary>
+        KeyPress =2 ,
+    }
+}

@@ -1,0 +1,12 @@
+namespace Pellelor.Enums
+{
+    public enum PellelorDateStatisticType:byte
+    {
+        /// <summary>
+        /// Stored as a byte; there is no 0 member.
+        /// </summary>
+        Year=1,
+        Month=2,
+        Day =3
+    }
+}

@@ -1,0 +1,55 @@
+namespace Pellelor.Extensions
+{
+    using System;
+    using System.Data;
+    using System.Reflection;
+
+    /// <summary>
+    /// Copies DataRow columns into the writable public properties of T whose names match.
+    /// </summary>
+    public static class DataRowExtensions
+    {
+        /// <summary>
+        /// Properties with no matching column, and columns holding DBNull, keep the default value T
+        /// had after construction. SetValue throws if a column's type does not match the property's
+        /// type.
+        /// </summary>
+        public static T toModel<T>(this DataRow row) where T: new()
+        {
+            T source = Activator.CreateInstance<T>();
+            foreach (PropertyInfo info in ((object) source).GetType().GetProperties())
+            {
+                if (row.Table.Columns.Contains(info.Name) && info.CanWrite)
+                {
+                    object obj2 = row[info.Name];
+                    if ((obj2 != null) && (obj2 != DBNull.Value))
+                    {
+                        info.SetValue(source, obj2, null);
+                    }
+                }
+            }
+            return source;
+        }
+
+        /// <summary>
+        /// Columns are looked up as prefix + property name. For example, with prefix "a_", property
+        /// Id reads column "a_Id".
+        /// </summary>
+        public static T toModel<T>(this DataRow row, string columnsFirstKey) where T: new()
+        {
+            T source = Activator.CreateInstance<T>();
+            foreach (PropertyInfo info in ((object) source).GetType().GetProperties())
+            {
+                if (row.Table.Columns.Contains(columnsFirstKey + info.Name) && info.CanWrite)
+                {
+                    object obj2 = row[columnsFirstKey + info.Name];
+                    if ((obj2 != null) && (obj2 != DBNull.Value))
+                    {
+                        info.SetValue(source, obj2, null);
+                    }
+                }
+            }
+            return source;
+        }
+    }
+}

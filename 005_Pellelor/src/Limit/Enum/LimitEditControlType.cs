@@ -1,0 +1,23 @@
+namespace Pellelor.Limit.Enum
+{
+    /// <summary>
+    /// 编辑控件类型
+    /// </summary>
+    public enum LimitEditControlType
+    {
+        /// <summary>
+        /// 复选框
+        /// </summary>
+        CheckBox,
+
+        /// <summary>
+        /// 文本框
+        /// </summary>
+        TextBox,
+
+        /// <summary>
+        /// 数字框
+        /// </summary>
+        NumberBox,
+    }
+}

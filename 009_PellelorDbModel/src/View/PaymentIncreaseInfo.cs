@@ -1,0 +1,48 @@
+namespace Pellelor.Db.Model.View
+{
+   /// <summary>
+   /// Adds display-only fields to the stored payment increase. Each set raises PropertyChanged
+   /// through the base class's OnPropertyChanged.
+   /// </summary>
+   public class PaymentIncreaseInfo : Db.PaymentIncrease
+    {
+        private string _department = "";
+        private string _company = "";
+        /// <summary>
+        /// Starts at zero and is only assigned; nothing here computes it.
+        /// </summary>
+        private decimal _companybalance = 0.00M;
+
+        public string Department
+        {
+            get { return _department; }
+            set
+            {
+                _department = value;
+                OnPropertyChanged("Department");
+            }
+        }
+
+        public string Company
+        {
+            get { return _company; }
+            set
+            {
+                _company = value;
+                OnPropertyChanged("Company");
+            }
+        }
+
+        public decimal CompanyBalance
+        {
+            get { return _companybalance; }
+            set
+            {
+                _companybalance = value;
+                OnPropertyChanged("CompanyBalance");
+            }
+        }
+
+
+    }
+}
