@@ -1,0 +1,8 @@
+#!/bin/bash
+# Builds everything and runs all tests under Mono, inside Xvfb.
+set -eo pipefail
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+dotnet build Pellelor.sln -c Release -nologo -v minimal
+RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
+xvfb-run -a mono "$RUNNER" tests/Pellelor.Tests/bin/Release/Pellelor.Tests.dll -parallel none -noshadow
