@@ -3,6 +3,7 @@
 set -eo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
+make -s -C stubs/win32
 dotnet build Pellelor.sln -c Release -nologo -v minimal
 RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 xvfb-run -a mono "$RUNNER" tests/Pellelor.Tests/bin/Release/Pellelor.Tests.dll -parallel none -noshadow

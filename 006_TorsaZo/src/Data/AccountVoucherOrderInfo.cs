@@ -1,0 +1,13 @@
+namespace TorsaZo.Data
+{
+    public class AccountVoucherOrderInfo : TorsaZo.Base.BaseOrder
+    {
+        public string CreateUser { get; set; } = "";
+        public string Department { get; set; } = "";
+        public string CompanyName { get; set; } = "";
+    }
+
+    public class AccountVoucherOrderListInfo
+    {
+    }
+}

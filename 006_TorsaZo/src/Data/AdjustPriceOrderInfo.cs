@@ -1,0 +1,11 @@
+namespace TorsaZo.Data
+{
+    public class AdjustPriceOrderInfo : TorsaZo.Base.BaseOrder
+    {
+        public string Department { get; set; } = "";
+    }
+
+    public class AdjustPriceOrderProductInfo : TorsaZo.Base.BaseProduct
+    {
+    }
+}

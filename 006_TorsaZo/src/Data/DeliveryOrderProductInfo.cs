@@ -1,0 +1,6 @@
+namespace TorsaZo.Data
+{
+    public class DeliveryOrderProductInfo : RequisitionOrderProductInfo
+    {
+    }
+}

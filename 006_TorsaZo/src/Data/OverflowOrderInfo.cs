@@ -1,0 +1,7 @@
+namespace TorsaZo.Data
+{
+    public class OverflowOrderInfo : TorsaZo.Base.BaseOrder
+    {
+        public string Department { get; set; } = "";
+    }
+}
