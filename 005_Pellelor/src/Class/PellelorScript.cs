@@ -4,7 +4,6 @@ namespace Pellelor.Class
     using System.Text;
     using Pellelor.Enums;
     using Pellelor.Helper;
-    using Pellelor.ToolsClass;
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.ComTypes;
     using System.Linq;
@@ -105,7 +104,7 @@ namespace Pellelor.Class
         /// <summary>实例化</summary>
         public PellelorScript()
         {
-            this._Scrip = (MSScriptControl.ScriptControl)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("0E59F1D5-1FBE-11D0-8FF2-00A0D10038BC")));
+            this._Scrip = new MSScriptControl.ScriptControl();
             this._Scrip.Language = "JScript";
         }
 
@@ -148,7 +147,7 @@ namespace Pellelor.Class
         {
             StringBuilder sb = new StringBuilder();
             // A fresh control on each build means only the latest formula is loaded.
-            this._Scrip = (MSScriptControl.ScriptControl)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("0E59F1D5-1FBE-11D0-8FF2-00A0D10038BC")));
+            this._Scrip = new MSScriptControl.ScriptControl();
             this._Scrip.Language = "JScript";
             sb.AppendLine("function CalculateBatchPrice(PurchasePrice,Band,UpDealer)");
             sb.AppendLine("{");

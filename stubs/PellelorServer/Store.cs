@@ -1,0 +1,465 @@
+// Stand-in for the shop's web service: the generic engine. Each route of routes.txt names an
+// action and an entity; the records of an entity are kept as a JSON array in <data>/<Entity>.json
+// (first filled from seed.json). Orders are kept as posted ({Order, OrderList, ...}).
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace PellelorServer
+{
+    /// <summary>one line of routes.txt: route action entity [options]</summary>
+    internal class Route
+    {
+        public string Path;
+        public string Action;
+        public string Entity;
+        public Dictionary<string, string> Options = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+
+        public static Dictionary<string, Route> Load(string file)
+        {
+            var table = new Dictionary<string, Route>(StringComparer.OrdinalIgnoreCase);
+            foreach (string line in File.ReadAllLines(file))
+            {
+                string[] cells = line.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+                if (cells.Length < 3 || cells[0].StartsWith("#"))
+                {
+                    continue;
+                }
+                var route = new Route { Path = cells[0], Action = cells[1], Entity = cells[2] };
+                foreach (string option in cells.Skip(3))
+                {
+                    int eq = option.IndexOf('=');
+                    route.Options[eq < 0 ? option : option.Substring(0, eq)] = eq < 0 ? "" : option.Substring(eq + 1);
+                }
+                table[route.Path] = route;
+            }
+            return table;
+        }
+    }
+
+    internal class Store
+    {
+        /// <summary>Code of the reply for an account past its expiry date.</summary>
+        public const string ExpiredCode = "3001";
+
+        public readonly string Dir;
+        private readonly Dictionary<string, JArray> tables = new Dictionary<string, JArray>(StringComparer.OrdinalIgnoreCase);
+        private readonly Dictionary<string, DateTime> stamps = new Dictionary<string, DateTime>(StringComparer.OrdinalIgnoreCase);
+        private static readonly string[] DateFields = { "Date", "CreateDate", "OrderDate", "CreateDateTime", "MadeDate", "SaleDate" };
+        private static readonly string[] Paging = { "PageIndex", "PageCount", "All", "showSplash" };
+
+        public Store(string dir, string seedFile)
+        {
+            Dir = dir;
+            Directory.CreateDirectory(dir);
+            JObject seed = JObject.Parse(File.ReadAllText(seedFile));
+            foreach (JProperty entity in seed.Properties())
+            {
+                if (!File.Exists(FileOf(entity.Name)))
+                {
+                    tables[entity.Name] = entity.Value as JArray ?? new JArray(entity.Value);
+                    Save(entity.Name);
+                }
+            }
+        }
+
+        public static JObject Ok(JToken value) => new JObject { ["Code"] = "1000", ["Message"] = "", ["Value"] = value };
+
+        public static JObject Tip(string code, string message) => new JObject { ["Code"] = code, ["Message"] = message };
+
+        private string FileOf(string entity) => System.IO.Path.Combine(Dir, entity + ".json");
+
+        /// <summary>the records of an entity; a file edited by hand while the server runs is read again</summary>
+        public JArray Table(string entity)
+        {
+            string file = FileOf(entity);
+            DateTime stamp = File.Exists(file) ? File.GetLastWriteTimeUtc(file) : DateTime.MinValue;
+            if (!tables.TryGetValue(entity, out JArray table) || (stamps.TryGetValue(entity, out DateTime read) && read != stamp))
+            {
+                table = stamp != DateTime.MinValue ? JArray.Parse(File.ReadAllText(file)) : new JArray();
+                tables[entity] = table;
+                stamps[entity] = stamp;
+            }
+            return table;
+        }
+
+        private void Save(string entity)
+        {
+            File.WriteAllText(FileOf(entity), Table(entity).ToString(Formatting.Indented));
+            stamps[entity] = File.GetLastWriteTimeUtc(FileOf(entity));
+        }
+
+        public JToken Run(Route route, JObject query, JToken body, List<KeyValuePair<string, byte[]>> files)
+        {
+            // every parameter of the call: query string first, then the posted object's own fields
+            var args = new List<KeyValuePair<string, JToken>>();
+            args.AddRange(query.Properties().Select(p => new KeyValuePair<string, JToken>(p.Name, p.Value)));
+            if (body is JObject posted)
+            {
+                foreach (JProperty p in posted.Properties())
+                {
+                    if (p.Name == "Conditions" && p.Value is JArray conditions)
+                    {
+                        args.AddRange(conditions.OfType<JObject>().Select(c => new KeyValuePair<string, JToken>((string)c["FieldName"] ?? "", c["Value"])));
+                    }
+                    else if (p.Value is JValue)
+                    {
+                        args.Add(new KeyValuePair<string, JToken>(p.Name, p.Value));
+                    }
+                }
+            }
+            else if (body is JValue || body is JArray)
+            {
+                args.Add(new KeyValuePair<string, JToken>("keyword", body));
+            }
+            string entity = EntityOf(route.Entity, args);
+            route.Options.TryGetValue("state", out string state);
+            switch (route.Action)
+            {
+                case "query":
+                    return Query(route, entity, args, state);
+                case "open":
+                case "lines":
+                    JObject found = Find(entity, IdOf(args));
+                    if (found == null)
+                    {
+                        return Tip("2001", "数据不存在或已被删除");
+                    }
+                    return Ok(route.Action == "open" ? found : (JToken)Lines(found) ?? new JArray());
+                case "create":
+                    return Create(route, entity, body);
+                case "update":
+                case "delete":
+                case "state":
+                    return Change(route, entity, body, args, state);
+                case "code":
+                    return Ok(NextCode("T" + (Arg(args, "orderType") ?? "0").PadLeft(2, '0')));
+                case "value":
+                    return Ok(Table(entity).FirstOrDefault());
+                case "field":
+                    JObject owner = Find(entity, IdOf(args));
+                    return Ok(owner == null ? 0 : Head(owner)[route.Options["field"]] ?? 0);
+                case "upload":
+                    var saved = new JArray();
+                    string folder = System.IO.Path.Combine("images", DateTime.Now.ToString("yyyyMMdd"));
+                    Directory.CreateDirectory(System.IO.Path.Combine(Dir, folder));
+                    foreach (var file in files)
+                    {
+                        string name = Guid.NewGuid().ToString("N") + System.IO.Path.GetExtension(file.Key);
+                        File.WriteAllBytes(System.IO.Path.Combine(Dir, folder, name), file.Value);
+                        saved.Add("/" + folder.Replace('\\', '/') + "/" + name);
+                    }
+                    return Ok(route.Options.ContainsKey("one") ? saved.FirstOrDefault() : saved);
+            }
+            return Tip("2000", "未知的操作：" + route.Action);
+        }
+
+        /// <summary>"organ:1=UpDealer,2=DownDealer" picks the entity by the value of a parameter</summary>
+        private static string EntityOf(string spec, List<KeyValuePair<string, JToken>> args)
+        {
+            int colon = spec.IndexOf(':');
+            if (colon < 0)
+            {
+                return spec;
+            }
+            var map = spec.Substring(colon + 1).Split(',').Select(x => x.Split('=')).ToList();
+            string value = Arg(args, spec.Substring(0, colon));
+            return (map.FirstOrDefault(m => m[0] == value) ?? map[0])[1];
+        }
+
+        private static string Arg(List<KeyValuePair<string, JToken>> args, string name)
+        {
+            return args.Where(a => a.Key.Equals(name, StringComparison.OrdinalIgnoreCase)).Select(a => a.Value?.ToString()).FirstOrDefault();
+        }
+
+        private JToken Query(Route route, string entity, List<KeyValuePair<string, JToken>> args, string state)
+        {
+            var rows = Table(entity).OfType<JObject>().Select(Flat)
+                .Where(r => args.All(a => Matches(r, a.Key, a.Value)))
+                .Where(r => state == null || HasState(r, int.Parse(state)))
+                .ToList();
+            if (route.Options.ContainsKey("one"))
+            {
+                return Ok(rows.FirstOrDefault());
+            }
+            int.TryParse(Arg(args, "PageCount"), out int size);
+            int.TryParse(Arg(args, "PageIndex"), out int page);
+            if (route.Options.ContainsKey("paged"))
+            {
+                var list = size > 0 ? rows.Skip(Math.Max(page - 1, 0) * size).Take(size) : rows;
+                return Ok(new JObject { ["Count"] = rows.Count, ["List"] = new JArray(list) });
+            }
+            return Ok(new JArray(rows));
+        }
+
+        private JToken Create(Route route, string entity, JToken body)
+        {
+            if (body is JArray many)
+            {
+                return Ok(new JArray(many.OfType<JObject>().Select(item => (long)Insert(entity, (JObject)item.DeepClone(), null)["Id"])));
+            }
+            if (!(body is JObject posted))
+            {
+                return Tip("2001", "提交的数据为空");
+            }
+            JObject record = (JObject)posted.DeepClone();
+            JObject head = Insert(entity, record, (int?)posted["Action"]);
+            long id = (long)head[KeyOf(head, entity)];
+            string code = (string)head["Code"] ?? "";
+            route.Options.TryGetValue("reply", out string reply);
+            switch (reply)
+            {
+                case "id":
+                    return Ok(id);
+                case "record":
+                    return Ok(Flat(record));
+                case "lines":
+                    return Ok(Lines(record) ?? new JArray());
+                default:
+                    return Ok(new JObject { ["id"] = id.ToString(), ["code"] = code, ["isend"] = HasState(head, 32) ? "true" : "false" });
+            }
+        }
+
+        /// <summary>stores one record (new id and order code where missing); replaces the one with the same id</summary>
+        private JObject Insert(string entity, JObject record, int? action)
+        {
+            JArray table = Table(entity);
+            JObject head = Head(record);
+            string key = KeyOf(head, entity);
+            long id = (long?)head[key] ?? 0;
+            if (id == 0)
+            {
+                id = table.OfType<JObject>().Select(r => (long?)Head(r)[KeyOf(Head(r), entity)] ?? 0).DefaultIfEmpty(0).Max() + 1;
+                head[key] = id;
+            }
+            JArray lines = Lines(record);
+            // an order: a head ({Order: ...}) with its lines
+            if (record["Order"] != null || record["OrderList"] != null)
+            {
+                if (string.IsNullOrEmpty((string)head["Code"]))
+                {
+                    head["Code"] = NextCode(entity.Substring(0, 2).ToUpperInvariant() + new string(entity.Skip(2).Where(char.IsUpper).ToArray()));
+                }
+                if (head["Date"] == null || head["Date"].Type == JTokenType.Null)
+                {
+                    head["Date"] = DateTime.Now;
+                }
+                // PellelorOrderAction: Draft 0, Made 1, End 2 -> PellelorOrderState Draft 1, Made 2, End 32
+                if (action != null)
+                {
+                    head["State"] = action == 0 ? 1 : action == 1 ? 2 : 32;
+                }
+                else if (((int?)head["State"] ?? 0) == 0)
+                {
+                    head["State"] = 2;
+                }
+                long lineId = 1;
+                foreach (JObject line in (lines ?? new JArray()).OfType<JObject>())
+                {
+                    line["Id"] = lineId++;
+                    line["OrderId"] = id;
+                }
+            }
+            JObject old = Find(entity, id);
+            if (old != null)
+            {
+                table[table.IndexOf(old)] = record;
+            }
+            else
+            {
+                table.Add(record);
+            }
+            Save(entity);
+            return head;
+        }
+
+        private JToken Change(Route route, string entity, JToken body, List<KeyValuePair<string, JToken>> args, string state)
+        {
+            long id = IdOf(args);
+            JObject record = Find(entity, id);
+            if (record == null)
+            {
+                if (route.Action == "update" && body is JObject posted)
+                {
+                    return Create(route, entity, posted);
+                }
+                return Tip("2001", "数据不存在或已被删除");
+            }
+            if (route.Action == "delete")
+            {
+                Table(entity).Remove(record);
+            }
+            else if (route.Action == "state")
+            {
+                Head(record)["State"] = int.Parse(state);
+            }
+            else if (body is JObject posted)
+            {
+                JObject head = Head(record);
+                foreach (JProperty p in Head(posted).Properties())
+                {
+                    head[p.Name] = p.Value.DeepClone();
+                }
+            }
+            Save(entity);
+            return Ok(id);
+        }
+
+        private string NextCode(string prefix)
+        {
+            JArray counters = Table("Counter");
+            string key = prefix + DateTime.Now.ToString("yyyyMMdd");
+            JObject counter = counters.OfType<JObject>().FirstOrDefault(c => (string)c["Key"] == key);
+            if (counter == null)
+            {
+                counter = new JObject { ["Key"] = key, ["Seq"] = 0 };
+                counters.Add(counter);
+            }
+            counter["Seq"] = (int)counter["Seq"] + 1;
+            Save("Counter");
+            return key + ((int)counter["Seq"]).ToString("D4");
+        }
+
+        /// <summary>the order head ({Order: ...} or {Product: ...}) or the record itself</summary>
+        private static JObject Head(JObject record)
+        {
+            return record["Order"] as JObject ?? record.Properties().Select(p => p.Value).OfType<JObject>().FirstOrDefault(v => v["Id"] != null || v["ProductId"] != null) ?? record;
+        }
+
+        private static JArray Lines(JObject record) => record["OrderList"] as JArray ?? record.Properties().Select(p => p.Value).OfType<JArray>().FirstOrDefault();
+
+        private static string KeyOf(JObject head, string entity) => head["Id"] != null || head[entity + "Id"] == null ? "Id" : entity + "Id";
+
+        /// <summary>a row of a query reply: the head with the record's own plain fields</summary>
+        private static JObject Flat(JObject record)
+        {
+            JObject head = Head(record);
+            if (head == record)
+            {
+                return record;
+            }
+            JObject row = (JObject)head.DeepClone();
+            foreach (JProperty p in record.Properties().Where(p => p.Value is JValue && row[p.Name] == null))
+            {
+                row[p.Name] = p.Value;
+            }
+            return row;
+        }
+
+        private JObject Find(string entity, long id)
+        {
+            return Table(entity).OfType<JObject>().FirstOrDefault(r => { JObject h = Head(r); return ((long?)h[KeyOf(h, entity)] ?? 0) == id; });
+        }
+
+        /// <summary>the id of a call: a parameter named Id, else the first one ending in Id, else a posted number</summary>
+        private static long IdOf(List<KeyValuePair<string, JToken>> args)
+        {
+            var exact = args.Where(a => a.Key.Equals("Id", StringComparison.OrdinalIgnoreCase)).ToList();
+            var ids = exact.Any() ? exact : args.Where(a => a.Key.EndsWith("Id", StringComparison.OrdinalIgnoreCase) || a.Key == "keyword");
+            foreach (var a in ids)
+            {
+                if (long.TryParse(a.Value?.ToString(), out long id) && id != 0)
+                {
+                    return id;
+                }
+            }
+            return 0;
+        }
+
+        private static bool HasState(JObject row, int state)
+        {
+            int own = (int?)Head(row)["State"] ?? 0;
+            return own == state || (own & state) != 0;
+        }
+
+        /// <summary>one condition: empty values filter nothing; Begin*/End* bound the date; a field of
+        /// the same name (or name+Id, No for Code) is compared; an unknown text searches every field</summary>
+        private static bool Matches(JObject row, string name, JToken value)
+        {
+            if (value == null || Paging.Contains(name, StringComparer.OrdinalIgnoreCase) || value is JObject)
+            {
+                return true;
+            }
+            if (value is JArray any)
+            {
+                return !any.Any() || any.Any(v => Matches(row, name, v));
+            }
+            string text = value.ToString().Trim();
+            if (text == "" || text == "0" || text.Equals("false", StringComparison.OrdinalIgnoreCase) || text.StartsWith("0001"))
+            {
+                return true;
+            }
+            bool isDate = TryDate(value, out DateTime date);
+            string lower = name.ToLowerInvariant();
+            if (isDate && (lower.StartsWith("begin") || lower.StartsWith("start") || lower.StartsWith("end")))
+            {
+                DateTime? own = DateOf(row, name);
+                if (own == null)
+                {
+                    return true;
+                }
+                return lower.StartsWith("end") ? own.Value < date.Date.AddDays(1) : own.Value >= date.Date;
+            }
+            JToken field = row.GetValue(name, StringComparison.OrdinalIgnoreCase)
+                ?? row.GetValue(name + "Id", StringComparison.OrdinalIgnoreCase)
+                ?? (lower == "no" ? row["Code"] : null)
+                ?? (lower.EndsWith("id") && name.Length > 2 ? row.GetValue(name.Substring(0, name.Length - 2), StringComparison.OrdinalIgnoreCase) : null);
+            if (field == null)
+            {
+                if (isDate && (lower == "date" || lower.EndsWith("date")))
+                {
+                    DateTime? own = DateOf(row, "Date");
+                    return own == null || own.Value.Date == date.Date;
+                }
+                if (isDate || decimal.TryParse(text, out _) || bool.TryParse(text, out _))
+                {
+                    return true;
+                }
+                return row.Properties().Any(p => p.Value.Type == JTokenType.String && ((string)p.Value).IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0);
+            }
+            if (decimal.TryParse(text, NumberStyles.Any, CultureInfo.InvariantCulture, out decimal number)
+                && decimal.TryParse(field.ToString(), NumberStyles.Any, CultureInfo.InvariantCulture, out decimal own2))
+            {
+                if (own2 == number)
+                {
+                    return true;
+                }
+                return (lower.EndsWith("type") || lower.EndsWith("state")) && number % 1 == 0 && own2 % 1 == 0 && ((long)own2 & (long)number) != 0;
+            }
+            if (isDate && TryDate(field, out DateTime ownDate))
+            {
+                return ownDate.Date == date.Date;
+            }
+            return field.ToString().IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0;
+        }
+
+        private static DateTime? DateOf(JObject row, string name)
+        {
+            foreach (string n in new[] { name }.Concat(DateFields))
+            {
+                JToken f = row.GetValue(n, StringComparison.OrdinalIgnoreCase);
+                if (f != null && TryDate(f, out DateTime d))
+                {
+                    return d;
+                }
+            }
+            return null;
+        }
+
+        private static bool TryDate(JToken value, out DateTime date)
+        {
+            date = default(DateTime);
+            if (value.Type == JTokenType.Date)
+            {
+                date = (DateTime)value;
+                return true;
+            }
+            string text = value.Type == JTokenType.String ? (string)value : null;
+            return text != null && (text.Contains("-") || text.Contains("/")) && DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out date);
+        }
+    }
+}
