@@ -1,0 +1,167 @@
+// Stand-in for the UI suite (DevExpress.*): only what the project's files use.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Base;
+
+namespace DevExpress.XtraGrid
+{
+    /// <summary>The grid: shows the rows of DataSource through the MainView's visible columns in a hosted DataGridView.</summary>
+    public class GridControl : UserControl, DevExpress.XtraEditors.ISearchControlClient
+    {
+        public const int InvalidRowHandle = -2147483648;
+        public const int NewItemRowHandle = -2147483647;
+
+        private object _dataSource;
+        private BaseView _mainView;
+
+        internal readonly DataGridView Grid;
+
+        public GridControl()
+        {
+            Grid = new HostGrid { Dock = DockStyle.Fill, Owner = this };
+            Controls.Add(Grid);
+            ViewCollection = new ViewRepositoryCollection(this);
+            EmbeddedNavigator = new GridEmbeddedNavigator();
+            RepositoryItems = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
+            Grid.GotFocus += (s, e) => OnGotFocus(e);
+        }
+
+        public object DataSource
+        {
+            get { return _dataSource; }
+            set
+            {
+                _dataSource = value;
+                (_mainView as ColumnView)?.OnDataSourceChanged();
+            }
+        }
+
+        public BaseView MainView
+        {
+            get { return _mainView; }
+            set
+            {
+                if (_mainView == value)
+                {
+                    return;
+                }
+                _mainView?.Detach();
+                _mainView = value;
+                if (value != null)
+                {
+                    if (!ViewCollection.Contains(value))
+                    {
+                        ViewCollection.Add(value);
+                    }
+                    value.Attach(this);
+                }
+            }
+        }
+
+        public BaseView FocusedView { get { return _mainView; } set { } }
+
+        public ViewRepositoryCollection ViewCollection { get; }
+
+        public ViewRepositoryCollection Views { get { return ViewCollection; } }
+
+        /// <summary>Raised for each key pressed in the grid, before the grid acts on it; Handled stops the grid.</summary>
+        public event KeyEventHandler ProcessGridKey;
+
+        internal bool OnGridKey(Keys keyData)
+        {
+            var e = new KeyEventArgs(keyData);
+            ProcessGridKey?.Invoke(this, e);
+            if (e.Handled)
+            {
+                return true;
+            }
+            return (_mainView as ColumnView)?.OnEnterKey(keyData) == true;
+        }
+
+        public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; }
+
+        public GridEmbeddedNavigator EmbeddedNavigator { get; }
+
+        public object MenuManager { get; set; }
+
+        public void ApplyFindFilter(string text)
+        {
+            (_mainView as ColumnView)?.ApplyFindFilter(text);
+        }
+
+        public void RefreshDataSource()
+        {
+            (_mainView as ColumnView)?.RefreshData();
+        }
+
+        public void ForceInitialize()
+        {
+            (_mainView as ColumnView)?.EnsureLayout();
+        }
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            (_mainView as ColumnView)?.EnsureLayout();
+        }
+
+        /// <summary>The DataGridView that shows the rows; keys are also offered to the view.</summary>
+        private class HostGrid : DataGridView
+        {
+            internal GridControl Owner;
+
+            protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+            {
+                if (Owner != null && Owner.OnGridKey(keyData))
+                {
+                    return true;
+                }
+                return base.ProcessCmdKey(ref msg, keyData);
+            }
+
+            public HostGrid()
+            {
+                VirtualMode = true;
+                AllowUserToAddRows = false;
+                AllowUserToDeleteRows = false;
+                AllowUserToResizeRows = false;
+                RowHeadersWidth = 30;
+                BackgroundColor = Color.White;
+                BorderStyle = BorderStyle.None;
+                EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
+                AutoGenerateColumns = false;
+            }
+        }
+    }
+
+    /// <summary>The views a grid holds (designer: ViewCollection.AddRange).</summary>
+    public class ViewRepositoryCollection : List<BaseView>
+    {
+        private readonly GridControl _owner;
+
+        internal ViewRepositoryCollection(GridControl owner)
+        {
+            _owner = owner;
+        }
+
+        public new void AddRange(IEnumerable<BaseView> views)
+        {
+            foreach (BaseView v in views)
+            {
+                if (!Contains(v))
+                {
+                    Add(v);
+                }
+            }
+        }
+    }
+
+    /// <summary>The grid's record navigator; not shown.</summary>
+    public class GridEmbeddedNavigator
+    {
+        public ImeMode ImeMode { get; set; }
+        public Padding Margin { get; set; }
+    }
+}

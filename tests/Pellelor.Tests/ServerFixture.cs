@@ -1,0 +1,61 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net.Sockets;
+using System.Threading;
+using Xunit;
+
+namespace Pellelor.Tests
+{
+    /// <summary>
+    /// Starts the web-service stand-in on 127.0.0.1 (the port that App.config's Domain names) with a
+    /// fresh data folder, and stops it after the tests of the collection.
+    /// </summary>
+    public sealed class ServerFixture : IDisposable
+    {
+        public const int Port = 18080;
+
+        private readonly Process _Process;
+
+        public string DataDir { get; } = Path.Combine(Path.GetTempPath(), "pellelor-tests-" + Guid.NewGuid().ToString("N"));
+
+        public ServerFixture()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            string exe = null;
+            for (var d = new DirectoryInfo(dir); d != null && exe == null; d = d.Parent)
+            {
+                foreach (var config in new[] { "Release", "Debug" })
+                {
+                    var candidate = Path.Combine(d.FullName, "stubs", "PellelorServer", "bin", config, "PellelorServer.exe");
+                    if (exe == null && File.Exists(candidate)) exe = candidate;
+                }
+            }
+            if (exe == null) throw new FileNotFoundException("PellelorServer.exe: build the solution first");
+            _Process = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" {Port} \"{DataDir}\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            for (int i = 0; i < 100; i++)
+            {
+                try
+                {
+                    using (new TcpClient("127.0.0.1", Port)) return;
+                }
+                catch (SocketException)
+                {
+                    Thread.Sleep(100);
+                }
+            }
+            throw new TimeoutException("the web-service stand-in did not start");
+        }
+
+        public void Dispose()
+        {
+            try { _Process.Kill(); } catch (InvalidOperationException) { }
+            try { Directory.Delete(DataDir, true); } catch (IOException) { }
+        }
+    }
+
+    [CollectionDefinition("server")]
+    public class ServerCollection : ICollectionFixture<ServerFixture>
+    {
+    }
+}
