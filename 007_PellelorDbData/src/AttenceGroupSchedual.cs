@@ -37,7 +37,7 @@ namespace Pellelor.Db.Data
         {
             // One endpoint serves both create and update, so the same model object is posted
             // either way and the server tells the two apart from its contents.
-            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.AttenceGroupSchedual_CreateUpdate(), Limit.Com.Token, schedual, showSplash, ContentType.application_json);
+            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.AttenceGroupSchedual_CreateUpdate(), Limit.Com.Token, schedual, showSplash, ContentType.Json);
         }
 
         /// <summary>
@@ -50,7 +50,7 @@ namespace Pellelor.Db.Data
         {
             // Delete posts the whole schedule object as JSON rather than just an id, so the fields
             // the server matches on must be filled in.
-            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.AttenceGroupSchedual_Delete(), Limit.Com.Token, schedual, showSplash, ContentType.application_json);
+            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.AttenceGroupSchedual_Delete(), Limit.Com.Token, schedual, showSplash, ContentType.Json);
         }
 
         /// <summary>

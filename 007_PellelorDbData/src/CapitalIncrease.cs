@@ -21,7 +21,7 @@ namespace Pellelor.Db.Data
         {
             // Create and update share one call; the order object is posted as JSON, and how a new
             // order is told from an existing one is left to the server.
-            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.CapitalIncrease_CreateUpdateOrder(), Limit.Com.Token, order, showSplash, ContentType.application_json);
+            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.CapitalIncrease_CreateUpdateOrder(), Limit.Com.Token, order, showSplash, ContentType.Json);
         }
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace Pellelor.Db.Data
         {
             // Deletion goes through POST with a DeleteOrder body, the same input type used by the
             // decrease and delivery order deletes.
-            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.CapitalIncrease_DeleteOrder(), Limit.Com.Token,order, showSplash, ContentType.application_json);
+            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.CapitalIncrease_DeleteOrder(), Limit.Com.Token,order, showSplash, ContentType.Json);
         }
     }
 }

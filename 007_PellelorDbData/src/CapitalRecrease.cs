@@ -21,7 +21,7 @@ namespace Pellelor.Db.Data
         {
             // This mirrors CapitalIncrease call for call, but against the decrease endpoints; keep
             // the two classes in step when changing either.
-            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.CapitalRecrease_CreateUpdateOrder(), Limit.Com.Token, order, showSplash, ContentType.application_json);
+            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.CapitalRecrease_CreateUpdateOrder(), Limit.Com.Token, order, showSplash, ContentType.Json);
         }
 
         /// <summary>
@@ -56,7 +56,7 @@ namespace Pellelor.Db.Data
         public PellelorResponse DeleteOrder(DeleteOrder order, bool showSplash = true)
         {
             // Shares the DeleteOrder input type with the increase and delivery order deletes.
-            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.CapitalRecrease_DeleteOrder(), Limit.Com.Token, order, showSplash, ContentType.application_json);
+            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.CapitalRecrease_DeleteOrder(), Limit.Com.Token, order, showSplash, ContentType.Json);
         }
     }
 }

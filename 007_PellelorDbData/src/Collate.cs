@@ -20,7 +20,7 @@ namespace Pellelor.Db.Data
         public PellelorResponse QueryOrders(QueryCollate collate, bool showSplash = true)
         {
             // The filter is posted as JSON rather than encoded into the URL.
-            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.Collate_QueryOrders(), Limit.Com.Token, collate, showSplash, ContentType.application_json);
+            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.Collate_QueryOrders(), Limit.Com.Token, collate, showSplash, ContentType.Json);
         }
 
         /// <summary>
@@ -33,7 +33,7 @@ namespace Pellelor.Db.Data
         {
             // Only the checked state named in the UpdateCollateChecked body is sent; the server
             // applies it.
-            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.Collate_UpdateChecked(), Limit.Com.Token, check, showSplash, ContentType.application_json);
+            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.Collate_UpdateChecked(), Limit.Com.Token, check, showSplash, ContentType.Json);
         }
     }
 }

@@ -34,7 +34,7 @@ namespace Pellelor.Db.Data
         public PellelorResponse Create(CreateContract contract, bool showSplash = true)
         {
             // Signing a contract creates it; there is no separate update call in this class.
-            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.Contract_Create(), Limit.Com.Token, contract, showSplash, ContentType.application_json);
+            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.Contract_Create(), Limit.Com.Token, contract, showSplash, ContentType.Json);
         }
 
         /// <summary>
@@ -47,7 +47,7 @@ namespace Pellelor.Db.Data
         {
             // Delete takes a NormalDelete<int>, so contract ids here are int, unlike the long
             // order ids elsewhere.
-            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.Contract_Delete(), Limit.Com.Token, delete, showSplash, ContentType.application_json);
+            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.Contract_Delete(), Limit.Com.Token, delete, showSplash, ContentType.Json);
         }
 
         /// <summary>
@@ -60,7 +60,7 @@ namespace Pellelor.Db.Data
         {
             // Ending a partnership is a separate call from delete and carries its own
             // DissolveContract body.
-            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.Contract_Dissolve(), Limit.Com.Token, delete, showSplash, ContentType.application_json);
+            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.Contract_Dissolve(), Limit.Com.Token, delete, showSplash, ContentType.Json);
         }
     }
 }

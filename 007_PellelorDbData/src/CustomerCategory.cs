@@ -1,5 +1,4 @@
 using Pellelor.Db.Model.Db;
-using Pellelor.Db.Model.Query;
 using Pellelor.Enums;
 using Pellelor.Extensions;
 using Pellelor.Helper;
@@ -46,7 +45,7 @@ namespace Pellelor.Db.Data
         {
             // One call serves both create and update; the model type is written out in full
             // because this class shares the name CustomerCategory.
-            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.CustomerCategory_CreateUpdate(), Limit.Com.Token, customer, showSplash, ContentType.application_json);
+            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.CustomerCategory_CreateUpdate(), Limit.Com.Token, customer, showSplash, ContentType.Json);
         }
 
         /// <summary>
@@ -59,7 +58,7 @@ namespace Pellelor.Db.Data
         {
             // A bare int is posted as the JSON body instead of an object with a named field, so
             // the server must accept a plain number.
-            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.CustomerCategory_Delete(), Limit.Com.Token, cateGroyId, showSplash, ContentType.application_json);
+            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.CustomerCategory_Delete(), Limit.Com.Token, cateGroyId, showSplash, ContentType.Json);
         }
     }
 }

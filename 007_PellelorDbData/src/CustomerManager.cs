@@ -24,7 +24,7 @@ namespace Pellelor.Db.Data
         {
             // The filter is posted as JSON; the same OrderCondition type is used for deposit,
             // points and refund queries.
-            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.CustomerManager_QueryDepositOrder(), Limit.Com.Token, condition, showSplash, ContentType.application_json);
+            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.CustomerManager_QueryDepositOrder(), Limit.Com.Token, condition, showSplash, ContentType.Json);
         }
 
         /// <summary>
@@ -53,7 +53,7 @@ namespace Pellelor.Db.Data
         {
             // The points query uses the same OrderCondition shape as the deposit query, on its own
             // endpoint.
-            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.CustomerManager_QueryScoreOrder(), Limit.Com.Token, condition, showSplash, ContentType.application_json);
+            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.CustomerManager_QueryScoreOrder(), Limit.Com.Token, condition, showSplash, ContentType.Json);
         }
 
 
@@ -82,7 +82,7 @@ namespace Pellelor.Db.Data
         {
             // Deposit refund orders are queried through their own endpoint with the same condition
             // type.
-            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.CustomerManager_QueryDepositRecreaseOrder(), Limit.Com.Token, condition, showSplash, ContentType.application_json);
+            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.CustomerManager_QueryDepositRecreaseOrder(), Limit.Com.Token, condition, showSplash, ContentType.Json);
         }
 
 
@@ -111,7 +111,7 @@ namespace Pellelor.Db.Data
         {
             // Points refund orders are queried through their own endpoint with the same condition
             // type.
-            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.CustomerManager_QueryScoreRecreaseOrder(), Limit.Com.Token, condition, showSplash, ContentType.application_json);
+            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.CustomerManager_QueryScoreRecreaseOrder(), Limit.Com.Token, condition, showSplash, ContentType.Json);
         }
 
 
@@ -163,7 +163,7 @@ namespace Pellelor.Db.Data
         {
             // The whole imported list is posted as one JSON array in a single request, so a large
             // sheet becomes one large body.
-            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.CustomerManager_ImportCustomer(), Limit.Com.Token, list, showSplash,ContentType.application_json);
+            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.CustomerManager_ImportCustomer(), Limit.Com.Token, list, showSplash,ContentType.Json);
         }
 
         #endregion

@@ -34,7 +34,7 @@ namespace Pellelor.Db.Data
         public PellelorResponse QueryList(PageCustomerCondition condition, bool showSplash = true)
         {
             // Paging and filters travel together in the PageCustomerCondition body.
-            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.CustomerRelation_QueryList(), Limit.Com.Token, condition, showSplash, ContentType.application_json);
+            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.CustomerRelation_QueryList(), Limit.Com.Token, condition, showSplash, ContentType.Json);
         }
 
         /// <summary>
@@ -46,7 +46,7 @@ namespace Pellelor.Db.Data
         public PellelorResponse CreateUpdate(CreateUpdateCustomerRelation customer, bool showSplash = true)
         {
             // Creating a card and editing a customer share one endpoint.
-            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.CustomerRelation_CreateUpdate(), Limit.Com.Token, customer, showSplash, ContentType.application_json);
+            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.CustomerRelation_CreateUpdate(), Limit.Com.Token, customer, showSplash, ContentType.Json);
         }
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace Pellelor.Db.Data
         public PellelorResponse Renewal(long relationid, bool showSplash = true)
         {
             // A bare long is posted as the JSON body instead of an object with a named field.
-            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.CustomerRelation_Renewal(), Limit.Com.Token, relationid, showSplash, ContentType.application_json);
+            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.CustomerRelation_Renewal(), Limit.Com.Token, relationid, showSplash, ContentType.Json);
         }
 
         /// <summary>
@@ -70,7 +70,7 @@ namespace Pellelor.Db.Data
         public PellelorResponse Active(ActiveRelation active, bool showSplash = true)
         {
             // Opens the customer's account using the details in ActiveRelation.
-            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.CustomerRelation_Active(), Limit.Com.Token, active, showSplash, ContentType.application_json);
+            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.CustomerRelation_Active(), Limit.Com.Token, active, showSplash, ContentType.Json);
         }
     }
 }

@@ -3,7 +3,6 @@ using Pellelor.Db.Model.Input;
 using Pellelor.Enums;
 using Pellelor.Extensions;
 using Pellelor.Helper;
-using Pellelor.Model.Result;
 using Pellelor.Web;
 using System.Threading.Tasks;
 
@@ -283,7 +282,7 @@ namespace Pellelor.Db.Data
         {
             // Posts as JSON because the condition carries an array of depot ids, which would not
             // fit a simple query string.
-            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.Common_QueryDepotQtyList(), Limit.Com.Token, condition, showSplash, ContentType.application_json);
+            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.Common_QueryDepotQtyList(), Limit.Com.Token, condition, showSplash, ContentType.Json);
         }
 
         /// <summary>
@@ -295,7 +294,7 @@ namespace Pellelor.Db.Data
         public PellelorResponse ScanPayCode(ScanPayCode payCode, bool showSplash = true)
         {
             // The scanned code is sent in the POST body rather than the URL.
-            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.Common_ScanPayCode(), Limit.Com.Token, payCode, showSplash, ContentType.application_json);
+            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.Common_ScanPayCode(), Limit.Com.Token, payCode, showSplash, ContentType.Json);
         }
 
         /// <summary>

@@ -48,7 +48,7 @@ namespace Pellelor.Db.Data
         public PellelorResponse CreateUpdateOrder(CreateUpdateDeliveryOrder order, bool showSplash = true)
         {
             // Create and update share one endpoint.
-            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.DeliveryOrder_CreateUpdateOrder(), Limit.Com.Token, order, showSplash, ContentType.application_json);
+            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.DeliveryOrder_CreateUpdateOrder(), Limit.Com.Token, order, showSplash, ContentType.Json);
         }
 
         /// <summary>
@@ -60,7 +60,7 @@ namespace Pellelor.Db.Data
         public PellelorResponse DeleteOrder(DeleteOrder order, bool showSplash = true)
         {
             // Shares the DeleteOrder input type with the capital increase and decrease deletes.
-            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.DeliveryOrder_DeleteOrder(), Limit.Com.Token, order, showSplash,ContentType.application_json);
+            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.DeliveryOrder_DeleteOrder(), Limit.Com.Token, order, showSplash,ContentType.Json);
         }
 
         /// <summary>

@@ -20,7 +20,7 @@ namespace Pellelor.Db.Data
         public PellelorResponse CreateReturn(CreateDepositOrder depositOrder, bool showSplash = true)
         {
             // Despite the method name, this posts to the create-deposit-order endpoint.
-            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.DepositOrder_CreateOrder(), Limit.Com.Token, depositOrder, showSplash, ContentType.application_json);
+            return PellelorHttpHelper.HttpsPost(Utils.PostUrl.DepositOrder_CreateOrder(), Limit.Com.Token, depositOrder, showSplash, ContentType.Json);
         }
 
         /// <summary>

@@ -106,25 +106,25 @@ namespace Pellelor.Db.Data
                 // The local order keeps the server id in ServerOrderId; the server payload carries
                 // it as Id, so zero or a negative value means the server has no copy yet.
                 inventoryOrder.Order.Id = order.Order.ServerOrderId;
-                // Submit maps to Complete and every other action to Draft, and the local copy
+                // End maps to End and every other action to Draft, and the local copy
                 // below gets the same state so both sides agree.
-                inventoryOrder.Order.State = order.Action == PellelorOrderAction.Submit ? PellelorOrderState.Complete : PellelorOrderState.Draft;
+                inventoryOrder.Order.State = order.Action == PellelorOrderAction.End ? PellelorOrderState.End : PellelorOrderState.Draft;
                 inventoryOrder.Action = order.Action;
                 //处理列表
-                if (order.Action == PellelorOrderAction.Add)
+                if (order.Action == PellelorOrderAction.Draft)
                 {
-                    // Add sends a single empty list row instead of the real lines, so the server
+                    // Draft sends a single empty list row instead of the real lines, so the server
                     // only records the order header at this step.
                     inventoryOrder.OrderList = new List<InventoryOrderList>() { new InventoryOrderList() };
                 }
-                if (order.Action == PellelorOrderAction.Submit)
+                if (order.Action == PellelorOrderAction.End)
                 {
-                    // On submit only lines whose ShipmentQty differs from Qty go to the server;
+                    // On End only lines whose ShipmentQty differs from Qty go to the server;
                     // lines shipped in full are left out.
                     inventoryOrder.OrderList = order.OrderList.Where(x => x.ShipmentQty != x.Qty).Cast<InventoryOrderList>().ToList();
                 }
                 //订单状态
-                order.Order.State = order.Action == PellelorOrderAction.Submit ? PellelorOrderState.Complete : PellelorOrderState.Draft;
+                order.Order.State = order.Action == PellelorOrderAction.End ? PellelorOrderState.End : PellelorOrderState.Draft;
                 // 单据本地存储
                 using (PellelorSQLiteHelper pellelorSQLiteHelper = new PellelorSQLiteHelper())
                 {
@@ -146,7 +146,7 @@ namespace Pellelor.Db.Data
                             {
                                 // An update must know the previous rows so the list adapter can
                                 // work out which rows were added, changed or removed.
-                                if (order.OldOrderList == null || !order.OldOrderList.Any()) return new PellelorResponse() { Code = PellelorWebError.Fail, Message = "修改单据时，原列表不能为空!" };
+                                if (order.OldOrderList == null || !order.OldOrderList.Any()) return new PellelorResponse() { Code = PellelorWebError.Failed, Message = "修改单据时，原列表不能为空!" };
                                 PellelorResponse pellelorResponse = orderDb.Update(order.Order, trans);
                                 if (!pellelorResponse.Succeed) return pellelorResponse;
                             }
@@ -211,14 +211,14 @@ namespace Pellelor.Db.Data
                     splash.ShowWaitForm();
                 }
                 //获取分公司数据
-                PellelorResponse pellelorResponse = new DbCommon().QueryDepartments(PellelorDepartmentType.Company, false);
+                PellelorResponse pellelorResponse = new DbCommon().QueryDepartments(PellelorDepartmentType.Depot, false);
                 if (!pellelorResponse.Succeed)
                     return pellelorResponse;
                 var result = pellelorResponse.Value.deserializeObject<List<DepartmentSelectInfo>>();
                 // Drafts are filtered by company id, so an empty list counts as a failure, not as
                 // no drafts.
                 if (result == null || !result.Any())
-                    return new PellelorResponse() { Code = PellelorWebError.NetError, Message = "获取草稿数据失败!" };
+                    return new PellelorResponse() { Code = PellelorWebError.Tips, Message = "获取草稿数据失败!" };
                 //获取本地草稿单据数据
                 return new InventoryOrderDb().QueryDraft(result.Select(x => x.Id).ToArray());
             }

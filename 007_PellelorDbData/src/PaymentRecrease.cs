@@ -1,7 +1,6 @@
 using Pellelor.Db.Local;
 using Pellelor.Db.Model.Db;
 using Pellelor.Db.Model.Input;
-using Pellelor.ViewModel;
 using Pellelor.Extensions;
 using Pellelor.Web;
 using Pellelor.Helper;

@@ -17,7 +17,6 @@ using Pellelor.Helper;
 using Pellelor.Interface;
 using Pellelor.Limit;
 using Pellelor.Model;
-using TalsaLor;
 using Pellelor.Web;
 using DevExpress.XtraTab;
 using DevExpress.XtraTab.ViewInfo;
@@ -32,7 +31,6 @@ using Pellelor.Business.Setting;
 using System.Threading;
 using System.Diagnostics;
 using System.Threading.Tasks;
-using Pellelor.Method;
 using Pellelor.FormBase;
 using DevExpress.Skins.Info;
 using DevExpress.Skins.XtraForm;
@@ -178,11 +176,11 @@ namespace Pellelor {
                 logininfo.copyTo(Com.User);
                 var Cache = new PellelorSerializeHelper().JsonDeserialize<PellelorCache>(Com.User.CachePath, PellelorEncryptType.Des);
                 if (Cache != null) {
-                    Com.Setting = Cache.Setting == null ? new Class.PellelorApplicationInfo() : Cache.Setting;
+                    Com.Setting = Cache.Setting == null ? new TorsaZo.Class.PellelorApplicationInfo() : Cache.Setting;
                 }
                 else {
                     Cache = new PellelorCache();
-                    var jote = new PellelorApplicationInfo();
+                    var jote = new TorsaZo.Class.PellelorApplicationInfo();
                     jote.ReportPath.ValidateDefault(Com.User.Company);
                     Cache.Setting = jote;
                     new PellelorSerializeHelper().JsonSerialize(Cache, Com.User.CachePath, PellelorEncryptType.Des);

@@ -1,10 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Pellelor.Event;
-using Pellelor.Entities;
 using Pellelor.Enums;
-using Pellelor.Window;
-using Pellelor.UserControls;
 using Pellelor.Delegates;
 
 namespace Pellelor.Class

@@ -1,5 +1,4 @@
 using Pellelor.Base;
-using Pellelor.Core;
 using Pellelor.Enums;
 
 namespace Pellelor.Class

@@ -1,8 +1,5 @@
 using DevExpress.XtraReports.UI;
-using Pellelor.Entities;
 using Pellelor.Enums;
-using Pellelor.Event;
-using Pellelor.Interfaces;
 
 namespace Pellelor.Delegates
 {

@@ -18,5 +18,13 @@ namespace Pellelor.Enums
         /// 开启键盘事件
         /// </summary>
         KeyPress =2 ,
+        /// <summary>
+        /// 点击按钮，请求选择窗体
+        /// </summary>
+        CreateForm =3 ,
+        /// <summary>
+        /// 回车，按输入的文字查询
+        /// </summary>
+        QueryInfo =4 ,
     }
 }

@@ -466,5 +466,15 @@ namespace Pellelor.Enums
         /// numbers, so existing ones must keep their value.
         /// </summary>
         以前年度损益调整6901 = 221,
+
+        /// <summary>
+        /// Not an account: a key of PellelorSubject.GetSubject, which answers it with its own list.
+        /// </summary>
+        工商费用 = 222,
+
+        /// <summary>
+        /// Not an account: a key of PellelorSubject.GetSubject, which answers it with its own list.
+        /// </summary>
+        银行收款 = 223,
     }
 }

@@ -10,6 +10,12 @@ namespace Pellelor.Enums
     public enum PellelorSupportSiteType : byte
     {
         /// <summary>
+        /// 未填写
+        /// </summary>
+        [Description("未填写")]
+        None = 0,
+
+        /// <summary>
         /// 入站
         /// </summary>
         [Description("入站")]

@@ -23,7 +23,10 @@ namespace Pellelor.Extensions
             //检测枚举是否定义过
             if (!Enum.IsDefined(type, source)) return "";
 
-            var members = type.GetMember(source.ToString());
+            // Looked up by value, not by source.ToString(): an enum may give one value several
+            // names (the pages' other names for a member), and ToString may return any of them.
+            // The first declared field with the value is the member itself.
+            var members = type.GetFields(BindingFlags.Public | BindingFlags.Static).Where(x => x.GetValue(null).Equals(source)).ToArray();
             if (members != null && members.Any())
             {
                 var attributes = members.First().GetCustomAttributes(typeof(DescriptionAttribute), false) as DescriptionAttribute[];
@@ -75,11 +78,14 @@ namespace Pellelor.Extensions
 
                 foreach (var item in enums)
                 {
+                    // Only single bits count, each once: another name for a member, or a name for
+                    // a combination of members, adds no entry of its own.
+                    var bit = Convert.ToInt64(item.GetValue(null));
+                    if ((bit & (bit - 1)) != 0 || enumDescriptions.ContainsKey(item.GetValue(null))) continue;
                     // A zero-valued member never matches, because input & 0 is 0.
                     if ((input & Convert.ToInt64(item.GetValue(null))) != 0)
                     {
                         var attributes = item.GetCustomAttributes(typeof(DescriptionAttribute), false) as DescriptionAttribute[];
-                        // Two members with the same value give equal keys, and Add throws.
                         enumDescriptions.Add(item.GetValue(null), attributes != null && attributes.Any()
                                                                     ? attributes.First().Description
                                                                     : "");

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 using System.Web;
 
-using GarroNo;
 using System.Reflection;
 using Newtonsoft.Json;
 

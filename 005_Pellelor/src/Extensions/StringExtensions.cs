@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Security.Cryptography;
-using Pellelor.Controls.Linear;
 using Microsoft.International.Converters.PinYinConverter;
 using System.Text.RegularExpressions;
 using Pellelor.Class;

@@ -23,9 +23,9 @@ namespace Pellelor.Helper
 
         static PellelorSQLiteHelper()
         {
-            _TempPath = @".\" + "cache" + @"\" + Pellelor.Limit.Com.User.MerchantIdentification;
-            _ConnectionString = string.Format("Data Source={0}"
-                + @"\System.db;Version=3;", Application.StartupPath + _TempPath);
+            // 程序目录下的 cache\商户标识；用 Path.Combine 以便在 Mono 上同样成立
+            _TempPath = Path.Combine(Application.StartupPath, "cache", Pellelor.Limit.Com.User.MerchantIdentification);
+            _ConnectionString = string.Format("Data Source={0};Version=3;", Path.Combine(_TempPath, "System.db"));
         }
 
         public PellelorSQLiteHelper()
@@ -41,7 +41,7 @@ namespace Pellelor.Helper
             {
                 Directory.CreateDirectory(_TempPath);
             }
-            var path = string.Format("{0}\\System.db", Application.StartupPath + _TempPath);
+            var path = Path.Combine(_TempPath, "System.db");
             if (!System.IO.File.Exists(path))
             {
                 SQLiteConnection.CreateFile(path);

@@ -163,7 +163,7 @@ namespace Pellelor.Helper
                         }
                     }
                 }
-                else if (encryptType == PellelorEncryptType.NotEncrypt)
+                else if (encryptType == PellelorEncryptType.None)
                 {
                     using (FileStream fStream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.None))
                     {

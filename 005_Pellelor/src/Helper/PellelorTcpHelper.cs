@@ -73,7 +73,7 @@ namespace Pellelor.Helper
         public void Start()
         {
             IsRunning = true;
-            listener = new TcpListener(new IPEndPoint(IPAddress.Any, ListenPort));
+            listener = new TcpListener(new IPEndPoint(PellelorUdpHelper.SettingAddress("ListenAddress", IPAddress.Any), ListenPort));
             listener.Start(MaxClients);
             listener.BeginAcceptSocket(new AsyncCallback(ClientConnect), listener);
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Data;
 using System.Linq;
 using System.Net;
@@ -21,6 +22,14 @@ namespace Pellelor.Helper
 
         public int BroadPort { get => broadPort; set => broadPort = value; }
         public int ListenPort { get => listenPort; set => listenPort = value; }
+
+        /// <summary>
+        /// 监听/广播地址：取 .config 的 appSettings[key]（如 127.0.0.1），未设置时用默认地址
+        /// </summary>
+        internal static IPAddress SettingAddress(string key, IPAddress defaultAddress)
+        {
+            return IPAddress.TryParse(ConfigurationManager.AppSettings[key], out IPAddress address) ? address : defaultAddress;
+        }
         protected Thread Thread { get => thread; }
 
         /// <summary>
@@ -31,7 +40,7 @@ namespace Pellelor.Helper
         {
             using (Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
             {
-                IPEndPoint ipep = new IPEndPoint(IPAddress.Broadcast, BroadPort);
+                IPEndPoint ipep = new IPEndPoint(SettingAddress("BroadcastAddress", IPAddress.Broadcast), BroadPort);
 
                 // 组合报文内容
                 Byte[] message1 = Encoding.UTF8.GetBytes(message);
@@ -59,7 +68,7 @@ namespace Pellelor.Helper
                 {
                     ListenSocket = socket;
                     //绑定端口                                                        
-                    IPEndPoint ipep = new IPEndPoint(IPAddress.Any, ListenPort);
+                    IPEndPoint ipep = new IPEndPoint(SettingAddress("ListenAddress", IPAddress.Any), ListenPort);
                     EndPoint tep = (EndPoint)ipep;
                     try
                     {

@@ -6,6 +6,7 @@ using Pellelor.Extensions;
 using Pellelor.Enums;
 using System.Web.Script.Serialization;
 using Newtonsoft.Json;
+using TorsaZo.Class;
 
 namespace Pellelor.Limit
 {

@@ -1,4 +1,3 @@
-using Pellelor.Model.Interface.Component;
 using System;
 using System.Linq;
 using System.Reflection;

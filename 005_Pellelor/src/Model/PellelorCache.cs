@@ -1,4 +1,5 @@
 using Pellelor.Class;
+using TorsaZo.Class;
 
 namespace Pellelor.Model
 {

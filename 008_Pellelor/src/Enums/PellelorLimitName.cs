@@ -1,5 +1,6 @@
 using Pellelor.Limit.Attributes;
 using Pellelor.Limit.LimitItems;
+using Pellelor.Limit.Base;
 
 namespace Pellelor.Enums
 {
@@ -19,11 +20,11 @@ namespace Pellelor.Enums
         /// varies from area to area, for example Query, Reject, Cancel here and Deleted, Query,
         /// Reject for Stock, so code that reads this list should not rely on its order.
         /// </summary>
-        [Limit("进货订单", typeof(PellelorPurchaseSellItem), nameof(PellelorPurchaseSellItem.Query), nameof(PellelorPurchaseSellItem.Reject), nameof(PellelorPurchaseSellItem.Cancel))]
+        [Limit("进货订单", typeof(PellelorPurchaseSellItem), nameof(PellelorBasicEdit.Query), nameof(PellelorBasicEdit.Reject), nameof(PellelorBasicEdit.Cancel))]
         PurchaseSell = 0,
-        [Limit("进货单", typeof(PellelorStockItem), nameof(PellelorStockItem.Deleted), nameof(PellelorStockItem.Query), nameof(PellelorStockItem.Reject))]
+        [Limit("进货单", typeof(PellelorStockItem), nameof(PellelorBasicEdit.Deleted), nameof(PellelorBasicEdit.Query), nameof(PellelorBasicEdit.Reject))]
         Stock = 1,
-        [Limit("供应商", typeof(PellelorUpdealerItem), nameof(PellelorUpdealerItem.Query), nameof(PellelorUpdealerItem.Made), nameof(PellelorUpdealerItem.Reject), nameof(PellelorUpdealerItem.Cancel))]
+        [Limit("供应商", typeof(PellelorUpdealerItem), nameof(PellelorBasicEdit.Query), nameof(PellelorBasicEdit.Made), nameof(PellelorBasicEdit.Reject), nameof(PellelorBasicEdit.Cancel))]
         Updealer = 2,
         /// <summary>
         /// Areas given only a label and an item type, with no operation names, are plain view or
@@ -32,20 +33,20 @@ namespace Pellelor.Enums
         /// </summary>
         [Limit("库存查询", typeof(PellelorDepotItem))]
         Depot = 3,
-        [Limit("付款单", typeof(PellelorPaymentItem), nameof(PellelorPaymentItem.Query), nameof(PellelorPaymentItem.Reject), nameof(PellelorPaymentItem.Cancel))]
+        [Limit("付款单", typeof(PellelorPaymentItem), nameof(PellelorBasicEdit.Query), nameof(PellelorBasicEdit.Reject), nameof(PellelorBasicEdit.Cancel))]
         Payment = 4,
         /// <summary>
         /// This is one of the few areas that lists Created, and one of several that list Deleted.
         /// Any code that maps these names to menu or button access has to know every name that
         /// appears in any area.
         /// </summary>
-        [Limit("进货退货结算", typeof(PellelorPurchaseReturnSettlementItem), nameof(PellelorPurchaseReturnSettlementItem.Created), nameof(PellelorPurchaseReturnSettlementItem.Query), nameof(PellelorPurchaseReturnSettlementItem.Reject), nameof(PellelorPurchaseReturnSettlementItem.Deleted))]
+        [Limit("进货退货结算", typeof(PellelorPurchaseReturnSettlementItem), nameof(PellelorBasicEdit.Created), nameof(PellelorBasicEdit.Query), nameof(PellelorBasicEdit.Reject), nameof(PellelorBasicEdit.Deleted))]
         PurchaseReturnSettlement = 5,
         [Limit("进货退货结算查询", typeof(PellelorPurchaseReturnSettlementQueryItem))]
         PurchaseReturnSettlementQuery = 6,
-        [Limit("进货退货单", typeof(PellelorPurchaseReturnOrderItem), nameof(PellelorPurchaseReturnOrderItem.Query), nameof(PellelorPurchaseReturnOrderItem.Cancel), nameof(PellelorPurchaseReturnOrderItem.Reject))]
+        [Limit("进货退货单", typeof(PellelorPurchaseReturnOrderItem), nameof(PellelorBasicEdit.Query), nameof(PellelorBasicEdit.Cancel), nameof(PellelorBasicEdit.Reject))]
         PurchaseReturnOrder = 7,
-        [Limit("进货退货出库", typeof(PellelorPurchaseReturnOutItem), nameof(PellelorPurchaseReturnOutItem.Query), nameof(PellelorPurchaseReturnOutItem.Deleted), nameof(PellelorPurchaseReturnOutItem.Cancel))]
+        [Limit("进货退货出库", typeof(PellelorPurchaseReturnOutItem), nameof(PellelorBasicEdit.Query), nameof(PellelorBasicEdit.Deleted), nameof(PellelorBasicEdit.Cancel))]
         PurchaseReturnOut = 8,
         [Limit("进货退货出库查询", typeof(PellelorPurchaseReturnOutQueryItem))]
         PurchaseReturnOutQuery = 9,
@@ -61,7 +62,7 @@ namespace Pellelor.Enums
         StockQuery = 14,
         [Limit("集中补货", typeof(PellelorReplenishOrderItem))]
         ReplenishOrder = 15,
-        [Limit("销售订单", typeof(PellelorSaleOrderItem), nameof(PellelorSaleOrderItem.Query), nameof(PellelorSaleOrderItem.Reject), nameof(PellelorSaleOrderItem.Cancel))]
+        [Limit("销售订单", typeof(PellelorSaleOrderItem), nameof(PellelorBasicEdit.Query), nameof(PellelorBasicEdit.Reject), nameof(PellelorBasicEdit.Cancel))]
         SaleOrder = 16,
         [Limit("销售订单查询", typeof(PellelorSaleOrderQueryItem))]
         SaleOrderQuery = 17,
@@ -69,7 +70,7 @@ namespace Pellelor.Enums
         SaleOrderStatics = 18,
         [Limit("销售排行", typeof(PellelorSaleRankItem))]
         SaleRank = 19,
-        [Limit("销售目标组", typeof(PellelorSaleTargetGroupItem), nameof(PellelorSaleTargetGroupItem.Query), nameof(PellelorSaleTargetGroupItem.Reject), nameof(PellelorSaleTargetGroupItem.Cancel), nameof(PellelorSaleTargetGroupItem.Made))]
+        [Limit("销售目标组", typeof(PellelorSaleTargetGroupItem), nameof(PellelorBasicEdit.Query), nameof(PellelorBasicEdit.Reject), nameof(PellelorBasicEdit.Cancel), nameof(PellelorBasicEdit.Made))]
         SaleTargetGroup = 20,
         /// <summary>
         /// Both the type name and the label are used exactly as written. The member is spelled
@@ -78,13 +79,13 @@ namespace Pellelor.Enums
         /// </summary>
         [Limit("销售目标", typeof(PellelorSaleTragetItem))]
         SaleTarget = 21,
-        [Limit("调价单", typeof(PellelorAdjustPriceOrderItem), nameof(PellelorAdjustPriceOrderItem.Cancel), nameof(PellelorAdjustPriceOrderItem.Query), nameof(PellelorAdjustPriceOrderItem.Reject))]
+        [Limit("调价单", typeof(PellelorAdjustPriceOrderItem), nameof(PellelorBasicEdit.Cancel), nameof(PellelorBasicEdit.Query), nameof(PellelorBasicEdit.Reject))]
         AdjustPriceOrder = 22,
         [Limit("调价单查询", typeof(PellelorAdjustPriceQueryItem))]
         AdjustPriceQuery = 23,
         [Limit("App基础参数板块权限", typeof(PellelorAppBasicItem))]
         AppBasic = 24,
-        [Limit("考勤组", typeof(PellelorAttenceGroupItem), nameof(PellelorAttenceGroupItem.Query), nameof(PellelorAttenceGroupItem.Reject), nameof(PellelorAttenceGroupItem.Cancel), nameof(PellelorAttenceGroupItem.Made))]
+        [Limit("考勤组", typeof(PellelorAttenceGroupItem), nameof(PellelorBasicEdit.Query), nameof(PellelorBasicEdit.Reject), nameof(PellelorBasicEdit.Cancel), nameof(PellelorBasicEdit.Made))]
         AttenceGroup = 25,
         [Limit("考勤记录", typeof(PellelorAttenceQueryItem))]
         AttenceQuery = 26,
@@ -92,11 +93,11 @@ namespace Pellelor.Enums
         Collate = 27,
         [Limit("合同管理", typeof(PellelorContractItem))]
         Contract = 28,
-        [Limit("客户等级", typeof(PellelorCustomerCategoryItem), nameof(PellelorCustomerCategoryItem.Query), nameof(PellelorCustomerCategoryItem.Reject), nameof(PellelorCustomerCategoryItem.Cancel), nameof(PellelorCustomerCategoryItem.Made))]
+        [Limit("客户等级", typeof(PellelorCustomerCategoryItem), nameof(PellelorBasicEdit.Query), nameof(PellelorBasicEdit.Reject), nameof(PellelorBasicEdit.Cancel), nameof(PellelorBasicEdit.Made))]
         CustomerCategory = 29,
         [Limit("零售会员", typeof(PellelorCustomerItem))]
         Customer = 30,
-        [Limit("配送单", typeof(PellelorDeliveryOrderItem), nameof(PellelorDeliveryOrderItem.Query), nameof(PellelorDeliveryOrderItem.Reject), nameof(PellelorDeliveryOrderItem.Cancel))]
+        [Limit("配送单", typeof(PellelorDeliveryOrderItem), nameof(PellelorBasicEdit.Query), nameof(PellelorBasicEdit.Reject), nameof(PellelorBasicEdit.Cancel))]
         DeliveryOrder = 31,
         [Limit("App部门管理", typeof(PellelorDepartmentItem))]
         Department = 32,
@@ -104,17 +105,17 @@ namespace Pellelor.Enums
         DepositOrder = 33,
         [Limit("储值增加单查询", typeof(PellelorDepositOrderQueryItem))]
         DepositOrderQuery = 34,
-        [Limit("分销商", typeof(PellelorDownDealerItem), nameof(PellelorDownDealerItem.Query), nameof(PellelorDownDealerItem.Reject), nameof(PellelorDownDealerItem.Cancel), nameof(PellelorDownDealerItem.Made))]
+        [Limit("分销商", typeof(PellelorDownDealerItem), nameof(PellelorBasicEdit.Query), nameof(PellelorBasicEdit.Reject), nameof(PellelorBasicEdit.Cancel), nameof(PellelorBasicEdit.Made))]
         DownDealer = 35,
-        [Limit("费用支出单", typeof(PellelorExpenseOrderItem), nameof(PellelorExpenseOrderItem.Query), nameof(PellelorExpenseOrderItem.Reject), nameof(PellelorExpenseOrderItem.Cancel))]
+        [Limit("费用支出单", typeof(PellelorExpenseOrderItem), nameof(PellelorBasicEdit.Query), nameof(PellelorBasicEdit.Reject), nameof(PellelorBasicEdit.Cancel))]
         ExpenseOrder = 36,
         [Limit("费用支出单查询", typeof(PellelorExpenseOrderQueryItem))]
         ExpenseOrderQuery = 37,
-        [Limit("应收款增加", typeof(PellelorGatheringIncreaseItem), nameof(PellelorGatheringIncreaseItem.Query), nameof(PellelorGatheringIncreaseItem.Cancel), nameof(PellelorGatheringIncreaseItem.Reject))]
+        [Limit("应收款增加", typeof(PellelorGatheringIncreaseItem), nameof(PellelorBasicEdit.Query), nameof(PellelorBasicEdit.Cancel), nameof(PellelorBasicEdit.Reject))]
         GatheringIncrease = 38,
         [Limit("应收款增加查询", typeof(PellelorGatheringIncreaseQueryItem))]
         GatheringIncreaseQuery = 39,
-        [Limit("收款单", typeof(PellelorGatheringItem), nameof(PellelorGatheringItem.Query), nameof(PellelorGatheringItem.Reject), nameof(PellelorGatheringItem.Cancel))]
+        [Limit("收款单", typeof(PellelorGatheringItem), nameof(PellelorBasicEdit.Query), nameof(PellelorBasicEdit.Reject), nameof(PellelorBasicEdit.Cancel))]
         Gathering = 40,
         [Limit("收款单查询", typeof(PellelorGatheringQueryItem))]
         GatheringQuery = 41,
@@ -123,31 +124,31 @@ namespace Pellelor.Enums
         /// example PaymentRecrease and DepositRecreaseOrder. Searches and new members should use
         /// the same spelling.
         /// </summary>
-        [Limit("应收款减少", typeof(PellelorGatheringRecreaseItem), nameof(PellelorGatheringRecreaseItem.Query), nameof(PellelorGatheringRecreaseItem.Cancel), nameof(PellelorGatheringRecreaseItem.Reject))]
+        [Limit("应收款减少", typeof(PellelorGatheringRecreaseItem), nameof(PellelorBasicEdit.Query), nameof(PellelorBasicEdit.Cancel), nameof(PellelorBasicEdit.Reject))]
         GatheringRecrease = 42,
         [Limit("应收款减少查询", typeof(PellelorGatheringRecreaseQueryItem))]
         GatheringRecreaseQuery = 43,
-        [Limit("其它收入单", typeof(PellelorIncomeOrderItem), nameof(PellelorIncomeOrderItem.Query), nameof(PellelorIncomeOrderItem.Reject), nameof(PellelorIncomeOrderItem.Cancel))]
+        [Limit("其它收入单", typeof(PellelorIncomeOrderItem), nameof(PellelorBasicEdit.Query), nameof(PellelorBasicEdit.Reject), nameof(PellelorBasicEdit.Cancel))]
         IncomeOrder = 44,
         [Limit("其它收入单查询", typeof(PellelorIncomeOrderQueryItem))]
         IncomeOrderQuery = 45,
-        [Limit("盘点单", typeof(PellelorInventoryOrderItem), nameof(PellelorInventoryOrderItem.Query), nameof(PellelorInventoryOrderItem.Cancel), nameof(PellelorInventoryOrderItem.Reject))]
+        [Limit("盘点单", typeof(PellelorInventoryOrderItem), nameof(PellelorBasicEdit.Query), nameof(PellelorBasicEdit.Cancel), nameof(PellelorBasicEdit.Reject))]
         InventoryOrder = 46,
         [Limit("盘点单查询", typeof(PellelorInventoryOrderQueryItem))]
         InventoryOrderQuery = 47,
         [Limit("入职审核", typeof(PellelorOfferEntryItem))]
         OfferEntry = 48,
-        [Limit("报溢单", typeof(PellelorOverflowOrderItem), nameof(PellelorOverflowOrderItem.Query), nameof(PellelorOverflowOrderItem.Reject), nameof(PellelorOverflowOrderItem.Cancel))]
+        [Limit("报溢单", typeof(PellelorOverflowOrderItem), nameof(PellelorBasicEdit.Query), nameof(PellelorBasicEdit.Reject), nameof(PellelorBasicEdit.Cancel))]
         OverflowOrder = 49,
         [Limit("报溢单查询", typeof(PellelorOverflowQueryItem))]
         OverflowQuery = 50,
-        [Limit("应付款增加", typeof(PellelorPaymentIncreaseItem), nameof(PellelorPaymentIncreaseItem.Query), nameof(PellelorPaymentIncreaseItem.Cancel), nameof(PellelorPaymentIncreaseItem.Reject))]
+        [Limit("应付款增加", typeof(PellelorPaymentIncreaseItem), nameof(PellelorBasicEdit.Query), nameof(PellelorBasicEdit.Cancel), nameof(PellelorBasicEdit.Reject))]
         PaymentIncrease = 51,
         [Limit("应付款增加查询", typeof(PellelorPaymentIncreaseQueryItem))]
         PaymentIncreaseQuery = 52,
         [Limit("付款单查询", typeof(PellelorPaymentQueryItem))]
         PaymentQuery = 53,
-        [Limit("应付款减少", typeof(PellelorPaymentRecreaseItem), nameof(PellelorPaymentRecreaseItem.Query), nameof(PellelorPaymentRecreaseItem.Reject), nameof(PellelorPaymentRecreaseItem.Cancel))]
+        [Limit("应付款减少", typeof(PellelorPaymentRecreaseItem), nameof(PellelorBasicEdit.Query), nameof(PellelorBasicEdit.Reject), nameof(PellelorBasicEdit.Cancel))]
         PaymentRecrease = 54,
         [Limit("应付款减少查询", typeof(PellelorPaymentRecreaseQueryItem))]
         PaymentRecreaseQuery = 55,
@@ -155,13 +156,13 @@ namespace Pellelor.Enums
         Personnel = 56,
         [Limit("商品档案管理", typeof(PellelorProductManagerItem))]
         ProductManager = 57,
-        [Limit("其他往来单位", typeof(PellelorRelatedCompanyItem), nameof(PellelorRelatedCompanyItem.Query), nameof(PellelorRelatedCompanyItem.Reject), nameof(PellelorRelatedCompanyItem.Cancel), nameof(PellelorRelatedCompanyItem.Made))]
+        [Limit("其他往来单位", typeof(PellelorRelatedCompanyItem), nameof(PellelorBasicEdit.Query), nameof(PellelorBasicEdit.Reject), nameof(PellelorBasicEdit.Cancel), nameof(PellelorBasicEdit.Made))]
         RelatedCompany = 58,
         [Limit("入库单", typeof(PellelorRequisitionInOrderItem))]
         RequisitionInOrder = 59,
         [Limit("入库单查询", typeof(PellelorRequisitionInOrderQueryItem))]
         RequisitionInOrderQuery = 60,
-        [Limit("调拨单", typeof(PellelorRequisitionOrderItem), nameof(PellelorRequisitionOrderItem.Query), nameof(PellelorRequisitionOrderItem.Reject), nameof(PellelorRequisitionOrderItem.Cancel))]
+        [Limit("调拨单", typeof(PellelorRequisitionOrderItem), nameof(PellelorBasicEdit.Query), nameof(PellelorBasicEdit.Reject), nameof(PellelorBasicEdit.Cancel))]
         RequisitionOrder = 61,
         [Limit("调拨单查询", typeof(PellelorRequisitionOrderQueryItem))]
         RequisitionOrderQuery = 62,
@@ -183,11 +184,11 @@ namespace Pellelor.Enums
         ScoreOrder = 70,
         [Limit("积分增加单查询", typeof(PellelorScoreOrderQueryItem))]
         ScoreOrderQuery = 71,
-        [Limit("报损单", typeof(PellelorScrapOrderItem), nameof(PellelorScrapOrderItem.Query), nameof(PellelorScrapOrderItem.Cancel), nameof(PellelorScrapOrderItem.Reject))]
+        [Limit("报损单", typeof(PellelorScrapOrderItem), nameof(PellelorBasicEdit.Query), nameof(PellelorBasicEdit.Cancel), nameof(PellelorBasicEdit.Reject))]
         ScrapOrder = 72,
         [Limit("报损单查询", typeof(PellelorScrapOrderQueryItem))]
         ScrapOrderQuery = 73,
-        [Limit("科目", typeof(PellelorSubjectItem), nameof(PellelorSubjectItem.Query), nameof(PellelorSubjectItem.Cancel), nameof(PellelorSubjectItem.Reject), nameof(PellelorSubjectItem.Made))]
+        [Limit("科目", typeof(PellelorSubjectItem), nameof(PellelorBasicEdit.Query), nameof(PellelorBasicEdit.Cancel), nameof(PellelorBasicEdit.Reject), nameof(PellelorBasicEdit.Made))]
         Subject = 74,
         [Limit("售后单", typeof(PellelorSupportOrderItem))]
         SupportOrder = 75,
@@ -195,7 +196,7 @@ namespace Pellelor.Enums
         SupportOrderQuery = 76,
         [Limit("售后统计", typeof(PellelorSupportOrderStaticsItem))]
         SupportOrderStatics = 77,
-        [Limit("技能目标组", typeof(PellelorTargetGroupItem), nameof(PellelorTargetGroupItem.Query), nameof(PellelorTargetGroupItem.Reject), nameof(PellelorTargetGroupItem.Cancel), nameof(PellelorTargetGroupItem.Made))]
+        [Limit("技能目标组", typeof(PellelorTargetGroupItem), nameof(PellelorBasicEdit.Query), nameof(PellelorBasicEdit.Reject), nameof(PellelorBasicEdit.Cancel), nameof(PellelorBasicEdit.Made))]
         TargetGroup = 78,
         [Limit("技能目标", typeof(PellelorTargetItem))]
         Target = 79,
@@ -203,11 +204,11 @@ namespace Pellelor.Enums
         /// This area grants only Deleted and Query. Code should not assume that every order area
         /// also grants Reject or Cancel.
         /// </summary>
-        [Limit("批发单", typeof(PellelorTradeOrderItem), nameof(PellelorTradeOrderItem.Deleted), nameof(PellelorTradeOrderItem.Query))]
+        [Limit("批发单", typeof(PellelorTradeOrderItem), nameof(PellelorBasicEdit.Deleted), nameof(PellelorBasicEdit.Query))]
         TradeOrder = 80,
         [Limit("批发单查询", typeof(PellelorTradeOrderQueryItem))]
         TradeOrderQuery = 81,
-        [Limit("批发退货单", typeof(PellelorTradeReturnOrderItem), nameof(PellelorTradeReturnOrderItem.Query), nameof(PellelorTradeReturnOrderItem.Reject), nameof(PellelorTradeReturnOrderItem.Cancel))]
+        [Limit("批发退货单", typeof(PellelorTradeReturnOrderItem), nameof(PellelorBasicEdit.Query), nameof(PellelorBasicEdit.Reject), nameof(PellelorBasicEdit.Cancel))]
         TradeReturnOrder = 82,
         [Limit("批发退货单查询", typeof(PellelorTradeReturnOrderQueryItem))]
         TradeReturnOrderQuery = 83,
@@ -217,7 +218,7 @@ namespace Pellelor.Enums
         /// Voucher grants Reject, Cancel and Made, but not Query, even though most areas with
         /// operations include Query.
         /// </summary>
-        [Limit("优惠券", typeof(PellelorVoucherItem), nameof(PellelorVoucherItem.Reject), nameof(PellelorVoucherItem.Cancel), nameof(PellelorVoucherItem.Made))]
+        [Limit("优惠券", typeof(PellelorVoucherItem), nameof(PellelorBasicEdit.Reject), nameof(PellelorBasicEdit.Cancel), nameof(PellelorBasicEdit.Made))]
         Voucher = 85,
         [Limit("奖励罚款", typeof(PellelorPersonnelRewardItem))]
         PersonnelReward = 86,
@@ -243,16 +244,16 @@ namespace Pellelor.Enums
         AppInventoryReport = 94,
         [Limit("App数据分析", typeof(PellelorAppDataAnalysisItem))]
         AppDataAnalysis = 95,
-        [Limit("记账凭证", typeof(PellelorAccountVoucherItem), nameof(PellelorAccountVoucherItem.Query), nameof(PellelorAccountVoucherItem.Reject), nameof(PellelorAccountVoucherItem.Cancel))]
+        [Limit("记账凭证", typeof(PellelorAccountVoucherItem), nameof(PellelorBasicEdit.Query), nameof(PellelorBasicEdit.Reject), nameof(PellelorBasicEdit.Cancel))]
         AccountVoucher = 96,
-        [Limit("会员推广", typeof(PellelorPromotionItem), nameof(PellelorPromotionItem.Query), nameof(PellelorPromotionItem.Reject), nameof(PellelorPromotionItem.Cancel), nameof(PellelorPromotionItem.Made))]
+        [Limit("会员推广", typeof(PellelorPromotionItem), nameof(PellelorBasicEdit.Query), nameof(PellelorBasicEdit.Reject), nameof(PellelorBasicEdit.Cancel), nameof(PellelorBasicEdit.Made))]
         Promotion = 97,
         /// <summary>
         /// This area has the longest list of operations, and it is the only one here with Edited,
         /// AllowExport and AllowPrintCode. The member name is spelled TradeSpcial and is used in
         /// that form.
         /// </summary>
-        [Limit("批发特品设置", typeof(PellelorTradeSpecialItem), nameof(PellelorTradeSpecialItem.Edited), nameof(PellelorTradeSpecialItem.Deleted), nameof(PellelorTradeSpecialItem.Query), nameof(PellelorTradeSpecialItem.Reject), nameof(PellelorTradeSpecialItem.Cancel), nameof(PellelorTradeSpecialItem.Made), nameof(PellelorTradeSpecialItem.AllowExport), nameof(PellelorTradeSpecialItem.AllowPrintCode))]
+        [Limit("批发特品设置", typeof(PellelorTradeSpecialItem), nameof(PellelorBasicEdit.Edited), nameof(PellelorBasicEdit.Deleted), nameof(PellelorBasicEdit.Query), nameof(PellelorBasicEdit.Reject), nameof(PellelorBasicEdit.Cancel), nameof(PellelorBasicEdit.Made), nameof(PellelorPrintLimitPlus.AllowExport), nameof(PellelorPrintLimitPlus.AllowPrintCode))]
         TradeSpcial = 98,
         [Limit("会员资产", typeof(PellelorCustomerCapitalItem))]
         CustomerCapital = 99,

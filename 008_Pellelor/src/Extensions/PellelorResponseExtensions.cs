@@ -12,11 +12,11 @@ namespace Pellelor.Extensions
 
             // A dialog appears only for these three codes. Any other code shows nothing, and the
             // call returns without a restart.
-            if (response.Code == Enums.PellelorWebError.服务器错误 || response.Code == Enums.PellelorWebError.数据错误 || response.Code == Enums.PellelorWebError.账户过期)
+            if (response.Code == Enums.PellelorWebError.Failed || response.Code == Enums.PellelorWebError.Tips || response.Code == Enums.PellelorWebError.TokenInValid)
             {
                 XtraMessageBox.Show(response.Message, "系统消息", MessageBoxButtons.OK, icon);
             }
-            if (response.Code == Enums.PellelorWebError.账户过期)
+            if (response.Code == Enums.PellelorWebError.TokenInValid)
             {
                 // The mutex is closed before restarting, presumably so that a single-instance
                 // check can succeed in the new process. The null check allows it never to have
@@ -29,7 +29,7 @@ namespace Pellelor.Extensions
         public static void showMessage(this PellelorResponse response, IWin32Window owner, MessageBoxIcon icon = MessageBoxIcon.Information)
         {
 
-            if (response.Code == Enums.PellelorWebError.服务器错误 || response.Code == Enums.PellelorWebError.数据错误 || response.Code == Enums.PellelorWebError.账户过期)
+            if (response.Code == Enums.PellelorWebError.Failed || response.Code == Enums.PellelorWebError.Tips || response.Code == Enums.PellelorWebError.TokenInValid)
             {
                 // The message is marshalled to the owner's UI thread, which needs a window handle,
                 // so this waits until the handle exists. An owner that is not a Control gets no
@@ -50,7 +50,7 @@ namespace Pellelor.Extensions
                 }
 
             }
-            if (response.Code == Enums.PellelorWebError.账户过期)
+            if (response.Code == Enums.PellelorWebError.TokenInValid)
             {
                 Program.Mutex?.Close();
                 Application.Restart();
@@ -62,7 +62,7 @@ namespace Pellelor.Extensions
             // Unlike the response-only overloads, this shows the given text for every code. Only
             // an expired account additionally restarts.
             XtraMessageBox.Show(Message, "系统消息", MessageBoxButtons.OK, icon);
-            if (response.Code == Enums.PellelorWebError.账户过期)
+            if (response.Code == Enums.PellelorWebError.TokenInValid)
             {
                 Program.Mutex?.Close();
                 Application.Restart();
@@ -72,7 +72,7 @@ namespace Pellelor.Extensions
         public static void showMessage(this PellelorResponse response, System.Windows.Forms.IWin32Window owner, string Message, MessageBoxIcon icon = MessageBoxIcon.Information)
         {
             XtraMessageBox.Show(owner, Message, "系统消息", MessageBoxButtons.OK, icon);
-            if (response.Code == Enums.PellelorWebError.账户过期)
+            if (response.Code == Enums.PellelorWebError.TokenInValid)
             {
                 Program.Mutex?.Close();
                 Application.Restart();

@@ -9,7 +9,7 @@ using System.Drawing;
 
 namespace Pellelor.MenuPages
 {
-    using Pellelor.Limit.Com;
+    using static Pellelor.Limit.Com;
 
     public class CustomerMenuPage : MenuPage
     {
@@ -240,7 +240,7 @@ namespace Pellelor.MenuPages
             this.mCategory.BackColor = System.Drawing.Color.White;
             this.mCategory.HotRectSplitWidth = 10;
             this.mCategory.Image = ((System.Drawing.Bitmap)(resources.GetObject("mCategory.Image")));
-            this.mCategory.ImageAlignment = Pellelor.Enums.PellelorAlignment.MiddleCenter;
+            this.mCategory.ImageAlignment = Pellelor.Enums.PellelorAlignment.Center;
             this.mCategory.Location = new System.Drawing.Point(125, 212);
             this.mCategory.Margin = new System.Windows.Forms.Padding(4);
             this.mCategory.MaxAlpha = 255;
@@ -257,7 +257,7 @@ namespace Pellelor.MenuPages
             this.mCustomer.BackColor = System.Drawing.Color.White;
             this.mCustomer.HotRectSplitWidth = 10;
             this.mCustomer.Image = ((System.Drawing.Bitmap)(resources.GetObject("mCustomer.Image")));
-            this.mCustomer.ImageAlignment = Pellelor.Enums.PellelorAlignment.MiddleCenter;
+            this.mCustomer.ImageAlignment = Pellelor.Enums.PellelorAlignment.Center;
             this.mCustomer.Location = new System.Drawing.Point(312, 212);
             this.mCustomer.Margin = new System.Windows.Forms.Padding(4);
             this.mCustomer.MaxAlpha = 255;
@@ -274,7 +274,7 @@ namespace Pellelor.MenuPages
             this.mDeposit.BackColor = System.Drawing.Color.White;
             this.mDeposit.HotRectSplitWidth = 10;
             this.mDeposit.Image = ((System.Drawing.Bitmap)(resources.GetObject("mDeposit.Image")));
-            this.mDeposit.ImageAlignment = Pellelor.Enums.PellelorAlignment.MiddleCenter;
+            this.mDeposit.ImageAlignment = Pellelor.Enums.PellelorAlignment.Center;
             this.mDeposit.Location = new System.Drawing.Point(500, 212);
             this.mDeposit.Margin = new System.Windows.Forms.Padding(4);
             this.mDeposit.MaxAlpha = 255;
@@ -291,7 +291,7 @@ namespace Pellelor.MenuPages
             this.mCapital.BackColor = System.Drawing.Color.White;
             this.mCapital.HotRectSplitWidth = 10;
             this.mCapital.Image = ((System.Drawing.Bitmap)(resources.GetObject("mCapital.Image")));
-            this.mCapital.ImageAlignment = Pellelor.Enums.PellelorAlignment.MiddleCenter;
+            this.mCapital.ImageAlignment = Pellelor.Enums.PellelorAlignment.Center;
             this.mCapital.Location = new System.Drawing.Point(688, 212);
             this.mCapital.Margin = new System.Windows.Forms.Padding(4);
             this.mCapital.MaxAlpha = 255;
@@ -309,7 +309,7 @@ namespace Pellelor.MenuPages
             this.mPortrait.Enabled = false;
             this.mPortrait.HotRectSplitWidth = 10;
             this.mPortrait.Image = ((System.Drawing.Bitmap)(resources.GetObject("mPortrait.Image")));
-            this.mPortrait.ImageAlignment = Pellelor.Enums.PellelorAlignment.MiddleCenter;
+            this.mPortrait.ImageAlignment = Pellelor.Enums.PellelorAlignment.Center;
             this.mPortrait.Location = new System.Drawing.Point(875, 212);
             this.mPortrait.Margin = new System.Windows.Forms.Padding(4);
             this.mPortrait.MaxAlpha = 255;
@@ -326,7 +326,7 @@ namespace Pellelor.MenuPages
             this.mScore.BackColor = System.Drawing.Color.White;
             this.mScore.HotRectSplitWidth = 10;
             this.mScore.Image = ((System.Drawing.Bitmap)(resources.GetObject("mScore.Image")));
-            this.mScore.ImageAlignment = Pellelor.Enums.PellelorAlignment.MiddleCenter;
+            this.mScore.ImageAlignment = Pellelor.Enums.PellelorAlignment.Center;
             this.mScore.Location = new System.Drawing.Point(500, 0);
             this.mScore.Margin = new System.Windows.Forms.Padding(4);
             this.mScore.MaxAlpha = 255;
@@ -343,7 +343,7 @@ namespace Pellelor.MenuPages
             this.mVoucher.BackColor = System.Drawing.Color.White;
             this.mVoucher.HotRectSplitWidth = 10;
             this.mVoucher.Image = ((System.Drawing.Bitmap)(resources.GetObject("mVoucher.Image")));
-            this.mVoucher.ImageAlignment = Pellelor.Enums.PellelorAlignment.MiddleCenter;
+            this.mVoucher.ImageAlignment = Pellelor.Enums.PellelorAlignment.Center;
             this.mVoucher.Location = new System.Drawing.Point(312, 425);
             this.mVoucher.Margin = new System.Windows.Forms.Padding(4);
             this.mVoucher.MaxAlpha = 255;
@@ -360,7 +360,7 @@ namespace Pellelor.MenuPages
             this.mDownDealer.BackColor = System.Drawing.Color.White;
             this.mDownDealer.HotRectSplitWidth = 10;
             this.mDownDealer.Image = ((System.Drawing.Bitmap)(resources.GetObject("mDownDealer.Image")));
-            this.mDownDealer.ImageAlignment = Pellelor.Enums.PellelorAlignment.MiddleCenter;
+            this.mDownDealer.ImageAlignment = Pellelor.Enums.PellelorAlignment.Center;
             this.mDownDealer.Location = new System.Drawing.Point(125, 0);
             this.mDownDealer.Margin = new System.Windows.Forms.Padding(4);
             this.mDownDealer.MaxAlpha = 255;

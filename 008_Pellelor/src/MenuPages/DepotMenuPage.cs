@@ -7,7 +7,7 @@ namespace Pellelor.MenuPages
     using Pellelor.Controls.PellelorControls.Pages;
     using Pellelor.Enums;
     using Pellelor.Limit.Base;
-    using Pellelor.Limit.Com;
+    using static Pellelor.Limit.Com;
     using System;
     using System.ComponentModel;
     using System.Drawing;

@@ -1,4 +1,3 @@
-using Pellelor.Limit.Com;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -6,6 +5,7 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using Pellelor.Controls.PellelorControls.Pages;
 using Pellelor.Business.Financial;
+using Pellelor.Business.Supplier;
 using Pellelor.Controls.PellelorControls.Editors;
 
 namespace Pellelor.MenuPages

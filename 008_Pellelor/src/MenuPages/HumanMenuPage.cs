@@ -3,12 +3,11 @@ using Pellelor.Business.Human;
 using Pellelor.Class;
 using System.Drawing;
 using System.Windows.Forms;
-using Pellelor.Limit.Com;
 using Pellelor.Controls.PellelorControls.Editors;
 using Pellelor.Controls.PellelorControls.Pages;
-using Pellelor.Global;
 using Pellelor.Limit.Base;
 using Pellelor.Enums;
+using Appearance = Pellelor.Class.Appearance;
 
 namespace Pellelor.MenuPages
 {

@@ -4,7 +4,6 @@ using Pellelor.Business.Supplier;
 using Pellelor.Business.Customer;
 using Pellelor.Controls.Base;
 using Pellelor.Controls.PellelorControls.Pages;
-using Pellelor.Limit.Com;
 using System;
 using System.ComponentModel;
 using System.Drawing;

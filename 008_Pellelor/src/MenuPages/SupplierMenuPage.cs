@@ -1,9 +1,7 @@
 using Pellelor.Controls.PellelorControls.Pages;
-using Pellelor.Limit.Com;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using TalsaLor;
 using Pellelor.Business.Supplier;
 using Pellelor.Business.Financial;
 
@@ -77,6 +75,7 @@ namespace Pellelor.MenuPages
             pellelorListItemControl1.AddItem("进货退货单查询", (Bitmap)image.GetObject("PurchaseReturnOrderQuery"), typeof(PurchaseReturnOrderQueryPage)).Enabled = Limit.Com.Limit.PurchaseReturnQuery.Enabled;
             pellelorListItemControl1.AddItem("进货退货出库单查询", (Bitmap)image.GetObject("PurchaseReturnOutOrderQuery"), typeof(PurchaseReturnOutOrderQueryPage)).Enabled = Limit.Com.Limit.PurchaseReturnOutQuery.Enabled;
             pellelorListItemControl1.AddItem("进货退货结算查询", (Bitmap)image.GetObject("TradeReturnQuery"), typeof(PurchaseReturnSettlementOrderQueryPage)).Enabled = Limit.Com.Limit.PurchaseReturnSettlementQuery.Enabled;
+            pellelorListItemControl1.AddItem("进货订单统计（按单位）", (Bitmap)image.GetObject("PurchaseOrderStatistics"), typeof(PurchaseOrderstatisticsOrganPage)).Enabled = Limit.Com.Limit.PurchaseSellStatics.Enabled;
 
 
 

@@ -88,7 +88,7 @@ namespace Pellelor.Db.Model.Db
         /// <summary>
         /// 订单状态
         /// </summary>
-        private PellelorOrderState _state = PellelorOrderState.Normal;
+        private PellelorOrderState _state = PellelorOrderState.Draft;
 
         /// <summary>
         /// 是否冲减

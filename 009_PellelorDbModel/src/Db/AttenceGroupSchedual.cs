@@ -36,7 +36,7 @@ namespace Pellelor.Db.Model.Db
         /// <summary>
         /// 排班类型
         /// </summary>
-        public PellelorSchedualType SchedualType { get; set; } = PellelorSchedualType.SingleDay;
+        public PellelorSchedualType SchedualType { get; set; } = PellelorSchedualType.Work;
 
        
     }

@@ -13,10 +13,10 @@ namespace Pellelor.Db.Model.Db
     {
         private int _id = 0;
         /// <summary>
-        /// Type starts as PellelorOrganType.客户 without any assignment, whereas
+        /// Type starts as PellelorOrganType.Customer without any assignment, whereas
         /// ExpenseOrder.CompanyType has no initializer.
         /// </summary>
-        private PellelorOrganType _type = PellelorOrganType.客户;
+        private PellelorOrganType _type = PellelorOrganType.Customer;
         private string _code = "";
         private string _level = "";
         /// <summary>

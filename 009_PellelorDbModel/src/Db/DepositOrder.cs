@@ -7,12 +7,12 @@ namespace Pellelor.Db.Model.Db
     {
         /// <summary>
         /// Field initializers and BaseOrder's constructor both run before this body, so every new
-        /// deposit order starts as 已结算. A later assignment, such as loading a stored order,
+        /// deposit order starts as End. A later assignment, such as loading a stored order,
         /// replaces it.
         /// </summary>
         public DepositOrder()
         {
-            State = PellelorOrderState.已结算;
+            State = PellelorOrderState.End;
         }
         private string _customerid = "";
         private int _departmentid = 0;

@@ -6,12 +6,12 @@ namespace Pellelor.Db.Model.Db
     public class DepositRecreaseOrder : BaseOrder
     {
         /// <summary>
-        /// As with DepositOrder, each new instance starts in PellelorOrderState.已结算 until a later
+        /// As with DepositOrder, each new instance starts in PellelorOrderState.End until a later
         /// assignment replaces it.
         /// </summary>
         public DepositRecreaseOrder()
         {
-            State = PellelorOrderState.已结算;
+            State = PellelorOrderState.End;
         }
         private string _customerid = "";
         private int _departmentid = 0;

@@ -16,10 +16,10 @@ namespace Pellelor.Db.Model.Db
         private decimal _payment = 0.00M;
         private decimal _balance = 0.00M;
         /// <summary>
-        /// New expense orders start as PellelorState2.是. Amount, Payment and Balance are stored
+        /// New expense orders start as PellelorState2.Process. Amount, Payment and Balance are stored
         /// independently, and this class never derives one from another.
         /// </summary>
-        private PellelorState2 _checked = PellelorState2.是;
+        private PellelorState2 _checked = PellelorState2.Process;
         public int DepartmentId { get => _departmentid; set { _departmentid = value; OnPropertyChanged("DepartmentId"); } }
         public int CompanyId { get => _companyid; set { _companyid = value; OnPropertyChanged("CompanyId"); } }
         public PellelorOrganType CompanyType { get => _companytype; set { _companytype = value; OnPropertyChanged("CompanyType"); } }

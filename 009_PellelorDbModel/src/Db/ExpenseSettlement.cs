@@ -19,16 +19,16 @@ namespace Pellelor.Db.Model.Db
         private int _settlementsubjectid;  //科目-1
         private int _paymentsubjectid;  //科目
         /// <summary>
-        /// A new entry starts as a customer entry, unchecked, in the Blank state, with zero amounts
+        /// A new entry starts as a customer entry, unchecked, in the Draft state, with zero amounts
         /// and an empty remark.
         /// </summary>
         private PellelorOrganType _dealertype = PellelorOrganType.Customer;   //上家类型
         private decimal _amount = 0.00M;
         private decimal _payment = 0.00M;  
         private decimal _balance = 0.00M;
-        private PellelorState2 _checked = PellelorState2.Uncheck;
+        private PellelorState2 _checked = PellelorState2.Normal;
         private string _remark = "";
-        private PellelorOrderState _state = PellelorOrderState.Blank;
+        private PellelorOrderState _state = PellelorOrderState.Draft;
 
         /// <summary>
         /// 属性变化事件，可以用来检测一个类里面所有的属性是否变化

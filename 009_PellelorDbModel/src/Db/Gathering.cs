@@ -33,7 +33,7 @@ namespace Pellelor.Db.Model.Db
 
         /// <summary>
         /// Starts as Customer. The increase, recrease and payment recrease vouchers start as
-        /// Supplier instead.
+        /// UpDealer instead.
         /// </summary>
         public PellelorOrganType CompanyType
         {
@@ -92,7 +92,7 @@ namespace Pellelor.Db.Model.Db
         private PellelorOrganType _companytype = PellelorOrganType.Customer;
         private decimal _preferential = 0.00M;
         private decimal _amount = 0.00M;
-        private PellelorState2 _checked = PellelorState2.Uncheck;
+        private PellelorState2 _checked = PellelorState2.Normal;
         private decimal _balance = 0.00M;
     }
 }

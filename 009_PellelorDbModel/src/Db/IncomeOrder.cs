@@ -37,7 +37,7 @@ namespace Pellelor.Db.Model.Db
 
         /// <summary>
         /// This field has no initializer, so it starts at the enum's zero value rather than at
-        /// Customer or Supplier as on the voucher classes.
+        /// Customer or UpDealer as on the voucher classes.
         /// </summary>
         private PellelorOrganType _companytype;
 
@@ -113,9 +113,9 @@ namespace Pellelor.Db.Model.Db
         }
 
         /// <summary>
-        /// Starts as Uncheck, the same as on the voucher headers.
+        /// Starts as Normal, the same as on the voucher headers.
         /// </summary>
-        private PellelorState2 _checked = PellelorState2.Uncheck;
+        private PellelorState2 _checked = PellelorState2.Normal;
 
         public PellelorState2 Checked
         {

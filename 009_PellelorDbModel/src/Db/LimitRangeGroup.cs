@@ -5,7 +5,7 @@ using System.ComponentModel;
 namespace Pellelor.Db.Model.Db
 {
     /// <summary>
-    /// Title and Remark start as empty strings rather than null, and Type starts as Boss.
+    /// Title and Remark start as empty strings rather than null, and Type starts as Super.
     /// </summary>
     public class LimitRangeGroup : INotifyPropertyChanged
     {
@@ -25,7 +25,7 @@ namespace Pellelor.Db.Model.Db
             }
         }
 
-        private PellelorLimitGroupType _type = PellelorLimitGroupType.Boss;
+        private PellelorLimitGroupType _type = PellelorLimitGroupType.Super;
         public PellelorLimitGroupType Type
         {
             get { return _type; }

@@ -5,7 +5,7 @@ using System.ComponentModel;
 namespace Pellelor.Db.Model.Db
 {
     /// <summary>
-    /// State starts as Cach and Remark as an empty string. The date fields stay null until they are
+    /// State starts as Draft and Remark as an empty string. The date fields stay null until they are
     /// assigned.
     /// </summary>
     public class OfferEntry : INotifyPropertyChanged
@@ -46,7 +46,7 @@ namespace Pellelor.Db.Model.Db
         /// Every setter in this class notifies on each assignment, even when the value is
         /// unchanged.
         /// </summary>
-        private PellelorOrderState _state = PellelorOrderState.Cach;
+        private PellelorOrderState _state = PellelorOrderState.Draft;
         public PellelorOrderState State
         {
             get { return _state; }

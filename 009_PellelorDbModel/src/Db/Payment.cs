@@ -30,7 +30,7 @@ namespace Pellelor.Db.Model.Db
 
         private decimal _balance = 0.00m;
 
-        private PellelorState2 _checked = PellelorState2.False;
+        private PellelorState2 _checked = PellelorState2.Normal;
 
         public int DepartmentId
         {

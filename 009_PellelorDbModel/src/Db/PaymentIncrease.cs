@@ -31,9 +31,9 @@ namespace Pellelor.Db.Model.Db
         }
 
         /// <summary>
-        /// New records start with Client as the company type.
+        /// New records start with Customer as the company type.
         /// </summary>
-        private PellelorOrganType _companytype = PellelorOrganType.Client;
+        private PellelorOrganType _companytype = PellelorOrganType.Customer;
         /// <summary>
         /// 公司类型
         /// </summary>
@@ -44,9 +44,9 @@ namespace Pellelor.Db.Model.Db
         }
 
         /// <summary>
-        /// New records start as Checked, not unchecked.
+        /// New records start as Process (已处理), not Normal.
         /// </summary>
-        private PellelorState2 _checked = PellelorState2.Checked;
+        private PellelorState2 _checked = PellelorState2.Process;
 
         public PellelorState2 Checked
         {

@@ -32,7 +32,7 @@ namespace Pellelor.Db.Model.Db
         }
 
         /// <summary>
-        /// Defaults to Supplier, unlike Gathering, which defaults to Customer.
+        /// Defaults to UpDealer, unlike Gathering, which defaults to Customer.
         /// </summary>
         public PellelorOrganType CompanyType
         {
@@ -76,10 +76,10 @@ namespace Pellelor.Db.Model.Db
 
         /// <summary>
         /// Initializers apply before construction wherever they sit in the file. Checked starts as
-        /// Uncheck and the money fields start at 0.00.
+        /// Normal and the money fields start at 0.00.
         /// </summary>
-        private PellelorOrganType _companytype = PellelorOrganType.Supplier;
-        private PellelorState2 _checked = PellelorState2.Uncheck;
+        private PellelorOrganType _companytype = PellelorOrganType.UpDealer;
+        private PellelorState2 _checked = PellelorState2.Normal;
         private decimal _amount = 0.00M;
         private decimal _balance = 0.00M;
     }

@@ -40,9 +40,9 @@ namespace Pellelor.Db.Model.Db
         /// <summary>
         /// 类别
         /// </summary>
-        private PellelorPersonnelComType _type = PellelorPersonnelComType.Phone;
+        private PellelorPersonnelComType _type = PellelorPersonnelComType.Duty;
         /// <summary>
-        /// New entries start as Phone until another type is picked.
+        /// New entries start as Duty until another type is picked.
         /// </summary>
         public PellelorPersonnelComType Type
         {

@@ -128,9 +128,9 @@ namespace Pellelor.Db.Model.Db
         }
 
         /// <summary>
-        /// New records start in the Create state.
+        /// New records start in the Draft state.
         /// </summary>
-        private PellelorOrderState _state = PellelorOrderState.Create;
+        private PellelorOrderState _state = PellelorOrderState.Draft;
         public PellelorOrderState State
         {
             get { return _state; }

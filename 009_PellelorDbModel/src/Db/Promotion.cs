@@ -154,9 +154,9 @@ namespace Pellelor.Db.Model.Db
 
 
         /// <summary>
-        /// New promotions start as Unlimit.
+        /// New promotions start as Complete.
         /// </summary>
-        private PellelorPromotionReturnStrategy _returnstrategy = PellelorPromotionReturnStrategy.Unlimit;
+        private PellelorPromotionReturnStrategy _returnstrategy = PellelorPromotionReturnStrategy.Complete;
         public PellelorPromotionReturnStrategy ReturnStrategy
         {
             get { return _returnstrategy; }

@@ -73,7 +73,7 @@ namespace Pellelor.Db.Model.Db
             set
             {
                 _deliverytypeid = value;
-                OnPropertyChanged("SystemDeliveryTypeId");
+                OnPropertyChanged("DeliveryTypeId");
             }
         }
 

@@ -16,11 +16,11 @@ namespace Pellelor.Db.Model.Db
         private decimal _score;
         /// <summary>
         /// The base constructor runs first, so this overrides any state it set. Every new score
-        /// order starts as Completed, and a caller wanting another state must set State afterwards.
+        /// order starts as End, and a caller wanting another state must set State afterwards.
         /// </summary>
         public ScoreOrder()
         {
-            State = PellelorOrderState.Completed;
+            State = PellelorOrderState.End;
         }
 
         /// <summary>

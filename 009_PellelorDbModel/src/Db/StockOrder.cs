@@ -160,9 +160,9 @@ namespace Pellelor.Db.Model.Db
         }
 
         /// <summary>
-        /// New orders start marked as settled (Yes) until something sets it otherwise.
+        /// New orders start marked as settled (Process) until something sets it otherwise.
         /// </summary>
-        private Enums.PellelorState2 _checked = Enums.PellelorState2.Yes;
+        private Enums.PellelorState2 _checked = Enums.PellelorState2.Process;
 
         /// <summary>
         /// 结清

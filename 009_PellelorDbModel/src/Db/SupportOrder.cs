@@ -136,9 +136,9 @@ namespace Pellelor.Db.Model.Db
             }
         }
         /// <summary>
-        /// Defaults to In until assigned.
+        /// Defaults to InSite until assigned.
         /// </summary>
-        private Enums.PellelorSupportSiteType _isinoroutsite = Enums.PellelorSupportSiteType.In;
+        private Enums.PellelorSupportSiteType _isinoroutsite = Enums.PellelorSupportSiteType.InSite;
 
         /// <summary>
         /// (来料维修<现场><返厂>)

@@ -53,9 +53,9 @@ namespace Pellelor.Db.Model.Db
             }
         }
         /// <summary>
-        /// New steps start as Auditting until set.
+        /// New steps start as None until set.
         /// </summary>
-        private Enums.PellelorSupportProcessType _processtype=Enums.PellelorSupportProcessType.Auditting;
+        private Enums.PellelorSupportProcessType _processtype=Enums.PellelorSupportProcessType.None;
 
         /// <summary>
         /// 过程类型

@@ -11,9 +11,9 @@ namespace Pellelor.Db.Model.Db
         private int _id;
         private string _title = "";
         /// <summary>
-        /// A new group defaults to the Department target type.
+        /// A new group defaults to the Team target type.
         /// </summary>
-        private PellelorTargetType _type = PellelorTargetType.Department;
+        private PellelorTargetType _type = PellelorTargetType.Team;
         private DateTime? _createdatetime;
         private byte[] _timestamp;
 

@@ -203,9 +203,9 @@ namespace Pellelor.Db.Model.Db
         }
 
         /// <summary>
-        /// Overrides the base State with its own backing field, starting at Prepare.
+        /// Overrides the base State with its own backing field, starting at Draft.
         /// </summary>
-        private Enums.PellelorOrderState _state = Enums.PellelorOrderState.Prepare;
+        private Enums.PellelorOrderState _state = Enums.PellelorOrderState.Draft;
 
         /// <summary>
         /// 状态:(准备状态,提交状态,关闭状态,删除状态);
@@ -237,9 +237,9 @@ namespace Pellelor.Db.Model.Db
         }
 
         /// <summary>
-        /// Starts marked as settled (Yes) until set otherwise.
+        /// Starts marked as settled (Process) until set otherwise.
         /// </summary>
-        private Enums.PellelorState2 _checked = Enums.PellelorState2.Yes;
+        private Enums.PellelorState2 _checked = Enums.PellelorState2.Process;
 
         /// <summary>
         /// 结清

@@ -129,9 +129,9 @@ namespace Pellelor.Db.Model.Db
             }
         }
         /// <summary>
-        /// Starts marked as settled (Yes) until set otherwise.
+        /// Starts marked as settled (Process) until set otherwise.
         /// </summary>
-        private Enums.PellelorState2 _checked = Enums.PellelorState2.Yes;
+        private Enums.PellelorState2 _checked = Enums.PellelorState2.Process;
 
         /// <summary>
         /// 结清

@@ -12,9 +12,9 @@ namespace Pellelor.Db.Model.Input
 		public byte[] SourceOrderTimeStamp { get; set; }
 		public List<BusinessList> BusinessList { get; set; } = new List<BusinessList>();
 		/// <summary>
-		/// SourceOrderAction is Create when omitted. Order, OrderList and PriceList stay null
+		/// SourceOrderAction is Made when omitted. Order, OrderList and PriceList stay null
 		/// unless sent.
 		/// </summary>
-		public PellelorOrderAction SourceOrderAction { get; set; } = PellelorOrderAction.Create;
+		public PellelorOrderAction SourceOrderAction { get; set; } = PellelorOrderAction.Made;
 	}
 }

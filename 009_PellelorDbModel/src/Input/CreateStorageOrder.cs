@@ -1,7 +1,7 @@
 using Pellelor.Db.Model.Db;
 using Pellelor.Db.Model.View;
 using Pellelor.Extensions;
-using Pellelor.Limit.Com;
+using static Pellelor.Limit.Com;
 using Newtonsoft.Json;
 using System;
 using System.Linq;
@@ -500,7 +500,7 @@ namespace Pellelor.Db.Model.Input
                     switch (_voucher.Type)
                     {
                         //单品优惠
-                        case Enums.PellelorVoucherType.ProductPreferential:
+                        case Enums.PellelorVoucherType.Score:
                             // The voucher applies when either the amount threshold or the quantity
                             // threshold is reached.
                             if (productpriceTotal >= _voucher.AmountAt || num >= _voucher.NumAt)
@@ -544,7 +544,7 @@ namespace Pellelor.Db.Model.Input
                             }
                             break;
                         //实收优惠
-                        case Enums.PellelorVoucherType.ActualPaymentPreferential://实收优惠
+                        case Enums.PellelorVoucherType.Cash://实收优惠
                             {
                                 // Below both thresholds the voucher is ignored and the ordinary
                                 // discount split is used.
@@ -622,7 +622,7 @@ namespace Pellelor.Db.Model.Input
                                 break;
                             }
                         //分段折扣
-                        case Enums.PellelorVoucherType.ProductsierraticDiscount:
+                        case Enums.PellelorVoucherType.Agio:
                             if (productpriceTotal >= _voucher.AmountAt || num >= _voucher.NumAt)
                             {
                                 //优惠金额

@@ -8,7 +8,7 @@ namespace Pellelor.Db.Model.Input
 	public class CreateTradeOrder
 	{
 		public byte[] SourceOrderTimeStamp { get; set; }
-		public PellelorOrderAction SourceOrderAction { get; set; } = PellelorOrderAction.Create;
+		public PellelorOrderAction SourceOrderAction { get; set; } = PellelorOrderAction.Made;
 		/// <summary>
 		/// BusinessList has no initializer and stays null when omitted.
 		/// </summary>

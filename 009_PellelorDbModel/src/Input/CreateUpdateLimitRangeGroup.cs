@@ -11,9 +11,9 @@ namespace Pellelor.Db.Model.Input
 		public string Title { get; set; }
 		public string Remark { get; set; }
 		/// <summary>
-		/// Type is a public field, not a property, and it defaults to WHOLE_DISTRIBUTION_PRICE.
+		/// Type is a public field, not a property, and it defaults to Normal.
 		/// </summary>
-		public PellelorLimitGroupType Type = PellelorLimitGroupType.WHOLE_DISTRIBUTION_PRICE;
+		public PellelorLimitGroupType Type = PellelorLimitGroupType.Normal;
 		public Limit.PellelorLimits Limits { get; set; }
 	}
 }

@@ -15,9 +15,9 @@ namespace Pellelor.Db.Model.Input
 		public List<BusinessList> BusinessList { get; set; } = new List<BusinessList>();
 
 		/// <summary>
-		/// Action is Create when omitted. BusinessList starts empty, unlike CreateTradeOrder, where
+		/// Action is Made when omitted. BusinessList starts empty, unlike CreateTradeOrder, where
 		/// it stays null.
 		/// </summary>
-		public PellelorOrderAction Action { get; set; } = PellelorOrderAction.Create;
+		public PellelorOrderAction Action { get; set; } = PellelorOrderAction.Made;
 	}
 }

@@ -10,8 +10,8 @@ namespace Pellelor.Db.Model.Input
 	public class DeleteOrder : BaseDelete<long>
 	{
 		/// <summary>
-		/// State defaults to Delete, and InvalidOrder inherits this same default.
+		/// State defaults to Canel (取消), and InvalidOrder inherits this same default.
 		/// </summary>
-		public PellelorOrderState State { get; set; } = PellelorOrderState.Delete;
+		public PellelorOrderState State { get; set; } = PellelorOrderState.Canel;
 	}
 }

@@ -1,7 +1,6 @@
 using System;
 using Pellelor.Db.Model.Db;
 using Pellelor.Enums;
-using Pellelor.Exceptions;
 using Newtonsoft.Json;
 using System.ComponentModel;
 
@@ -335,9 +334,9 @@ namespace Pellelor.Db.Model.View
             set
             {
                 _retailprice1 = value;
-                // 零售价1 picks price 1, 零售价2 picks price 2, and any other index picks price 3. The
+                // RetailPrice1 picks price 1, RetailPrice2 picks price 2, and any other index picks price 3. The
                 // field is written directly, so _retailsellprice is not recomputed here.
-                _retailprice = _retailpriceindex == PellelorRetailPriceType.零售价1 ? _retailprice1 : _retailpriceindex == PellelorRetailPriceType.零售价2 ? _retailprice2 : _retailprice3;
+                _retailprice = _retailpriceindex == PellelorRetailPriceType.RetailPrice1 ? _retailprice1 : _retailpriceindex == PellelorRetailPriceType.RetailPrice2 ? _retailprice2 : _retailprice3;
                 OnPropertyChanged("RetailPrice");
                 OnPropertyChanged("RetailPrice1");
                 OnPropertyChanged("RetailAmount");
@@ -349,7 +348,7 @@ namespace Pellelor.Db.Model.View
             set
             {
                 _retailprice2 = value;
-                _retailprice = _retailpriceindex == PellelorRetailPriceType.零售价1 ? _retailprice1 : _retailpriceindex == PellelorRetailPriceType.零售价2 ? _retailprice2 : _retailprice3;
+                _retailprice = _retailpriceindex == PellelorRetailPriceType.RetailPrice1 ? _retailprice1 : _retailpriceindex == PellelorRetailPriceType.RetailPrice2 ? _retailprice2 : _retailprice3;
                 OnPropertyChanged("RetailPrice");
                 OnPropertyChanged("RetailPrice2");
                 OnPropertyChanged("RetailAmount");
@@ -361,7 +360,7 @@ namespace Pellelor.Db.Model.View
             set
             {
                 _retailprice3 = value;
-                _retailprice = _retailpriceindex == PellelorRetailPriceType.零售价1 ? _retailprice1 : _retailpriceindex == PellelorRetailPriceType.零售价2 ? _retailprice2 : _retailprice3;
+                _retailprice = _retailpriceindex == PellelorRetailPriceType.RetailPrice1 ? _retailprice1 : _retailpriceindex == PellelorRetailPriceType.RetailPrice2 ? _retailprice2 : _retailprice3;
                 OnPropertyChanged("RetailPrice");
                 OnPropertyChanged("RetailPrice3");
                 OnPropertyChanged("RetailAmount");

@@ -1,5 +1,4 @@
 using Pellelor.Db.Model.Base.Order;
-using Pellelor.Exceptions;
 using Newtonsoft.Json;
 
 namespace Pellelor.Db.Model.View

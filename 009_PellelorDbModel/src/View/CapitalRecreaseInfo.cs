@@ -1,6 +1,5 @@
 using Pellelor.Db.Model.Db;
 using Pellelor.Enums;
-using Pellelor.Exceptions;
 using Newtonsoft.Json;
 
 namespace Pellelor.Db.Model.View

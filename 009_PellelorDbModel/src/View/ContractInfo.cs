@@ -1,7 +1,6 @@
 using System;
 using Pellelor.Db.Model.Db;
 using Pellelor.Enums;
-using Pellelor.Exceptions;
 using Newtonsoft.Json;
 
 namespace Pellelor.Db.Model.View
@@ -16,9 +15,9 @@ namespace Pellelor.Db.Model.View
         private string _currentdepartment = "";
         private System.Nullable<System.DateTime> _entrydate;
         /// <summary>
-        /// New rows default to 员工合同 unless set otherwise.
+        /// New rows default to NotSigned unless set otherwise.
         /// </summary>
-        private PellelorContractType _contracttype = PellelorContractType.员工合同;
+        private PellelorContractType _contracttype = PellelorContractType.NotSigned;
         public int WorkId
         {
             get { return _workid; }

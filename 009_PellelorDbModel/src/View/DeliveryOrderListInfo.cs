@@ -1,6 +1,5 @@
 using Pellelor.Enums;
 using System.Collections.Generic;
-using Pellelor.Tool;
 
 namespace Pellelor.Db.Model.View
 {
@@ -214,16 +213,16 @@ namespace Pellelor.Db.Model.View
         {
             get
             {
-                // RetailPriceIndex picks the price: 零售价一 takes RetailPrice1, 零售价二 takes
+                // RetailPriceIndex picks the price: RetailPrice1 takes RetailPrice1, RetailPrice2 takes
                 // RetailPrice2, and any other value falls through to RetailPrice3. Rounding is the
                 // same as TradeAmount. Example: 0.9 × 20.00 × 3 = 54.00.
                 return decimal.Round(
                     RetailAgio 
                     *
-                    (RetailPriceIndex == PellelorRetailPriceType.零售价一 ? 
+                    (RetailPriceIndex == PellelorRetailPriceType.RetailPrice1 ? 
                         RetailPrice1 :
                         (
-                            RetailPriceIndex == PellelorRetailPriceType.零售价二 ?
+                            RetailPriceIndex == PellelorRetailPriceType.RetailPrice2 ?
                             RetailPrice2 :
                             RetailPrice3 
                         )

@@ -115,9 +115,9 @@ namespace Pellelor.Db.Model.View
         }
 
         /// <summary>
-        /// A new row reads as 被锁定 until State is assigned.
+        /// A new row reads as Made until State is assigned.
         /// </summary>
-        private PellelorOrderState _state = PellelorOrderState.被锁定;
+        private PellelorOrderState _state = PellelorOrderState.Made;
         /// <summary>
         /// 单据状态
         /// </summary>

@@ -33,6 +33,6 @@ namespace Pellelor.Db.Model.View
         /// <summary>
         /// 部门类型
         /// </summary>
-        public PellelorDepartmentType Type { get; set; } = PellelorDepartmentType.Suppliers;
+        public PellelorDepartmentType Type { get; set; } = PellelorDepartmentType.Depot;
     }
 }

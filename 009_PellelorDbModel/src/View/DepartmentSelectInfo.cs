@@ -56,7 +56,7 @@ namespace Pellelor.Db.Model.View
         /// <summary>
         /// 部门类型
         /// </summary>
-        public PellelorDepartmentType Type { get; set; } = PellelorDepartmentType.受订方;
+        public PellelorDepartmentType Type { get; set; } = PellelorDepartmentType.Depot;
 
         /// <summary>
         /// Shallow copy via MemberwiseClone. Every member here is a value type or an immutable

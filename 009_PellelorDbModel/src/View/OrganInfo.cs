@@ -29,9 +29,9 @@ namespace Pellelor.Db.Model.View
 
 
         /// <summary>
-        /// New organisations default to the 经销商 type, inactive and unconnected.
+        /// New organisations default to the DownDealer type, inactive and unconnected.
         /// </summary>
-        public PellelorOrganType OrganType { get; set; } = PellelorOrganType.经销商;
+        public PellelorOrganType OrganType { get; set; } = PellelorOrganType.DownDealer;
         public bool IsActivate { get; set; } = false;
         public bool IsConnection { get; set; } = false;
         public int SideDealerId { get; set; }

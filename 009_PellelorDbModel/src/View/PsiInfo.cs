@@ -1,7 +1,6 @@
 using System;
 using Pellelor.Db.Model.Db;
 using Pellelor.Enums;
-using Pellelor.Exceptions;
 using Newtonsoft.Json;
 
 namespace Pellelor.Db.Model.View

@@ -1,8 +1,6 @@
 using System;
-using Pellelor.Db.Extensions;
 using Pellelor.Db.Model.Base.Product;
 using Pellelor.Db.Model.Db;
-using Pellelor.Db.Model.Extended;
 
 namespace Pellelor.Db.Model.View
 {
@@ -182,7 +180,7 @@ namespace Pellelor.Db.Model.View
         /// <summary>
         /// 款式分类
         /// </summary>
-        public string Customclass
+        public string CustomClass
         {
             get => _customclass;
             set

@@ -27,9 +27,9 @@ namespace Pellelor.Db.Model.View
         public decimal CostAmount { get; set; } = 0.00m;
 
         /// <summary>
-        /// State starts as editing.
+        /// State starts as Draft.
         /// </summary>
-        public PellelorOrderState State {get;set;} = PellelorOrderState.editing;
+        public PellelorOrderState State {get;set;} = PellelorOrderState.Draft;
         public string Remark { get; set; } = "";
         /// <summary>
         /// AvgPrice and AvgCostPrice are stored values, not computed here from Amount and Qty.

@@ -1,6 +1,5 @@
 using Pellelor.Db.Model.Db;
 using Pellelor.Enums;
-using Pellelor.Exceptions;
 using Newtonsoft.Json;
 using Pellelor.Extensions;
 using System.ComponentModel;

@@ -1,6 +1,5 @@
 using Pellelor.Db.Model.Base;
 using System;
-using Pellelor.Db.DAL;
 
 namespace Pellelor.Db.Model.View
 {

@@ -56,7 +56,7 @@ namespace Pellelor.Db.Model.View {
             get => _purchasetype;
             set {
                 _purchasetype = value;
-                OnPropertyChanged("PellelorPurchaseType");
+                OnPropertyChanged("PurchaseType");
             }
         }
 

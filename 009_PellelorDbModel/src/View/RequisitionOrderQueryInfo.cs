@@ -18,9 +18,9 @@ namespace Pellelor.Db.Model.View {
         private int _shipmentqty;
         private string _remark = "";
         /// <summary>
-        /// A new row shows as Submited until the loaded state is set.
+        /// A new row shows as Made until the loaded state is set.
         /// </summary>
-        private PellelorOrderState _state = PellelorOrderState.Submited;
+        private PellelorOrderState _state = PellelorOrderState.Made;
 
         public event PropertyChangedEventHandler PropertyChanged;
 

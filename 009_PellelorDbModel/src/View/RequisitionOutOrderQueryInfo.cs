@@ -18,9 +18,9 @@ namespace Pellelor.Db.Model.View {
         private int _shipmentqty;
         private string _remark = "";
         /// <summary>
-        /// New rows show as Submited until the loaded state is set.
+        /// New rows show as Made until the loaded state is set.
         /// </summary>
-        private PellelorOrderState _state = PellelorOrderState.Submited;
+        private PellelorOrderState _state = PellelorOrderState.Made;
         private string _requisitionordercode = "";
 
         public event PropertyChangedEventHandler PropertyChanged;

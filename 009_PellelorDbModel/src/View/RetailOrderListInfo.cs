@@ -1,6 +1,6 @@
 using Pellelor.Attributes;
 using Pellelor.Db.Model.Db;
-using Pellelor.Limit.Com;
+using static Pellelor.Limit.Com;
 using System;
 
 namespace Pellelor.Db.Model.View {

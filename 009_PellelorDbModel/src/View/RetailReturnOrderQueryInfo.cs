@@ -49,10 +49,10 @@ namespace Pellelor.Db.Model.View
         private string _relatedcompany = "";
 
         /// <summary>
-        /// Starts at FormalOrder. As a plain auto-property it raises no change notification, unlike
+        /// Starts at Made. As a plain auto-property it raises no change notification, unlike
         /// the members above.
         /// </summary>
-        public PellelorOrderState State { get; set; } = PellelorOrderState.FormalOrder;
+        public PellelorOrderState State { get; set; } = PellelorOrderState.Made;
 
         #endregion
     }

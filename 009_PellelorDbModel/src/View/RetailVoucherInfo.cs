@@ -4,7 +4,7 @@ using Pellelor.Enums;
 namespace Pellelor.Db.Model.View
 {
     /// <summary>
-    /// Plain data with no change notification. Type defaults to RetailReturn, and ProductClassId is
+    /// Plain data with no change notification. Type defaults to Cash, and ProductClassId is
     /// held as text.
     /// </summary>
     public class RetailVoucherInfo
@@ -13,7 +13,7 @@ namespace Pellelor.Db.Model.View
 
         public long PickId { get; set; }
 
-        public PellelorVoucherType Type { get; set; } = PellelorVoucherType.RetailReturn;
+        public PellelorVoucherType Type { get; set; } = PellelorVoucherType.Cash;
 
         public int NumAt { get; set; }
 

@@ -166,10 +166,10 @@ namespace Pellelor.Db.Model.View
         private decimal _payment = 0.00M;
         private decimal _averageprice = 0.00M;
         /// <summary>
-        /// Defaults: agio 0.000, state FormalOrder, and SaleType the enum's zero value.
+        /// Defaults: agio 0.000, state Made, and SaleType the enum's zero value.
         /// </summary>
         private decimal _averageagio = 0.000M;
-        private PellelorOrderState _state = PellelorOrderState.FormalOrder;
+        private PellelorOrderState _state = PellelorOrderState.Made;
         private string _remark = "";
         private PellelorPurchaseType _saletype;
 

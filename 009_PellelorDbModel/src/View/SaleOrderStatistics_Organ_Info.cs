@@ -127,9 +127,9 @@ namespace Pellelor.Db.Model.View
         private string _code = "";
         private string _company = "";
         /// <summary>
-        /// A new row is typed THIRD_PARTY until Type is set.
+        /// A new row is typed OtherIntercourse until Type is set.
         /// </summary>
-        private PellelorOrganType _type = PellelorOrganType.THIRD_PARTY;
+        private PellelorOrganType _type = PellelorOrganType.OtherIntercourse;
         private string _contact = "";
         private string _mobile = "";
         private string _telephone = "";

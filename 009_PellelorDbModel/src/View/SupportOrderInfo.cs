@@ -43,14 +43,14 @@ namespace Pellelor.Db.Model.View
         }
 
         /// <summary>
-        /// Both default to 计划中 and are plain auto-properties, so unlike the department fields,
+        /// Both default to None (无操作) and are plain auto-properties, so unlike the department fields,
         /// changing them raises no PropertyChanged.
         /// </summary>
-        public PellelorSupportProcessType ProcessType { get; set; } = PellelorSupportProcessType.计划中;
+        public PellelorSupportProcessType ProcessType { get; set; } = PellelorSupportProcessType.None;
 
         /// <summary>
         /// 是否已经换货或是否已退货
         /// </summary>
-        public PellelorSupportProcessType HasExChangedOrReturned { get; set; } = PellelorSupportProcessType.计划中;
+        public PellelorSupportProcessType HasExChangedOrReturned { get; set; } = PellelorSupportProcessType.None;
     }
 }

@@ -129,9 +129,9 @@ namespace Pellelor.Db.Model.View
         }
 
         /// <summary>
-        /// Defaults to 计划中, so a row whose process type was never loaded shows as planned.
+        /// Defaults to None, so a row whose process type was never loaded shows as 无操作.
         /// </summary>
-        private PellelorSupportProcessType _processtype = PellelorSupportProcessType.计划中;
+        private PellelorSupportProcessType _processtype = PellelorSupportProcessType.None;
         /// <summary>
         /// 批量替补换
         /// </summary>
@@ -200,9 +200,9 @@ namespace Pellelor.Db.Model.View
         }
 
         /// <summary>
-        /// Defaults to 未填写 until the row is filled.
+        /// Defaults to None (未填写) until the row is filled.
         /// </summary>
-        private PellelorSupportSiteType _isinoroutsite = PellelorSupportSiteType.未填写;
+        private PellelorSupportSiteType _isinoroutsite = PellelorSupportSiteType.None;
         /// <summary>
         /// 内外勤
         /// </summary>
@@ -254,10 +254,10 @@ namespace Pellelor.Db.Model.View
         }
 
         /// <summary>
-        /// Defaults to 已完成, unlike ProcessType. A row built without setting State reads as
+        /// Defaults to End, unlike ProcessType. A row built without setting State reads as
         /// completed, so code that creates rows in any other state must set it.
         /// </summary>
-        private PellelorOrderState _state = PellelorOrderState.已完成;
+        private PellelorOrderState _state = PellelorOrderState.End;
         /// <summary>
         /// 单据状态
         /// </summary>

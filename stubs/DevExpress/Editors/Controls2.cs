@@ -78,8 +78,13 @@ namespace DevExpress.XtraEditors
         public ImageLocation Location { get; set; }
     }
 
+    /// <summary>The suite's button base.</summary>
+    public class BaseButton : Button
+    {
+    }
+
     /// <summary>A Windows Forms button with the suite's settings.</summary>
-    public class SimpleButton : Button
+    public class SimpleButton : BaseButton
     {
         public SimpleButton()
         {

@@ -8,7 +8,7 @@ using DevExpress.XtraGrid.Views.Base;
 namespace DevExpress.XtraGrid
 {
     /// <summary>The grid: shows the rows of DataSource through the MainView's visible columns in a hosted DataGridView.</summary>
-    public class GridControl : UserControl, DevExpress.XtraEditors.ISearchControlClient
+    public class GridControl : DevExpress.XtraEditors.Container.EditorContainer, DevExpress.XtraEditors.ISearchControlClient
     {
         public const int InvalidRowHandle = -2147483648;
         public const int NewItemRowHandle = -2147483647;

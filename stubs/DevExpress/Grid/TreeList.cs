@@ -56,7 +56,7 @@ namespace DevExpress.XtraTreeList
     /// A tree with columns, shown in a hosted TreeView (a node's text is the values of its visible columns).
     /// Nodes come from AppendNode or from DataSource with KeyFieldName/ParentFieldName.
     /// </summary>
-    public class TreeList : UserControl, DevExpress.XtraEditors.ISearchControlClient
+    public class TreeList : DevExpress.XtraEditors.Container.EditorContainer, DevExpress.XtraEditors.ISearchControlClient
     {
         private readonly TreeView _tree;
         private object _dataSource;

@@ -8,6 +8,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
+using Appearance = Pellelor.Class.Appearance;
 
 namespace Pellelor.Controls.Base
 {
@@ -40,7 +41,7 @@ namespace Pellelor.Controls.Base
                 _CheckValue = value;
                 if (this.Enabled)
                 {
-                    this.State = value ? PellelorControlState.Selected : PellelorControlState.Normal;
+                    this.State = value ? PellelorControlState.Click : PellelorControlState.Normal;
                 }
                 else
                 {

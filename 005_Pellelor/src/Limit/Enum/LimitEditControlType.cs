@@ -19,5 +19,9 @@ namespace Pellelor.Limit.Enum
         /// 数字框
         /// </summary>
         NumberBox,
+
+        // 权限设置页（LimitItemControl）用的控件名，与上面同值
+        CheckEdit = CheckBox,
+        SpinEdit = NumberBox,
     }
 }

@@ -34,5 +34,13 @@ namespace Pellelor.Limit.Enum
         /// 下方
         /// </summary>
         Bottom,
+
+        // 权限设置页（LimitItemControl）用的中文名，与上面同值
+        右上角 = TopRight,
+        顶部控件 = Top,
+        编辑组 = EditGroup,
+        显示组 = ShowGroup,
+        打印组 = PrintGroup,
+        底部控件 = Bottom,
     }
 }

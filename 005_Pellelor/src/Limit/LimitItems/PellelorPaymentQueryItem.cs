@@ -2,7 +2,6 @@ using Pellelor.Limit.Attributes;
 using Pellelor.Limit.Base;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Pellelor.Data;
 using Pellelor.Limit.Enum;
 namespace Pellelor.Limit.LimitItems
 {

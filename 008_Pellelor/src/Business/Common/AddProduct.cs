@@ -8,10 +8,8 @@ using System.Windows.Forms;
 using Pellelor.Class;
 using Pellelor.Db.Data;
 using Pellelor.Db.Model;
-using Pellelor.Db.Model.Enums;
 using Pellelor.Db.Model.Input;
 using Pellelor.Db.Model.View;
-using Pellelor.Db.Other;
 using Pellelor.Db.Utils;
 using Pellelor.Enums;
 using Pellelor.Extensions;
@@ -35,7 +33,6 @@ using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 using Pellelor.Form;
 using Pellelor.PellelorEventArgs;
-using Pellelor.Local;
 
 namespace Pellelor.Business.Common
 {
@@ -65,6 +62,11 @@ namespace Pellelor.Business.Common
         #endregion
 
         #region 构造
+        public AddProduct()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// The depot is fixed for the dialog's lifetime. Columns are built here, so the grid's
         /// shape does not depend on the data.

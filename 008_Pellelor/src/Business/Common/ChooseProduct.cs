@@ -9,11 +9,8 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Utils;
-using Pellelor.Db.IData;
-using Pellelor.Db.Extensions;
 using Pellelor.Db.Utils;
 using Pellelor.Db.Data;
-using Pellelor.Extensions.Json;
 using Pellelor.Db.Model.Base;
 using DevExpress.XtraEditors;
 
@@ -25,6 +22,11 @@ namespace Pellelor.Business.Common
         private System.ComponentModel.IContainer components = null;
         internal DevExpress.XtraGrid.GridControl gridControl1;
         internal DevExpress.XtraGrid.Views.Grid.GridView gridView1;
+
+        public ChooseProduct()
+        {
+            InitializeComponent();
+        }
 
         public ChooseProduct(IList<T> list)
             : this()
@@ -101,7 +103,7 @@ namespace Pellelor.Business.Common
         private void gridView1_DoubleClick(object sender, EventArgs e)
         {
             var args = e as DevExpress.Utils.DXMouseEventArgs;
-            var view = sender as GridView;
+            var view = sender as DevExpress.XtraGrid.Views.Grid.GridView;
 
             // Only double-clicks on a row or cell pick a product. Clicks on headers or empty space
             // are ignored.

@@ -1,7 +1,5 @@
 using Pellelor.Controls.PellelorControls.Editors;
-using Pellelor.Controls.PellelorControls.Extensions;
 using Pellelor.Db.Model.Db;
-using Pellelor.Db.Model.Modules;
 using Pellelor.Db.Model.View;
 using Pellelor.Enums;
 using Pellelor.FormBase;
@@ -11,15 +9,12 @@ using Pellelor.Helper;
 using System.Windows.Forms;
 using System.Linq;
 using Pellelor.Extensions;
-using Pellelor.Extensions.Json;
 using Pellelor.Web;
 using Pellelor.Db.Data;
 using System.Collections.Generic;
-using Pellelor.Db.Extensions;
 using Pellelor.Db.Utils;
 using System.Threading.Tasks;
 using System.Data;
-using Pellelor.Db.IData;
 
 namespace Pellelor.Business.Common
 {

@@ -20,6 +20,12 @@ namespace Pellelor.Business.Common
     {
         private PellelorOrganType _Type;
         private PellelorSubjectType _SubjectType;
+
+        public Settlement()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// 业务录入结算主窗体
         /// </summary>

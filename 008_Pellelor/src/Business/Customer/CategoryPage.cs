@@ -4,7 +4,7 @@ using Pellelor.Db.Utils;
 using Pellelor.Enums;
 using Pellelor.Extensions;
 using Pellelor.Helper;
-using Pellelor.Limit.Com;
+using static Pellelor.Limit.Com;
 using Pellelor.Web;
 using System;
 using System.ComponentModel;
@@ -42,9 +42,9 @@ namespace Pellelor.Business.Customer
         {
             // Each node's values go, in order, to the "Id" and "Value" tree columns. Id holds a
             // PellelorOrganType, which the focus and enable handlers cast back.
-            TreeListNode parent = trlList.AppendNode(new object[] { PellelorOrganType.全部, "客户等级" }, null);
-            trlList.AppendNode(new object[] { PellelorOrganType.直营, PellelorOrganType.直营.getDescription() }, parent);
-            trlList.AppendNode(new object[] { PellelorOrganType.连锁, PellelorOrganType.连锁.getDescription() }, parent);
+            TreeListNode parent = trlList.AppendNode(new object[] { PellelorOrganType.None, "客户等级" }, null);
+            trlList.AppendNode(new object[] { PellelorOrganType.Customer, PellelorOrganType.Customer.getDescription() }, parent);
+            trlList.AppendNode(new object[] { PellelorOrganType.DownDealer, PellelorOrganType.DownDealer.getDescription() }, parent);
             trlList.ExpandAll();
         }
 
@@ -69,9 +69,9 @@ namespace Pellelor.Business.Customer
             if(Columns!=null)
                 PellelorGridViewHelper.CreateColumns(this.gridView1, this.Columns);
             else
-                Columns = PellelorGridViewHelper.CreateColumns(gridView1, PellelorFormType.客户等级列表表);
+                Columns = PellelorGridViewHelper.CreateColumns(gridView1, PellelorFormType.CustomerCategory);
             // One repository item is shared by all four amount columns.
-            RepositoryItemTextEdit fj = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.浮点金额, true);
+            RepositoryItemTextEdit fj = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Float2, true);
             // Each column is checked first because a column absent from the layout makes the
             // Columns indexer return null, and setting ColumnEdit on it would throw.
             if (Columns.Find(x => x.Name == "Agio") != null)
@@ -88,7 +88,7 @@ namespace Pellelor.Business.Customer
         {
             // Always loads every type. Splitting by direct or chain is done client-side through
             // _Fileter.
-            PellelorResponse response = new Pellelor.Db.Data.CustomerCategory().QueryList(PellelorOrganType.全部, true);
+            PellelorResponse response = new Pellelor.Db.Data.CustomerCategory().QueryList(PellelorOrganType.None, true);
             if (!response.Succeed)
             {
                 response.showMessage(MessageBoxIcon.Asterisk);
@@ -114,7 +114,7 @@ namespace Pellelor.Business.Customer
                     if (custCtg != null)
                     {
                         // Read-only view, so the dialog result is not used.
-                        using (NewCategory dlg = new NewCategory(PellelorFormEditType.查看, custCtg.Id))
+                        using (NewCategory dlg = new NewCategory(PellelorFormEditType.ReadOnly, custCtg.Id))
                         {
                             dlg.ShowDialog();
                         }
@@ -146,7 +146,7 @@ namespace Pellelor.Business.Customer
                 return;
             try
             {
-                using (NewCategory node = new NewCategory(PellelorFormEditType.增加, 0))
+                using (NewCategory node = new NewCategory(PellelorFormEditType.New, 0))
                 {
                     if (node.ShowDialog() == DialogResult.OK)
                     {
@@ -193,7 +193,7 @@ namespace Pellelor.Business.Customer
             {
                 try
                 {
-                    using (NewCategory node = new NewCategory(PellelorFormEditType.复制, ctgs.Id))
+                    using (NewCategory node = new NewCategory(PellelorFormEditType.CopyNew, ctgs.Id))
                     {
                         if (node.ShowDialog() == DialogResult.OK)
                         {
@@ -231,7 +231,7 @@ namespace Pellelor.Business.Customer
             {
                 try
                 {
-                    using (NewCategory node = new NewCategory(PellelorFormEditType.编辑, ctgs.Id))
+                    using (NewCategory node = new NewCategory(PellelorFormEditType.Edit, ctgs.Id))
                     {
                         if (node.ShowDialog() == DialogResult.OK)
                         {
@@ -275,7 +275,7 @@ namespace Pellelor.Business.Customer
             bitEdit.Enabled = this.gridView1.RowCount > 0 && Pellelor.Limit.Com.Limit.CustomerCategory.Edit.Edited;
             bitDelete.Enabled = this.gridView1.RowCount > 0 && Pellelor.Limit.Com.Limit.CustomerCategory.Edit.Deleted;
             // Up/down conditions apply only when the chain (连锁) node is focused.
-            bitUpDown.Enabled = trlList.FocusedNode != null && (PellelorOrganType)trlList.FocusedNode.GetValue("Id") == PellelorOrganType.连锁 && this.gridView1.RowCount > 0;
+            bitUpDown.Enabled = trlList.FocusedNode != null && (PellelorOrganType)trlList.FocusedNode.GetValue("Id") == PellelorOrganType.DownDealer && this.gridView1.RowCount > 0;
             bitPrint.Enabled = this.gridView1.RowCount > 0 && Pellelor.Limit.Com.Limit.CustomerCategory.Print.AllowPrint;
             meuOutExcel.Enabled = this.gridView1.RowCount > 0 && Pellelor.Limit.Com.Limit.CustomerCategory.Print.AllowExport;
             meuOutPdf.Enabled = this.gridView1.RowCount > 0 && Pellelor.Limit.Com.Limit.CustomerCategory.Print.AllowExport;
@@ -286,7 +286,7 @@ namespace Pellelor.Business.Customer
         private void trlList_FocusedNodeChanged(object sender, DevExpress.XtraTreeList.FocusedNodeChangedEventArgs e)
         {
             PellelorOrganType value = (PellelorOrganType)e.Node.GetValue("Id");
-            if (value != PellelorOrganType.全部)
+            if (value != PellelorOrganType.None)
             {
                 if (_Fileter != null)
                 {
@@ -310,7 +310,7 @@ namespace Pellelor.Business.Customer
             {
                 try
                 {
-                    using (CategoryAutoCondition node = new CategoryAutoCondition(PellelorFormEditType.编辑, ctgs.Id))
+                    using (CategoryAutoCondition node = new CategoryAutoCondition(PellelorFormEditType.Edit, ctgs.Id))
                     {
                         if (node.ShowDialog() == DialogResult.OK)
                         {
@@ -364,7 +364,7 @@ namespace Pellelor.Business.Customer
             // Here the focused row's own Type decides, not the tree node, so moving between rows
             // re-evaluates the button.
             bitUpDown.Enabled = trlList.FocusedNode != null && gridView1.GetFocusedRow() is CustomerCategory &&
-                                (gridView1.GetFocusedRow() as CustomerCategory).Type == PellelorOrganType.连锁 && gridView1.RowCount > 0;
+                                (gridView1.GetFocusedRow() as CustomerCategory).Type == PellelorOrganType.DownDealer && gridView1.RowCount > 0;
         }
         /// <summary>
         /// 打印数据
@@ -378,14 +378,14 @@ namespace Pellelor.Business.Customer
         /// </summary>
         private void meuOutExcel_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            ExpExportGrid(this.gridView1, Pellelor.Limit.Com.User.Company, "客户分类列表", PellelorExportExt.EXCEL文件);
+            ExpExportGrid(this.gridView1, Pellelor.Limit.Com.User.Company, "客户分类列表", PellelorExportExt.Xls);
         }
         /// <summary>
         /// 导出到Word
         /// </summary>
         private void meuOutPdf_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            ExpExportGrid(this.gridView1, Pellelor.Limit.Com.User.Company, "客户分类列表", PellelorExportExt.WORD文件);
+            ExpExportGrid(this.gridView1, Pellelor.Limit.Com.User.Company, "客户分类列表", PellelorExportExt.Pdf);
         }
         /// <summary>
         /// 表格设置
@@ -395,7 +395,7 @@ namespace Pellelor.Business.Customer
             try
             {
                 // The dialog starts from the current layout.
-                using (ViewForm node = new ViewForm(PellelorFormType.客户等级列表表, Columns))
+                using (ViewForm node = new ViewForm(PellelorFormType.CustomerCategory, Columns))
                 {
                     if (node.ShowDialog() == DialogResult.OK)
                     {

@@ -135,9 +135,9 @@ namespace Pellelor.Business.Customer
             // Money columns get the decimal editor and DateTime gets a date editor. Each is set
             // only if that column was created from the list above.
             if (GridView.Columns.ToList().Find(x => x.FieldName == "OrderAmount") != null)
-                GridView.Columns["OrderAmount"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(GridView, PellelorTextDisplay.Decimal, false);
+                GridView.Columns["OrderAmount"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(GridView, PellelorTextDisplay.Float2, false);
             if (GridView.Columns.ToList().Find(x => x.FieldName == "Deposit") != null)
-                GridView.Columns["Deposit"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(GridView, PellelorTextDisplay.Decimal, false);
+                GridView.Columns["Deposit"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(GridView, PellelorTextDisplay.Float2, false);
             if (GridView.Columns.ToList().Find(x => x.FieldName == "DateTime") != null)
                 GridView.Columns["DateTime"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(GridView, PellelorTextDisplay.Date, false);
         }
@@ -163,21 +163,21 @@ namespace Pellelor.Business.Customer
             PellelorGridViewHelper.CreateColumns(GridView, columns);
 
             if (GridView.Columns.ToList().Find(x => x.FieldName == "InitialDeposit") != null)
-                GridView.Columns["InitialDeposit"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(GridView, PellelorTextDisplay.Decimal, false);
+                GridView.Columns["InitialDeposit"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(GridView, PellelorTextDisplay.Float2, false);
             if (GridView.Columns.ToList().Find(x => x.FieldName == "DepositAdd") != null)
-                GridView.Columns["DepositAdd"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(GridView, PellelorTextDisplay.Decimal, false);
+                GridView.Columns["DepositAdd"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(GridView, PellelorTextDisplay.Float2, false);
             if (GridView.Columns.ToList().Find(x => x.FieldName == "DepositReduce") != null)
-                GridView.Columns["DepositReduce"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(GridView, PellelorTextDisplay.Decimal, false);
+                GridView.Columns["DepositReduce"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(GridView, PellelorTextDisplay.Float2, false);
             if (GridView.Columns.ToList().Find(x => x.FieldName == "RetailAdd") != null)
-                GridView.Columns["RetailAdd"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(GridView, PellelorTextDisplay.Decimal, false);
+                GridView.Columns["RetailAdd"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(GridView, PellelorTextDisplay.Float2, false);
             if (GridView.Columns.ToList().Find(x => x.FieldName == "RetailReduce") != null)
-                GridView.Columns["RetailReduce"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(GridView, PellelorTextDisplay.Decimal, false);
+                GridView.Columns["RetailReduce"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(GridView, PellelorTextDisplay.Float2, false);
             if (GridView.Columns.ToList().Find(x => x.FieldName == "PromotionAdd") != null)
-                GridView.Columns["PromotionAdd"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(GridView, PellelorTextDisplay.Decimal, false);
+                GridView.Columns["PromotionAdd"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(GridView, PellelorTextDisplay.Float2, false);
             if (GridView.Columns.ToList().Find(x => x.FieldName == "PromotionReduce") != null)
-                GridView.Columns["PromotionReduce"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(GridView, PellelorTextDisplay.Decimal, false);
+                GridView.Columns["PromotionReduce"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(GridView, PellelorTextDisplay.Float2, false);
             if (GridView.Columns.ToList().Find(x => x.FieldName == "DepositBalance") != null)
-                GridView.Columns["DepositBalance"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(GridView, PellelorTextDisplay.Decimal, false);
+                GridView.Columns["DepositBalance"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(GridView, PellelorTextDisplay.Float2, false);
         }
 
         /// <summary>
@@ -200,7 +200,7 @@ namespace Pellelor.Business.Customer
             PellelorGridViewHelper.CreateColumns(GridView, columns);
 
             if (GridView.Columns.ToList().Find(x => x.FieldName == "OrderAmount") != null)
-                GridView.Columns["OrderAmount"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(GridView, PellelorTextDisplay.Decimal, false);
+                GridView.Columns["OrderAmount"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(GridView, PellelorTextDisplay.Float2, false);
             if (GridView.Columns.ToList().Find(x => x.FieldName == "DateTime") != null)
                 GridView.Columns["DateTime"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(GridView, PellelorTextDisplay.Date, false);
         }
@@ -277,7 +277,7 @@ namespace Pellelor.Business.Customer
         /// </summary>
         private void QuerySystemData()
         {
-            var res = new DbCommon().QueryDepartments(PellelorDepartmentType.销售部门, true);
+            var res = new DbCommon().QueryDepartments(PellelorDepartmentType.Store, true);
             // A failed department query is reported to the user but does not stop the page from
             // opening.
             if (!res.Succeed)
@@ -319,16 +319,16 @@ namespace Pellelor.Business.Customer
             // This branch uses the enum values taken from EditValue, while the columns were chosen
             // by SelectedIndex. The radio items must keep index 0 paired with value 1, or the
             // bound list and the columns will not match.
-            if (capitalType == PellelorCapitalType.储值)
+            if (capitalType == PellelorCapitalType.Deposit)
             {
-                if (capitalResult == PellelorCapitalResult.明细)
+                if (capitalResult == PellelorCapitalResult.List)
                     GridControl.DataSource = response.Value.deserializeObject<BindingList<DepositListInfo>>();
                 else
                     GridControl.DataSource = response.Value.deserializeObject<BindingList<DepositSumInfo>>();
             }
             else
             {
-                if (capitalResult == PellelorCapitalResult.明细)
+                if (capitalResult == PellelorCapitalResult.List)
                     GridControl.DataSource = response.Value.deserializeObject<BindingList<ScoreListInfo>>();
                 else
                     GridControl.DataSource = response.Value.deserializeObject<BindingList<ScoreSumInfo>>();
@@ -426,15 +426,15 @@ namespace Pellelor.Business.Customer
             // the last two entries exist only for stored value (type index 0).
             Behavior.Properties.Items.Clear();
             Behavior.Properties.Items.Add(new ListItem { Key = 0, Value = "全部" });
-            Behavior.Properties.Items.Add(new ListItem { Key = (byte)PellelorDepositType.开卡, Value = PellelorDepositType.开卡.getDescription() });
-            Behavior.Properties.Items.Add(new ListItem { Key = (byte)PellelorDepositType.充值, Value = PellelorDepositType.充值.getDescription() });
-            Behavior.Properties.Items.Add(new ListItem { Key = (byte)PellelorDepositType.补会员卡, Value = PellelorDepositType.补会员卡.getDescription() });
-            Behavior.Properties.Items.Add(new ListItem { Key = (byte)PellelorDepositType.消费, Value = PellelorDepositType.消费.getDescription() });
-            Behavior.Properties.Items.Add(new ListItem { Key = (byte)PellelorDepositType.推广获得, Value = PellelorDepositType.推广获得.getDescription() });
+            Behavior.Properties.Items.Add(new ListItem { Key = (byte)PellelorDepositType.DepositAdd, Value = PellelorDepositType.DepositAdd.getDescription() });
+            Behavior.Properties.Items.Add(new ListItem { Key = (byte)PellelorDepositType.DepositAdd, Value = PellelorDepositType.DepositAdd.getDescription() });
+            Behavior.Properties.Items.Add(new ListItem { Key = (byte)PellelorDepositType.DepositReduce, Value = PellelorDepositType.DepositReduce.getDescription() });
+            Behavior.Properties.Items.Add(new ListItem { Key = (byte)PellelorDepositType.RetailAdd, Value = PellelorDepositType.RetailAdd.getDescription() });
+            Behavior.Properties.Items.Add(new ListItem { Key = (byte)PellelorDepositType.PromotionAdd, Value = PellelorDepositType.PromotionAdd.getDescription() });
             if (CapitalType.SelectedIndex == 0)
             {
-                Behavior.Properties.Items.Add(new ListItem { Key = (byte)PellelorDepositType.余额支付, Value = PellelorDepositType.余额支付.getDescription() });
-                Behavior.Properties.Items.Add(new ListItem { Key = (byte)PellelorDepositType.退返, Value = PellelorDepositType.退返.getDescription() });
+                Behavior.Properties.Items.Add(new ListItem { Key = (byte)PellelorDepositType.StorageReduce, Value = PellelorDepositType.StorageReduce.getDescription() });
+                Behavior.Properties.Items.Add(new ListItem { Key = (byte)PellelorDepositType.RetailReduce, Value = PellelorDepositType.RetailReduce.getDescription() });
             }
             // Selecting item 0 resets the choice to all actions whenever the list is rebuilt.
             Behavior.SelectedItem = Behavior.Properties.Items[0];

@@ -13,14 +13,13 @@ namespace Pellelor.Business.Customer
     using Pellelor.Controls.PellelorControls.Pages;
     using Pellelor.Db.Data;
     using Pellelor.Db.Model.Input;
-    using Pellelor.Db.Model.Output;
     using Pellelor.Db.Model.View;
     using Pellelor.Enums;
     using Pellelor.Extensions;
     using Pellelor.Form;
     using Pellelor.GridView;
     using Pellelor.Helper;
-    using Pellelor.Limit.Com;
+    using static Pellelor.Limit.Com;
     using Pellelor.Web;
     using NPOI.HSSF.UserModel;
     using NPOI.SS.UserModel;
@@ -37,7 +36,7 @@ namespace Pellelor.Business.Customer
     /// Import page that fills the grid from an Excel sheet, maps discounts, stores and creators to
     /// IDs, then saves all rows together.
     /// </summary>
-    public class CustomerImportPage : TabPage
+    public class CustomerImportPage : Pellelor.Controls.PellelorControls.Pages.TabPage
     {
         private IContainer components;
         private BarManager barManager1;
@@ -408,7 +407,7 @@ namespace Pellelor.Business.Customer
                 new GridViewColumnStyle("Department", "创建门店", true, false, true, true, 120, 50, SummaryItemType.None, "", FixedStyle.None)
             };
             PellelorGridViewHelper.CreateColumns(this.GridView, columns);
-            this.GridView.Columns["Mobile"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(this.GridView, PellelorTextDisplay.PhoneText, false);
+            this.GridView.Columns["Mobile"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(this.GridView, PellelorTextDisplay.Mobile, false);
         }
 
         private void gridView1_RowCountChanged(object sender, EventArgs e)
@@ -474,12 +473,12 @@ namespace Pellelor.Business.Customer
                                 Mobile = row.GetCell(0).ToString().Replace(" ", ""),
                                 CustomerName = row.GetCell(1).ToString().Replace(" ", ""),
                                 Sex = row.GetCell(2).ToString(),
-                                Birthday = row.GetCell(3).DateCellValue,
+                                Birthday = row.GetCell(3).DateCellValue.GetValueOrDefault(),
                                 IdNumber = row.GetCell(4).ToString().Replace(" ", ""),
                                 Score = row.GetCell(5).NumericCellValue.getValue<int>(),
                                 Deposit = row.GetCell(6).NumericCellValue.getValue<decimal>(),
                                 Agio = row.GetCell(7).NumericCellValue.getValue<decimal>(),
-                                CreateDate = new DateTime?(row.GetCell(8).DateCellValue),
+                                CreateDate = row.GetCell(8).DateCellValue,
                                 Department = row.GetCell(9).ToString()
                             };
                             customers.Add(item);

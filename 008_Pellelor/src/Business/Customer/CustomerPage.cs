@@ -32,7 +32,6 @@ using Pellelor.Business.Common;
 using System.Collections.Generic;
 using Pellelor.Db.Model.Db;
 using Pellelor.Db.Utils;
-using Pellelor.LayoutSet;
 using Pellelor.FormBase;
 using Pellelor.Limit.Base;
 
@@ -64,13 +63,13 @@ namespace Pellelor.Business.Customer
 
             gridView1.CustomDrawRowIndicator += new RowIndicatorCustomDrawEventHandler(GridView1_CustomDrawRowIndicator);
 
-            this.MemoName.SetStyle(PellelorTextDisplay.Textbox);
-            this.UserName.SetStyle(PellelorTextDisplay.Text);// 客户名称
-            this.Mobile.SetStyle(PellelorTextDisplay.Text);
-            this.DepartmentId.SetStyle();
-            this.CreatePersonnel.SetStyle();
+            this.MemoName.SetStyle(PellelorTextDisplay.Text50);
+            this.UserName.SetStyle(PellelorTextDisplay.Text50);// 客户名称
+            this.Mobile.SetStyle(PellelorTextDisplay.Text50);
+            this.DepartmentId.SetStyle(true);
+            this.CreatePersonnel.SetStyle(true);
 
-            this.PageIndex.SetStyle(PellelorTextDisplay.Integer);
+            this.PageIndex.SetStyle(PellelorTextDisplay.Number);
 
             QuerySystemData();
             CreateColumns();
@@ -132,13 +131,13 @@ namespace Pellelor.Business.Customer
             }
             else
             {
-                this.Columns = gridView1.CreateColumns(PellelorFormType.CustomerMgr);
+                this.Columns = gridView1.CreateColumns(PellelorFormType.Customer);
             }
             // The money editor is attached only when the layout includes Deposit, because the
             // indexer below needs that column to exist.
             if (this.Columns.Find(x => x.Name == nameof(Db.Model.View.CustomerRelationInfo.Deposit)) != null)
             {
-                this.gridView1.Columns[nameof(Db.Model.View.CustomerRelationInfo.Deposit)].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Money);
+                this.gridView1.Columns[nameof(Db.Model.View.CustomerRelationInfo.Deposit)].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Float2);
             }
         }
 
@@ -147,7 +146,7 @@ namespace Pellelor.Business.Customer
         /// </summary>
         private void QuerySystemData()
         {
-            Web.PellelorResponse response = new DbCommon().QueryDepartments(PellelorDepartmentType.Sale, true);
+            Web.PellelorResponse response = new DbCommon().QueryDepartments(PellelorDepartmentType.Store, true);
             if (!response.Succeed)
             {
                 response.showMessage();
@@ -165,7 +164,7 @@ namespace Pellelor.Business.Customer
 
             // If the department query fails, this method has already returned and the personnel
             // lookup stays empty.
-            response = new DbCommon().QueryLimitUsers(PellelorDepartmentType.Sale, true);
+            response = new DbCommon().QueryLimitUsers(PellelorDepartmentType.Store, true);
             if (!response.Succeed)
             {
                 response.showMessage();
@@ -186,7 +185,7 @@ namespace Pellelor.Business.Customer
         /// </summary>
         public void CreateTree()
         {
-            PellelorResponse response = new CustomerRelation().QueryCustomerCategoryList(PellelorOrganType.Retail, true);
+            PellelorResponse response = new CustomerRelation().QueryCustomerCategoryList(PellelorOrganType.Customer, true);
             if (!response.Succeed)
             {
                 response.showMessage(this);
@@ -194,14 +193,14 @@ namespace Pellelor.Business.Customer
             }
 
             // A null Value gives no categories; the root node is still added.
-            var categorys = response.Value?.deserializeObject<List<CustomerCategory>>();
+            var categorys = response.Value?.deserializeObject<List<Db.Model.Db.CustomerCategory>>();
 
             // Values map by position to the Id and cLevel columns. Id 0 is the value
             // trlList_FocusedNodeChanged treats as all customers.
             TreeListNode root = trlList.AppendNode(new object[] { 0, "快速导航" }, null);
             if (categorys != null)
             {
-                foreach (CustomerCategory dr in categorys)
+                foreach (Db.Model.Db.CustomerCategory dr in categorys)
                 {
                     trlList.AppendNode(new object[] { dr.Id, dr.Level, }, root);
                 }
@@ -279,7 +278,7 @@ namespace Pellelor.Business.Customer
             try
             {
                 // Only a GridViewColumns result replaces the layout; any other value is ignored.
-                using (ViewForm form = new ViewForm(PellelorFormType.CustomerMgr, this.Columns))
+                using (ViewForm form = new ViewForm(PellelorFormType.Customer, this.Columns))
                 {
                     if (form.ShowDialog() == DialogResult.OK)
                     {
@@ -321,7 +320,7 @@ namespace Pellelor.Business.Customer
                     if (editRowData != null)
                     {
                         // The view form gets a clone, so nothing it does reaches the grid row.
-                        using (NewCustomer form = new NewCustomer(PellelorFormEditType.View, editRowData.Clone<CustomerRelationInfo>()))
+                        using (NewCustomer form = new NewCustomer(PellelorFormEditType.ReadOnly, editRowData.Clone<CustomerRelationInfo>()))
                         {
                             form.ShowDialog();
                         }
@@ -381,7 +380,7 @@ namespace Pellelor.Business.Customer
         {
             try
             {
-                using (FindForm form = new FindForm(PellelorFormType.CustomerMgr))
+                using (FindForm form = new FindForm(PellelorFormType.Customer))
                 {
                     if (form.ShowDialog() == DialogResult.OK)
                     {
@@ -449,7 +448,7 @@ namespace Pellelor.Business.Customer
             // their own Id and filter on Category.
             if (Convert.ToInt32(e.Node.GetValue("Id")) > 0)
             {
-                this._Condition = new PageCustomerCondition { Conditions = new List<PellelorCondition> { new PellelorCondition { FieldName = nameof(Db.Model.View.CustomerRelationInfo.Category), Actor = PellelorActor.And, Operator = PellelorOperator.Equal, Value = Convert.ToInt32(e.Node.GetValue(nameof(Db.Model.View.CustomerRelationInfo.Id))) } }, PageIndex = 1, PageCount = 10000 };
+                this._Condition = new PageCustomerCondition { Conditions = new List<PellelorCondition> { new PellelorCondition { FieldName = nameof(Db.Model.View.CustomerRelationInfo.Category), Actor = PellelorActor.Equal, Operator = PellelorOperator.And, Value = Convert.ToInt32(e.Node.GetValue(nameof(Db.Model.View.CustomerRelationInfo.Id))) } }, PageIndex = 1, PageCount = 10000 };
                 QueryData(this._Condition);
             }
             else
@@ -481,7 +480,7 @@ namespace Pellelor.Business.Customer
         /// </summary>
         private void meuOutExcel_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ExpExportGrid(this.gridView1, Limit.Com.User.Company, "零售客户列表", PellelorExportExt.Excel);
+            ExpExportGrid(this.gridView1, Limit.Com.User.Company, "零售客户列表", PellelorExportExt.Xls);
         }
         #endregion
 
@@ -500,13 +499,13 @@ namespace Pellelor.Business.Customer
                         break;
                     case "仅显示有效项":
                         // Valid covers both Active and Renewed customers.
-                        this._Filter.Filter(x => x.State == PellelorCustomerState.Active || x.State == PellelorCustomerState.Renewed);
+                        this._Filter.Filter(x => x.State == PellelorCustomerState.Active || x.State == PellelorCustomerState.Forever);
                         break;
                     case "仅显示冻结项":
-                        this._Filter.Filter(x => x.State == PellelorCustomerState.Frozen);
+                        this._Filter.Filter(x => x.State == PellelorCustomerState.IsValid);
                         break;
                     case "仅显示失效项":
-                        this._Filter.Filter(x => x.State == PellelorCustomerState.Invalid);
+                        this._Filter.Filter(x => x.State == PellelorCustomerState.UnActive);
                         break;
                 }
             }
@@ -588,8 +587,8 @@ namespace Pellelor.Business.Customer
                 // Activate is offered only for rows in the Invalid state whose Invalid flag is
                 // false. Renewal is offered only for Active rows, so a Renewed row is not extended
                 // again here. With no focused row, both buttons keep their last state.
-                bitActive.Enabled = !rowData.Invalid && rowData.State == PellelorCustomerState.Invalid;
-                bitRenewal.Enabled = !rowData.Invalid && rowData.State == PellelorCustomerState.Active && rowData.State != PellelorCustomerState.Renewed;
+                bitActive.Enabled = !rowData.Invalid && rowData.State == PellelorCustomerState.UnActive;
+                bitRenewal.Enabled = !rowData.Invalid && rowData.State == PellelorCustomerState.Active && rowData.State != PellelorCustomerState.Forever;
 
             }
         }
@@ -601,7 +600,7 @@ namespace Pellelor.Business.Customer
         {
             try
             {
-                PellelorFormEditType formType = PellelorFormEditType.Add;
+                PellelorFormEditType formType = PellelorFormEditType.New;
                 CustomerRelationInfo rowData = new CustomerRelationInfo();
                 // The new customer takes the focused tree node's Id as its category, which is 0 on
                 // the root node.
@@ -762,23 +761,23 @@ namespace Pellelor.Business.Customer
             {
                 // All criteria are joined with And and compared with Equal, so names and mobiles
                 // must match exactly rather than partially.
-                conditions.Add(new PellelorCondition { Actor = PellelorActor.And, FieldName = "CreateDepartment", Operator = PellelorOperator.Equal, Value = this.DepartmentId.EditValue });
+                conditions.Add(new PellelorCondition { Actor = PellelorActor.Equal, FieldName = "CreateDepartment", Operator = PellelorOperator.And, Value = this.DepartmentId.EditValue });
             }
             if (!string.IsNullOrWhiteSpace(this.UserName.Text))
             {
-                conditions.Add(new PellelorCondition { Actor = PellelorActor.And, FieldName = "UserName", Operator = PellelorOperator.Equal, Value = this.UserName.Text });
+                conditions.Add(new PellelorCondition { Actor = PellelorActor.Equal, FieldName = "UserName", Operator = PellelorOperator.And, Value = this.UserName.Text });
             }
             if (!string.IsNullOrWhiteSpace(this.MemoName.Text))
             {
-                conditions.Add(new PellelorCondition { Actor = PellelorActor.And, FieldName = "MemoName", Operator = PellelorOperator.Equal, Value = this.MemoName.Text });
+                conditions.Add(new PellelorCondition { Actor = PellelorActor.Equal, FieldName = "MemoName", Operator = PellelorOperator.And, Value = this.MemoName.Text });
             }
             if (!string.IsNullOrWhiteSpace(this.Mobile.Text))
             {
-                conditions.Add(new PellelorCondition { Actor = PellelorActor.And, FieldName = "Mobile", Operator = PellelorOperator.Equal, Value = this.Mobile.Text });
+                conditions.Add(new PellelorCondition { Actor = PellelorActor.Equal, FieldName = "Mobile", Operator = PellelorOperator.And, Value = this.Mobile.Text });
             }
             if (this.CreatePersonnel.EditValue.getValue<int>() > 0)
             {
-                conditions.Add(new PellelorCondition { Actor = PellelorActor.And, FieldName = "CreatePersonnel", Operator = PellelorOperator.Equal, Value = this.CreatePersonnel.EditValue.getValue<int>() });
+                conditions.Add(new PellelorCondition { Actor = PellelorActor.Equal, FieldName = "CreatePersonnel", Operator = PellelorOperator.And, Value = this.CreatePersonnel.EditValue.getValue<int>() });
             }
 
             // Every new search restarts at page 1 with 10000 rows per page.

@@ -38,7 +38,7 @@ namespace Pellelor.Business.Customer
     /// <summary>
     /// 储值减少单
     /// </summary>
-    public partial class DepositRecreasePage : TabPage, IDataPage, IOpenOrder
+    public partial class DepositRecreasePage : Pellelor.Controls.PellelorControls.Pages.TabPage, IDataPage, IOpenOrder
     {
         /// <summary>
         /// The page reports data whenever the grid has at least one row.
@@ -61,8 +61,8 @@ namespace Pellelor.Business.Customer
             CustomerId.SetField("Id", "NickName", true);
             CustomerId.Properties.Buttons.Clear();
             AgentId.SetField("Id", "Name", true);
-            Remark.SetStyle(PellelorTextDisplay.AnyChar, true);
-            repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.YearMonthDay);
+            Remark.SetStyle(PellelorTextDisplay.Text200, true);
+            repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.Date);
 
             pellelorCardButton1.Click += ControlChecked;
             pellelorCardButton2.Click += ControlChecked;
@@ -102,8 +102,8 @@ namespace Pellelor.Business.Customer
             CustomerId.SetField("Id", "NickName", true);
             CustomerId.Properties.Buttons.Clear();
             AgentId.SetField("Id", "Name", true);
-            Remark.SetStyle(PellelorTextDisplay.AnyChar, true);
-            repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.YearMonthDay);
+            Remark.SetStyle(PellelorTextDisplay.Text200, true);
+            repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.Date);
             CreateColumns();
             // Preferential cannot be focused on a page built this way.
             gridView1.Columns["Preferential"].OptionsColumn.AllowFocus = false;
@@ -121,12 +121,12 @@ namespace Pellelor.Business.Customer
             gridView1.CreateColumns(columns);
             // The Cash cell's button opens the payment-method dialog, and the other amount columns
             // only display values.
-            var deading = gridView1.CreateRepositoryItem<RepositoryItemButtonEdit>(PellelorTextDisplay.Amount, true);
+            var deading = gridView1.CreateRepositoryItem<RepositoryItemButtonEdit>(PellelorTextDisplay.Float2, true);
             gridView1.Columns["Cash"].ColumnEdit = deading;
             deading.ButtonClick += Subject_ButtonClick;
-            gridView1.Columns["Deposit"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Amount, false);
-            gridView1.Columns["Preferential"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Amount, false);
-            gridView1.Columns["PayableAmount"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Amount, false);
+            gridView1.Columns["Deposit"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Float2, false);
+            gridView1.Columns["Preferential"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Float2, false);
+            gridView1.Columns["PayableAmount"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Float2, false);
         }
 
         protected override void OnLoad(EventArgs e)
@@ -343,11 +343,11 @@ namespace Pellelor.Business.Customer
         {
             switch (e.Action)
             {
-                case PellelorButtonEditAction.Form:
-                    e.Form = new SelectDepartment("部门选择", PellelorDepartmentType.Retail);
+                case PellelorButtonEditAction.CreateForm:
+                    e.Form = new SelectDepartment("部门选择", PellelorDepartmentType.Store);
                     break;
-                case PellelorButtonEditAction.Query:
-                    PellelorResponse response = new DbCommon().QueryDepartmentsLike(e.Text, PellelorDepartmentType.Retail);
+                case PellelorButtonEditAction.QueryInfo:
+                    PellelorResponse response = new DbCommon().QueryDepartmentsLike(e.Text, PellelorDepartmentType.Store);
                     if (!response.Succeed)
                     {
                         response.showMessage(MessageBoxIcon.Asterisk);
@@ -365,7 +365,7 @@ namespace Pellelor.Business.Customer
                         }
                         else
                         {
-                            e.Form = new SelectDepartment("部门选择", PellelorDepartmentType.Retail, lr);
+                            e.Form = new SelectDepartment("部门选择", PellelorDepartmentType.Store, lr);
                         }
                         return;
                     }
@@ -378,11 +378,11 @@ namespace Pellelor.Business.Customer
         {
             switch (e.Action)
             {
-                case PellelorButtonEditAction.Form:
-                    e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Retail);
+                case PellelorButtonEditAction.CreateForm:
+                    e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Store);
                     break;
-                case PellelorButtonEditAction.Query:
-                    PellelorResponse response = new DbCommon().QueryLimitUsersLike(e.Text, PellelorDepartmentType.Retail);
+                case PellelorButtonEditAction.QueryInfo:
+                    PellelorResponse response = new DbCommon().QueryLimitUsersLike(e.Text, PellelorDepartmentType.Store);
                     if (!response.Succeed)
                     {
                         response.showMessage(MessageBoxIcon.Asterisk);
@@ -400,7 +400,7 @@ namespace Pellelor.Business.Customer
                         }
                         else
                         {
-                            e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Retail);
+                            e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Store);
                         }
                         return;
                     }
@@ -684,7 +684,7 @@ namespace Pellelor.Business.Customer
             }
             // The order is marked finished before creation, which matches the prompt that it
             // cannot be edited afterwards.
-            _Order.Order.State = PellelorOrderState.Finish;
+            _Order.Order.State = PellelorOrderState.End;
             PellelorResponse response = new Pellelor.Db.Data.DepositRecreaseOrder().CreateReturn(_Order, true);
             if (!response.Succeed)
             {
@@ -753,16 +753,16 @@ namespace Pellelor.Business.Customer
             BindingList<DepositRecreaseOrderListInfo> bl = gridControl1.DataSource as BindingList<DepositRecreaseOrderListInfo>;
             if (bl != null && bl.Any())
             {
-                DepositOrderListInfo DepositOrderListInfo = new DepositOrderListInfo();
+                TorsaZo.Data.DepositOrderListInfo DepositOrderListInfo = new TorsaZo.Data.DepositOrderListInfo();
 
                 bl.First().copyTo(DepositOrderListInfo);
                 // The receipt row's Discount carries the grid's Preferential.
                 DepositOrderListInfo.Discount = bl.First().Preferential;
-                DepositOrder ac = new DepositOrder();
+                TorsaZo.Input.DepositOrder ac = new TorsaZo.Input.DepositOrder();
                 // Receipt amounts are the stored amounts with their sign flipped. Alipay, WeChat
                 // and Cash each take the subject with one fixed id, and BankPay sums every subject
                 // outside those three ids and 111.
-                ac.OrderInfo = new DepositOrderInfo()
+                ac.OrderInfo = new TorsaZo.Data.DepositOrderInfo()
                 {
                     Agent = AgentId.Text,
                     Code = _Order.Order.Code,
@@ -785,8 +785,8 @@ namespace Pellelor.Business.Customer
                     Preferential = -bl.Sum(x => x.Preferential),
                     Remark = _Order.Order.Remark
                 };
-                ac.SourceList = new List<DepositOrderListInfo>() { DepositOrderListInfo };
-                DepositOrder oi = ac;
+                ac.SourceList = new List<TorsaZo.Data.DepositOrderListInfo>() { DepositOrderListInfo };
+                TorsaZo.Input.DepositOrder oi = ac;
 
                 if (oi != null)
                 {

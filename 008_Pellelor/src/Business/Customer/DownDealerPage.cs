@@ -23,7 +23,7 @@ using Pellelor.Form;
 using Pellelor.FormBase;
 using Pellelor.GridView;
 using Pellelor.Helper;
-using Pellelor.Limit.Com;
+using static Pellelor.Limit.Com;
 using Pellelor.Limit.Base;
 using System;
 using System.Collections.Generic;
@@ -66,7 +66,7 @@ namespace Pellelor.Business.Customer
             // the fee editor is attached.
             if (this.Columns.Find(x => x.Name.Equals("BalanceAmount", StringComparison.OrdinalIgnoreCase)) != null)
             {
-                this.gridView1.Columns["BalanceAmount"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(this.gridView1, PellelorTextDisplay.Fee);
+                this.gridView1.Columns["BalanceAmount"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(this.gridView1, PellelorTextDisplay.Float2);
             }
         }
 
@@ -106,7 +106,7 @@ namespace Pellelor.Business.Customer
 
             var list = response.Value.deserializeObject<List<DownDealerClass>>();
             var node = this.trlList.AppendNode(new object[] { -1, "快速导航" }, null);
-            node.appendChilds(list, "Id", "Class");
+            node.appendChilds(list, new[] { "Id", "Class" });
             this.trlList.ExpandAll();
             list?.Clear();
             list = null;
@@ -200,7 +200,7 @@ namespace Pellelor.Business.Customer
         {
             try
             {
-                using (NewDownDealer newDownDealer = new NewDownDealer(PellelorFormEditType.Created, null))
+                using (NewDownDealer newDownDealer = new NewDownDealer(PellelorFormEditType.New, null))
                 {
                     if (newDownDealer.ShowDialog() == DialogResult.OK)
                     {
@@ -239,7 +239,7 @@ namespace Pellelor.Business.Customer
                 try
                 {
                     DownDealerInfo model = view.GetFocusedRow() as DownDealerInfo;
-                    using (NewDownDealer newDownDealer = new NewDownDealer(PellelorFormEditType.Viewed, model))
+                    using (NewDownDealer newDownDealer = new NewDownDealer(PellelorFormEditType.ReadOnly, model))
                     {
                         if (newDownDealer.ShowDialog() == DialogResult.OK)
                         {
@@ -289,7 +289,7 @@ namespace Pellelor.Business.Customer
             {
                 try
                 {
-                    using (NewDownDealer newDownDealer = new NewDownDealer(PellelorFormEditType.Copied, model))
+                    using (NewDownDealer newDownDealer = new NewDownDealer(PellelorFormEditType.CopyNew, model))
                     {
                         if (newDownDealer.ShowDialog() == DialogResult.OK)
                         {
@@ -320,6 +320,27 @@ namespace Pellelor.Business.Customer
         }
 
         /// <summary>
+        /// 删除分销商
+        /// </summary>
+        private void bitDelete_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            DownDealerInfo model = gridView1.GetFocusedRow() as DownDealerInfo;
+            if (model != null)
+            {
+                // Nothing is deleted unless the user confirms.
+                if (!ShowQuestionMessage("数据删除后将无法恢复，是否确定需要删除?"))
+                    return;
+                var response = new Pellelor.Db.Data.DownDealer().Delete(new Pellelor.Db.Model.Input.NormalDelete<int> { Id = model.Id, TimeStamp = model.TimeStamp }, true);
+                if (!response.Succeed)
+                {
+                    response.showMessage(MessageBoxIcon.Asterisk);
+                    return;
+                }
+                gridView1.DeleteRow(gridView1.FocusedRowHandle);
+            }
+        }
+
+        /// <summary>
         /// Edits the focused row in place. Only an OK result carrying a DownDealerInfo is written
         /// back.
         /// </summary>
@@ -330,7 +351,7 @@ namespace Pellelor.Business.Customer
             {
                 try
                 {
-                    using (NewDownDealer newDownDealer = new NewDownDealer(PellelorFormEditType.Edited, model))
+                    using (NewDownDealer newDownDealer = new NewDownDealer(PellelorFormEditType.Edit, model))
                     {
                         if (newDownDealer.ShowDialog() == DialogResult.OK)
                         {
@@ -400,7 +421,7 @@ namespace Pellelor.Business.Customer
 
         private void meuOutExcel_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.ExpExportGrid(this.gridView1, Pellelor.Limit.Com.User.Company, "分销商列表", PellelorExportExt.Excel2003);
+            this.ExpExportGrid(this.gridView1, Pellelor.Limit.Com.User.Company, "分销商列表", PellelorExportExt.Xls);
         }
 
         private void meuOutPdf_ItemClick(object sender, ItemClickEventArgs e)

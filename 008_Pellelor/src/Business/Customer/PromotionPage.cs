@@ -15,7 +15,7 @@ using Pellelor.Enums;
 using Pellelor.Extensions;
 using Pellelor.GridView;
 using Pellelor.Helper;
-using Pellelor.Limit.Com;
+using static Pellelor.Limit.Com;
 using Pellelor.Web;
 using System;
 using System.ComponentModel;
@@ -96,8 +96,8 @@ namespace Pellelor.Business.Customer
             PellelorGridViewHelper.CreateColumns(gridView1, columns);
             // These lookups use the field names declared above. Renaming a column there requires
             // changing these two keys too.
-            gridView1.Columns["BeginDateTime"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Custom);
-            gridView1.Columns["EndDateTime"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Custom);
+            gridView1.Columns["BeginDateTime"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.DateTime);
+            gridView1.Columns["EndDateTime"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.DateTime);
         }
 
         /// <summary>
@@ -108,8 +108,8 @@ namespace Pellelor.Business.Customer
             // The root keeps id 0 so that focusing it triggers the unfiltered query. Promotion
             // type members must therefore have values above 0 to be filtered by type.
             var node = trlList.AppendNode(new object[] { 0, "推广类型" }, null);
-            trlList.AppendNode(new object[] { PellelorPromotionType.PreOrder, PellelorPromotionType.PreOrder.getDescription() }, node);
-            trlList.AppendNode(new object[] { PellelorPromotionType.BulkOrder, PellelorPromotionType.BulkOrder.getDescription() }, node);
+            trlList.AppendNode(new object[] { PellelorPromotionType.Deposit, PellelorPromotionType.Deposit.getDescription() }, node);
+            trlList.AppendNode(new object[] { PellelorPromotionType.Sale, PellelorPromotionType.Sale.getDescription() }, node);
             trlList.ExpandAll();
         }
 
@@ -174,9 +174,9 @@ namespace Pellelor.Business.Customer
                 {
                     Conditions = new System.Collections.Generic.List<PellelorCondition>() {
                         new PellelorCondition {
-                            Actor =  PellelorActor.None,
+                            Actor =  PellelorActor.Equal,
                             FieldName = nameof(Db.Model.Db.Promotion.Type),
-                            Operator = PellelorOperator.Equal,
+                            Operator = PellelorOperator.And,
                             Value = e.Node.GetValue("Id")
                         }
                     }
@@ -247,7 +247,7 @@ namespace Pellelor.Business.Customer
         {
             try
             {
-                using (var query = new FindForm(PellelorFormType.FindPromotionOnly))
+                using (var query = new FindForm(PellelorFormType.PromotionQuery))
                 {
                     if (query.ShowDialog() == DialogResult.OK)
                     {
@@ -306,7 +306,7 @@ namespace Pellelor.Business.Customer
             {
                 try
                 {
-                    using (var view = new EditPromotion(PellelorFormEditType.ViewOnly, record.Id))
+                    using (var view = new EditPromotion(PellelorFormEditType.ReadOnly, record.Id))
                     {
                         view.ShowDialog();
                     }
@@ -317,6 +317,26 @@ namespace Pellelor.Business.Customer
                     if (ex.HandleException())
                         throw;
                 }
+            }
+        }
+
+        /// <summary>
+        /// 删除
+        /// </summary>
+        private void bitDelete_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (gridView1.GetFocusedRow() is PromotionListInfo record)
+            {
+                // Nothing is deleted unless the user confirms.
+                if (!ShowQuestionMessage("数据删除后将无法恢复，是否确定需要删除?"))
+                    return;
+                PellelorResponse response = new Db.Data.Promotion().Delete(new NormalDelete<long> { Id = record.Id }, true);
+                if (!response.Succeed)
+                {
+                    response.showMessage(MessageBoxIcon.Asterisk);
+                    return;
+                }
+                gridView1.DeleteRow(gridView1.FocusedRowHandle);
             }
         }
 

@@ -62,15 +62,15 @@ namespace Pellelor.Business.Customer
             InitializeComponent();
             ScoreHistoryView.GroupPanelText = "积分变动记录";
 
-            CustomerId.SetStyle(PellelorTextDisplay.Chinese, true);
+            CustomerId.SetStyle(PellelorTextDisplay.None, true);
 
             AgentId.SetField("Id", "Name", true);
             DepartmentId.SetField("Id", "Department", true);
 
             Score.SetStyle(PellelorTextDisplay.Number, true);
 
-            Remark.SetStyle(PellelorTextDisplay.Name, true);
-            repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.ChineseEnglishNumberSpecial);
+            Remark.SetStyle(PellelorTextDisplay.Text200, true);
+            repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.Date);
             CreateColumns();
             SetDefault();
             GetCode();
@@ -86,12 +86,12 @@ namespace Pellelor.Business.Customer
         {
             InitializeComponent();
             ScoreHistoryView.GroupPanelText = "积分变动记录";
-            CustomerId.SetStyle(PellelorTextDisplay.Chinese, true);
+            CustomerId.SetStyle(PellelorTextDisplay.None, true);
             AgentId.SetField("Id", "Name", true);
             DepartmentId.SetField("Id", "Department", true);
             Score.SetStyle(PellelorTextDisplay.Number, true);
-            Remark.SetStyle(PellelorTextDisplay.Name, true);
-            repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.ChineseEnglishNumberSpecial);
+            Remark.SetStyle(PellelorTextDisplay.Text200, true);
+            repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.Date);
             CreateColumns();
         }
         #endregion
@@ -195,16 +195,16 @@ namespace Pellelor.Business.Customer
 
         private void AgentId_OnCreateFrom(object sender, ButtonEditFormEventArgs e)
         {
-            if (e.Action == PellelorButtonEditAction.CallForm)
+            if (e.Action == PellelorButtonEditAction.CreateForm)
             {
-                e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Retail);
+                e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Store);
                 return;
             }
-            if (e.Action == PellelorButtonEditAction.CallWebApi)
+            if (e.Action == PellelorButtonEditAction.QueryInfo)
             {
                 // Web search for a handler. One match is picked directly, several open the picker
                 // with those results, and none cancels the edit.
-                var response = new DbCommon().QueryLimitUsersLike(e.Text, PellelorDepartmentType.Retail);
+                var response = new DbCommon().QueryLimitUsersLike(e.Text, PellelorDepartmentType.Store);
                 if (!response.Succeed)
                 {
                     response.showMessage();
@@ -219,7 +219,7 @@ namespace Pellelor.Business.Customer
                         e.Value = esp.First();
                         return;
                     }
-                    e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Retail, esp);
+                    e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Store, esp);
                     return;
                 }
                 e.Cancel = true;
@@ -570,16 +570,16 @@ namespace Pellelor.Business.Customer
 
         private void DepartmentId_OnCreateFrom(object sender, ButtonEditFormEventArgs e)
         {
-            if (e.Action == PellelorButtonEditAction.CallForm)
+            if (e.Action == PellelorButtonEditAction.CreateForm)
             {
-                e.Form = new SelectDepartment("部门选择", PellelorDepartmentType.Retail);
+                e.Form = new SelectDepartment("部门选择", PellelorDepartmentType.Store);
                 return;
             }
-            if (e.Action == PellelorButtonEditAction.CallWebApi)
+            if (e.Action == PellelorButtonEditAction.QueryInfo)
             {
                 // Same pattern as the handler search: several matches open the picker, one is
                 // taken directly, none cancels.
-                var response = new DbCommon().QueryDepartmentsLike(e.Text, PellelorDepartmentType.Retail);
+                var response = new DbCommon().QueryDepartmentsLike(e.Text, PellelorDepartmentType.Store);
                 if (!response.Succeed)
                 {
                     response.showMessage();
@@ -591,7 +591,7 @@ namespace Pellelor.Business.Customer
                 {
                     if (esp.Count > 1)
                     {
-                        e.Form = new SelectDepartment("部门选择", PellelorDepartmentType.Retail, esp);
+                        e.Form = new SelectDepartment("部门选择", PellelorDepartmentType.Store, esp);
                         return;
                     }
                     e.Value = esp[0];

@@ -51,12 +51,12 @@ namespace Pellelor.Business.Customer
         {
             InitializeComponent();
 
-            CustomerId.SetStyle(PellelorTextDisplay.手机号, true);
+            CustomerId.SetStyle(PellelorTextDisplay.Mobile, true);
             AgentId.SetField("Id", "Name");
             DepartmentId.SetField("Id", "Department");
-            Remark.SetStyle(PellelorTextDisplay.备注, true);
-            repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.短日期);
-            Score.SetStyle(PellelorTextDisplay.数值_向左靠齐_正整数, true);
+            Remark.SetStyle(PellelorTextDisplay.Text200, true);
+            repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.Date);
+            Score.SetStyle(PellelorTextDisplay.Number, true);
             createColumns();//普通新增，会新创立一张DataGrid表。初始化界面使用
             setDefault();
             getCode();
@@ -74,12 +74,12 @@ namespace Pellelor.Business.Customer
         {
             InitializeComponent();
 
-            CustomerId.SetStyle(PellelorTextDisplay.手机号, true);
+            CustomerId.SetStyle(PellelorTextDisplay.Mobile, true);
             AgentId.SetField("Id", "Name");
             DepartmentId.SetField("Id", "Department");
-            Remark.SetStyle(PellelorTextDisplay.备注, true);
-            Score.SetStyle(PellelorTextDisplay.数值_向左靠齐_正整数, true);
-            repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.短日期);
+            Remark.SetStyle(PellelorTextDisplay.Text200, true);
+            Score.SetStyle(PellelorTextDisplay.Number, true);
+            repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.Date);
             createColumns();//普通初始化界面
         }
         #endregion
@@ -109,7 +109,7 @@ namespace Pellelor.Business.Customer
             // Invoke. On failure a message is shown and Code stays empty.
             Task.Run(async () =>
             {
-                PellelorResponse response = await new DbCommon().QueryOrderCode(PellelorOrderType.积分加减, 0);
+                PellelorResponse response = await new DbCommon().QueryOrderCode(PellelorOrderType.ScoreRecreaseOrder, 0);
                 if (!response.Succeed)
                 {
                     response.showMessage(MessageBoxIcon.Asterisk);
@@ -159,15 +159,15 @@ namespace Pellelor.Business.Customer
         /// </summary>
         private void DepartmentId_OnCreateFrom(object sender, ButtonEditFormEventArgs e)
         {
-            if (e.Action == PellelorButtonEditAction.查看列表)
+            if (e.Action == PellelorButtonEditAction.CreateForm)
             {
-                e.Form = new SelectDepartment("部门选择", PellelorDepartmentType.门店, null);
+                e.Form = new SelectDepartment("部门选择", PellelorDepartmentType.Store, null);
             }
-            else if (e.Action == PellelorButtonEditAction.获取值)
+            else if (e.Action == PellelorButtonEditAction.QueryInfo)
             {
                 // One match fills the value directly, several open the picker with that list, and
                 // none cancels the lookup.
-                var response = new DbCommon().QueryDepartmentsLike(e.Text, PellelorDepartmentType.门店);
+                var response = new DbCommon().QueryDepartmentsLike(e.Text, PellelorDepartmentType.Store);
                 if (!response.Succeed)
                 {
                     response.showMessage(MessageBoxIcon.Asterisk);
@@ -178,7 +178,7 @@ namespace Pellelor.Business.Customer
                 if (info != null && info.Any())
                 {
                     if (info.Count > 1)
-                        e.Form = new SelectDepartment("部门选择", PellelorDepartmentType.门店, info);
+                        e.Form = new SelectDepartment("部门选择", PellelorDepartmentType.Store, info);
                     else
                         e.Value = info[0];
                 }
@@ -194,15 +194,15 @@ namespace Pellelor.Business.Customer
         /// </summary>
         private void AgentId_OnCreateFrom(object sender, ButtonEditFormEventArgs e)
         {
-            if (e.Action == PellelorButtonEditAction.查看列表)
+            if (e.Action == PellelorButtonEditAction.CreateForm)
             {
-                e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.门店, null);
+                e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Store, null);
             }
-            else if (e.Action == PellelorButtonEditAction.获取值)
+            else if (e.Action == PellelorButtonEditAction.QueryInfo)
             {
                 // One match fills the value directly, several open the picker, and none cancels
                 // the lookup.
-                var response = new DbCommon().QueryLimitUsersLike(e.Text, PellelorDepartmentType.门店);
+                var response = new DbCommon().QueryLimitUsersLike(e.Text, PellelorDepartmentType.Store);
                 if (!response.Succeed)
                 {
                     response.showMessage(MessageBoxIcon.Asterisk);
@@ -215,7 +215,7 @@ namespace Pellelor.Business.Customer
                     if (info.Count == 1)
                         e.Value = info.First();
                     else
-                        e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.门店, info);
+                        e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Store, info);
                 }
                 else
                 {
@@ -402,7 +402,7 @@ namespace Pellelor.Business.Customer
             _Order.OrderList.Score = _Order.Order.Score;
 
             _Order.Order.Agent = AgentId.Text;
-            _Order.Order.State = PellelorOrderState.未审核;
+            _Order.Order.State = PellelorOrderState.Made;
             if (!(CustomerId.Value is CustomerInfo info))
             {
                 return false;
@@ -483,7 +483,7 @@ namespace Pellelor.Business.Customer
 
                     TorsaZo.Input.ScoreOrder Input = new TorsaZo.Input.ScoreOrder
                     {
-                        OrderInfo = new ScoreOrderInfo
+                        OrderInfo = new TorsaZo.Data.ScoreOrderInfo
                         {
                             Company = Item.Title,
                             CompanyImage = Limit.Com.User.MerchantLogo,

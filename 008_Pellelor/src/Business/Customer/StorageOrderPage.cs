@@ -7,6 +7,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.Utils.Menu;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
@@ -32,7 +33,6 @@ using Pellelor.Limit;
 using Pellelor.Model;
 using TorsaZo.Data;
 using TorsaZo.Input;
-using PellelorCommon;
 
 namespace Pellelor.Business.Customer {
     public partial class StorageOrderPage : Controls.PellelorControls.Pages.TabPage, IDataPage {
@@ -46,16 +46,16 @@ namespace Pellelor.Business.Customer {
         public StorageOrderPage() {
             InitializeComponent();
             txtDepartment.SetField("Id", "Department", true);
-            txtRemark.SetStyle(PellelorTextDisplay.单据备注, true);
-            txtProductCode.SetStyle(PellelorTextDisplay.单据明细查询文本框);
+            txtRemark.SetStyle(PellelorTextDisplay.Text200, true);
+            txtProductCode.SetStyle(PellelorTextDisplay.Text50);
             txtCustomer.SetField("Id", "Mobile", false);
             // The member box has no buttons; a member is found only by scanning a code or typing a
             // phone number.
             txtCustomer.Properties.Buttons.Clear();
-            repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.日期框); //使用之前定义好的日期格式样式
+            repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.Date); //使用之前定义好的日期格式样式
             // The validity period is a whole number of years from 0 to 50, where 0 means
             // permanent.
-            txtExpiryYear.SetStyle(PellelorTextDisplay.整数, 0, 50, false);
+            txtExpiryYear.SetStyle(PellelorTextDisplay.Number, 0, 50, false);
             txtSaler.SetStyle(false);
             GridView.CustomDrawRowIndicator += gridView_CustomDrawRowIndicator;
             txtSaler.Properties.View.Columns.Add(new GridColumn { FieldName = "Id", Caption = "Id", Visible = false });
@@ -111,24 +111,24 @@ namespace Pellelor.Business.Customer {
                 GridView.CreateColumns(Columns);
             }
             else {
-                Columns = GridView.CreateColumns(PellelorFormType.储物入库单);
+                Columns = GridView.CreateColumns(PellelorFormType.StorageOrder);
             }
 
             // Editors are reattached on every call because building the columns replaces them.
             // MaxLength 5 caps the quantity at 99999.
-            var repositoryItemTextEditqty = GridView.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.整数);
+            var repositoryItemTextEditqty = GridView.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Number);
             repositoryItemTextEditqty.MaxLength = 5;
             GridView.Columns["Qty"].ColumnEdit = repositoryItemTextEditqty;
             GridView.Columns["RetailPrice"].ColumnEdit =
-                GridView.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.价钱框);
+                GridView.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Float2);
             GridView.Columns["Preferential"].ColumnEdit =
-                GridView.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.价钱框);
+                GridView.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Float2);
             GridView.Columns["Agio"].ColumnEdit =
-                GridView.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.销售折扣框);
+                GridView.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Agio);
             GridView.Columns["Amount"].ColumnEdit =
-                GridView.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.价钱框);
+                GridView.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Float2);
             GridView.Columns["SubTotalAmount"].ColumnEdit =
-                GridView.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.价钱框);
+                GridView.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Float2);
         }
 
         protected override void OnLoad(EventArgs e) {
@@ -165,7 +165,7 @@ namespace Pellelor.Business.Customer {
             Task.Run(async () => {
                 //创建单据号
                 var response =
-                    await new DbCommon().QueryOrderCode(PellelorOrderType.储物入库单, departmentId);
+                    await new DbCommon().QueryOrderCode(PellelorOrderType.StorageOrder, departmentId);
                 if (!response.Succeed) {
                     response.showMessage();
                     return;
@@ -241,7 +241,7 @@ namespace Pellelor.Business.Customer {
         /// </summary>
         private void QuerySalerData() {
             //查询销售员
-            var response = new DbCommon().QueryLimitUsers(PellelorDepartmentType.仓库管理, true);
+            var response = new DbCommon().QueryLimitUsers(PellelorDepartmentType.Depot, true);
             if (!response.Succeed) {
                 response.showMessage();
                 return;
@@ -256,13 +256,13 @@ namespace Pellelor.Business.Customer {
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void txtDepartment_OnCreateFrom(object sender, ButtonEditFormEventArgs e) {
-            if (e.Action == PellelorButtonEditAction.创建窗体) {
-                e.Form = new SelectDepartment("部门选择", PellelorDepartmentType.仓库管理);
+            if (e.Action == PellelorButtonEditAction.CreateForm) {
+                e.Form = new SelectDepartment("部门选择", PellelorDepartmentType.Depot);
             }
-            else if (e.Action == PellelorButtonEditAction.搜索数据) {
+            else if (e.Action == PellelorButtonEditAction.QueryInfo) {
                 // With one match the warehouse is chosen directly, with several a chooser opens
                 // showing only those, and with none the search is cancelled.
-                var response = new DbCommon().QueryDepartmentsLike(e.Text, PellelorDepartmentType.仓库管理, true);
+                var response = new DbCommon().QueryDepartmentsLike(e.Text, PellelorDepartmentType.Depot, true);
                 if (!response.Succeed) {
                     response.showMessage();
                     e.Cancel = true;
@@ -276,7 +276,7 @@ namespace Pellelor.Business.Customer {
                         e.Value = departments.First();
                     }
                     else {
-                        e.Form = new SelectDepartment("部门选择", PellelorDepartmentType.仓库管理, departments);
+                        e.Form = new SelectDepartment("部门选择", PellelorDepartmentType.Depot, departments);
                     }
                 }
                 else {
@@ -351,7 +351,7 @@ namespace Pellelor.Business.Customer {
         /// <param name="e"></param>
         private void View_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
             try {
-                using (var form = new Form.ViewForm(PellelorFormType.储物入库单, Columns)) {
+                using (var form = new Form.ViewForm(PellelorFormType.StorageOrder, Columns)) {
                     if (form.ShowDialog() == DialogResult.OK) {
                         if (form.Value is GridViewColumns columns) {
                             Columns = columns;

@@ -54,8 +54,8 @@ public partial class StorageOutOrderPage : Pellelor.Controls.PellelorControls.Pa
                         // With its buttons removed, the customer editor is filled only by typing
                         // or scanning and pressing Enter.
                         TxtCustomer.Properties.Buttons.Clear();
-                        txtRemark.SetStyle(Enums.PellelorTextDisplay.两端显示);
-                        repositoryItemDateEdit1.setDisplayStyle(Enums.PellelorTextDisplay.日期格式);
+                        txtRemark.SetStyle(Enums.PellelorTextDisplay.Text200);
+                        repositoryItemDateEdit1.setDisplayStyle(Enums.PellelorTextDisplay.Date);
                         SourceView.CustomDrawRowIndicator += gridView_CustomDrawRowIndicator;
                         DataView.CustomDrawRowIndicator += gridView_CustomDrawRowIndicator;
 
@@ -127,7 +127,7 @@ public partial class StorageOutOrderPage : Pellelor.Controls.PellelorControls.Pa
                         // its value and no message is shown.
                         Task.Run(async () =>
                         {
-                                var response = await new Db.Data.DbCommon().QueryOrderCode(Enums.PellelorOrderType.销售出库, departmentid);
+                                var response = await new Db.Data.DbCommon().QueryOrderCode(Enums.PellelorOrderType.StorageOutOrder, departmentid);
                                 if (!response.Succeed) return;
                                 while (!IsHandleCreated) { }
 
@@ -172,13 +172,13 @@ public partial class StorageOutOrderPage : Pellelor.Controls.PellelorControls.Pa
                 /// </summary>
                 private void TxtDepartment_OnCreateForm(object sender, PellelorEventArgs.ButtonEditFormEventArgs e)
                 {
-                        if (e.Action == Pellelor.Enums.PellelorButtonEditAction.更多选择)
+                        if (e.Action == Pellelor.Enums.PellelorButtonEditAction.CreateForm)
                         {
-                                e.Form = new Common.SelectDepartment("部门选择", Enums.PellelorDepartmentType.销售仓库);
+                                e.Form = new Common.SelectDepartment("部门选择", Enums.PellelorDepartmentType.Depot);
                         }
-                        else if (e.Action == Pellelor.Enums.PellelorButtonEditAction.查询匹配)
+                        else if (e.Action == Pellelor.Enums.PellelorButtonEditAction.QueryInfo)
                         {
-                                var response = new Db.Data.DbCommon().QueryDepartmentsLike(e.Text, Enums.PellelorDepartmentType.销售仓库);
+                                var response = new Db.Data.DbCommon().QueryDepartmentsLike(e.Text, Enums.PellelorDepartmentType.Depot);
                                 if (!response.Succeed)
                                 {
                                         response.showMessage();
@@ -190,7 +190,7 @@ public partial class StorageOutOrderPage : Pellelor.Controls.PellelorControls.Pa
                                 {
                                         if (info.Count > 1)
                                         {
-                                                e.Form = new Common.SelectDepartment("部门选择", Enums.PellelorDepartmentType.销售仓库, info);
+                                                e.Form = new Common.SelectDepartment("部门选择", Enums.PellelorDepartmentType.Depot, info);
                                         }
                                         else
                                         {
@@ -354,13 +354,13 @@ public partial class StorageOutOrderPage : Pellelor.Controls.PellelorControls.Pa
                 /// </summary>
                 private void AgentId_OnCreateFrom(object sender, PellelorEventArgs.ButtonEditFormEventArgs e)
                 {
-                        if (e.Action == Pellelor.Enums.PellelorButtonEditAction.更多选择)
+                        if (e.Action == Pellelor.Enums.PellelorButtonEditAction.CreateForm)
                         {
-                                e.Form = new Common.SelectPersonnel("经办人", Enums.PellelorDepartmentType.销售部门);
+                                e.Form = new Common.SelectPersonnel("经办人", Enums.PellelorDepartmentType.Store);
                         }
-                        else if (e.Action == Pellelor.Enums.PellelorButtonEditAction.查询匹配)
+                        else if (e.Action == Pellelor.Enums.PellelorButtonEditAction.QueryInfo)
                         {
-                                var response = new Db.Data.DbCommon().QueryLimitUsersLike(e.Text, Enums.PellelorDepartmentType.销售部门);
+                                var response = new Db.Data.DbCommon().QueryLimitUsersLike(e.Text, Enums.PellelorDepartmentType.Store);
                                 if (!response.Succeed)
                                 {
                                         response.showMessage();
@@ -376,7 +376,7 @@ public partial class StorageOutOrderPage : Pellelor.Controls.PellelorControls.Pa
                                         }
                                         else
                                         {
-                                                e.Form = new Common.SelectPersonnel("经办人", Enums.PellelorDepartmentType.销售部门, info);
+                                                e.Form = new Common.SelectPersonnel("经办人", Enums.PellelorDepartmentType.Store, info);
                                         }
                                 }
                                 else
@@ -556,7 +556,7 @@ public partial class StorageOutOrderPage : Pellelor.Controls.PellelorControls.Pa
                                 // after confirming, lowers each row's Qty by its OutOfStockQty,
                                 // for example 5 minus 2 leaves 3. The method still returns false,
                                 // so the order is only created on the next click.
-                                if (response.Code.Equals(Enums.PellelorWebError.缺货无法制单))
+                                if (response.Code.Equals(Enums.PellelorWebError.Tips))
                                 {
                                         if (!this.ShowQuestionMessage(response.Message + "是否查看缺货商品信息?")) return false;
                                         var OutOfStockInfo = response.Value.deserializeObject<List<Db.Model.View.OutOfStockInfo>>();
@@ -617,7 +617,7 @@ public partial class StorageOutOrderPage : Pellelor.Controls.PellelorControls.Pa
                                 return null;
                         }
 
-                        var cache = new Helper.PellelorSerializeHelper().JsonDeserialize<Model.PellelorCache>(Limit.Com.User.CachePath) ?? new Model.PellelorCache();
+                        var cache = new Helper.PellelorSerializeHelper().JsonDeserialize<Model.PellelorCache>(Limit.Com.User.CachePath, Enums.PellelorEncryptType.PellelorSecurity) ?? new Model.PellelorCache();
                         if (source != null && source.Any())
                         {
                                 var model = new Class.PellelorStorageOutOrder
@@ -643,7 +643,7 @@ public partial class StorageOutOrderPage : Pellelor.Controls.PellelorControls.Pa
                                 };
                                 cache.StorageOutOrder = model;
                         }
-                        new Helper.PellelorSerializeHelper().JsonSerialize(cache, Limit.Com.User.CachePath);
+                        new Helper.PellelorSerializeHelper().JsonSerialize(cache, Limit.Com.User.CachePath, Enums.PellelorEncryptType.PellelorSecurity);
                         return cache;
                 }
                 #endregion
@@ -717,7 +717,7 @@ public partial class StorageOutOrderPage : Pellelor.Controls.PellelorControls.Pa
                 /// </summary>
                 private void bitPrint_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
                 {
-                        var caches = new Helper.PellelorSerializeHelper().JsonDeserialize<Model.PellelorCache>(Limit.Com.User.CachePath);
+                        var caches = new Helper.PellelorSerializeHelper().JsonDeserialize<Model.PellelorCache>(Limit.Com.User.CachePath, Enums.PellelorEncryptType.PellelorSecurity);
                         var ticket = caches?.StorageOutOrder;
                         if (ticket == null || ticket.OrderInfo == null) { this.ShowMessage("系统缓存已被清理，无法执行打印操作！"); return; }
                         if (ticket.SourceList != null && ticket.SourceList.Any())

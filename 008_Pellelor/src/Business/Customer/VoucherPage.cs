@@ -23,7 +23,7 @@ using Pellelor.Form;
 using Pellelor.GridView;
 using Pellelor.Helper;
 using Pellelor.Limit.Base;
-using Pellelor.Limit.Com;
+using static Pellelor.Limit.Com;
 using Pellelor.Web;
 
 using Col = Pellelor.Limit.Com;
@@ -41,7 +41,7 @@ using DevExpress.XtraTreeList.Nodes;
 
 namespace Pellelor.Business.Customer
 {
-    public partial class VoucherPage : TabPage
+    public partial class VoucherPage : Pellelor.Controls.PellelorControls.Pages.TabPage
     {
         public VoucherPage()
         {
@@ -57,10 +57,10 @@ namespace Pellelor.Business.Customer
             // root as "all vouchers", so the type nodes must keep Ids above 0.
             var root = trlList.AppendNode(new object[] { 0, "优惠券类型" }, null);
 
-            trlList.AppendNode(new object[] { PellelorVoucherType.产品优惠券, PellelorVoucherType.产品优惠券.getDescription() }, root);
-            trlList.AppendNode(new object[] { PellelorVoucherType.现金优惠券, PellelorVoucherType.现金优惠券.getDescription() }, root);
-            trlList.AppendNode(new object[] { PellelorVoucherType.积分优惠券, PellelorVoucherType.积分优惠券.getDescription() }, root);
-            trlList.AppendNode(new object[] { PellelorVoucherType.满减满送, PellelorVoucherType.满减满送.getDescription() }, root);
+            trlList.AppendNode(new object[] { PellelorVoucherType.Agio, PellelorVoucherType.Agio.getDescription() }, root);
+            trlList.AppendNode(new object[] { PellelorVoucherType.Cash, PellelorVoucherType.Cash.getDescription() }, root);
+            trlList.AppendNode(new object[] { PellelorVoucherType.Score, PellelorVoucherType.Score.getDescription() }, root);
+            trlList.AppendNode(new object[] { PellelorVoucherType.Deposit, PellelorVoucherType.Deposit.getDescription() }, root);
             trlList.ExpandAll();
         }
 
@@ -73,20 +73,20 @@ namespace Pellelor.Business.Customer
             if (Columns != null)
                 gridView1.CreateColumns(Columns);
             else
-                Columns = gridView1.CreateColumns(PellelorFormType.VoucherPage);
+                Columns = gridView1.CreateColumns(PellelorFormType.Voucher);
 
             // Editors are attached only to columns in the current layout. Indexing a column that
             // is not in the view would fail.
             if (Columns.Find(x => x.Name.Equals("CanPickCount")) != null)
-                gridView1.Columns["CanPickCount"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.显示类型二);
+                gridView1.Columns["CanPickCount"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Number);
             if (Columns.Find(x => x.Name.Equals("AmountAt")) != null)
-                gridView1.Columns["AmountAt"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.显示类型五);
+                gridView1.Columns["AmountAt"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Float2);
             if (Columns.Find(x => x.Name.Equals("Donation")) != null)
-                gridView1.Columns["Donation"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.显示类型五);
+                gridView1.Columns["Donation"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Float2);
             if (Columns.Find(x => x.Name.Equals("Circulation")) != null)
-                gridView1.Columns["Circulation"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.显示类型二);
+                gridView1.Columns["Circulation"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Number);
             if (Columns.Find(x => x.Name.Equals("NumAt")) != null)
-                gridView1.Columns["NumAt"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.显示类型二);
+                gridView1.Columns["NumAt"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Number);
         }
 
         private void GetData(VoucherCondition condition)
@@ -115,7 +115,7 @@ namespace Pellelor.Business.Customer
             // HandleException returns true.
             try
             {
-                using (ViewForm view = new ViewForm(PellelorFormType.VoucherPage, Columns))
+                using (ViewForm view = new ViewForm(PellelorFormType.Voucher, Columns))
                 {
                     if (view.ShowDialog() != DialogResult.OK)
                         return;
@@ -159,7 +159,7 @@ namespace Pellelor.Business.Customer
         {
             try
             {
-                using (FindForm find = new FindForm(PellelorFormType.VoucherPage))
+                using (FindForm find = new FindForm(PellelorFormType.Voucher))
                 {
                     if (find.ShowDialog() != DialogResult.OK)
                         return;
@@ -194,7 +194,7 @@ namespace Pellelor.Business.Customer
             {
                 // The copy dialog opens on the source Id. The result becomes a new row, and the
                 // source row is left as it was.
-                using (NewVoucher item = new NewVoucher(PellelorFormEditType.Copy, info.Id))
+                using (NewVoucher item = new NewVoucher(PellelorFormEditType.CopyNew, info.Id))
                 {
                     if (item.ShowDialog() != DialogResult.OK)
                         return;
@@ -224,7 +224,7 @@ namespace Pellelor.Business.Customer
         {
             try
             {
-                using (NewVoucher item = new NewVoucher(PellelorFormEditType.Add))
+                using (NewVoucher item = new NewVoucher(PellelorFormEditType.New))
                 {
                     if (item.ShowDialog() != DialogResult.OK)
                         return;
@@ -279,6 +279,22 @@ namespace Pellelor.Business.Customer
             }
         }
 
+        private void bitDelete_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (!(gridView1.GetFocusedRow() is VoucherListInfo info))
+                return;
+            // Nothing is deleted unless the user confirms.
+            if (!ShowQuestionMessage("数据删除后将无法恢复，是否确定需要删除?"))
+                return;
+            PellelorResponse response = new Db.Data.Voucher().Delete(new NormalDelete<long> { Id = info.Id }, true);
+            if (!response.Succeed)
+            {
+                response.showMessage(MessageBoxIcon.Asterisk);
+                return;
+            }
+            gridView1.DeleteRow(gridView1.FocusedRowHandle);
+        }
+
         private void gridView1_DoubleClick(object sender, EventArgs e)
         {
             DevExpress.Utils.DXMouseEventArgs ea = e as DevExpress.Utils.DXMouseEventArgs;
@@ -294,7 +310,7 @@ namespace Pellelor.Business.Customer
                         return;
 
                     // View mode ignores the dialog result, so the row is never changed.
-                    using (NewVoucher item = new NewVoucher(PellelorFormEditType.View, focusType.Id))
+                    using (NewVoucher item = new NewVoucher(PellelorFormEditType.ReadOnly, focusType.Id))
                         item.ShowDialog();
                 }
                 catch (ObjectDisposedException) { }
@@ -317,12 +333,12 @@ namespace Pellelor.Business.Customer
 
         private void meuOutExcel_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ExpExportGrid(gridView1, User.Company, "优惠券列表", PellelorExportExt.Excel);
+            ExpExportGrid(gridView1, User.Company, "优惠券列表", PellelorExportExt.Xls);
         }
 
         private void meuOutPdf_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ExpExportGrid(gridView1, User.Company, "优惠券列表", PellelorExportExt.Word);
+            ExpExportGrid(gridView1, User.Company, "优惠券列表", PellelorExportExt.Pdf);
         }
 
         #endregion
@@ -340,9 +356,9 @@ namespace Pellelor.Business.Customer
                     {
                         new PellelorCondition
                         {
-                            Actor = PellelorActor.No,
+                            Actor = PellelorActor.Equal,
                             FieldName = "Type",
-                            Operator = PellelorOperator.Equal,
+                            Operator = PellelorOperator.And,
                             Value = e.Node.GetValue("Id")
                         }
                     }

@@ -60,9 +60,9 @@ namespace Pellelor.Business.Depot
             this.DepartmentId.SetField("Id", "Department", true);
             this.AgentId.SetField("Id", "Name", true);
             //备注
-            this.Remark.SetStyle(PellelorTextDisplay.Character, true);
+            this.Remark.SetStyle(PellelorTextDisplay.Text200, true);
 
-            this.repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.ShortDate);
+            this.repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.Date);
 
             gridView1.CustomDrawRowIndicator += gridView_CustomDrawRowIndicator;
 
@@ -85,9 +85,9 @@ namespace Pellelor.Business.Depot
             this.DepartmentId.SetField("Id", "Department", true);
             this.AgentId.SetField("Id", "Name", true);
             //备注
-            this.Remark.SetStyle(PellelorTextDisplay.Character, true);
+            this.Remark.SetStyle(PellelorTextDisplay.Text200, true);
 
-            this.repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.ShortDate);
+            this.repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.Date);
 
             gridView1.CustomDrawRowIndicator += gridView_CustomDrawRowIndicator;
 
@@ -121,7 +121,7 @@ namespace Pellelor.Business.Depot
             });
 
             //RetailPriceIndex
-            var RetailPriceIndex = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemButtonEdit>(gridView1, PellelorTextDisplay.Text);
+            var RetailPriceIndex = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemButtonEdit>(gridView1, PellelorTextDisplay.None);
 
             RetailPriceIndex.ReadOnly = true;
             RetailPriceIndex.TextEditStyle = TextEditStyles.HideTextEditor;
@@ -131,42 +131,42 @@ namespace Pellelor.Business.Depot
             gridView1.Columns["RetailPriceIndex"].ColumnEdit = RetailPriceIndex;
 
             //"RetailPrice"
-            gridView1.Columns["RetailPrice"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Money);
+            gridView1.Columns["RetailPrice"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Float2);
 
             //RetailSellPrice
             if (gridView1.Columns.ToList().Find(x => x.FieldName.Equals("RetailSellPrice")) != null)
             {
-                gridView1.Columns["RetailSellPrice"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Money);
+                gridView1.Columns["RetailSellPrice"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Float2);
             }
 
             //RetailAmount
-            gridView1.Columns["RetailAmount"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Money);
+            gridView1.Columns["RetailAmount"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Float2);
 
             //TradePrice
-            gridView1.Columns["TradePrice"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Money);
+            gridView1.Columns["TradePrice"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Float2);
 
             //TradeSellPrice
             if (gridView1.Columns.ToList().Find(x => x.FieldName.Equals("TradeSellPrice")) != null)
             {
-                gridView1.Columns["TradeSellPrice"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Money);
+                gridView1.Columns["TradeSellPrice"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Float2);
             }
 
             //TradeAmount
             if (gridView1.Columns.ToList().Find(x => x.FieldName.Equals("TradeAmount")) != null)
             {
-                gridView1.Columns["TradeAmount"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Money);
+                gridView1.Columns["TradeAmount"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Float2);
             }
 
             //RetailAgio
             if (gridView1.Columns.ToList().Find(x => x.FieldName.Equals("RetailAgio")) != null)
             {
-                gridView1.Columns["RetailAgio"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Discount);
+                gridView1.Columns["RetailAgio"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Agio);
             }
 
             //TradeAgio
             if (gridView1.Columns.ToList().Find(x => x.FieldName.Equals("TradeAgio")) != null)
             {
-                gridView1.Columns["TradeAgio"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Discount);
+                gridView1.Columns["TradeAgio"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Agio);
             }
 
             // The checkbox selector column only appears in VisibleColumns after ForceInitialize.
@@ -381,11 +381,11 @@ namespace Pellelor.Business.Depot
         /// </summary>
         private void DepartmentId_OnCreateFrom(object sender, ButtonEditFormEventArgs e)
         {
-            if (e.Action == PellelorButtonEditAction.KeyDown)
+            if (e.Action == PellelorButtonEditAction.CreateForm)
             {
                 e.Form = new SelectDepartment("仓库选择", PellelorDepartmentType.Depot);
             }
-            else if (e.Action == PellelorButtonEditAction.Searching)
+            else if (e.Action == PellelorButtonEditAction.QueryInfo)
             {
                 //查询部门
                 var res = new DbCommon().QueryDepartmentsLike(e.Text, PellelorDepartmentType.Depot, true);
@@ -425,14 +425,14 @@ namespace Pellelor.Business.Depot
         /// </summary>
         private void AgentId_OnCreateFrom(object sender, ButtonEditFormEventArgs e)
         {
-            if (e.Action == PellelorButtonEditAction.KeyDown)
+            if (e.Action == PellelorButtonEditAction.CreateForm)
             {
-                e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Khyy);
+                e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Depot);
             }
-            else if (e.Action == PellelorButtonEditAction.Searching)
+            else if (e.Action == PellelorButtonEditAction.QueryInfo)
             {
                 //查询经办人
-                var res = new DbCommon().QueryLimitUsersLike(e.Text, PellelorDepartmentType.Khyy, true);
+                var res = new DbCommon().QueryLimitUsersLike(e.Text, PellelorDepartmentType.Depot, true);
 
                 if (!res.Succeed)
                 {
@@ -450,7 +450,7 @@ namespace Pellelor.Business.Depot
                     //找到不止一条数据
                     if (lst.Count > 1)
                     {
-                        e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Khyy, lst);
+                        e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Depot, lst);
                     }
                     else
                     {

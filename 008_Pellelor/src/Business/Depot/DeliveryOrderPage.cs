@@ -73,11 +73,11 @@ namespace Pellelor.Business.Depot
             AgentId.SetField("Id", "Name");
             ReceiveDepotId.SetField("Id", "Department");
 
-            Remark.SetStyle(PellelorTextDisplay.TextBoxt);
-            ProductCode.SetStyle(PellelorTextDisplay.CodeText, true);
+            Remark.SetStyle(PellelorTextDisplay.Text200);
+            ProductCode.SetStyle(PellelorTextDisplay.Code, true);
             DeliveryType.SetField("PurchaseType", "PurchaseTypeName");
 
-            repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.ShortDate);
+            repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.Date);
 
             gridView1.CustomDrawRowIndicator += gridView_CustomDrawRowIndicator;
 
@@ -98,11 +98,11 @@ namespace Pellelor.Business.Depot
             AgentId.SetField("Id", "Name");
             ReceiveDepotId.SetField("Id", "Department");
 
-            Remark.SetStyle(PellelorTextDisplay.TextBoxt);
-            ProductCode.SetStyle(PellelorTextDisplay.CodeText, true);
+            Remark.SetStyle(PellelorTextDisplay.Text200);
+            ProductCode.SetStyle(PellelorTextDisplay.Code, true);
             DeliveryType.SetField("PurchaseType", "PurchaseTypeName");
 
-            repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.ShortDate);
+            repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.Date);
 
             gridView1.CustomDrawRowIndicator += gridView_CustomDrawRowIndicator;
 
@@ -127,7 +127,7 @@ namespace Pellelor.Business.Depot
             }
             else
             {
-                Columns = gridView1.CreateColumns(PellelorFormType.DeliveryOrderPage);
+                Columns = gridView1.CreateColumns(PellelorFormType.DeliveryOrder);
             }
 
             // The read-only view drops the stock and retail amount columns.
@@ -154,7 +154,7 @@ namespace Pellelor.Business.Depot
 
             if (gridView1.Columns.ToList().Find(x => x.FieldName.Equals("Qty")) is not null)
             {
-                var iQty = gridView1.CreateRepositoryItem<RepositoryItemSpinEdit>(PellelorTextDisplay.Quantity);
+                var iQty = gridView1.CreateRepositoryItem<RepositoryItemSpinEdit>(PellelorTextDisplay.Number);
                 // The spin editor accepts at most 6 characters, for example 999999.
                 iQty.MaxLength = 6;
                 gridView1.Columns["Qty"].ColumnEdit = iQty;
@@ -168,7 +168,7 @@ namespace Pellelor.Business.Depot
 
             if (gridView1.Columns.ToList().Find(x => x.FieldName.Equals("TradePrice")) is not null)
             {
-                gridView1.Columns["TradePrice"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Price);
+                gridView1.Columns["TradePrice"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Float2);
             }
 
             if (gridView1.Columns.ToList().Find(x => x.FieldName.Equals("TradeAgio")) is not null)
@@ -181,11 +181,11 @@ namespace Pellelor.Business.Depot
             }
 
 
-            var RetailIndex = gridView1.CreateRepositoryItem<RepositoryItemComboBox>(PellelorTextDisplay.Quantity);
+            var RetailIndex = gridView1.CreateRepositoryItem<RepositoryItemComboBox>(PellelorTextDisplay.Number);
 
-            RetailIndex.Items.Add(PellelorRetailPriceType.TradePrice);
             RetailIndex.Items.Add(PellelorRetailPriceType.RetailPrice1);
             RetailIndex.Items.Add(PellelorRetailPriceType.RetailPrice2);
+            RetailIndex.Items.Add(PellelorRetailPriceType.RetailPrice3);
 
             // The price type can only be picked from the list. Its items are enum values, and both
             // handlers show their descriptions.
@@ -321,14 +321,14 @@ namespace Pellelor.Business.Depot
         /// </summary>
         private void SendDepotId_OnCreateFrom(object sender, ButtonEditFormEventArgs e)
         {
-            if (e.Action == PellelorButtonEditAction.CreateFrom)
+            if (e.Action == PellelorButtonEditAction.CreateForm)
             {
-                e.Form = new SelectDepartment("发货仓库选择", PellelorDepartmentType.StoreHouse);
+                e.Form = new SelectDepartment("发货仓库选择", PellelorDepartmentType.Depot);
             }
-            else if (e.Action == PellelorButtonEditAction.TextChanging)
+            else if (e.Action == PellelorButtonEditAction.QueryInfo)
             {
                 // A failed lookup shows the server message and cancels the edit.
-                var response = new DbCommon().QueryDepartmentsLike(e.Text, PellelorDepartmentType.StoreHouse, true);
+                var response = new DbCommon().QueryDepartmentsLike(e.Text, PellelorDepartmentType.Depot, true);
                 if (!response.Succeed)
                 {
                     response.showMessage();
@@ -342,7 +342,7 @@ namespace Pellelor.Business.Depot
                     // directly, and none cancels the edit.
                     if (lists.Count > 1)
                     {
-                        e.Form = new SelectDepartment("发货仓库选择", PellelorDepartmentType.StoreHouse, lists);
+                        e.Form = new SelectDepartment("发货仓库选择", PellelorDepartmentType.Depot, lists);
                         return;
                     }
                     e.Value = lists.First();
@@ -357,13 +357,13 @@ namespace Pellelor.Business.Depot
         /// </summary>
         private void AgentId_OnCreateFrom(object sender, ButtonEditFormEventArgs e)
         {
-            if (e.Action == PellelorButtonEditAction.CreateFrom)
+            if (e.Action == PellelorButtonEditAction.CreateForm)
             {
-                e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.LimitUser);
+                e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Depot);
             }
-            else if (e.Action == PellelorButtonEditAction.TextChanging)
+            else if (e.Action == PellelorButtonEditAction.QueryInfo)
             {
-                var response = new DbCommon().QueryLimitUsersLike(e.Text, PellelorDepartmentType.LimitUser, true);
+                var response = new DbCommon().QueryLimitUsersLike(e.Text, PellelorDepartmentType.Depot, true);
                 if (!response.Succeed)
                 {
                     response.showMessage();
@@ -375,7 +375,7 @@ namespace Pellelor.Business.Depot
                 {
                     if (lists.Count > 1)
                     {
-                        e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.LimitUser, lists);
+                        e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Depot, lists);
                         return;
                     }
                     e.Value = lists.First();
@@ -390,13 +390,13 @@ namespace Pellelor.Business.Depot
         /// </summary>
         private void ReceiveDepotId_OnCreateFrom(object sender, ButtonEditFormEventArgs e)
         {
-            if (e.Action == PellelorButtonEditAction.CreateFrom)
+            if (e.Action == PellelorButtonEditAction.CreateForm)
             {
-                e.Form = new SelectDepartment("收货仓库选择", PellelorDepartmentType.StoreHouse);
+                e.Form = new SelectDepartment("收货仓库选择", PellelorDepartmentType.Depot);
             }
-            else if (e.Action == PellelorButtonEditAction.TextChanging)
+            else if (e.Action == PellelorButtonEditAction.QueryInfo)
             {
-                var response = new DbCommon().QueryDepartmentsLike(e.Text, PellelorDepartmentType.StoreHouse, true);
+                var response = new DbCommon().QueryDepartmentsLike(e.Text, PellelorDepartmentType.Depot, true);
                 if (!response.Succeed)
                 {
                     response.showMessage();
@@ -408,7 +408,7 @@ namespace Pellelor.Business.Depot
                 {
                     if (lists.Count > 1)
                     {
-                        e.Form = new SelectDepartment("收货仓库选择", PellelorDepartmentType.StoreHouse, lists);
+                        e.Form = new SelectDepartment("收货仓库选择", PellelorDepartmentType.Depot, lists);
                         return;
                     }
                     e.Value = lists.First();
@@ -559,7 +559,7 @@ namespace Pellelor.Business.Depot
 
             if (SendDepotId.Value is not DepartmentSelectInfo depot)
             {
-                new Thread(Speck).Start(AudioType.d16);
+                new Thread(Speck).Start(AudioType.ChooseSendDepot);
                 this.ShowMessage("请选择您需要发货的仓库!", MessageBoxIcon.Asterisk);
                 ProductCode.Text = "";
                 SendDepotId.Focus();
@@ -570,7 +570,7 @@ namespace Pellelor.Business.Depot
             // 2 to 30 non-space characters.
             if (ProductCode.Text.Trim().Length < 2)
             {
-                new Thread(Speck).Start(AudioType.d13);
+                new Thread(Speck).Start(AudioType.InputError);
                 ProductCode.Text = "";
                 this.ShowMessage("请输入至少两位的商品货号或条码!", MessageBoxIcon.Asterisk);
                 e.Handled = true;
@@ -581,7 +581,7 @@ namespace Pellelor.Business.Depot
             if (!response.Succeed)
             {
                 // The sound played depends on the failure code the server returns.
-                new Thread(Speck).Start(response.SourceCode.Equals("2004") ? AudioType.d10 : AudioType.d14);
+                new Thread(Speck).Start(response.SourceCode.Equals("2004") ? AudioType.NotFind : AudioType.Failed);
                 response.showMessage();
                 ProductCode.Text = "";
                 e.Handled = true;
@@ -605,7 +605,7 @@ namespace Pellelor.Business.Depot
                 // that product's codes. Cancelling the pick adds nothing.
                 if (lists.Count > 1)
                 {
-                    new Thread(Speck).Start(AudioType.d12);
+                    new Thread(Speck).Start(AudioType.ProductRepeat);
                     try
                     {
                         using ChooseProduct<DeliveryOrderListInfo> productForm = new(lists,false);
@@ -618,7 +618,7 @@ namespace Pellelor.Business.Depot
                         }
                         else
                         {
-                            new Thread(Speck).Start(AudioType.d15);
+                            new Thread(Speck).Start(AudioType.Cancel);
                             return;
                         }
 
@@ -661,7 +661,7 @@ namespace Pellelor.Business.Depot
                     }
 
                     // The success sound also plays when the dialog returned no rows.
-                    new Thread(Speck).Start(AudioType.d1);
+                    new Thread(Speck).Start(AudioType.Succeed);
                 }
             }
 
@@ -772,7 +772,7 @@ namespace Pellelor.Business.Depot
                     // 5, so it is refused.
                     if (old.Qty + 1 > old.DepotQty)
                     {
-                        new Thread(Speck).Start(AudioType.d17);
+                        new Thread(Speck).Start(AudioType.DepotNotFull);
                         this.ShowMessage("当前商品的库存数量不足以配送!", MessageBoxIcon.Asterisk);
                         return;
                     }
@@ -930,8 +930,8 @@ namespace Pellelor.Business.Depot
             {
                 // The seventh value is DepotQty - Qty, which is negative here. Example: stock 3
                 // with qty 5 gives -2.
-                var values = qtytip.Select(a => new m<string, string, string, string, string, int, int, decimal, decimal>(a.No, a.Band, a.Commodity, a.Specs, a.Model, a.Qty,
-                    a.DepotQty - a.Qty, a.TradePrice, a.TradeAgio)).ToList();
+                var values = qtytip.Select(a => new { a.No, a.Band, a.Commodity, a.Specs, a.Model, a.Qty,
+                    OutQty = a.DepotQty - a.Qty, a.TradePrice, a.TradeAgio }).ToList();
 
                 try
                 {
@@ -966,7 +966,7 @@ namespace Pellelor.Business.Depot
 
             // Only a new draft without an Id gets a tile, built from the "id" and "code" values
             // the server returns.
-            if (action == PellelorOrderAction.CreateOrder && _Order.Order.Id<=0)
+            if (action == PellelorOrderAction.Draft && _Order.Order.Id<=0)
             {
                 var data = response.Value.deserializeObject<Dictionary<string, string>>();
                 if (data is not null && data.Count > 0)
@@ -983,7 +983,7 @@ namespace Pellelor.Business.Depot
             }
 
             // A finalised order is no longer a draft, so its tile is removed.
-            if (action == PellelorOrderAction.UpdateOrder)
+            if (action == PellelorOrderAction.Made)
             {
                 TileControl1.DeleteItem(_Order.Order.Id);
             }
@@ -1000,7 +1000,7 @@ namespace Pellelor.Business.Depot
         private void bitSave_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             // A draft is sent as CreateOrder with state Ready.
-            Save(PellelorOrderAction.CreateOrder, PellelorOrderState.Ready, "是否确定将当前单据存为草稿?");
+            Save(PellelorOrderAction.Draft, PellelorOrderState.Draft, "是否确定将当前单据存为草稿?");
         }
 
         /// <summary>
@@ -1010,7 +1010,7 @@ namespace Pellelor.Business.Depot
         {
             // Making the order sends UpdateOrder with state Save. Per the prompt, the order can no
             // longer be changed after this.
-            Save(PellelorOrderAction.UpdateOrder, PellelorOrderState.Save, "单据制单后数据将无法修改，是否确定制单?");
+            Save(PellelorOrderAction.Made, PellelorOrderState.Made, "单据制单后数据将无法修改，是否确定制单?");
         }
         /// <summary>
         /// 当全满时
@@ -1048,7 +1048,7 @@ namespace Pellelor.Business.Depot
         {
             try
             {
-                using ViewForm form = new(PellelorFormType.DeliveryOrderPage, Columns);
+                using ViewForm form = new(PellelorFormType.DeliveryOrder, Columns);
                 if (form.ShowDialog() == DialogResult.OK)
                 {
                     if (form.Value is GridViewColumns columns)
@@ -1392,11 +1392,11 @@ namespace Pellelor.Business.Depot
         /// </summary>
         private void PurchaseType_OnCreateFrom(object sender, ButtonEditFormEventArgs e)
         {
-            if (e.Action == PellelorButtonEditAction.CreateFrom)
+            if (e.Action == PellelorButtonEditAction.CreateForm)
             {
                 e.Form = new SelectPurchaseType("选择配送类型");
             }
-            else if (e.Action == PellelorButtonEditAction.TextChanging)
+            else if (e.Action == PellelorButtonEditAction.QueryInfo)
             {
                 // Typed text must equal a delivery type's Pym exactly, ignoring case. A prefix
                 // does not match.

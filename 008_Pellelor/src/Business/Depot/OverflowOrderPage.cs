@@ -22,7 +22,6 @@ using Pellelor.Helper;
 using Pellelor.Interface;
 using Pellelor.PellelorEventArgs;
 using Pellelor.Limit;
-using Pellelor.Receipt.DataCenter;
 using TorsaZo.Base;
 using TorsaZo.Class;
 using TorsaZo.Data;
@@ -61,8 +60,8 @@ namespace Pellelor.Business.Depot
             InitializeComponent();
             this.DepotId.SetField("Id", "Department", true);
             this.AgentId.SetField("Id", "Name", true);
-            this.Remark.SetStyle(PellelorTextDisplay.MaxLength50, true);
-            this.repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.UIDate);
+            this.Remark.SetStyle(PellelorTextDisplay.Text50, true);
+            this.repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.Date);
             this.gridView1.CustomDrawRowIndicator += this.gridView_CustomDrawRowIndicator;
             // Draft tiles are loaded only for the editable page and are filled through
             // pellelorTileControl1_OnCreateDb.
@@ -77,8 +76,8 @@ namespace Pellelor.Business.Depot
             InitializeComponent();
             this.DepotId.SetField("Id", "Department", true);
             this.AgentId.SetField("Id", "Name", true);
-            this.Remark.SetStyle(PellelorTextDisplay.MaxLength50, true);
-            this.repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.UIDate);
+            this.Remark.SetStyle(PellelorTextDisplay.Text50, true);
+            this.repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.Date);
             this.gridView1.CustomDrawRowIndicator += this.gridView_CustomDrawRowIndicator;
             this.CreateColumns(false);
             // The read-only page detaches RowCountChanged so that loading rows never turns the
@@ -102,8 +101,8 @@ namespace Pellelor.Business.Depot
             // Only columns that are already editable are touched. With allowedit false their cells
             // cannot take focus, while read-only columns keep their own setting.
             this.gridView1.Columns.ToList().Where(x => x.OptionsColumn.AllowEdit && x.OptionsColumn.AllowFocus).ToList().ForEach(x => x.OptionsColumn.AllowFocus = allowedit);
-            this.gridView1.Columns[nameof(OverflowOrderListInfo.CostPrice)].ColumnEdit = this.gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Enter);
-            this.gridView1.Columns[nameof(OverflowOrderListInfo.CostAmount)].ColumnEdit = this.gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Enter);
+            this.gridView1.Columns[nameof(OverflowOrderListInfo.CostPrice)].ColumnEdit = this.gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Float2);
+            this.gridView1.Columns[nameof(OverflowOrderListInfo.CostAmount)].ColumnEdit = this.gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Float2);
             RepositoryItemSpinEdit qtyEdit = this.gridView1.CreateRepositoryItem<RepositoryItemSpinEdit>(PellelorTextDisplay.Number);
             // Quantity input is capped at six characters, so at most 999999 can be typed.
             qtyEdit.MaxLength = 6;
@@ -175,11 +174,11 @@ namespace Pellelor.Business.Depot
             {
                 // Typed text is matched on the server. One match is taken directly, several open a
                 // chooser limited to those matches, and none cancels the entry.
-                e.Form = new SelectDepartment("部门选择", PellelorDepartmentType.OverflowOrder);
+                e.Form = new SelectDepartment("部门选择", PellelorDepartmentType.Depot);
             }
-            else if (e.Action == PellelorButtonEditAction.QueryData)
+            else if (e.Action == PellelorButtonEditAction.QueryInfo)
             {
-                PellelorResponse jResponse = new DbCommon().QueryDepartmentsLike(e.Text, PellelorDepartmentType.OverflowOrder);
+                PellelorResponse jResponse = new DbCommon().QueryDepartmentsLike(e.Text, PellelorDepartmentType.Depot);
                 if (!jResponse.Succeed)
                 {
                     jResponse.showMessage(MessageBoxIcon.Asterisk);
@@ -191,7 +190,7 @@ namespace Pellelor.Business.Depot
                 {
                     if (dpts.Count > 1)
                     {
-                        e.Form = new SelectDepartment("部门选择", PellelorDepartmentType.OverflowOrder, dpts);
+                        e.Form = new SelectDepartment("部门选择", PellelorDepartmentType.Depot, dpts);
                     }
                     else
                     {
@@ -209,13 +208,13 @@ namespace Pellelor.Business.Depot
         {
             if (e.Action == PellelorButtonEditAction.CreateForm)
             {
-                e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.SalesOrder);
+                e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Depot);
             }
-            else if (e.Action == PellelorButtonEditAction.QueryData)
+            else if (e.Action == PellelorButtonEditAction.QueryInfo)
             {
                 // The same rules apply to the handler: one match is taken, several open a chooser,
                 // and none cancels.
-                PellelorResponse jResponse = new DbCommon().QueryLimitUsersLike(e.Text, PellelorDepartmentType.SalesOrder);
+                PellelorResponse jResponse = new DbCommon().QueryLimitUsersLike(e.Text, PellelorDepartmentType.Depot);
                 if (!jResponse.Succeed)
                 {
                     jResponse.showMessage(MessageBoxIcon.Asterisk);
@@ -227,7 +226,7 @@ namespace Pellelor.Business.Depot
                 {
                     if (users.Count > 1)
                     {
-                        e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.SalesOrder, users);
+                        e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Depot, users);
                     }
                     else
                     {
@@ -406,7 +405,7 @@ namespace Pellelor.Business.Depot
                 // For OutOfStock, the response value lists per-product Qty and OutOfStockQty.
                 // Confirming the dialog sets each matching grid line to their sum, for example 5 +
                 // 3 = 8.
-                if (jResponse.Code == PellelorWebError.OutOfStock)
+                if (jResponse.Code == PellelorWebError.Tips)
                 {
                     if (!this.ShowQuestionMessage(jResponse.Message + ",\n是否查看相关商品信息并修正商品数量?"))
                     {
@@ -461,7 +460,7 @@ namespace Pellelor.Business.Depot
                 return;
             }
             //存为草稿成功将订单添加到草稿里面
-            if (action == PellelorOrderAction.Save && id <= 0)
+            if (action == PellelorOrderAction.Draft && id <= 0)
             {
                 var data = jResponse.Value.deserializeObject<Dictionary<string, string>>();
                 if (data != null && data.Any())
@@ -690,7 +689,7 @@ namespace Pellelor.Business.Depot
         /// <param name="e"></param>
         private void bitSave_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.Save(PellelorOrderAction.Save, "是否确定将当前单据存为草稿?");
+            this.Save(PellelorOrderAction.Draft, "是否确定将当前单据存为草稿?");
         }
 
         /// <summary>
@@ -781,12 +780,12 @@ namespace Pellelor.Business.Depot
         #region 导出PDF或Excel文件
         private void menuOutExcel_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.ExpExportGrid(this.gridView1, Com.User.Company, "报溢单列表", PellelorExportExt.xls);
+            this.ExpExportGrid(this.gridView1, Com.User.Company, "报溢单列表", PellelorExportExt.Xls);
         }
 
         private void menuOutPdf_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.ExpExportGrid(this.gridView1, Com.User.Company, "报溢单列表", PellelorExportExt.pdf);
+            this.ExpExportGrid(this.gridView1, Com.User.Company, "报溢单列表", PellelorExportExt.Pdf);
         }
         #endregion
 

@@ -13,12 +13,10 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraSplashScreen;
 using Pellelor.Business.Common;
 using Pellelor.Business.Depot.ProductImport;
-using Pellelor.Business.Util;
 using Pellelor.Controls.PellelorControls.Editors;
 using Pellelor.Controls.PellelorControls.Pages;
 using Pellelor.Db.Data;
 using Pellelor.Db.Model.Db;
-using Pellelor.Db.Model.Enums;
 using Pellelor.Db.Model.Input;
 using Pellelor.Db.Model.View;
 using Pellelor.Db.Utils;
@@ -26,9 +24,10 @@ using Pellelor.Enums;
 using Pellelor.Extensions;
 using Pellelor.Form;
 using Pellelor.FormBase;
+using Pellelor.GridView;
 using Pellelor.Helper;
 using Pellelor.PellelorEventArgs;
-using Pellelor.Limit.Com;
+using static Pellelor.Limit.Com;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
@@ -67,7 +66,7 @@ namespace Pellelor.Business.Depot
             else
                 Columns = PellelorGridViewHelper.CreateColumns(GridView, PellelorFormType.ProductImport);
             var t = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(GridView,
-                PellelorTextDisplay.Int4, false);
+                PellelorTextDisplay.Number, false);
             // At most four digits can be typed, so quantities entered in the grid stay at or below
             // 9999.
             t.MaxLength = 4;
@@ -82,7 +81,7 @@ namespace Pellelor.Business.Depot
                 {
                     z.ColumnEdit =
                         PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(GridView,
-                            PellelorTextDisplay.Price);
+                            PellelorTextDisplay.Float2);
                 });
             GridView.Columns.ToList()
                 .Where(x => x.FieldName.Contains("Agio"))
@@ -143,7 +142,7 @@ namespace Pellelor.Business.Depot
         /// <summary>
         ///     获取系统表格视图
         /// </summary>
-        private GridView GridView => gridView1;
+        private DevExpress.XtraGrid.Views.Grid.GridView GridView => gridView1;
 
         /// <summary>
         ///     选择仓库事件
@@ -155,13 +154,13 @@ namespace Pellelor.Business.Depot
             // Query opens the picker. Referer looks up the typed text: one match is taken
             // directly, several open the picker with those matches, and none or a failed lookup
             // cancels the edit.
-            if (e.Action == PellelorButtonEditAction.Query)
+            if (e.Action == PellelorButtonEditAction.CreateForm)
             {
-                e.Form = new SelectDepartment("仓库选择", PellelorDepartmentType.Warehouse);
+                e.Form = new SelectDepartment("仓库选择", PellelorDepartmentType.Depot);
             }
-            else if (e.Action == PellelorButtonEditAction.Referer)
+            else if (e.Action == PellelorButtonEditAction.QueryInfo)
             {
-                var PellelorResponse = new DbCommon().QueryDepartmentsLike(e.Text, PellelorDepartmentType.Warehouse);
+                var PellelorResponse = new DbCommon().QueryDepartmentsLike(e.Text, PellelorDepartmentType.Depot);
                 if (!PellelorResponse.Succeed)
                 {
                     PellelorResponse.showMessage(this, MessageBoxIcon.Asterisk);
@@ -173,7 +172,7 @@ namespace Pellelor.Business.Depot
                 if (depts != null && depts.Any())
                 {
                     if (depts.Count > 1)
-                        e.Form = new SelectDepartment("仓库选择", PellelorDepartmentType.Warehouse, depts);
+                        e.Form = new SelectDepartment("仓库选择", PellelorDepartmentType.Depot, depts);
                     else
                         e.Value = depts.First();
                 }
@@ -193,13 +192,13 @@ namespace Pellelor.Business.Depot
         {
             {
                 // Same lookup rules as the warehouse selector, applied to handlers.
-                if (e.Action == PellelorButtonEditAction.Query)
+                if (e.Action == PellelorButtonEditAction.CreateForm)
                 {
-                    e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.USERNote);
+                    e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Depot);
                 }
-                else if (e.Action == PellelorButtonEditAction.Referer)
+                else if (e.Action == PellelorButtonEditAction.QueryInfo)
                 {
-                    var PellelorResponse = new DbCommon().QueryLimitUsersLike(e.Text, PellelorDepartmentType.USERNote);
+                    var PellelorResponse = new DbCommon().QueryLimitUsersLike(e.Text, PellelorDepartmentType.Depot);
                     if (!PellelorResponse.Succeed)
                     {
                         PellelorResponse.showMessage(this, MessageBoxIcon.Asterisk);
@@ -211,7 +210,7 @@ namespace Pellelor.Business.Depot
                     if (UserNotes != null && UserNotes.Any())
                     {
                         if (UserNotes.Count > 1)
-                            e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.USERNote, UserNotes);
+                            e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Depot, UserNotes);
                         else
                             e.Value = UserNotes.First();
                     }

@@ -52,11 +52,11 @@ namespace Pellelor.Business.Depot
 		{
 			InitializeComponent();
 			AgentId.SetField("Id", "Name", true);
-			DepartmentId.SetStyle(PellelorTextDisplay.PellelorId, true);
-			ToDepartmentId.SetStyle(PellelorTextDisplay.PellelorId, true);
-			ProductCode.SetStyle(PellelorTextDisplay.PellelorCompany, true);
-			Remark.SetStyle(PellelorTextDisplay.Qty, true);
-			repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.PellelorDate);
+			DepartmentId.SetStyle(PellelorTextDisplay.Code, true);
+			ToDepartmentId.SetStyle(PellelorTextDisplay.Code, true);
+			ProductCode.SetStyle(PellelorTextDisplay.Code, true);
+			Remark.SetStyle(PellelorTextDisplay.Text200, true);
+			repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.Date);
 			gridView1.CustomDrawRowIndicator += this.gridView_CustomDrawRowIndicator;
 			TileControl1.CreateDb();
 			CreateColumns(true);
@@ -73,11 +73,11 @@ namespace Pellelor.Business.Depot
 		{
 			InitializeComponent();
 			AgentId.SetField("Id", "Name", true);
-			DepartmentId.SetStyle(PellelorTextDisplay.PellelorId, true);
-			ToDepartmentId.SetStyle(PellelorTextDisplay.PellelorId, true);
-			ProductCode.SetStyle(PellelorTextDisplay.PellelorCompany, true);
-			Remark.SetStyle(PellelorTextDisplay.Qty, true);
-			repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.PellelorDate);
+			DepartmentId.SetStyle(PellelorTextDisplay.Code, true);
+			ToDepartmentId.SetStyle(PellelorTextDisplay.Code, true);
+			ProductCode.SetStyle(PellelorTextDisplay.Code, true);
+			Remark.SetStyle(PellelorTextDisplay.Text200, true);
+			repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.Date);
 			gridView1.CustomDrawRowIndicator += this.gridView_CustomDrawRowIndicator;
 			CreateColumns(false);
 			gridView1.OptionsSelection.MultiSelect = false;
@@ -104,19 +104,19 @@ namespace Pellelor.Business.Depot
 			gridView1.Columns.ToList().FindAll(x => x.OptionsColumn.AllowEdit && x.OptionsColumn.AllowFocus).ForEach(x => x.OptionsColumn.AllowFocus = allowedit);
 			if (gridView1.Columns.ToList().Find(x => x.FieldName.Equals("Qty")) != null)
 			{
-				var numbersRepository = gridView1.CreateRepositoryItem<RepositoryItemSpinEdit>(PellelorTextDisplay.PellelorMax);
+				var numbersRepository = gridView1.CreateRepositoryItem<RepositoryItemSpinEdit>(PellelorTextDisplay.Number);
 				// Six characters caps typed quantities at 999999.
 				numbersRepository.MaxLength = 6;
 				gridView1.Columns["Qty"].ColumnEdit = numbersRepository;
 			}
-			gridView1.Columns["TradePrice"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.PellelorDecimal);
+			gridView1.Columns["TradePrice"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Float2);
 			if (gridView1.Columns.ToList().Find(x => x.FieldName.Equals("TradeAgio")) != null)
 			{
-				gridView1.Columns["TradeAgio"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.PellelorPrice);
+				gridView1.Columns["TradeAgio"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Agio);
 			}
 			if (gridView1.Columns.ToList().Find(x => x.FieldName.Equals("RetailAgio")) != null)
 			{
-				gridView1.Columns["RetailAgio"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.PellelorPrice);
+				gridView1.Columns["RetailAgio"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Agio);
 			}
 		}
 
@@ -258,11 +258,11 @@ namespace Pellelor.Business.Depot
 		{
 			switch (e.Action)
 			{
-				case PellelorButtonEditAction.Create:
-					e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.商品部);
+				case PellelorButtonEditAction.CreateForm:
+					e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Depot);
 					break;
-				case PellelorButtonEditAction.Search:
-					var result = new DbCommon().QueryLimitUsersLike(e.Text, PellelorDepartmentType.商品部);
+				case PellelorButtonEditAction.QueryInfo:
+					var result = new DbCommon().QueryLimitUsersLike(e.Text, PellelorDepartmentType.Depot);
 					if (!result.Succeed)
 					{
 						result.showMessage();
@@ -276,7 +276,7 @@ namespace Pellelor.Business.Depot
 						// no match cancels.
 						if (list.Count > 1)
 						{
-							e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.商品部);
+							e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Depot);
 						}
 						else
 						{
@@ -315,7 +315,7 @@ namespace Pellelor.Business.Depot
 						}
 						else
 						{
-							new System.Threading.Thread(this.Speck).Start(AudioType.Error);
+							new System.Threading.Thread(this.Speck).Start(AudioType.Failed);
 						}
 					}
 				}
@@ -468,7 +468,7 @@ namespace Pellelor.Business.Depot
 			{
 				// An OutOfStock reply offers a shortage review. Other failures just show the
 				// message.
-				if (response.Code == PellelorWebError.OutOfStock)
+				if (response.Code == PellelorWebError.Tips)
 				{
 					if (!this.ShowQuestionMessage($"{response.Message}是否查看缺货信息?")) return;
 					var outofstock = response.Value.deserializeObject<List<OutOfStockInfo>>();
@@ -512,7 +512,7 @@ namespace Pellelor.Business.Depot
 				// On success the tile is removed if the server reports the source as ended, or if
 				// this was receive-and-end. Then the page resets and a new code is requested.
 				if (Convert.ToBoolean(response.Value.deserializeObject<Dictionary<string, string>>()["isend"]) ||
-				    state == PellelorOrderState.Later)
+				    state == PellelorOrderState.End)
 				{
 					TileControl1.DeleteItem(_Order.Order.SourceOrderId);
 				}
@@ -523,12 +523,12 @@ namespace Pellelor.Business.Depot
 
 		private void bitIn_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			Save(PellelorOrderAction.Create, PellelorOrderState.IsAudit, "是否确定要执行入库操作?");
+			Save(PellelorOrderAction.Made, PellelorOrderState.Made, "是否确定要执行入库操作?");
 		}
 
 		private void bitInAndEnd_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			Save(PellelorOrderAction.End, PellelorOrderState.Later, "是否确定要执行入库并完结操作?");
+			Save(PellelorOrderAction.End, PellelorOrderState.End, "是否确定要执行入库并完结操作?");
 		}
 
 		#endregion
@@ -557,7 +557,7 @@ namespace Pellelor.Business.Depot
 				SetDefault();
 				GetCode();
 			}
-			else if (this._Order.Order.SourceOrderType == PellelorOrderType.DeliveryOrderOrder)
+			else if (this._Order.Order.SourceOrderType == PellelorOrderType.DeliveryOrder)
 			{
 				var result = new Pellelor.Db.Data.RequisitionInOrder().EndDeliveryOrderOrder(slip);
 				if (!result.Succeed)
@@ -650,7 +650,7 @@ namespace Pellelor.Business.Depot
 
 		private void meuOutExcel_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			ExpExportGrid(gridView1, Com.User.Company, "调拨入库单列表", PellelorExportExt.Excel);
+			ExpExportGrid(gridView1, Com.User.Company, "调拨入库单列表", PellelorExportExt.Xls);
 		}
 
 		private void meuOutPdf_ItemClick(object sender, ItemClickEventArgs e)

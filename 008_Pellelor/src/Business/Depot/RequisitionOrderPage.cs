@@ -34,8 +34,6 @@ using Pellelor.PellelorEventArgs;
 using TorsaZo.Class;
 using TorsaZo.Data;
 using TorsaZo.Input;
-using Pellelor.References;
-using Pellelor.Resource;
 using System.IO;
 using Pellelor.Form;
 using System.Threading;
@@ -76,8 +74,8 @@ namespace Pellelor.Business.Depot
             ReceiveDepotId.SetField("Id", "Department");
             AgentId.SetField("Id", "Name");
 
-            ProductCode.SetStyle(PellelorTextDisplay.QueryBox);
-            Remark.SetStyle(PellelorTextDisplay.Remark);
+            ProductCode.SetStyle(PellelorTextDisplay.Code);
+            Remark.SetStyle(PellelorTextDisplay.Text200);
             repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.Date);
 
             gridView1.CustomDrawRowIndicator += gridView_CustomDrawRowIndicator;
@@ -100,8 +98,8 @@ namespace Pellelor.Business.Depot
             ReceiveDepotId.SetField("Id", "Department");
             AgentId.SetField("Id", "Name");
 
-            ProductCode.SetStyle(PellelorTextDisplay.QueryBox);
-            Remark.SetStyle(PellelorTextDisplay.Remark);
+            ProductCode.SetStyle(PellelorTextDisplay.Code);
+            Remark.SetStyle(PellelorTextDisplay.Text200);
             repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.Date);
 
             gridView1.CustomDrawRowIndicator += gridView_CustomDrawRowIndicator;
@@ -142,7 +140,7 @@ namespace Pellelor.Business.Depot
 
             if (gridView1.Columns.ToList().Find(x => x.FieldName.Equals("Qty")) != null)
             {
-                var repositoryItemText = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemSpinEdit>(gridView1, PellelorTextDisplay.Counts);
+                var repositoryItemText = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemSpinEdit>(gridView1, PellelorTextDisplay.Number);
                 // Six characters, so a quantity has at most six digits.
                 repositoryItemText.MaxLength = 6;
                 gridView1.Columns["Qty"].ColumnEdit = repositoryItemText;
@@ -150,17 +148,17 @@ namespace Pellelor.Business.Depot
 
             if (gridView1.Columns.ToList().Find(x => x.FieldName.Equals("TradePrice")) != null)
             {
-                gridView1.Columns["TradePrice"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Money);
+                gridView1.Columns["TradePrice"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Float2);
             }
 
             if (gridView1.Columns.ToList().Find(x => x.FieldName.Equals("TradeAgio")) != null)
             {
-                gridView1.Columns["TradeAgio"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Rebate);
+                gridView1.Columns["TradeAgio"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Agio);
             }
 
             if (gridView1.Columns.ToList().Find(x => x.FieldName.Equals("RetailAgio")) != null)
             {
-                gridView1.Columns["RetailAgio"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Rebate);
+                gridView1.Columns["RetailAgio"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Agio);
             }
         }
 
@@ -173,7 +171,7 @@ namespace Pellelor.Business.Depot
             // Code box keeps its current value.
             Task.Run(async () =>
             {
-                var response = await (new DbCommon()).QueryOrderCode(PellelorOrderType.Requisition, 0);
+                var response = await (new DbCommon()).QueryOrderCode(PellelorOrderType.RequisitionOrder, 0);
                 if (!response.Succeed)
                 {
                     return;
@@ -250,14 +248,14 @@ namespace Pellelor.Business.Depot
         private void SendDepotId_OnCreateFrom(object sender, ButtonEditFormEventArgs e)
         {
             /*按钮点击事件*/
-            if (e.Action.Equals(PellelorButtonEditAction.ButtonClick))
+            if (e.Action.Equals(PellelorButtonEditAction.CreateForm))
             {
                 // The button opens the full picker with no preset list.
                 e.Form = new SelectDepartment("发货仓库选择", PellelorDepartmentType.Depot, true, null);
                 return;
             }
             /*查询事件*/
-            if (e.Action.Equals(PellelorButtonEditAction.TryQuery))
+            if (e.Action.Equals(PellelorButtonEditAction.QueryInfo))
             {
 
                 var response = (new DbCommon()).QueryDepartmentsAllLike(e.Text, PellelorDepartmentType.Depot, true);
@@ -291,13 +289,13 @@ namespace Pellelor.Business.Depot
         private void ReceiveDepotId_OnCreateFrom(object sender, ButtonEditFormEventArgs e)
         {
             /*按钮点击事件*/
-            if (e.Action.Equals(PellelorButtonEditAction.ButtonClick))
+            if (e.Action.Equals(PellelorButtonEditAction.CreateForm))
             {
                 e.Form = new SelectDepartment("收货仓库选择", PellelorDepartmentType.Depot, Limit.Com.Limit.RequisitionOrder.AllowFreeTransfer, null);
                 return;
             }
             /*查询事件*/
-            if (e.Action.Equals(PellelorButtonEditAction.TryQuery))
+            if (e.Action.Equals(PellelorButtonEditAction.QueryInfo))
             {
                 // AllowFreeTransfer decides whether the lookup uses QueryDepartmentsAllLike or
                 // QueryDepartmentsLike. The picker gets the same flag.
@@ -330,15 +328,15 @@ namespace Pellelor.Business.Depot
         private void AgentId_OnCreateFrom(object sender, ButtonEditFormEventArgs e)
         {
             /*按钮点击事件*/
-            if (e.Action.Equals(PellelorButtonEditAction.ButtonClick))
+            if (e.Action.Equals(PellelorButtonEditAction.CreateForm))
             {
-                e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Personnal, null);
+                e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Depot, null);
                 return;
             }
             /*查询事件*/
-            if (e.Action.Equals(PellelorButtonEditAction.TryQuery))
+            if (e.Action.Equals(PellelorButtonEditAction.QueryInfo))
             {
-                var response = (new DbCommon()).QueryLimitUsersLike(e.Text, PellelorDepartmentType.Personnal, true);
+                var response = (new DbCommon()).QueryLimitUsersLike(e.Text, PellelorDepartmentType.Depot, true);
                 if (!response.Succeed)
                 {
                     response.showMessage(MessageBoxIcon.Asterisk);
@@ -350,7 +348,7 @@ namespace Pellelor.Business.Depot
                 {
                     if (values.Count > 1)
                     {
-                        e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Personnal, values);
+                        e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Depot, values);
                         return;
                     }
                     e.Value = values.First();
@@ -575,7 +573,7 @@ namespace Pellelor.Business.Depot
 
             // Only a brand-new draft, one with no Id before saving, gets a tile. The response must
             // be a dictionary with "id" and "code" keys.
-            if (action == PellelorOrderAction.Create && _Order.Order.Id <= 0)
+            if (action == PellelorOrderAction.Draft && _Order.Order.Id <= 0)
             {
                 var data = PellelorResponseExtensions.deserializeObject<Dictionary<string, string>>(response.Value);
                 if (data != null && data.Count > 0)
@@ -586,7 +584,7 @@ namespace Pellelor.Business.Depot
                 }
 
             }
-            else if (action == PellelorOrderAction.Delete)
+            else if (action == PellelorOrderAction.Made)
             {
                 TileControl1.DeleteItem(_Order.Order.Id);
             }
@@ -707,7 +705,7 @@ namespace Pellelor.Business.Depot
         /// </summary>
         private void bitSave_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Save(PellelorOrderAction.Create, PellelorOrderState.Draw, "是否确定将当前单据数据存为草稿?");
+            Save(PellelorOrderAction.Draft, PellelorOrderState.Draft, "是否确定将当前单据数据存为草稿?");
         }
 
         /// <summary>
@@ -715,7 +713,7 @@ namespace Pellelor.Business.Depot
         /// </summary>
         private void bitMade_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Save(PellelorOrderAction.Delete, PellelorOrderState.Make, "单据制单后数据将无法修改，是否确定制单?");
+            Save(PellelorOrderAction.Made, PellelorOrderState.Made, "单据制单后数据将无法修改，是否确定制单?");
         }
 
         /// <summary>
@@ -932,7 +930,7 @@ namespace Pellelor.Business.Depot
         /// </summary>
         private void meuOutExcel_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ExpExportGrid(gridView1, Limit.Com.User.Company, "调拨单列表", PellelorExportExt.Excel);
+            ExpExportGrid(gridView1, Limit.Com.User.Company, "调拨单列表", PellelorExportExt.Xls);
         }
 
         /// <summary>
@@ -953,7 +951,7 @@ namespace Pellelor.Business.Depot
                 var department = SendDepotId.Value as DepartmentSelectInfo;
                 if (department == null)
                 {
-                    new Thread(this.Speck).Start(AudioType.selectstategoods);
+                    new Thread(this.Speck).Start(AudioType.ChooseSendDepot);
                     this.ShowMessage("请选择您需要发货的仓库!");
                     ProductCode.Text = "";
                     SendDepotId.Focus();
@@ -963,7 +961,7 @@ namespace Pellelor.Business.Depot
                 // allows only 2 to 30 non-space characters, with MaxLength 18.
                 if (ProductCode.Text.Trim().Length < 2)
                 {
-                    new Thread(this.Speck).Start(AudioType.inputgoodsbar2noall);
+                    new Thread(this.Speck).Start(AudioType.InputError);
                     ProductCode.Text = "";
                     this.ShowMessage("请输入至少两位的商品货号或条码!");
                     e.Handled = true;
@@ -973,7 +971,7 @@ namespace Pellelor.Business.Depot
                 if (!response.Succeed)
                 {
                     // The response SourceCode picks which spoken prompt is played.
-                    new Thread(this.Speck).Start(response.SourceCode.Equals("2004") ? AudioType.notfindgoodaddbarUp : AudioType.notinandgoodbar);
+                    new Thread(this.Speck).Start(response.SourceCode.Equals("2004") ? AudioType.NotFind : AudioType.Failed);
                     response.showMessage(MessageBoxIcon.Asterisk);
                     ProductCode.Text = "";
                     e.Handled = true;
@@ -994,7 +992,7 @@ namespace Pellelor.Business.Depot
                     // stops the scan and adds nothing.
                     if (orderInfos.Count > 1)
                     {
-                        new Thread(this.Speck).Start(AudioType.currenthavetwogoods);
+                        new Thread(this.Speck).Start(AudioType.ProductRepeat);
                         try
                         {
                             using (var form = new ChooseProduct<DeliveryOrderListInfo>(orderInfos))
@@ -1009,7 +1007,7 @@ namespace Pellelor.Business.Depot
                                 }
                                 else
                                 {
-                                    new Thread(this.Speck).Start(AudioType.youcancelscangoodsbar);
+                                    new Thread(this.Speck).Start(AudioType.Cancel);
                                     return;
                                 }
                             }
@@ -1043,7 +1041,7 @@ namespace Pellelor.Business.Depot
                                 // stock. For example, Qty 5 with DepotQty 5 is refused.
                                 if (orderlistinfo.Qty + 1 > orderlistinfo.DepotQty)
                                 {
-                                    new Thread(this.Speck).Start(AudioType.notenoughgoods);
+                                    new Thread(this.Speck).Start(AudioType.DepotNotFull);
                                     this.ShowMessage("当前商品的库存数量不足以调拨!");
                                     return;
                                 }
@@ -1060,7 +1058,7 @@ namespace Pellelor.Business.Depot
                             deliverylistinfo.Qty = 1;
                             orderlist.Add(deliverylistinfo);
                         }
-                        new Thread(this.Speck).Start(AudioType.ok);
+                        new Thread(this.Speck).Start(AudioType.Succeed);
                     }
                 }
             }

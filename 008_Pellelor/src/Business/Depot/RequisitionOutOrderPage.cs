@@ -67,10 +67,10 @@ namespace Pellelor.Business.Depot
         {
             this.InitializeComponent();
             this.AgentId.SetField("Id", "Name");
-            this.Remark.SetStyle(PellelorTextDisplay.Line);
-            this.DepartmentId.SetStyle(PellelorTextDisplay.ShowID);
-            this.ToDepartmentId.SetStyle(PellelorTextDisplay.ShowID);
-            this.ProductCode.SetStyle(PellelorTextDisplay.Digit);
+            this.Remark.SetStyle(PellelorTextDisplay.Text200);
+            this.DepartmentId.SetStyle(PellelorTextDisplay.Code);
+            this.ToDepartmentId.SetStyle(PellelorTextDisplay.Code);
+            this.ProductCode.SetStyle(PellelorTextDisplay.Code);
             this.repositoryItemDateEdit2.setDisplayStyle(PellelorTextDisplay.Date);
             this.gridView1.CustomDrawRowIndicator += this.gridView_CustomDrawRowIndicator;
             this.TileControl1.CreateDb();
@@ -89,10 +89,10 @@ namespace Pellelor.Business.Depot
         {
             this.InitializeComponent();
             this.AgentId.SetField("Id", "Name");
-            this.Remark.SetStyle(PellelorTextDisplay.Line);
-            this.DepartmentId.SetStyle(PellelorTextDisplay.ShowID);
-            this.ToDepartmentId.SetStyle(PellelorTextDisplay.ShowID);
-            this.ProductCode.SetStyle(PellelorTextDisplay.Digit);
+            this.Remark.SetStyle(PellelorTextDisplay.Text200);
+            this.DepartmentId.SetStyle(PellelorTextDisplay.Code);
+            this.ToDepartmentId.SetStyle(PellelorTextDisplay.Code);
+            this.ProductCode.SetStyle(PellelorTextDisplay.Code);
             this.repositoryItemDateEdit2.setDisplayStyle(PellelorTextDisplay.Date);
             this.gridView1.CustomDrawRowIndicator += this.gridView_CustomDrawRowIndicator;
             this.CreateColumns(false);
@@ -114,7 +114,7 @@ namespace Pellelor.Business.Depot
             }
             else
             {
-                this.Columns = PellelorGridViewHelper.CreateColumns(this.gridView1, PellelorFormType.RequisitionOutOrderForm);
+                this.Columns = PellelorGridViewHelper.CreateColumns(this.gridView1, PellelorFormType.RequisitionOutOrder);
             }
             this.gridView1.Columns.ToList().Where(x =>
             {
@@ -130,7 +130,7 @@ namespace Pellelor.Business.Depot
                 return x.FieldName.Equals("Qty");
             }) != null)
             {
-                RepositoryItemSpinEdit spin = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemSpinEdit>(this.gridView1, PellelorTextDisplay.QtyNum, false);
+                RepositoryItemSpinEdit spin = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemSpinEdit>(this.gridView1, PellelorTextDisplay.Number, false);
                 // Caps the typed quantity at six characters, for example 999999.
                 spin.MaxLength = 6;
                 gridView1.Columns["Qty"].ColumnEdit = spin;
@@ -141,7 +141,7 @@ namespace Pellelor.Business.Depot
                 return x.FieldName.Equals("TradePrice");
             }) != null)
             {
-                gridView1.Columns["TradePrice"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(this.gridView1, PellelorTextDisplay.Amount, false);
+                gridView1.Columns["TradePrice"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(this.gridView1, PellelorTextDisplay.Float2, false);
             }
 
             if (this.gridView1.Columns.ToList().Find(x =>
@@ -149,7 +149,7 @@ namespace Pellelor.Business.Depot
                 return x.FieldName.Equals("DepotQty");
             }) != null)
             {
-                gridView1.Columns["DepotQty"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(this.gridView1, PellelorTextDisplay.QtyNum, false);
+                gridView1.Columns["DepotQty"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(this.gridView1, PellelorTextDisplay.Number, false);
             }
 
             if (this.gridView1.Columns.ToList().Find(x =>
@@ -157,7 +157,7 @@ namespace Pellelor.Business.Depot
                 return x.FieldName.Equals("TradeAgio");
             }) != null)
             {
-                gridView1.Columns["TradeAgio"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(this.gridView1, PellelorTextDisplay.ShowRatio, false);
+                gridView1.Columns["TradeAgio"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(this.gridView1, PellelorTextDisplay.Agio, false);
             }
 
             if (this.gridView1.Columns.ToList().Find(x =>
@@ -165,7 +165,7 @@ namespace Pellelor.Business.Depot
                 return x.FieldName.Equals("RetailAgio");
             }) != null)
             {
-                gridView1.Columns["RetailAgio"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(this.gridView1, PellelorTextDisplay.ShowRatio, false);
+                gridView1.Columns["RetailAgio"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(this.gridView1, PellelorTextDisplay.Agio, false);
             }
             return;
         }
@@ -239,14 +239,14 @@ namespace Pellelor.Business.Depot
         /// </summary>
         private void AgentId_OnCreateFrom(object sender, ButtonEditFormEventArgs e)
         {
-            if (e.Action == PellelorButtonEditAction.FromDirectory)
+            if (e.Action == PellelorButtonEditAction.CreateForm)
             {
-                e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Storeroom);
+                e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Depot);
             }
-            else if (e.Action == PellelorButtonEditAction.FromDb)
+            else if (e.Action == PellelorButtonEditAction.QueryInfo)
             {
                 DbCommon common = new DbCommon();
-                PellelorResponse response = common.QueryLimitUsersLike(e.Text, PellelorDepartmentType.Storeroom, true);
+                PellelorResponse response = common.QueryLimitUsersLike(e.Text, PellelorDepartmentType.Depot, true);
                 if (!response.Succeed)
                 {
                     response.showMessage(MessageBoxIcon.Asterisk);
@@ -258,7 +258,7 @@ namespace Pellelor.Business.Depot
                 {
                     if (list.Count > 1)
                     {
-                        e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Storeroom, list);
+                        e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Depot, list);
                     }
                     else
                     {
@@ -406,7 +406,7 @@ namespace Pellelor.Business.Depot
                     if (find.ToList().Count() > 1)
                     {
                         // Sounds play on their own thread so the prompt does not hold up the UI.
-                        new System.Threading.Thread(Speck).Start(AudioType.PromptChoice);
+                        new System.Threading.Thread(Speck).Start(AudioType.ProductRepeat);
                         try
                         {
                             using (ChooseProduct<RequisitionOutOrderListInfo> dialog = new ChooseProduct<RequisitionOutOrderListInfo>(find.ToList()))
@@ -420,7 +420,7 @@ namespace Pellelor.Business.Depot
                                 }
                                 else
                                 {
-                                    new System.Threading.Thread(Speck).Start(AudioType.PromptFail);
+                                    new System.Threading.Thread(Speck).Start(AudioType.Cancel);
                                     return;
                                 }
                             }
@@ -453,7 +453,7 @@ namespace Pellelor.Business.Depot
                 }
                 else
                 {
-                    new System.Threading.Thread(Speck).Start(AudioType.PromptError);
+                    new System.Threading.Thread(Speck).Start(AudioType.NotFind);
                     this.ShowMessage("商品不存在!", MessageBoxIcon.Asterisk);
                     ProductCode.Text = "";
                     return;
@@ -655,13 +655,13 @@ namespace Pellelor.Business.Depot
 
         private void bitOut_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.Save(PellelorOrderAction.Delivery, PellelorOrderState.OutNotEnded, "执行出库操作当前数据将会上传保存，\n是否确定要执行该操作？");
+            this.Save(PellelorOrderAction.Made, PellelorOrderState.Made, "执行出库操作当前数据将会上传保存，\n是否确定要执行该操作？");
             return;
         }
 
         private void bitOutAndEnd_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.Save(PellelorOrderAction.DeliveryAndEnd, PellelorOrderState.End, "执行出库并完结操作当前数据将会上传保存，\n是否确定要执行该操作？");
+            this.Save(PellelorOrderAction.End, PellelorOrderState.End, "执行出库并完结操作当前数据将会上传保存，\n是否确定要执行该操作？");
             return;
         }
 
@@ -814,7 +814,7 @@ namespace Pellelor.Business.Depot
         {
             try
             {
-                using (ViewForm dialog = new ViewForm(PellelorFormType.RequisitionOutOrderForm, this.Columns))
+                using (ViewForm dialog = new ViewForm(PellelorFormType.RequisitionOutOrder, this.Columns))
                 {
                     if (dialog.ShowDialog() == DialogResult.OK)
                     {
@@ -841,7 +841,7 @@ namespace Pellelor.Business.Depot
 
         private void meuOutExcel_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.ExpExportGrid(this.gridView1, Com.User.Company, "调拨出库单列表", PellelorExportExt.Excel);
+            this.ExpExportGrid(this.gridView1, Com.User.Company, "调拨出库单列表", PellelorExportExt.Xls);
             return;
         }
 

@@ -1,5 +1,6 @@
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using Pellelor.Controls.PellelorControls.Editors;
@@ -24,9 +25,9 @@ using System.IO;
 using DevExpress.XtraReports.UI;
 using System.Drawing.Printing;
 using System.Drawing;
-using Pellelor.Controls.PellelorControls.Grids;
 using Pellelor.Web;
 using Pellelor.Extensions;
+using TabPage = Pellelor.Controls.PellelorControls.Pages.TabPage;
 
 namespace Pellelor.Business.Depot
 {
@@ -57,7 +58,7 @@ namespace Pellelor.Business.Depot
             DepotId.SetField("Id", "Department");
             AgentId.SetField("Id", "Name");
 
-            Remark.SetStyle(Enums.PellelorTextDisplay.Remark);
+            Remark.SetStyle(Enums.PellelorTextDisplay.Text200);
             repositoryItemDateEdit1.setDisplayStyle(Enums.PellelorTextDisplay.Date);
 
             gridView1.CustomDrawRowIndicator += gridView_CustomDrawRowIndicator;
@@ -84,7 +85,7 @@ namespace Pellelor.Business.Depot
             DepotId.SetField("Id", "Department");
             AgentId.SetField("Id", "Name");
 
-            Remark.SetStyle(Enums.PellelorTextDisplay.Remark);
+            Remark.SetStyle(Enums.PellelorTextDisplay.Text200);
             repositoryItemDateEdit1.setDisplayStyle(Enums.PellelorTextDisplay.Date);
 
             gridView1.CustomDrawRowIndicator += gridView_CustomDrawRowIndicator;
@@ -130,16 +131,16 @@ namespace Pellelor.Business.Depot
                 {
                     // Every column whose field name contains Price or Amount gets money
                     // formatting.
-                    xColumn.ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(Enums.PellelorTextDisplay.Money);
+                    xColumn.ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(Enums.PellelorTextDisplay.Float2);
                 }
             }
 
             // Both agio columns use the RetailAgio display style and must exist in the column set.
-            gridView1.Columns["RetailAgio"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(Enums.PellelorTextDisplay.RetailAgio);
-            gridView1.Columns["TradeAgio"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(Enums.PellelorTextDisplay.RetailAgio);
+            gridView1.Columns["RetailAgio"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(Enums.PellelorTextDisplay.Agio);
+            gridView1.Columns["TradeAgio"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(Enums.PellelorTextDisplay.Agio);
 
             //商品数量
-            var gridColumnQty = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(Enums.PellelorTextDisplay.Qty);
+            var gridColumnQty = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(Enums.PellelorTextDisplay.Number);
             // Typed quantities are capped at six characters, so at most 999999.
             gridColumnQty.MaxLength = 6;
             gridView1.Columns["Qty"].ColumnEdit = gridColumnQty;
@@ -155,7 +156,7 @@ namespace Pellelor.Business.Depot
             // thread. A failed query leaves the current code unchanged and shows no message.
             var xTask = Task.Run(async () =>
             {
-                PellelorResponse response = await new DbCommon().QueryOrderCode(Enums.PellelorOrderType.Scrap);
+                PellelorResponse response = await new DbCommon().QueryOrderCode(Enums.PellelorOrderType.ScrapOrder);
 
                 if (response.Succeed)
                 {
@@ -238,7 +239,7 @@ namespace Pellelor.Business.Depot
             {
                 e.Form = new Common.SelectDepartment("部门选择", Enums.PellelorDepartmentType.Depot, null);
             }
-            else if (e.Action == Enums.PellelorButtonEditAction.LookUp)
+            else if (e.Action == Enums.PellelorButtonEditAction.QueryInfo)
             {
                 PellelorResponse response = new DbCommon().QueryDepartmentsLike(e.Text, Enums.PellelorDepartmentType.Depot);
                 if (!response.Succeed)
@@ -279,11 +280,11 @@ namespace Pellelor.Business.Depot
             // Uses the same lookup rules as the depot editor, applied to handlers.
             if (e.Action == Enums.PellelorButtonEditAction.CreateForm)
             {
-                e.Form = new Common.SelectPersonnel("经办人", Enums.PellelorDepartmentType.Employee, null);
+                e.Form = new Common.SelectPersonnel("经办人", Enums.PellelorDepartmentType.Depot, null);
             }
-            else if (e.Action == Enums.PellelorButtonEditAction.LookUp)
+            else if (e.Action == Enums.PellelorButtonEditAction.QueryInfo)
             {
-                PellelorResponse response = new DbCommon().QueryLimitUsersLike(e.Text, Enums.PellelorDepartmentType.Employee);
+                PellelorResponse response = new DbCommon().QueryLimitUsersLike(e.Text, Enums.PellelorDepartmentType.Depot);
                 if (!response.Succeed)
                 {
                     response.showMessage(MessageBoxIcon.Asterisk);
@@ -296,7 +297,7 @@ namespace Pellelor.Business.Depot
                     {
                         if (list.Count > 1)
                         {
-                            e.Form = new Common.SelectPersonnel("经办人", Enums.PellelorDepartmentType.Employee, list);
+                            e.Form = new Common.SelectPersonnel("经办人", Enums.PellelorDepartmentType.Depot, list);
                         }
                         else
                         {
@@ -512,7 +513,7 @@ namespace Pellelor.Business.Depot
             {
                 // Only a rule violation carries an out-of-stock list; every other failure just
                 // shows its message and leaves the order as it is.
-                if (xResult.Code == Enums.PellelorWebError.RuleViolation)
+                if (xResult.Code == Enums.PellelorWebError.Tips)
                 {
                     //有些商品库存不足，调整报损数量
                     if (!this.ShowQuestionMessage("当前单据商品数量不足以报损出库，\n是否查看相关商品信息并修正报损商品数量?"))
@@ -1031,7 +1032,7 @@ namespace Pellelor.Business.Depot
         private void menuOutExcel_ItemClick(object sender, ItemClickEventArgs e)
         {
             // Both exports write the current grid view under the user's company name.
-            base.ExpExportGrid(gridView1, Com.User.Company, "报损列表", Enums.PellelorExportExt.Excel);
+            base.ExpExportGrid(gridView1, Com.User.Company, "报损列表", Enums.PellelorExportExt.Xls);
         }
 
         /// <summary>

@@ -1,5 +1,4 @@
 using Pellelor.Business.Common;
-using Pellelor.Business.Depot.TradeReturn;
 using Pellelor.Class;
 using Pellelor.Controls.PellelorControls.Editors;
 using Pellelor.Db.Data;
@@ -79,13 +78,13 @@ namespace Pellelor.Business.Depot
             AgentId.SetField("Id", "Name");
             SubjectId.SetField("Id", "Subject");
             Freightage.SetField("Id", string.Empty);
-            Preferential.SetStyle(PellelorTextDisplay.PriceText);
-            PayableAmount.SetStyle(PellelorTextDisplay.AmountText);
-            Amount.SetStyle(PellelorTextDisplay.AmountText);
-            Payment.SetStyle(PellelorTextDisplay.AmountText);
-            Remark.SetStyle(PellelorTextDisplay.Char30);
-            ProductCode.SetStyle(PellelorTextDisplay.Normal);
-            repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.LongDate);
+            Preferential.SetStyle(PellelorTextDisplay.Float2);
+            PayableAmount.SetStyle(PellelorTextDisplay.Float2);
+            Amount.SetStyle(PellelorTextDisplay.Float2);
+            Payment.SetStyle(PellelorTextDisplay.Float2);
+            Remark.SetStyle(PellelorTextDisplay.Text30);
+            ProductCode.SetStyle(PellelorTextDisplay.Code);
+            repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.DateTime);
             gridView1.CustomDrawRowIndicator += gridView_CustomDrawRowIndicator;
             TileControl1.CreateDb();
             CreateColumns();
@@ -108,13 +107,13 @@ namespace Pellelor.Business.Depot
             AgentId.SetField("Id", "Name");
             SubjectId.SetField("Id", "Subject");
             Freightage.SetField("Id", string.Empty);
-            Preferential.SetStyle(PellelorTextDisplay.PriceText);
-            PayableAmount.SetStyle(PellelorTextDisplay.PriceText);
-            Amount.SetStyle(PellelorTextDisplay.PriceText);
-            Payment.SetStyle(PellelorTextDisplay.PriceText);
-            Remark.SetStyle(PellelorTextDisplay.Char30);
-            ProductCode.SetStyle(PellelorTextDisplay.Normal);
-            repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.LongDate);
+            Preferential.SetStyle(PellelorTextDisplay.Float2);
+            PayableAmount.SetStyle(PellelorTextDisplay.Float2);
+            Amount.SetStyle(PellelorTextDisplay.Float2);
+            Payment.SetStyle(PellelorTextDisplay.Float2);
+            Remark.SetStyle(PellelorTextDisplay.Text30);
+            ProductCode.SetStyle(PellelorTextDisplay.Code);
+            repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.DateTime);
             gridView1.CustomDrawRowIndicator += gridView_CustomDrawRowIndicator;
             CreateColumns();
             gridView1.RowCountChanged-= gridView1_RowCountChanged;
@@ -136,15 +135,15 @@ namespace Pellelor.Business.Depot
             if (base.Columns != null)
                 gridView1.CreateColumns(base.Columns);
             else
-                base.Columns = gridView1.CreateColumns(PellelorFormType.Report20);
+                base.Columns = gridView1.CreateColumns(PellelorFormType.TradeReturnOrder);
             
-            gridView1.Columns["Price"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.PriceText);
-            gridView1.Columns["TradePrice"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.PriceText);
-            gridView1.Columns["TradeAgio"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Percent);
+            gridView1.Columns["Price"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Float2);
+            gridView1.Columns["TradePrice"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Float2);
+            gridView1.Columns["TradeAgio"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Agio);
             if (gridView1.Columns.ToList().Find(x => x.FieldName == "Amount") != null)
-                gridView1.Columns["Amount"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.AmountText);
+                gridView1.Columns["Amount"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Float2);
           
-            var qty = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Int);
+            var qty = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Number);
             // Six digits caps a line quantity at 999999.
             qty.MaxLength = 6;
             gridView1.Columns["Qty"].ColumnEdit = qty;
@@ -228,11 +227,11 @@ namespace Pellelor.Business.Depot
         /// </summary>
         private void DownDealerId_OnCreateFrom(object sender, PellelorEventArgs.ButtonEditFormEventArgs e)
         {
-            if (e.Action == PellelorButtonEditAction.Create)
+            if (e.Action == PellelorButtonEditAction.CreateForm)
             {
                 e.Form = new SelectOrgan("选择分销商", PellelorOrganType.DownDealer);
             }
-            else if (e.Action == PellelorButtonEditAction.CreateDefault)
+            else if (e.Action == PellelorButtonEditAction.QueryInfo)
             {
                 var result = new DbCommon().QueryOrganLike(e.Text, PellelorOrganType.DownDealer, true);
                 if (!result.Succeed)
@@ -256,13 +255,13 @@ namespace Pellelor.Business.Depot
         }
         private void DepotId_OnCreateFrom(object sender, PellelorEventArgs.ButtonEditFormEventArgs e)
         {
-            if (e.Action == PellelorButtonEditAction.Create)
+            if (e.Action == PellelorButtonEditAction.CreateForm)
             {
-                e.Form = new SelectDepartment("仓库选择", PellelorDepartmentType.Warehous, null);
+                e.Form = new SelectDepartment("仓库选择", PellelorDepartmentType.Depot, null);
             }
-            else if (e.Action == PellelorButtonEditAction.CreateDefault)
+            else if (e.Action == PellelorButtonEditAction.QueryInfo)
             {
-                var result = new DbCommon().QueryDepartmentsLike(e.Text, PellelorDepartmentType.Warehous, true);
+                var result = new DbCommon().QueryDepartmentsLike(e.Text, PellelorDepartmentType.Depot, true);
                 if (!result.Succeed)
                 {
                     result.showMessage();
@@ -274,7 +273,7 @@ namespace Pellelor.Business.Depot
                 if (orgInfo != null && orgInfo.Any())
                 {
                     if (orgInfo.Count() > 1)
-                        e.Form = new SelectDepartment("仓库选择", PellelorDepartmentType.Warehous, orgInfo);
+                        e.Form = new SelectDepartment("仓库选择", PellelorDepartmentType.Depot, orgInfo);
                     else
                         e.Value = orgInfo.First();
                 }
@@ -284,13 +283,13 @@ namespace Pellelor.Business.Depot
         }
         private void AgentId_OnCreateFrom(object sender, PellelorEventArgs.ButtonEditFormEventArgs e)
         {
-            if (e.Action == PellelorButtonEditAction.Create)
+            if (e.Action == PellelorButtonEditAction.CreateForm)
             {
-                e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Personnel, null);
+                e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Depot, null);
             }
-            else if (e.Action == PellelorButtonEditAction.CreateDefault)
+            else if (e.Action == PellelorButtonEditAction.QueryInfo)
             {
-                var result = new DbCommon().QueryLimitUsersLike(e.Text, PellelorDepartmentType.Personnel, true);
+                var result = new DbCommon().QueryLimitUsersLike(e.Text, PellelorDepartmentType.Depot, true);
                 if (!result.Succeed)
                 {
                     result.showMessage();
@@ -302,7 +301,7 @@ namespace Pellelor.Business.Depot
                 if (orgInfo != null && orgInfo.Any())
                 {
                     if (orgInfo.Count() > 1)
-                        e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Personnel, orgInfo);
+                        e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Depot, orgInfo);
                     else
                         e.Value = orgInfo.First();
                 }
@@ -312,13 +311,13 @@ namespace Pellelor.Business.Depot
         }
         private void SubjectId_OnCreateFrom(object sender, PellelorEventArgs.ButtonEditFormEventArgs e)
         {
-            if (e.Action == PellelorButtonEditAction.Create)
+            if (e.Action == PellelorButtonEditAction.CreateForm)
             {
-                e.Form = new SelectSubject("选择科目", PellelorSubjectType.TradeReturn, null);
+                e.Form = new SelectSubject("选择科目", PellelorSubjectType.中国人民建设银行100202, null);
             }
-            else if (e.Action == PellelorButtonEditAction.CreateDefault)
+            else if (e.Action == PellelorButtonEditAction.QueryInfo)
             {
-                var result = new DbCommon().QuerySubjectLike(e.Text, PellelorSubject.GetSubject(PellelorSubjectType.TradeReturn), true);
+                var result = new DbCommon().QuerySubjectLike(e.Text, PellelorSubject.GetSubject(PellelorSubjectType.中国人民建设银行100202), true);
                 if (!result.Succeed)
                 {
                     result.showMessage();
@@ -330,7 +329,7 @@ namespace Pellelor.Business.Depot
                 if (orgInfo != null && orgInfo.Any())
                 {
                     if (orgInfo.Count() > 1)
-                        e.Form = new SelectSubject("选择科目", orgInfo, PellelorSubjectType.TradeReturn,null);
+                        e.Form = new SelectSubject("选择科目", orgInfo, PellelorSubjectType.中国人民建设银行100202,null);
                     else
                         e.Value = orgInfo.First();
                 }
@@ -364,7 +363,7 @@ namespace Pellelor.Business.Depot
                         // The spoken prompt runs on its own thread so it does not hold up the UI.
                         // Source code "2010" gets the not-exists prompt, and every other failure
                         // gets the generic query prompt.
-                        new Thread(Speck).Start(result.SourceCode == "2010" ? AudioType.ProductNotExists : AudioType.QueryProduct);
+                        new Thread(Speck).Start(result.SourceCode == "2010" ? AudioType.NotFind : AudioType.Failed);
                         result.showMessage();ProductCode.Text = "";ProductCode.Focus(); return;
                     }
 
@@ -377,7 +376,7 @@ namespace Pellelor.Business.Depot
                         // cancelling clears the box and adds nothing.
                         if (orderProducts.Count() > 1)
                         {
-                            new Thread(Speck).Start(AudioType.SelectProduct);
+                            new Thread(Speck).Start(AudioType.ProductRepeat);
                             try
                             {
                                 using (ChooseProduct<TradeReturnOrderListInfo> from = new ChooseProduct<TradeReturnOrderListInfo>(orderProducts))
@@ -440,7 +439,7 @@ namespace Pellelor.Business.Depot
                     {
                         if (orderProducts.ToList().Count() > 1)
                         {
-                            new Thread(Speck).Start(AudioType.SelectProduct);
+                            new Thread(Speck).Start(AudioType.ProductRepeat);
                             try
                             {
                                 using (ChooseProduct<TradeReturnOrderListInfo> from = new ChooseProduct<TradeReturnOrderListInfo>(orderProducts.ToList()))
@@ -468,12 +467,12 @@ namespace Pellelor.Business.Depot
                         if (product.OrderQty > product.Qty)
                         {
                             product.Qty += 1;
-                            new Thread(Speck).Start(AudioType.OK);
+                            new Thread(Speck).Start(AudioType.Succeed);
                         }
                     }
                     else
                     {
-                        new Thread(Speck).Start(AudioType.ProductNotExists); ShowMessage("商品不存在!", MessageBoxIcon.Asterisk);
+                        new Thread(Speck).Start(AudioType.NotFind); ShowMessage("商品不存在!", MessageBoxIcon.Asterisk);
                         return;
                     }
                 }
@@ -752,7 +751,7 @@ namespace Pellelor.Business.Depot
                 // On a stock shortage the server returns the short items. If the user accepts,
                 // each line's quantity is lowered to what is available, for example 10 asked and 3
                 // short gives 7. Nothing is saved; the user has to save again.
-                if (result.Code == PellelorWebError.OutOfStock)//缺货
+                if (result.Code == PellelorWebError.Tips)//缺货
                 {
                     if (!ShowQuestionMessage(result.Message)) return;
                     var outOfStockInfo = result.Value.deserializeObject<List<OutOfStockInfo>>();
@@ -794,7 +793,7 @@ namespace Pellelor.Business.Depot
             // A newly saved draft gets a tile from the id and code the server returns. Posting an
             // existing draft removes its tile. Either way the page then resets and fetches a new
             // code.
-            if (oldId <= 0 && action== PellelorOrderAction.Save)
+            if (oldId <= 0 && action== PellelorOrderAction.Draft)
             {
                 var kvs = result.Value.deserializeObject<Dictionary<string, string>>();
                 TileControl1.AddItem(
@@ -808,7 +807,7 @@ namespace Pellelor.Business.Depot
                     }
                 );
             }
-            else if(oldId > 0 && action == PellelorOrderAction.Refund)
+            else if(oldId > 0 && action == PellelorOrderAction.Made)
             {
                 TileControl1.DeleteItem(oldId);
             }
@@ -817,11 +816,11 @@ namespace Pellelor.Business.Depot
         }
         private void bitSave_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            Save(PellelorOrderAction.Save, "是否确定将当前单据存为草稿?");
+            Save(PellelorOrderAction.Draft, "是否确定将当前单据存为草稿?");
         }
         private void bitRefund_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            Save(PellelorOrderAction.Refund, "当前单据执行退货后将无法修改，是否确定执行?");
+            Save(PellelorOrderAction.Made, "当前单据执行退货后将无法修改，是否确定执行?");
         }
 
         /// <summary>
@@ -919,9 +918,9 @@ namespace Pellelor.Business.Depot
 
         private void Freightage_OnCreateFrom(object sender, PellelorEventArgs.ButtonEditFormEventArgs e)
         {
-            if (e.Action == PellelorButtonEditAction.Create)
+            if (e.Action == PellelorButtonEditAction.CreateForm)
             {
-                e.Form = new Common.Settlement(PellelorOrganType.Carrier,PellelorSubjectType.TradeReturnFreightage, _BusinessList);
+                e.Form = new Common.Settlement(PellelorOrganType.Logics,PellelorSubjectType.运费660102, _BusinessList);
             }
         }
 
@@ -1025,7 +1024,7 @@ namespace Pellelor.Business.Depot
 
         private void meuExcel_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            base.ExpExportGrid(gridView1, Limit.Com.User.Company, "批发退货列表", PellelorExportExt.Excel);
+            base.ExpExportGrid(gridView1, Limit.Com.User.Company, "批发退货列表", PellelorExportExt.Xls);
         }
 
         private void meuPdf_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -1060,7 +1059,7 @@ namespace Pellelor.Business.Depot
             {
                 try
                 {
-                    using (AddProduct from = new AddProduct(org.Id))
+                    using (AddProduct<DepotQtyListInfo> from = new AddProduct<DepotQtyListInfo>(org.Id))
                     {
                         from.ShowDialog();
                     }

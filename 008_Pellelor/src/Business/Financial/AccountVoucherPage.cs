@@ -26,11 +26,9 @@ using Pellelor.Db.Data;
 using Pellelor.Db.Model.Base.Order;
 using Pellelor.Db.Model.Db;
 using Pellelor.Db.Model.Input;
-using Pellelor.Db.Model.Output;
 using Pellelor.Db.Model.View;
 using Pellelor.Db.Utils;
 using Pellelor.Enums;
-using Pellelor.Exceptions;
 using Pellelor.Extensions;
 using Pellelor.FormBase;
 using Pellelor.GridView;
@@ -173,10 +171,10 @@ namespace Pellelor.Business.Financial
         {
             var columnStyles = new GridViewColumns
             {
-                new GridViewColumnStyle("Remark", "摘要", fixedWidth: 300, columnWidth: 200),
-                new GridViewColumnStyle("FullSubject", "会计科目", fixedWidth: 400, columnWidth: 180),
-                new GridViewColumnStyle("Debit", "借方", fixedWidth: 200, columnWidth: 180, summaryItemType: SummaryItemType.Sum, summarySring: "合计:{0:n2}"),
-                new GridViewColumnStyle("Credit", "贷方", fixedWidth: 200, columnWidth: 180, summaryItemType: SummaryItemType.Sum, summarySring: "合计:{0:n2}"),
+                new GridViewColumnStyle("Remark", "摘要", width: 300, minWidth: 200),
+                new GridViewColumnStyle("FullSubject", "会计科目", width: 400, minWidth: 180),
+                new GridViewColumnStyle("Debit", "借方", width: 200, minWidth: 180, summaryItemType: SummaryItemType.Sum, summaryFormatString: "合计:{0:n2}"),
+                new GridViewColumnStyle("Credit", "贷方", width: 200, minWidth: 180, summaryItemType: SummaryItemType.Sum, summaryFormatString: "合计:{0:n2}"),
             };
             PellelorGridViewHelper.CreateColumns(this.gridView1, columnStyles);
             var repSubject = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemButtonEdit>(this.gridView1, PellelorTextDisplay.GeneralCode);
@@ -272,7 +270,7 @@ namespace Pellelor.Business.Financial
                     break;
                 }
             }
-            var subject = fullsubject.Substring(fullsubject.IndexOf(str)).Split('-').Reverse();
+            var subject = fullsubject.Substring(fullsubject.IndexOf(str)).Split('-').AsEnumerable().Reverse();
             return fullsubject.Substring(0, fullsubject.IndexOf(str)) + string.Join("-", subject.ToArray());
         }
 

@@ -16,6 +16,7 @@ using Pellelor.Db.Utils;
 using Pellelor.Enums;
 using Pellelor.Extensions;
 using Pellelor.FormBase;
+using Pellelor.GridView;
 using Pellelor.Helper;
 using Pellelor.Interface;
 using Pellelor.PellelorEventArgs;

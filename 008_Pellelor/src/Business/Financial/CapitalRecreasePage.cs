@@ -8,6 +8,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using Pellelor.Controls.PellelorControls.Editors;
 using Pellelor.Controls.PellelorControls.Pages;
+using TabPage = Pellelor.Controls.PellelorControls.Pages.TabPage;
 using Pellelor.Db.Data;
 using Pellelor.Db.Model.Db;
 using Pellelor.Db.Model.Input;
@@ -16,6 +17,7 @@ using Pellelor.Db.Utils;
 using Pellelor.Enums;
 using Pellelor.Extensions;
 using Pellelor.FormBase;
+using Pellelor.GridView;
 using Pellelor.Helper;
 using Pellelor.Interface;
 using Pellelor.PellelorEventArgs;
@@ -178,7 +180,7 @@ namespace Pellelor.Business.Financial
                     return;
                 }
 
-                var response = new DbCommon().QuerySubjectLike(editvalue.Text);
+                var response = new DbCommon().QuerySubjectLike(editvalue.Text, "");
 
                 if (!response.Succeed)
                 {

@@ -16,6 +16,7 @@ using Pellelor.Business.Depot;
 using Pellelor.Business.Sale;
 using Pellelor.Business.Supplier;
 using Pellelor.Controls.PellelorControls.Pages;
+using TabPage = Pellelor.Controls.PellelorControls.Pages.TabPage;
 using Pellelor.Db.Data;
 using Pellelor.Db.Model;
 using Pellelor.Db.Model.Base;
@@ -26,12 +27,9 @@ using Pellelor.Enums;
 using Pellelor.Extensions;
 using Pellelor.GridView;
 using Pellelor.Helper;
-using Pellelor.Limit.Com;
-using Pellelor.Limit.Services;
+using static Pellelor.Limit.Com;
 using TorsaZo.Data;
 using TorsaZo.Input;
-using Pellelor.Resource;
-using Pellelor.Utils;
 using Pellelor.Web;
 using System;
 using System.Collections.Generic;
@@ -242,12 +240,12 @@ namespace Pellelor.Business.Financial
             // empty, or the grid is bound to something else, nothing is printed.
             if ((gridControl1.DataSource as BindingList<CollateInfo>) is BindingList<CollateInfo> model && model.Any())
             {
-                var path = Setting.ReportPath.Collate.Path;
+                var path = Limit.Com.Setting.ReportPath.Collate.Path;
                 // If no report template file exists, the grid itself is printed with a fixed title
                 // instead of the designed statement.
                 if (!File.Exists(path))
                 {
-                    PrintGrid(gridView1, "对账单列表", Setting.Printer.ReportPrinter);
+                    PrintGrid(gridView1, "对账单列表", Limit.Com.Setting.Printer.ReportPrinter);
                     return;
                 }
 
@@ -257,7 +255,7 @@ namespace Pellelor.Business.Financial
                     {
                         OrderInfo = new CollateOrderInfo
                         {
-                            Company = Setting.ReportPath.Collate.Title,
+                            Company = Limit.Com.Setting.ReportPath.Collate.Title,
                             CompanyImage = User.MerchantLogo,
                             BeginDate = BeginDate.Text.getValue<DateTime>(),
                             EndDate = EndDate.Text.getValue<DateTime>(),
@@ -287,13 +285,13 @@ namespace Pellelor.Business.Financial
                     // Page size and margins come from the Collate report settings.
                     // PaperKind.Custom is passed below so that these dimensions are used rather
                     // than a standard paper size.
-                    report.PageHeight = Setting.ReportPath.Collate.Height;
-                    report.PageWidth = Setting.ReportPath.Collate.Width;
-                    report.PrinterName = Setting.Printer.ReportPrinter;
-                    report.Margins = new Margins(Setting.ReportPath.Collate.Left, Setting.ReportPath.Collate.Right, Setting.ReportPath.Collate.Top, Setting.ReportPath.Collate.Bottom);
+                    report.PageHeight = Limit.Com.Setting.ReportPath.Collate.Height;
+                    report.PageWidth = Limit.Com.Setting.ReportPath.Collate.Width;
+                    report.PrinterName = Limit.Com.Setting.Printer.ReportPrinter;
+                    report.Margins = new Margins(Limit.Com.Setting.ReportPath.Collate.Left, Limit.Com.Setting.ReportPath.Collate.Right, Limit.Com.Setting.ReportPath.Collate.Top, Limit.Com.Setting.ReportPath.Collate.Bottom);
 
                     var helper = new PellelorPrintHelper();
-                    helper.PrintPreview(report, PaperKind.Custom, Setting.ReportPath.Collate.PrintCopies);
+                    helper.PrintPreview(report, PaperKind.Custom, Limit.Com.Setting.ReportPath.Collate.PrintCopies);
                 }
                 catch (Exception)
                 {
@@ -349,7 +347,7 @@ namespace Pellelor.Business.Financial
             if (e.Button == MouseButtons.Right)
             {
                 var ex = (DXMouseEventArgs)e;
-                var info = (sender as GridView).CalcHitInfo(ex.Location);
+                var info = (sender as DevExpress.XtraGrid.Views.Grid.GridView).CalcHitInfo(ex.Location);
                 // The copy menu appears only over rows, so there is always a focused document for
                 // it to act on.
                 if (info.InRow || info.InRowCell)
@@ -387,7 +385,7 @@ namespace Pellelor.Business.Financial
                         {
                             // Clearing the editor and disabling edit and focus makes the "No"
                             // column display-only in the opened copy.
-                            var column = ((GridView)(grid.Views.First())).Columns.ColumnByFieldName("No");
+                            var column = ((DevExpress.XtraGrid.Views.Grid.GridView)(grid.Views.First())).Columns.ColumnByFieldName("No");
                             if (column != null)
                             {
                                 column.ColumnEdit = null;
@@ -424,10 +422,10 @@ namespace Pellelor.Business.Financial
                             // DX$CheckboxSelectorColumn is the grid's built-in check box column.
                             // It only appears in check-box selection mode, and switching to
                             // RowSelect removes it.
-                            var column = (grid.Views.First() as GridView).VisibleColumns.FirstOrDefault(a => a.FieldName == "DX$CheckboxSelectorColumn");
+                            var column = (grid.Views.First() as DevExpress.XtraGrid.Views.Grid.GridView).VisibleColumns.FirstOrDefault(a => a.FieldName == "DX$CheckboxSelectorColumn");
                             if (column != null)
                             {
-                                ((GridView)(grid.Views.First())).OptionsSelection.MultiSelectMode = GridMultiSelectMode.RowSelect;
+                                ((DevExpress.XtraGrid.Views.Grid.GridView)(grid.Views.First())).OptionsSelection.MultiSelectMode = GridMultiSelectMode.RowSelect;
                             }
                         }
                         else if (x is LayoutControl controls)
@@ -766,7 +764,7 @@ namespace Pellelor.Business.Financial
             var ex = (DXMouseEventArgs)e;
             // The hit test limits double-clicks to data rows, so clicks on headers, the footer or
             // empty space do not open a document.
-            var info = (sender as GridView).CalcHitInfo(ex.Location);
+            var info = (sender as DevExpress.XtraGrid.Views.Grid.GridView).CalcHitInfo(ex.Location);
             if (info.InRow || info.InRowCell)
             {
                 if (gridView1.GetFocusedRow() is CollateInfo focusedRow)

@@ -935,7 +935,7 @@ namespace Pellelor.Business.Financial
                                 orderList.Add(new ExpenseOrderListInfo());
                             }
                         }
-                        list?.Clear();
+                        (gridControl1.DataSource as BindingList<ExpenseOrderListInfo>)?.Clear();
                         gridControl1.DataSource = new BindingList<ExpenseOrderListInfo>(orderList);
                     }
                 }

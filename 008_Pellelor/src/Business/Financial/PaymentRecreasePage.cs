@@ -253,7 +253,7 @@ namespace Pellelor.Business.Financial
 							// current code reopens the picker on that subject. Any other numeric
 							// text runs a LIKE query. Non-numeric text skips the lookup, and
 							// UpdateCurrentRow still runs.
-							if (x.Text.isNullOrWhiteSpace())
+							if (string.IsNullOrWhiteSpace(x.Text))
 							{
 								using (SelectSubject selectSubject = new SelectSubject("科目", PellelorSubjectType.主营业务成本类 | PellelorSubjectType.主营业务收入类, null))
 								{

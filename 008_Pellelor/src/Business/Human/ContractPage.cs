@@ -328,6 +328,26 @@ namespace Pellelor.Business.Human
 
         }
 
+        private void bitDelete_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (!(gridView1.GetFocusedRow() is ContractInfo row))
+            {
+                return;
+            }
+            // Nothing is deleted unless the user confirms; the row goes only when the server delete succeeds.
+            if (!ShowQuestionMessage("数据删除后将无法恢复，是否确定需要删除?"))
+            {
+                return;
+            }
+            var response = new Db.Data.Contract().Delete(new NormalDelete<int> { Id = row.Id, TimeStamp = row.TimeStamp });
+            if (!response.Succeed)
+            {
+                response.showMessage(MessageBoxIcon.Asterisk);
+                return;
+            }
+            gridView1.DeleteRow(gridView1.FocusedRowHandle);
+        }
+
         private void bitDissolve_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (gridView1.FocusedRowHandle >= 0)

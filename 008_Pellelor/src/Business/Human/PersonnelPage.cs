@@ -12,18 +12,16 @@ using Pellelor.Db.Data;
 using Pellelor.Db.Model.Db;
 using Pellelor.Db.Model.Input;
 using Pellelor.Db.Model.View;
-using Pellelor.Db.Model.View.Common;
 using Pellelor.Enums;
 using Pellelor.Extensions;
 using Pellelor.Form;
-using Pellelor.Gencode.Utils;
 using Pellelor.GridView;
 using Pellelor.Helper;
-using Pellelor.Limit.Com;
+using Pellelor.Db.Utils;
+using static Pellelor.Limit.Com;
 using TorsaZo.Class;
 using TorsaZo.Data;
 using TorsaZo.Input;
-using TorsaZo.Report;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -33,6 +31,7 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using PersonnelInfo = Pellelor.Db.Model.View.PersonnelInfo;
 
 namespace Pellelor.Business.Human
 {
@@ -133,6 +132,16 @@ namespace Pellelor.Business.Human
       this.bitQuit.Enabled = rowCount && Limit.Com.Limit.Personnel.Quited;
     }
 
+    private void bitQuery_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      // Queries the focused department again and keeps the filter combo's choice.
+      if (this.trlList.FocusedNode != null)
+      {
+        _Filter = new PellelorFilterHelper<PersonnelInfo>(this.gridControl1, QueryData(Convert.ToInt32(this.trlList.FocusedNode.GetValue("Id"))));
+        bitFilter_EditValueChanged(this.bitFilter, EventArgs.Empty);
+      }
+    }
+
     private void bitView_ItemClick(object sender, ItemClickEventArgs e)
     {
       try
@@ -197,7 +206,7 @@ namespace Pellelor.Business.Human
       // Only a double-click on a row opens the record, and it opens read-only. Clicks on headers
       // or empty space do nothing.
       MouseEventArgs ea = e as DXMouseEventArgs;
-      GridHitInfo info = (sender as GridView).CalcHitInfo(ea.Location);
+      GridHitInfo info = (sender as DevExpress.XtraGrid.Views.Grid.GridView).CalcHitInfo(ea.Location);
       if (info.InRow || info.InRowCell)
       {
         try
@@ -292,7 +301,7 @@ namespace Pellelor.Business.Human
 
     private void meuPrint_ItemClick(object sender, ItemClickEventArgs e)
     {
-      PrintGrid(this.gridView1, "员工列表",Setting.Printer.ReportPrinter);
+      PrintGrid(this.gridView1, "员工列表",Limit.Com.Setting.Printer.ReportPrinter);
     }
 
     private void meuOutExcel_ItemClick(object sender, ItemClickEventArgs e)
@@ -326,12 +335,12 @@ namespace Pellelor.Business.Human
       if (list != null && list.Any())
       {
         #region 获取报表配置
-        PellelorReportPathItem reportPath = Setting.ReportPath.Personnel;
+        PellelorReportPathItem reportPath = Limit.Com.Setting.ReportPath.Personnel;
         #endregion
         #region 获取数据
         var srcData = new PersonnelList
         {
-          OrderInfo = new PersonnelInfo
+          OrderInfo = new TorsaZo.Data.PersonnelInfo
           {
             CompanyImage = User.MerchantLogo,
             Company = reportPath.Title,
@@ -345,7 +354,7 @@ namespace Pellelor.Business.Human
         // Without the report layout file, the plain grid is printed instead.
         if (!File.Exists(reportPath.Path))
         {
-          this.PrintGrid(this.gridView1, "员工列表",Setting.Printer.ReportPrinter);
+          this.PrintGrid(this.gridView1, "员工列表",Limit.Com.Setting.Printer.ReportPrinter);
           return;
         }
 
@@ -354,7 +363,7 @@ namespace Pellelor.Business.Human
         {
           var report = (XtraReport)XtraReport.FromFile(reportPath.Path, true);
           report.DataSource = srcData;
-          report.PrinterName = Setting.Printer.ReportPrinter;
+          report.PrinterName = Limit.Com.Setting.Printer.ReportPrinter;
           // Page size and margins come from the report path settings, which is why the preview is
           // given PaperKind.Custom.
           report.PageSize = new System.Drawing.Size(reportPath.Width, reportPath.Height);

@@ -4,11 +4,9 @@ using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid.Controls;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraTreeList;
@@ -16,20 +14,16 @@ using DevExpress.XtraTreeList.Columns;
 using Pellelor.Controls.PellelorControls.Pages;
 using Pellelor.Db.Data;
 using Pellelor.Db.Model.View;
+using Pellelor.Db.Model.Input;
 using Pellelor.Db.Utils;
 using Pellelor.Enums;
 using Pellelor.Extensions;
 using Pellelor.FormBase;
 using Pellelor.GridView;
 using Pellelor.Helper;
-using Pellelor.Json;
 using Pellelor.Limit.Base;
 using Pellelor.Limit;
-using Pellelor.MessageBox;
 using TorsaZo.Class;
-using TorsaZo.Convert.Excel;
-using TorsaZo.Convert.Pdf;
-using TorsaZo.Convert.Word;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -38,6 +32,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using TabPage = Pellelor.Controls.PellelorControls.Pages.TabPage;
 
 namespace Pellelor.Business.Human
 {
@@ -215,6 +210,33 @@ namespace Pellelor.Business.Human
                         }
                     }
                 }
+            }
+        }
+
+        private void bitDelete_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            var record = this.gridView1.GetFocusedRow() as PersonnelRewardInfo;
+            if (record == null)
+                return;
+            // Nothing is deleted unless the user confirms; the row goes only when the server delete succeeds.
+            if (!ShowQuestionMessage("数据删除后将无法恢复，是否确定需要删除?"))
+                return;
+            var response = new PersonnelReward().Delete(new NormalDelete<int> { Id = record.Id, TimeStamp = record.TimeStamp }, true);
+            if (!response.Succeed)
+            {
+                response.showMessage(MessageBoxIcon.Asterisk);
+                return;
+            }
+            this.gridView1.DeleteRow(this.gridView1.FocusedRowHandle);
+        }
+
+        private void bitQuery_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            // Queries the focused department for the chosen month again.
+            if (this.trlList.FocusedNode != null && this.Month.EditValue != null && Convert.ToInt32(this.trlList.FocusedNode.GetValue("Id")) > 0)
+            {
+                this._Filter = new PellelorFilterHelper<PersonnelRewardInfo>(this.gridControl1, this.QueryData(Convert.ToInt32(this.trlList.FocusedNode.GetValue("Id")), Convert.ToDateTime(this.Month.EditValue)));
+                this.bitFilter_EditValueChanged(this.bitFilter, EventArgs.Empty);
             }
         }
 

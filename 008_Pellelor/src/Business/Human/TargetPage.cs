@@ -15,14 +15,12 @@ using Pellelor.Business.Human.Target;
 using Pellelor.Controls.PellelorControls.Editors;
 using Pellelor.Controls.PellelorControls.Pages;
 using Pellelor.Db.Data;
-using Pellelor.Db.Model.Consts;
 using Pellelor.Db.Model.Db;
 using Pellelor.Db.Model.Input;
 using Pellelor.Db.Model.View;
 using Pellelor.Db.Utils;
 using Pellelor.Enums;
 using Pellelor.Extensions;
-using Pellelor.Function.Desktop;
 using Pellelor.GridView;
 using Pellelor.Helper;
 using Pellelor.Interface;
@@ -198,8 +196,8 @@ namespace Pellelor.Business.Human
 
             //打开列表字段
             //默认总是显示的字段
-            Columns.Add(new GridViewColumnStyle("WorkId", "员工编号", AllowColumnHeaderFilter: true, AllowEdit: false, Visible: false, ShowUnbound: false, Width: 100, MinWidth: 100, Fixed: FixedStyle.Left));
-            Columns.Add(new GridViewColumnStyle("PersonnelName", "姓名", AllowColumnHeaderFilter: true, AllowEdit: false, Visible: false, ShowUnbound: false, Width: 100, MinWidth: 100, Fixed: FixedStyle.Left));
+            Columns.Add(new GridViewColumnStyle("WorkId", "员工编号", true, true, false, false, 100, 100, FixedStyle.Left));
+            Columns.Add(new GridViewColumnStyle("PersonnelName", "姓名", true, true, false, false, 100, 100, FixedStyle.Left));
             gridView1.CreateColumns(Columns);
 
             PellelorResponse jr = new Db.Data.Target().QueryList(groupid, year);

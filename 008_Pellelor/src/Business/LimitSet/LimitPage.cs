@@ -7,7 +7,7 @@ using Pellelor.Db.Utils;
 
 namespace Pellelor.Business.LimitSet
 {
-    public partial class LimitPage : Controls.PellelorControls.Pages.TabPage
+    public partial class LimitPage : Pellelor.Controls.PellelorControls.Pages.TabPage
     {
         public LimitPage()
         {
@@ -27,7 +27,7 @@ namespace Pellelor.Business.LimitSet
             columns.Add(new GridView.GridViewColumnStyle("Remark", "备注", true, false, false, false, 400));
             columns.Add(new GridView.GridViewColumnStyle("PeronnelName", "适用成员", true, false, false, false, 400));
            
-            Helper.PellelorGridViewHelper.CreateColumns(gridView1, columns);
+            GridView.PellelorGridViewHelper.CreateColumns(gridView1, columns);
         }
 
         protected override void OnLoad (EventArgs e)
@@ -158,12 +158,12 @@ namespace Pellelor.Business.LimitSet
         private void gridView1_RowCountChanged(object sender, EventArgs e)
         {
             // Every button except bitNew needs at least one row plus the matching right from
-            // Limit.Com.Limit.Limit. With zero rows all five are disabled.
-            this.bitCopyNew.Enabled = this.gridView1.RowCount > 0 && Limit.Com.Limit.Limit.Created;
-            this.bitDelete.Enabled = this.gridView1.RowCount > 0 && Limit.Com.Limit.Limit.Deleted;
-            this.bitEdit.Enabled = this.gridView1.RowCount > 0 && Limit.Com.Limit.Limit.Edited;
-            this.bitEditLimitRange.Enabled = this.gridView1.RowCount > 0 && Limit.Com.Limit.Limit.ChangedDepartment;
-            this.bitEditPersonnel.Enabled = this.gridView1.RowCount > 0 && Limit.Com.Limit.Limit.ChangedPersonnel;
+            // Pellelor.Limit.Com.Limit.Limit. With zero rows all five are disabled.
+            this.bitCopyNew.Enabled = this.gridView1.RowCount > 0 && Pellelor.Limit.Com.Limit.Limit.Created;
+            this.bitDelete.Enabled = this.gridView1.RowCount > 0 && Pellelor.Limit.Com.Limit.Limit.Deleted;
+            this.bitEdit.Enabled = this.gridView1.RowCount > 0 && Pellelor.Limit.Com.Limit.Limit.Edited;
+            this.bitEditLimitRange.Enabled = this.gridView1.RowCount > 0 && Pellelor.Limit.Com.Limit.Limit.ChangedDepartment;
+            this.bitEditPersonnel.Enabled = this.gridView1.RowCount > 0 && Pellelor.Limit.Com.Limit.Limit.ChangedPersonnel;
         }
 
         private void bitEditPersonnel_ItemClick(object sender, ItemClickEventArgs e)

@@ -3,10 +3,8 @@ namespace Pellelor.Business.Sale {
     using DevExpress.XtraBars;
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
     using Pellelor.Business.Common;
-    using Pellelor.Business.Common.Model.Db;
     using Pellelor.Business.Sale;
     using Pellelor.Business.Sale.Trade;
-    using Pellelor.Commons;
     using Pellelor.Controls.PellelorControls.Editors;
     using Pellelor.Db.Data;
     using Pellelor.Db.Model.Base;
@@ -15,7 +13,6 @@ namespace Pellelor.Business.Sale {
     using Pellelor.Db.Model.View;
     using Pellelor.Db.Utils;
     using Pellelor.Enums;
-    using Pellelor.Events;
     using Pellelor.Extensions;
     using Pellelor.Helper;
     using Pellelor.Interface;
@@ -45,7 +42,7 @@ namespace Pellelor.Business.Sale {
                     Id = this._Order.Order.SaleOrderId,
                     State = this._Order.Order.State
                 };
-                PellelorResponse response = new TradeOrder().InvalidSaleOrder(model, true);
+                PellelorResponse response = new Pellelor.Db.Data.TradeOrder().InvalidSaleOrder(model, true);
                 if (!response.Succeed) {
                     response.showMessage(MessageBoxIcon.Asterisk);
                 } else {
@@ -147,14 +144,14 @@ namespace Pellelor.Business.Sale {
                                     if ((list == null) || !list.Any<TradeOrderListInfo>()) {
                                         // Audio cues play on a new thread each time so the UI is
                                         // not blocked while the sound plays.
-                                        new Thread(new ParameterizedThreadStart(this.Speck)).Start(AudioType.Exist);
+                                        new Thread(new ParameterizedThreadStart(this.Speck)).Start(AudioType.NotFind);
                                         base.ShowMessage("商品不存在!", MessageBoxIcon.Asterisk);
                                         txtcode.Text = "";
                                         return;
                                     }
                                     TradeOrderListInfo product = new TradeOrderListInfo();
                                     if (list.Count<TradeOrderListInfo>() > 1) {
-                                        new Thread(new ParameterizedThreadStart(this.Speck)).Start(AudioType.choose);
+                                        new Thread(new ParameterizedThreadStart(this.Speck)).Start(AudioType.ProductRepeat);
                                         try {
                                             // Several lines on the order share this code, so the
                                             // user picks one. Cancelling the choice plays the
@@ -167,7 +164,7 @@ namespace Pellelor.Business.Sale {
                                                     }
                                                 }
                                                 else {
-                                                    new Thread(new ParameterizedThreadStart(this.Speck)).Start(AudioType.Error);
+                                                    new Thread(new ParameterizedThreadStart(this.Speck)).Start(AudioType.Cancel);
                                                     return;
                                                 }
                                             }
@@ -198,7 +195,7 @@ namespace Pellelor.Business.Sale {
                                 }
                             }
                             else {
-                                PellelorResponse response = new TradeOrder().QueryProduct(this._Order.Order.SendDepartmentId, this._Order.Order.DownDealerId, txtcode.Text.Trim(), true);
+                                PellelorResponse response = new Pellelor.Db.Data.TradeOrder().QueryProduct(this._Order.Order.SendDepartmentId, this._Order.Order.DownDealerId, txtcode.Text.Trim(), true);
                                 if (!response.Succeed) {
                                     response.showMessage(MessageBoxIcon.Asterisk);
                                     return;
@@ -215,7 +212,7 @@ namespace Pellelor.Business.Sale {
                                     List<TradeOrderListInfo> list3 = responseValues.DistinctBy<TradeOrderListInfo, long>(x => x.ProductId).ToList<TradeOrderListInfo>();
                                     if ((list3 != null) && list3.Any<TradeOrderListInfo>()) {
                                         if (list3.Count > 1) {
-                                            new Thread(new ParameterizedThreadStart(this.Speck)).Start(AudioType.choose);
+                                            new Thread(new ParameterizedThreadStart(this.Speck)).Start(AudioType.ProductRepeat);
                                             try {
                                                 list3.castTo<TradeOrderListInfo>();
                                                 using (ChooseProduct<TradeOrderListInfo> product3 = new ChooseProduct<TradeOrderListInfo>(list3, false)) {
@@ -228,7 +225,7 @@ namespace Pellelor.Business.Sale {
                                                         }
                                                     }
                                                     else {
-                                                        new Thread(new ParameterizedThreadStart(this.Speck)).Start(AudioType.Error);
+                                                        new Thread(new ParameterizedThreadStart(this.Speck)).Start(AudioType.Cancel);
                                                         return;
                                                     }
                                                 }
@@ -266,7 +263,7 @@ namespace Pellelor.Business.Sale {
                                             }
                                             this.CalcAmount();
                                         }
-                                        new Thread(new ParameterizedThreadStart(this.Speck)).Start(AudioType.TradeOrder);
+                                        new Thread(new ParameterizedThreadStart(this.Speck)).Start(AudioType.Succeed);
                                     }
                                 }
                             }
@@ -312,7 +309,7 @@ namespace Pellelor.Business.Sale {
                         info3.Agio = listinfo.First<TradeOrderListInfo>().Agio;
                     }
                     else if ((info3.Qty + 1) > info3.OrderQty) {
-                        new Thread(new ParameterizedThreadStart(this.Speck)).Start(AudioType.qtyError);
+                        new Thread(new ParameterizedThreadStart(this.Speck)).Start(AudioType.NumberIsFull);
                         base.ShowMessage("当前商品的库存数量不足!", MessageBoxIcon.Asterisk);
                     }
                     else {

@@ -2,10 +2,7 @@ using Pellelor.Business.Common;
 using Pellelor.Business.Financial;
 using Pellelor.Class;
 using Pellelor.Db.Data;
-using Pellelor.Db.Model.Base.SearchKeys;
 using Pellelor.Db.Model.Input;
-using Pellelor.Db.Model.Inventory;
-using Pellelor.Db.Model.Set;
 using Pellelor.Db.Model.View;
 using Pellelor.Db.Utils;
 using Pellelor.Enums;
@@ -13,9 +10,7 @@ using Pellelor.Extensions;
 using Pellelor.Form;
 using Pellelor.Helper;
 using Pellelor.Limit;
-using Pellelor.Print;
 using TorsaZo;
-using TalsaLor;
 using Pellelor.Web;
 using System;
 using System.Collections.Generic;
@@ -37,7 +32,7 @@ namespace Pellelor.Business.Sale
 
             BeginDate.SetStyle(Enums.PellelorTextDisplay.Date, true);
             EndDate.SetStyle(Enums.PellelorTextDisplay.Date, true);
-            No.SetStyle(Enums.PellelorTextDisplay.BillNo, false);
+            No.SetStyle(Enums.PellelorTextDisplay.Code, false);
             DepartmentId.SetStyle(false);
 
             gridView1.CustomDrawRowIndicator += gridView_CustomDrawRowIndicator;
@@ -78,7 +73,7 @@ namespace Pellelor.Business.Sale
             {
                 columns.ForEach(x =>
                 {
-                    x.ColumnEdit = gridView1.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(PellelorTextDisplay.FINANC);
+                    x.ColumnEdit = gridView1.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(PellelorTextDisplay.Float2);
                 });
             }
 
@@ -86,38 +81,38 @@ namespace Pellelor.Business.Sale
             // ColumnEdit through the name indexer with no such column would fail.
             if (gridView1.Columns.ToList().Find(x => x.FieldName == "Preferential") != null)
             {
-                gridView1.Columns["Preferential"].ColumnEdit = gridView1.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(PellelorTextDisplay.FINANC);
+                gridView1.Columns["Preferential"].ColumnEdit = gridView1.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(PellelorTextDisplay.Float2);
             }
 
             if (gridView1.Columns.ToList().Find(x => x.FieldName == "CashAmount") != null)
             {
-                gridView1.Columns["CashAmount"].ColumnEdit = gridView1.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(PellelorTextDisplay.FINANC);
+                gridView1.Columns["CashAmount"].ColumnEdit = gridView1.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(PellelorTextDisplay.Float2);
             }
 
             if (gridView1.Columns.ToList().Find(x => x.FieldName == "OtherGathering") != null)
             {
-                gridView1.Columns["OtherGathering"].ColumnEdit = gridView1.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(PellelorTextDisplay.FINANC);
+                gridView1.Columns["OtherGathering"].ColumnEdit = gridView1.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(PellelorTextDisplay.Float2);
             }
 
             if (gridView1.Columns.ToList().Find(x => x.FieldName == "Deposit") != null)
             {
-                gridView1.Columns["Deposit"].ColumnEdit = gridView1.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(PellelorTextDisplay.FINANC);
+                gridView1.Columns["Deposit"].ColumnEdit = gridView1.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(PellelorTextDisplay.Float2);
             }
 
             if (gridView1.Columns.ToList().Find(x => x.FieldName == "Gathering") != null)
             {
-                gridView1.Columns["Gathering"].ColumnEdit = gridView1.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(PellelorTextDisplay.FINANC);
+                gridView1.Columns["Gathering"].ColumnEdit = gridView1.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(PellelorTextDisplay.Float2);
             }
 
             if (gridView1.Columns.ToList().Find(x => x.FieldName == "AverageRetailPrice") != null)
             {
-                gridView1.Columns["AverageRetailPrice"].ColumnEdit = gridView1.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(PellelorTextDisplay.FINANC);
+                gridView1.Columns["AverageRetailPrice"].ColumnEdit = gridView1.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(PellelorTextDisplay.Float2);
             }
 
             if (gridView1.Columns.ToList().Find(x => x.FieldName == "AverageRetailAgio") != null)
             {
                 // The average discount uses the retail discount format, not the financial one.
-                gridView1.Columns["AverageRetailAgio"].ColumnEdit = gridView1.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(PellelorTextDisplay.RETAIL_AGIO);
+                gridView1.Columns["AverageRetailAgio"].ColumnEdit = gridView1.CreateRepositoryItem<DevExpress.XtraEditors.Repository.RepositoryItemTextEdit>(PellelorTextDisplay.Agio);
             }
         }
 
@@ -135,7 +130,7 @@ namespace Pellelor.Business.Sale
             EndDate.Text = Com.Date.ToString("yyyy-MM-dd");
 
             //服务端获取数据
-            PellelorResponse jr = new DbCommon().QueryDepartments(PellelorDepartmentType.SALED, true);
+            PellelorResponse jr = new DbCommon().QueryDepartments(PellelorDepartmentType.Store, true);
 
 
             // On failure the dates keep their defaults, but the warehouse lookup gets no data
@@ -247,9 +242,9 @@ namespace Pellelor.Business.Sale
                 conditions.Add(
                                  new PellelorCondition
                                  {
-                                     Actor = PellelorActor.BILLNO,
+                                     Actor = PellelorActor.Equal,
                                      FieldName = "No",
-                                     Operator = PellelorOperator.EqualTo,
+                                     Operator = PellelorOperator.And,
                                      Value = No.Text
                                  });
             }
@@ -259,9 +254,9 @@ namespace Pellelor.Business.Sale
                 conditions.Add(
                                  new PellelorCondition
                                  {
-                                     Actor = PellelorActor.AND,
+                                     Actor = PellelorActor.Equal,
                                      FieldName = "Depot",
-                                     Operator = PellelorOperator.EqualTo,
+                                     Operator = PellelorOperator.And,
                                      Value = DepartmentId.EditValue
                                  });
             }
@@ -271,9 +266,9 @@ namespace Pellelor.Business.Sale
                 conditions.Add(
                                  new PellelorCondition
                                  {
-                                     Actor = PellelorActor.BEGIN,
+                                     Actor = PellelorActor.GreaterEqual,
                                      FieldName = "BeginDate",
-                                     Operator = PellelorOperator.EqualTo,
+                                     Operator = PellelorOperator.And,
                                      Value = BeginDate.Text
                                  });
             }
@@ -283,9 +278,9 @@ namespace Pellelor.Business.Sale
                 conditions.Add(
                                  new PellelorCondition
                                  {
-                                     Actor = PellelorActor.END,
+                                     Actor = PellelorActor.LessEqual,
                                      FieldName = "EndDate",
-                                     Operator = PellelorOperator.EqualTo,
+                                     Operator = PellelorOperator.And,
                                      Value = EndDate.Text
                                  });
             }
@@ -452,7 +447,7 @@ namespace Pellelor.Business.Sale
         private void menOutPdf_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             //导出Pdf
-            ExpExportGrid(gridView1, Com.User.Company, "零售单查询列表", PellelorExportExt.PDF);
+            ExpExportGrid(gridView1, Com.User.Company, "零售单查询列表", PellelorExportExt.Pdf);
         }
 
         #endregion
@@ -599,7 +594,7 @@ namespace Pellelor.Business.Sale
                 // The voucher is looked up by the retail order's Id and opened in browse state in
                 // the same tab control as this page.
                 new PellelorOpenOrderHelper<AccountVoucherPage>()
-                           .OpenAccountVoucher(registered.Id, PellelorOrderType.RETAIL, PellelorOrderState.BRWOSE,
+                           .OpenAccountVoucher(registered.Id, PellelorOrderType.RetailOrder, PellelorOrderState.End,
                                                    (DevExpress.XtraTab.XtraTabControl)this.Parent.Parent);
             }
         }

@@ -4,7 +4,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Pellelor.Business.Common;
 using Pellelor.Business.Sale.Support;
-using Pellelor.Controls.PellelorControls.Dialog;
 using Pellelor.Controls.PellelorControls.Editors;
 using Pellelor.Controls.PellelorControls.Pages;
 using Pellelor.Db.Data;
@@ -19,7 +18,6 @@ using Pellelor.Helper;
 using Pellelor.Interface;
 using Pellelor.PellelorEventArgs;
 using Pellelor.Limit;
-using Pellelor.Models;
 using TorsaZo.Input;
 using System;
 using System.Collections.Generic;
@@ -39,7 +37,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using Pellelor.FormBase;
 using Pellelor.Web;
-using Pellelor.Common;
 
 namespace Pellelor.Business.Sale
 {
@@ -55,15 +52,15 @@ namespace Pellelor.Business.Sale
 
             InitializeComponent();
 
-            Customer.SetStyle(PellelorTextDisplay.Text, true);
+            Customer.SetStyle(PellelorTextDisplay.Text50, true);
             DepartmentId.SetField("Id", "Department", true);
             AgentId.SetField("Id", "Name", true);
-            Amount.SetStyle(PellelorTextDisplay.Double, true);
-            Preferential.SetStyle(PellelorTextDisplay.Double, true);
-            PayableAmount.SetStyle(PellelorTextDisplay.Double, true);
-            Payment.SetStyle(PellelorTextDisplay.Double, true);
-            Remark.SetStyle(PellelorTextDisplay.Text_Big, true);
-            repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.DateAndDayOfWeek);
+            Amount.SetStyle(PellelorTextDisplay.Float2, true);
+            Preferential.SetStyle(PellelorTextDisplay.Float2, true);
+            PayableAmount.SetStyle(PellelorTextDisplay.Float2, true);
+            Payment.SetStyle(PellelorTextDisplay.Float2, true);
+            Remark.SetStyle(PellelorTextDisplay.Text200, true);
+            repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.Date);
             SubjectId.SetField(" ", " ", true);
 
             gridView1.CustomDrawRowIndicator += gridView_CustomDrawRowIndicator;
@@ -88,15 +85,15 @@ namespace Pellelor.Business.Sale
 
             InitializeComponent();
 
-            Customer.SetStyle(PellelorTextDisplay.Text, true);
+            Customer.SetStyle(PellelorTextDisplay.Text50, true);
             DepartmentId.SetField("Id", "Department", true);
             AgentId.SetField("Id", "Name", true);
-            Amount.SetStyle(PellelorTextDisplay.Double, true);
-            Preferential.SetStyle(PellelorTextDisplay.Double, true);
-            PayableAmount.SetStyle(PellelorTextDisplay.Double, true);
-            Payment.SetStyle(PellelorTextDisplay.Double, true);
-            Remark.SetStyle(PellelorTextDisplay.Text_Big, true);
-            repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.DateAndDayOfWeek);
+            Amount.SetStyle(PellelorTextDisplay.Float2, true);
+            Preferential.SetStyle(PellelorTextDisplay.Float2, true);
+            PayableAmount.SetStyle(PellelorTextDisplay.Float2, true);
+            Payment.SetStyle(PellelorTextDisplay.Float2, true);
+            Remark.SetStyle(PellelorTextDisplay.Text200, true);
+            repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.Date);
             SubjectId.SetField(" ", " ", true);
 
             gridView1.CustomDrawRowIndicator += gridView_CustomDrawRowIndicator;
@@ -116,7 +113,7 @@ namespace Pellelor.Business.Sale
             {
                 // The first call loads the default layout for this form type. Later calls reapply
                 // the layout chosen through bitView.
-                Columns = PellelorGridViewHelper.CreateColumns(gridView1, PellelorFormType.RetailReturnOrder_Main);
+                Columns = PellelorGridViewHelper.CreateColumns(gridView1, PellelorFormType.RetailRefound);
 
             }
             else
@@ -131,27 +128,27 @@ namespace Pellelor.Business.Sale
             }
             if (gridView1.Columns["RetailPrice"] != null)
             {
-                gridView1.Columns["RetailPrice"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Double);
+                gridView1.Columns["RetailPrice"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Float2);
             }
             if (gridView1.Columns["Preferential"] != null)
             {
-                gridView1.Columns["Preferential"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Double);
+                gridView1.Columns["Preferential"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Float2);
             }
             if (gridView1.Columns["Deposit"] != null)
             {
-                gridView1.Columns["Deposit"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Double);
+                gridView1.Columns["Deposit"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Float2);
             }
             if (gridView1.Columns["Score"] != null)
             {
-                gridView1.Columns["Score"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Double);
+                gridView1.Columns["Score"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Float2);
             }
             if (gridView1.Columns["Amount"] != null)
             {
-                gridView1.Columns["Amount"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Double);
+                gridView1.Columns["Amount"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Float2);
             }
             if (gridView1.Columns["Qty"] != null)
             {
-                RepositoryItemTextEdit intedit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Integer);
+                RepositoryItemTextEdit intedit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Number);
                 // At most four digits, so 9999 is the largest quantity that can be typed.
                 intedit.MaxLength = 4;
                 gridView1.Columns["Qty"].ColumnEdit = intedit;
@@ -170,14 +167,14 @@ namespace Pellelor.Business.Sale
 
         private void AgentId_OnCreateFrom(object sender, ButtonEditFormEventArgs e)
         {
-            if (e.Action == PellelorButtonEditAction.EditClick)
+            if (e.Action == PellelorButtonEditAction.CreateForm)
             {
-                e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Sale);
+                e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Store);
             }
-            else if (e.Action == PellelorButtonEditAction.KeyValidating)
+            else if (e.Action == PellelorButtonEditAction.QueryInfo)
             {
                 // 判断是否有相似值
-                PellelorResponse response = new DbCommon().QueryLimitUsersLike(e.Text, PellelorDepartmentType.Sale, true);
+                PellelorResponse response = new DbCommon().QueryLimitUsersLike(e.Text, PellelorDepartmentType.Store, true);
                 if (!response.Succeed)
                 {
                     response.showMessage();
@@ -193,7 +190,7 @@ namespace Pellelor.Business.Sale
                     // 如果有值大于1
                     if (list.Count > 1)
                     {
-                        e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Sale, list);
+                        e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Store, list);
                     }
                     else
                     {
@@ -218,7 +215,7 @@ namespace Pellelor.Business.Sale
             // because Code belongs to the UI.
             Task.Run(async () =>
             {
-                PellelorResponse response = await new DbCommon().QueryOrderCode(PellelorOrderType.RetailReturn, depotid);
+                PellelorResponse response = await new DbCommon().QueryOrderCode(PellelorOrderType.RetailReturnOrder, depotid);
                 if (!response.Succeed)
                 {
                     response.showMessage(this, MessageBoxIcon.Asterisk);
@@ -559,7 +556,7 @@ namespace Pellelor.Business.Sale
             }
             // State becomes Saved only after every check has passed, right before the single
             // update call.
-            _Order.Order.State = PellelorOrderState.Saved;
+            _Order.Order.State = PellelorOrderState.Made;
             _Order.Order.Agent = AgentId.Text;
             PellelorResponse response = new Db.Data.RetailReturnOrder().UpdateOrder(_Order, true);
             if (!response.Succeed)
@@ -586,6 +583,29 @@ namespace Pellelor.Business.Sale
         private void bitRefund_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             Save();
+        }
+
+        /// <summary>
+        /// 删除单据
+        /// </summary>
+        private void bitDelete_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            if (!ShowQuestionMessage("单据删除后将无法恢复，是否确定需要删除?")) { return; }
+            // An unsaved return has nothing on the server; it is just reset below.
+            if (_Order.Order.Id > 0)
+            {
+                var delete = new DeleteOrder();
+                _Order.Order.copyTo(delete);
+                PellelorResponse response = new Db.Data.RetailReturnOrder().DeleteOrder(delete, true);
+                if (!response.Succeed)
+                {
+                    response.showMessage(MessageBoxIcon.Asterisk);
+                    return;
+                }
+                TileControl1.DeleteItem(_Order.Order.Id);
+            }
+            SetDefault();
+            SetControlEnabled();
         }
 
         private void bitNew_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -815,14 +835,14 @@ namespace Pellelor.Business.Sale
 
         private void DepartmentId_OnCreateFrom(object sender, ButtonEditFormEventArgs e)
         {
-            if (e.Action == PellelorButtonEditAction.EditClick)
+            if (e.Action == PellelorButtonEditAction.CreateForm)
             {
-                e.Form = new SelectDepartment("选择仓库", PellelorDepartmentType.RetailDepot);
+                e.Form = new SelectDepartment("选择仓库", PellelorDepartmentType.Store);
             }
-            else if (e.Action == PellelorButtonEditAction.KeyValidating)
+            else if (e.Action == PellelorButtonEditAction.QueryInfo)
             {
                 // 判断是否有相似值
-                PellelorResponse response = new DbCommon().QueryDepartmentsLike(e.Text, PellelorDepartmentType.RetailDepot, true);
+                PellelorResponse response = new DbCommon().QueryDepartmentsLike(e.Text, PellelorDepartmentType.Store, true);
                 if (!response.Succeed)
                 {
                     response.showMessage();
@@ -838,7 +858,7 @@ namespace Pellelor.Business.Sale
                     // 如果有值大于1
                     if (list.Count > 1)
                     {
-                        e.Form = new SelectDepartment("选择仓库", PellelorDepartmentType.RetailDepot, list);
+                        e.Form = new SelectDepartment("选择仓库", PellelorDepartmentType.Store, list);
                     }
                     else
                     {
@@ -906,7 +926,7 @@ namespace Pellelor.Business.Sale
 
         private void SubjectId_OnCreateFrom(object sender, ButtonEditFormEventArgs e)
         {
-            if (e.Action == PellelorButtonEditAction.EditClick)
+            if (e.Action == PellelorButtonEditAction.CreateForm)
             {
                 // The picker opens with the current methods so earlier entries can be edited.
                 e.Form = new SelectPaymentMethod(_SubjectList.castTo<RetailReturnSubjectList>());
@@ -1015,7 +1035,7 @@ namespace Pellelor.Business.Sale
         {
             try
             {
-                using (ViewForm form = new ViewForm(PellelorFormType.RetailReturnOrder_Main, Columns))
+                using (ViewForm form = new ViewForm(PellelorFormType.RetailRefound, Columns))
                 {
                     if (form.ShowDialog() == DialogResult.OK)
                     {

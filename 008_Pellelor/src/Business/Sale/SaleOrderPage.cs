@@ -53,10 +53,10 @@ namespace Pellelor.Business.Sale
             SystemDeliveryTypeId.SetField("Id", "DeliveryType");
             SubjectId.SetField("Id", "Subject");
 
-            Payment.SetStyle(PellelorTextDisplay.订金);
-            Remark.SetStyle(PellelorTextDisplay.文本);
-            ProductCode.SetStyle(PellelorTextDisplay.条码);
-            repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.日期);
+            Payment.SetStyle(PellelorTextDisplay.Float2);
+            Remark.SetStyle(PellelorTextDisplay.Text200);
+            ProductCode.SetStyle(PellelorTextDisplay.Code);
+            repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.Date);
             gridView1.CustomDrawRowIndicator += gridView_CustomDrawRowIndicator;
             // Raises OnCreateDb, which fills the draft tiles from the server through
             // TileControl1_OnCreateDb.
@@ -88,10 +88,10 @@ namespace Pellelor.Business.Sale
             SystemDeliveryTypeId.SetField("Id", "DeliveryType");
             SubjectId.SetField("Id", "Subject");
 
-            Payment.SetStyle(PellelorTextDisplay.订金);
-            Remark.SetStyle(PellelorTextDisplay.文本);
-            ProductCode.SetStyle(PellelorTextDisplay.条码);
-            repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.日期);
+            Payment.SetStyle(PellelorTextDisplay.Float2);
+            Remark.SetStyle(PellelorTextDisplay.Text200);
+            ProductCode.SetStyle(PellelorTextDisplay.Code);
+            repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.Date);
             gridView1.CustomDrawRowIndicator += gridView_CustomDrawRowIndicator;
             SaleType.SetField("PurchaseType", "PurchaseTypeName");
             CreateColumns();
@@ -140,7 +140,7 @@ namespace Pellelor.Business.Sale
             }
             else
             {
-                Columns = gridView1.CreateColumns(PellelorFormType.销售单);
+                Columns = gridView1.CreateColumns(PellelorFormType.SaleOrder);
             }
 
             // The user layout can hide Amount or Qty, so editors are assigned only to columns that
@@ -148,9 +148,9 @@ namespace Pellelor.Business.Sale
             var amountColumn = gridView1.Columns.ToList().Find(x => x.FieldName == "Amount");
             if (amountColumn != null)
             {
-                gridView1.Columns["Amount"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.金额, false);
+                gridView1.Columns["Amount"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Float2, false);
             }
-            var repo = gridView1.CreateRepositoryItem<RepositoryItemButtonEdit>(PellelorTextDisplay.数量);
+            var repo = gridView1.CreateRepositoryItem<RepositoryItemButtonEdit>(PellelorTextDisplay.Number);
             repo.ButtonClick += Qty_ButtonClick;
             var qty = gridView1.Columns.ToList().Find(x => x.FieldName == "Qty");
             if (qty != null)
@@ -234,7 +234,7 @@ namespace Pellelor.Business.Sale
             Task.Run(async () =>
             {
                 var db = new DbCommon();
-                var response = await db.QueryOrderCode(PellelorOrderType.销售单, 0);
+                var response = await db.QueryOrderCode(PellelorOrderType.SaleOrder, 0);
                 if (!response.Succeed)
                 {
                     return;
@@ -329,14 +329,14 @@ namespace Pellelor.Business.Sale
             // The picker handlers share one pattern. The select button opens a picker, and typed
             // text is searched. A single match is taken directly, several matches open a picker
             // pre-filled with them, and no match cancels the input.
-            if (e.Action == PellelorButtonEditAction.选择)
+            if (e.Action == PellelorButtonEditAction.CreateForm)
             {
                 e.Form =
-                    new SelectDownDealerAndCustomer("选择客户", PellelorOrganType.分销商客户, department.Id, null);
+                    new SelectDownDealerAndCustomer("选择客户", PellelorOrganType.DownDealer | PellelorOrganType.Customer, department.Id, null);
             }
-            else if (e.Action == PellelorButtonEditAction.输入)
+            else if (e.Action == PellelorButtonEditAction.QueryInfo)
             {
-                var response = new DbCommon().QueryOrganLike(e.Text, PellelorOrganType.分销商客户, true);
+                var response = new DbCommon().QueryOrganLike(e.Text, PellelorOrganType.DownDealer | PellelorOrganType.Customer, true);
                 if (!response.Succeed)
                 {
                     response.showMessage(MessageBoxIcon.Asterisk);
@@ -352,7 +352,7 @@ namespace Pellelor.Business.Sale
                     }
                     else
                     {
-                        e.Form = new SelectDownDealerAndCustomer("选择客户", PellelorOrganType.分销商客户, department.Id, list);
+                        e.Form = new SelectDownDealerAndCustomer("选择客户", PellelorOrganType.DownDealer | PellelorOrganType.Customer, department.Id, list);
                     }
                 }
                 else
@@ -387,14 +387,14 @@ namespace Pellelor.Business.Sale
         /// </summary>
         private void SendDepartmentId_OnCreateFrom(object sender, ButtonEditFormEventArgs e)
         {
-            if (e.Action == PellelorButtonEditAction.选择)
+            if (e.Action == PellelorButtonEditAction.CreateForm)
             {
                 e.Form =
-                    new SelectDepartment("选择发货仓库", PellelorDepartmentType.发货仓库, null);
+                    new SelectDepartment("选择发货仓库", PellelorDepartmentType.Depot, null);
             }
-            else if (e.Action == PellelorButtonEditAction.输入)
+            else if (e.Action == PellelorButtonEditAction.QueryInfo)
             {
-                var response = new DbCommon().QueryDepartmentsLike(e.Text, PellelorDepartmentType.发货仓库, true);
+                var response = new DbCommon().QueryDepartmentsLike(e.Text, PellelorDepartmentType.Depot, true);
                 if (!response.Succeed)
                 {
                     response.showMessage(MessageBoxIcon.Asterisk);
@@ -411,7 +411,7 @@ namespace Pellelor.Business.Sale
                     }
                     else
                     {
-                        e.Form = new SelectDepartment("选择发货仓库", PellelorDepartmentType.发货仓库, list);
+                        e.Form = new SelectDepartment("选择发货仓库", PellelorDepartmentType.Depot, list);
                     }
                 }
                 else
@@ -428,20 +428,20 @@ namespace Pellelor.Business.Sale
         private void ReceiveDepartmentId_OnCreateFrom(object sender, ButtonEditFormEventArgs e)
         {
             // The receive warehouse depends on the customer. For an activated
-            // PellelorOrganType.分销商 customer, the search uses the customer's Id and
+            // PellelorOrganType.DownDealer customer, the search uses the customer's Id and
             // OrganRegisterId. Otherwise it queries with 0 and an empty register id.
             if (!(CustomerId.Value is OrganInfo organ))
             {
                 this.ShowMessage("请选择客户！", MessageBoxIcon.Asterisk);
                 return;
             }
-            if (e.Action == PellelorButtonEditAction.选择)
+            if (e.Action == PellelorButtonEditAction.CreateForm)
             {
-                e.Form = organ.OrganType == PellelorOrganType.分销商 && organ.IsActivate ? new SaleOrder.SelectReceiveDepartment("选择收货仓库", organ.Id, organ.OrganRegisterId, null) : new SaleOrder.SelectReceiveDepartment("选择收货仓库", organ.Id, "", null);
+                e.Form = organ.OrganType == PellelorOrganType.DownDealer && organ.IsActivate ? new SaleOrder.SelectReceiveDepartment("选择收货仓库", organ.Id, organ.OrganRegisterId, null) : new SaleOrder.SelectReceiveDepartment("选择收货仓库", organ.Id, "", null);
             }
-            else if (e.Action == PellelorButtonEditAction.输入)
+            else if (e.Action == PellelorButtonEditAction.QueryInfo)
             {
-                var response = organ.OrganType == PellelorOrganType.分销商 && organ.IsActivate ? new Pellelor.Db.Data.SaleOrder().QueryReceiveDepartmentsLike(organ.Id, organ.OrganRegisterId, e.Text, true) : new Pellelor.Db.Data.SaleOrder().QueryReceiveDepartmentsLike(0, "", e.Text, true);
+                var response = organ.OrganType == PellelorOrganType.DownDealer && organ.IsActivate ? new Pellelor.Db.Data.SaleOrder().QueryReceiveDepartmentsLike(organ.Id, organ.OrganRegisterId, e.Text, true) : new Pellelor.Db.Data.SaleOrder().QueryReceiveDepartmentsLike(0, "", e.Text, true);
                 if (!response.Succeed)
                 {
                     response.showMessage(MessageBoxIcon.Asterisk);
@@ -458,7 +458,7 @@ namespace Pellelor.Business.Sale
                     }
                     else
                     {
-                        e.Form = organ.OrganType == PellelorOrganType.分销商 && organ.IsActivate ? new SaleOrder.SelectReceiveDepartment("选择收货仓库", organ.Id, organ.OrganRegisterId, null) : new SaleOrder.SelectReceiveDepartment("选择收货仓库", organ.Id, "", list);
+                        e.Form = organ.OrganType == PellelorOrganType.DownDealer && organ.IsActivate ? new SaleOrder.SelectReceiveDepartment("选择收货仓库", organ.Id, organ.OrganRegisterId, null) : new SaleOrder.SelectReceiveDepartment("选择收货仓库", organ.Id, "", list);
                     }
                 }
                 else
@@ -474,14 +474,14 @@ namespace Pellelor.Business.Sale
         /// </summary>
         private void AgentId_OnCreateFrom(object sender, ButtonEditFormEventArgs e)
         {
-            if (e.Action == PellelorButtonEditAction.选择)
+            if (e.Action == PellelorButtonEditAction.CreateForm)
             {
                 e.Form =
-                    new SelectPersonnel("经办人", PellelorDepartmentType.采购人员, null);
+                    new SelectPersonnel("经办人", PellelorDepartmentType.Store, null);
             }
-            else if (e.Action == PellelorButtonEditAction.输入)
+            else if (e.Action == PellelorButtonEditAction.QueryInfo)
             {
-                var response = new DbCommon().QueryLimitUsersLike(e.Text, PellelorDepartmentType.采购人员, true);
+                var response = new DbCommon().QueryLimitUsersLike(e.Text, PellelorDepartmentType.Store, true);
                 if (!response.Succeed)
                 {
                     response.showMessage(MessageBoxIcon.Asterisk);
@@ -498,7 +498,7 @@ namespace Pellelor.Business.Sale
                     }
                     else
                     {
-                        e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.采购人员, list);
+                        e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Store, list);
                     }
                 }
                 else
@@ -516,11 +516,11 @@ namespace Pellelor.Business.Sale
         {
             // Delivery types are searched in the locally held SystemSources.Deliverys list, with
             // no server call. A single match also sets the picker Id directly.
-            if (e.Action == PellelorButtonEditAction.选择)
+            if (e.Action == PellelorButtonEditAction.CreateForm)
             {
                 e.Form = new SelectDeliveryType("选择交货方式", null);
             }
-            else if (e.Action == PellelorButtonEditAction.输入)
+            else if (e.Action == PellelorButtonEditAction.QueryInfo)
             {
                 var list = SystemSources.Deliverys.likeDeliverys(e.Text);
                 if (list != null && list.Any())
@@ -548,14 +548,14 @@ namespace Pellelor.Business.Sale
         /// </summary>
         private void SubjectId_OnCreateFrom(object sender, ButtonEditFormEventArgs e)
         {
-            if (e.Action == PellelorButtonEditAction.选择)
+            if (e.Action == PellelorButtonEditAction.CreateForm)
             {
                 e.Form =
-                    new SelectSubject("选择科目", PellelorSubjectType.收款方式, null);
+                    new SelectSubject("选择科目", PellelorSubjectType.中国人民建设银行100202, null);
             }
-            if (e.Action == PellelorButtonEditAction.输入)
+            if (e.Action == PellelorButtonEditAction.QueryInfo)
             {
-                var response = new DbCommon().QuerySubjectLike(e.Text, Pellelor.Class.PellelorSubject.GetSubject(PellelorSubjectType.收款方式), true);
+                var response = new DbCommon().QuerySubjectLike(e.Text, Pellelor.Class.PellelorSubject.GetSubject(PellelorSubjectType.中国人民建设银行100202), true);
                 if (!response.Succeed)
                 {
                     response.showMessage(MessageBoxIcon.Asterisk);
@@ -567,7 +567,7 @@ namespace Pellelor.Business.Sale
                 {
                     if (list.Count > 1)
                     {
-                        e.Form = new SelectSubject("选择科目", list, PellelorSubjectType.收款方式, null);
+                        e.Form = new SelectSubject("选择科目", list, PellelorSubjectType.中国人民建设银行100202, null);
                     }
                     else
                     {
@@ -907,7 +907,7 @@ namespace Pellelor.Business.Sale
                 Value = SendDepartmentId.Value
             });
             // The loaded customer carries the stored CustomerId in DealerClass and no Id.
-            // CustomerId_OnValueChanged turns it back into an Id for PellelorOrganType.分销商
+            // CustomerId_OnValueChanged turns it back into an Id for PellelorOrganType.DownDealer
             // customers.
             CustomerId.Value = new OrganInfo
             {
@@ -967,30 +967,30 @@ namespace Pellelor.Business.Sale
 
         /// <summary>
         /// Changing the customer clears the receive warehouse. It is only enabled for
-        /// PellelorOrganType.分销商 customers.
+        /// PellelorOrganType.DownDealer customers.
         /// </summary>
         private void CustomerId_OnValueChanged(object sender, ButtonEditValueChangedEventArgs e)
         {
             var customer = e.Value as OrganInfo;
             ReceiveDepartmentId.Text = "";
-            ReceiveDepartmentId.Enabled = customer != null && customer.OrganType == PellelorOrganType.分销商;
+            ReceiveDepartmentId.Enabled = customer != null && customer.OrganType == PellelorOrganType.DownDealer;
             if (customer != null)
             {
                 // The register id is kept only for activated customers. It is what marks a draft
                 // tile as online when saved.
                 _Order.Order.SideRegisterId = customer.IsActivate ? customer.OrganRegisterId : "";
                 _Order.Order.Type = customer.OrganType;
-                // FITMobile takes CompanyShort for PellelorOrganType.零售, Company for
-                // PellelorOrganType.末级分销, and is empty otherwise.
-                _Order.Order.FITMobile = customer.OrganType == PellelorOrganType.零售 ? customer.CompanyShort : customer.OrganType == PellelorOrganType.末级分销 ? customer.Company : "";
-                if (customer.OrganType == PellelorOrganType.末级分销)
+                // FITMobile takes CompanyShort for PellelorOrganType.Customer, Company for
+                // PellelorOrganType.DownDealer, and is empty otherwise.
+                _Order.Order.FITMobile = customer.OrganType == PellelorOrganType.Customer ? customer.CompanyShort : customer.OrganType == PellelorOrganType.DownDealer ? customer.Company : "";
+                if (customer.OrganType == PellelorOrganType.DownDealer)
                 {
                     _Order.Order.CustomerId = customer.DealerClass;
                 }
 
                 // A new order stores the picked Id. A saved order keeps the stored DealerClass,
                 // which is parsed back into customer.Id so later lookups use the right customer.
-                if (customer.OrganType == PellelorOrganType.分销商)
+                if (customer.OrganType == PellelorOrganType.DownDealer)
                 {
                     _Order.Order.CustomerId = _Order.Order.Id > 0 ? customer.DealerClass : customer.Id.ToString();
                     customer.Id = _Order.Order.CustomerId.getValue<int>();
@@ -1037,9 +1037,9 @@ namespace Pellelor.Business.Sale
                 CustomerId, SendDepartmentId, SaleType, AgentId, SystemDeliveryTypeId
             };
 
-            // The receive warehouse is required only for PellelorOrganType.分销商 customers. The save
+            // The receive warehouse is required only for PellelorOrganType.DownDealer customers. The save
             // continues only when InvalidInput(list) returns true.
-            if (organ.OrganType == PellelorOrganType.分销商)
+            if (organ.OrganType == PellelorOrganType.DownDealer)
             {
                 list.Add(ReceiveDepartmentId);
             }
@@ -1120,7 +1120,7 @@ namespace Pellelor.Business.Sale
                     // A receipt is taken only when finalizing with a positive deposit. A deposit
                     // above the order amount needs confirmation. Cancelling the receipt dialog
                     // aborts the whole save.
-                    if (action == PellelorOrderAction.制单 && _Order.Order.Payment > decimal.Zero)
+                    if (action == PellelorOrderAction.Made && _Order.Order.Payment > decimal.Zero)
                     {
                         if (_Order.Order.Payment > _Order.Order.Amount && !this.ShowQuestionMessage("当前单据订金金额大于单据金额，是否继续当前操作?"))
                         {
@@ -1182,11 +1182,11 @@ namespace Pellelor.Business.Sale
                     }
                     // Finalizing removes the draft tile. Saving a new draft adds a tile from the
                     // server's "id" and "code". An existing draft keeps its tile.
-                    if (action == PellelorOrderAction.制单)
+                    if (action == PellelorOrderAction.Made)
                     {
                         TileControl1.DeleteItem(_Order.Order.Id);
                     }
-                    else if (action == PellelorOrderAction.保存)
+                    else if (action == PellelorOrderAction.Draft)
                     {
                         var dic = response.Value.deserializeObject<Dictionary<string, string>>();
                         if (dic != null && dic.Count > 0)
@@ -1217,12 +1217,12 @@ namespace Pellelor.Business.Sale
 
         private void bitSave_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Save(PellelorOrderAction.保存, "是否确定将当前单据存为草稿?");
+            Save(PellelorOrderAction.Draft, "是否确定将当前单据存为草稿?");
         }
 
         private void bitMade_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Save(PellelorOrderAction.制单, "单据制单后数据将无法修改，是否确定制单?");
+            Save(PellelorOrderAction.Made, "单据制单后数据将无法修改，是否确定制单?");
         }
         #endregion
 
@@ -1474,7 +1474,7 @@ namespace Pellelor.Business.Sale
 
         private void meuOutExcel_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ExpExportGrid(gridView1, Limit.Com.User.Company, "销售订单列表", PellelorExportExt.Excel);
+            ExpExportGrid(gridView1, Limit.Com.User.Company, "销售订单列表", PellelorExportExt.Xls);
         }
 
         private void meuOutPdf_ItemClick(object sender, ItemClickEventArgs e)
@@ -1508,7 +1508,7 @@ namespace Pellelor.Business.Sale
             {
                 // Lets the user choose grid columns. On OK the layout is stored and the columns
                 // are rebuilt.
-                using (Pellelor.Form.ViewForm frm = new Pellelor.Form.ViewForm(PellelorFormType.销售单, Columns))
+                using (Pellelor.Form.ViewForm frm = new Pellelor.Form.ViewForm(PellelorFormType.SaleOrder, Columns))
                 {
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
@@ -1594,11 +1594,11 @@ namespace Pellelor.Business.Sale
 
         private void SaleType_OnCreateFrom(object sender, ButtonEditFormEventArgs e)
         {
-            if (e.Action == PellelorButtonEditAction.选择)
+            if (e.Action == PellelorButtonEditAction.CreateForm)
             {
                 e.Form = new SelectPurchaseType("选择销售类型", null);
             }
-            else if (e.Action == PellelorButtonEditAction.输入)
+            else if (e.Action == PellelorButtonEditAction.QueryInfo)
             {
                 // Typed text must equal a sale type's Pym, ignoring case. A single match also sets
                 // the picker Id directly.

@@ -615,9 +615,9 @@ namespace Pellelor.Business.Sale
             this.ProcessType.Properties.Appearance.Options.UseBackColor = true;
             this.ProcessType.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             this.ProcessType.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
-            new DevExpress.XtraEditors.Controls.RadioGroupItem(Pellelor.Enums.PellelorSupportProcessType.Overhaul, "维修"),
-            new DevExpress.XtraEditors.Controls.RadioGroupItem(Pellelor.Enums.PellelorSupportProcessType.Exchange, "换货"),
-            new DevExpress.XtraEditors.Controls.RadioGroupItem(Pellelor.Enums.PellelorSupportProcessType.Refund, "退货")});
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(Pellelor.Enums.PellelorSupportProcessType.Repaired, "维修"),
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(Pellelor.Enums.PellelorSupportProcessType.ExChanged, "换货"),
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(Pellelor.Enums.PellelorSupportProcessType.Returned, "退货")});
             this.ProcessType.Size = new System.Drawing.Size(171, 25);
             this.ProcessType.StyleController = this.layoutControl2;
             this.ProcessType.TabIndex = 10;

@@ -67,11 +67,11 @@ namespace Pellelor.Business.Sale
             AgentId.SetField("Id", "Name");
             ActionDepartmentId.SetField("Id", "Department");
 
-            CustomerName.SetStyle(PellelorTextDisplay.CustomerName);
+            CustomerName.SetStyle(PellelorTextDisplay.Text50);
 
             CustomerMobile.SetStyle(PellelorTextDisplay.Mobile);
-            repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.DateOrder);
-            Remark.SetStyle(PellelorTextDisplay.Remark);
+            repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.Date);
+            Remark.SetStyle(PellelorTextDisplay.Text200);
             gridView1.CustomDrawRowIndicator += gridView_CustomDrawRowIndicator;
 
             // Loads the tile list, whose data comes from pellelorTileControl1_OnCreateDb as the
@@ -95,11 +95,11 @@ namespace Pellelor.Business.Sale
             AgentId.SetField("Id", "Name");
             ActionDepartmentId.SetField("Id", "Department");
 
-            CustomerName.SetStyle(PellelorTextDisplay.CustomerName);
+            CustomerName.SetStyle(PellelorTextDisplay.Text50);
             CustomerMobile.SetStyle(PellelorTextDisplay.Mobile);
-            repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.DateOrder);
+            repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.Date);
 
-            Remark.SetStyle(PellelorTextDisplay.Remark);
+            Remark.SetStyle(PellelorTextDisplay.Text200);
 
             gridView1.CustomDrawRowIndicator += gridView_CustomDrawRowIndicator;
 
@@ -126,17 +126,17 @@ namespace Pellelor.Business.Sale
             if (Columns != null)
                 gridView1.CreateColumns(Columns);
             else
-                Columns = gridView1.CreateColumns(PellelorFormType.Support);
+                Columns = gridView1.CreateColumns(PellelorFormType.SupportOrder);
 
             if (gridView1.Columns["Qty"] != null)
                 gridView1.Columns["Qty"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>
-                    (PellelorTextDisplay.SaleQty);
+                    (PellelorTextDisplay.Number);
             if (gridView1.Columns["RetailAgio"] != null)
                 gridView1.Columns["RetailAgio"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>
-                    (PellelorTextDisplay.RetailAgio);
+                    (PellelorTextDisplay.Agio);
             if (gridView1.Columns["RetailPrice"] != null)
                 gridView1.Columns["RetailPrice"].ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>
-                    (PellelorTextDisplay.RetailPrice);
+                    (PellelorTextDisplay.Float2);
 
             // Only columns that are both editable and focusable are changed, so read-only columns
             // stay unfocusable. allowEdit false makes the grid view-only.
@@ -163,7 +163,7 @@ namespace Pellelor.Business.Sale
             {
                 var dbCommon = new DbCommon();
 
-                var response = await dbCommon.QueryOrderCode(PellelorOrderType.Support);
+                var response = await dbCommon.QueryOrderCode(PellelorOrderType.SupportOrder);
 
                 if (response.Succeed == false)
                 {
@@ -251,7 +251,7 @@ namespace Pellelor.Business.Sale
                 // order's Id, so callers set the Id first.
                 if (_Order.Order.Id <= 0)
                 {
-                    _Source = gridView1.CreateRepositoryItem<RepositoryItemLookUpEdit>(PellelorTextDisplay.CustomerName);
+                    _Source = gridView1.CreateRepositoryItem<RepositoryItemLookUpEdit>(PellelorTextDisplay.Text50);
                     _Source.Columns.Add(new LookUpColumnInfo {Caption = "Id", FieldName = "Id", Visible = false});
                     _Source.Columns.Add(new LookUpColumnInfo {Caption = "问题", FieldName = "Problem", Visible = true});
                     _Source.ValueMember = "Id";
@@ -267,7 +267,7 @@ namespace Pellelor.Business.Sale
                 else
                 {
                     _Source = null;
-                    column.ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.CustomerName,
+                    column.ColumnEdit = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Text50,
                         true);
                 }
             }
@@ -347,15 +347,15 @@ namespace Pellelor.Business.Sale
         /// <param name="e"></param>
         private void AgentId_OnCreateFrom(object sender, PellelorEventArgs.ButtonEditFormEventArgs e)
         {
-            if (e.Action == PellelorButtonEditAction.ChangeButtonClick)
-                e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.SellerDpt);
-            else if (e.Action == PellelorButtonEditAction.TextReset)
+            if (e.Action == PellelorButtonEditAction.CreateForm)
+                e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Store);
+            else if (e.Action == PellelorButtonEditAction.QueryInfo)
             {
                 // The typed text is matched. One hit is taken directly, several open the picker
                 // with those hits, and none cancels the edit.
                 var dbCommon = new DbCommon();
 
-                var response = dbCommon.QueryLimitUsersLike(e.Text, PellelorDepartmentType.SellerDpt);
+                var response = dbCommon.QueryLimitUsersLike(e.Text, PellelorDepartmentType.Store);
 
                 if (!response.Succeed)
                 {
@@ -368,7 +368,7 @@ namespace Pellelor.Business.Sale
 
                 if (result != null && result.Any())
                     if (result.Count > 1)
-                        e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.SellerDpt, result);
+                        e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Store, result);
                     else
                         e.Value = result.First();
                 else
@@ -599,7 +599,7 @@ namespace Pellelor.Business.Sale
                     ActionDepartmentId.Text = info.LastDepartment;
                     // A loaded order continues from the department it was last at.
                     _Order.ActionDepartmentId = _Order.Order.LastDepartmentId;
-                    _Order.Order.State = PellelorOrderState.Normal;
+                    _Order.Order.State = PellelorOrderState.Made;
 
                     // Must follow copyTo, because setEdit picks the cell editor from
                     // _Order.Order.Id.
@@ -611,7 +611,7 @@ namespace Pellelor.Business.Sale
 
                     // A refunded order's processing type cannot be changed, and the site of a
                     // loaded order is fixed.
-                    ProcessType.Enabled = !(_Order.Order.HasExChangedOrReturned == PellelorSupportProcessType.Refund);
+                    ProcessType.Enabled = !(_Order.Order.HasExChangedOrReturned == PellelorSupportProcessType.Returned);
                     ActionDepartmentId.Enabled = false;
                 }
             }
@@ -631,7 +631,7 @@ namespace Pellelor.Business.Sale
         ///     单据保存
         /// </summary>
         /// <param name="state">保存状态</param>
-        private void Save(PellelorSupportSiteType type, PellelorOrderState state = PellelorOrderState.Normal)
+        private void Save(PellelorSupportSiteType type, PellelorOrderState state = PellelorOrderState.Made)
         {
             // type is the direction written to the order: InSite for inbound, OutSite for outbound
             // and for end-and-outbound.
@@ -743,10 +743,10 @@ namespace Pellelor.Business.Sale
                 // Indexes follow the radio items in the designer: 0 is Overhaul, 1 is Exchange,
                 // any other is Refund.
                 _Order.Order.HasExChangedOrReturned = ProcessType.SelectedIndex == 0
-                    ? PellelorSupportProcessType.Overhaul
+                    ? PellelorSupportProcessType.Repaired
                     : ProcessType.SelectedIndex == 1
-                        ? PellelorSupportProcessType.Exchange
-                        : PellelorSupportProcessType.Refund;
+                        ? PellelorSupportProcessType.ExChanged
+                        : PellelorSupportProcessType.Returned;
 
                 // The trail entry is recorded against the site currently handling the order.
                 _Order.Trail.ProcessDepartmentId = _Order.ActionDepartmentId;
@@ -988,7 +988,7 @@ namespace Pellelor.Business.Sale
                             Id = info.CreateDepartmentId,
                             Department = info.CreateDepartment
                         };
-                        _Order.Order.State = PellelorOrderState.Normal;
+                        _Order.Order.State = PellelorOrderState.Made;
 
 
                         ProcessType.EditValue = _Order.Order.HasExChangedOrReturned;
@@ -1003,7 +1003,7 @@ namespace Pellelor.Business.Sale
                         gridControl1.DataSource = new BindingList<SupportOrderListInfo>(orderList);
 
 
-                        ProcessType.Enabled = !(_Order.Order.HasExChangedOrReturned == PellelorSupportProcessType.Refund);
+                        ProcessType.Enabled = !(_Order.Order.HasExChangedOrReturned == PellelorSupportProcessType.Returned);
                         // The site can only be picked for an order that is saved and currently out
                         // of site.
                         ActionDepartmentId.Enabled = (_Order.Order.IsInOrOutSite == PellelorSupportSiteType.OutSite)
@@ -1083,8 +1083,8 @@ namespace Pellelor.Business.Sale
         {
             // Compared with the processing type stored on the order, not the current selection, so
             // an order saved as Exchange cannot be switched to Overhaul.
-            if (_Order.Order.HasExChangedOrReturned == PellelorSupportProcessType.Exchange
-                && (PellelorSupportProcessType)e.NewValue == PellelorSupportProcessType.Overhaul)
+            if (_Order.Order.HasExChangedOrReturned == PellelorSupportProcessType.ExChanged
+                && (PellelorSupportProcessType)e.NewValue == PellelorSupportProcessType.Repaired)
             {
                 ShowMessage("已选择换货的商品不能再进行维修操作，请选择其他操作!", MessageBoxIcon.Asterisk);
                 e.Cancel = true;
@@ -1098,7 +1098,7 @@ namespace Pellelor.Business.Sale
         /// <param name="e"></param>
         private void bitEndAndOutSite_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Save(PellelorSupportSiteType.OutSite, PellelorOrderState.Done);
+            Save(PellelorSupportSiteType.OutSite, PellelorOrderState.End);
         }
 
         /// <summary>
@@ -1134,14 +1134,14 @@ namespace Pellelor.Business.Sale
         /// <param name="e"></param>
         private void ActionDepartmentId_OnCreateFrom(object sender, PellelorEventArgs.ButtonEditFormEventArgs e)
         {
-            if (e.Action == PellelorButtonEditAction.ChangeButtonClick)
-                e.Form = new SelectDepartment("选择仓库", PellelorDepartmentType.WarehouseDpt);
-            else if (e.Action == PellelorButtonEditAction.TextReset)
+            if (e.Action == PellelorButtonEditAction.CreateForm)
+                e.Form = new SelectDepartment("选择仓库", PellelorDepartmentType.Depot);
+            else if (e.Action == PellelorButtonEditAction.QueryInfo)
             {
                 // Same matching as for the agent, limited to warehouse departments.
                 var dbCommon = new DbCommon();
 
-                var response = dbCommon.QueryDepartmentsLike(e.Text, PellelorDepartmentType.WarehouseDpt);
+                var response = dbCommon.QueryDepartmentsLike(e.Text, PellelorDepartmentType.Depot);
 
                 if (!response.Succeed)
                 {
@@ -1154,7 +1154,7 @@ namespace Pellelor.Business.Sale
 
                 if (result != null && result.Any())
                     if (result.Count > 1)
-                        e.Form = new SelectDepartment("选择仓库", PellelorDepartmentType.WarehouseDpt, result);
+                        e.Form = new SelectDepartment("选择仓库", PellelorDepartmentType.Depot, result);
                     else
                         e.Value = result.First();
                 else
@@ -1210,10 +1210,10 @@ namespace Pellelor.Business.Sale
                     InWarranty = Convert.ToBoolean(InWarranty.SelectedIndex)?"质保期内":"质保期外",
                     PickUpDate = (DateTime)PickUpDate.EditValue,
                     ProcessType = ProcessType.SelectedIndex == 0
-                    ? PellelorSupportProcessType.Overhaul.getDescription()
+                    ? PellelorSupportProcessType.Repaired.getDescription()
                     : ProcessType.SelectedIndex == 1
-                        ? PellelorSupportProcessType.Exchange.getDescription()
-                        : PellelorSupportProcessType.Refund.getDescription(),
+                        ? PellelorSupportProcessType.ExChanged.getDescription()
+                        : PellelorSupportProcessType.Returned.getDescription(),
                     Remark = Remark.Text,
                     Trail = Trail.Text
                 };
@@ -1291,7 +1291,7 @@ namespace Pellelor.Business.Sale
         {
             try
             {
-                using (var viewForm = new ViewForm(PellelorFormType.Support, Columns))
+                using (var viewForm = new ViewForm(PellelorFormType.SupportOrder, Columns))
                 {
                     if (viewForm.ShowDialog() == DialogResult.OK)
                     {

@@ -30,11 +30,11 @@ namespace Pellelor.Business.Sale
         {
             if (e.Action == PellelorButtonEditAction.CreateForm)
             {
-                e.Form = new SelectPersonnel("销售员", PellelorDepartmentType.Market, null);
+                e.Form = new SelectPersonnel("销售员", PellelorDepartmentType.Store, null);
             }
-            else if (e.Action == PellelorButtonEditAction.QueryText)
+            else if (e.Action == PellelorButtonEditAction.QueryInfo)
             {
-                var response = new DbCommon().QueryLimitUsersLike(e.Text, PellelorDepartmentType.Market, true);
+                var response = new DbCommon().QueryLimitUsersLike(e.Text, PellelorDepartmentType.Store, true);
                 if (!response.Succeed)
                 {
                     response.showMessage(MessageBoxIcon.Asterisk);
@@ -53,7 +53,7 @@ namespace Pellelor.Business.Sale
                         return;
                     }
 
-                    e.Form = new SelectPersonnel("销售员", PellelorDepartmentType.Market, data);
+                    e.Form = new SelectPersonnel("销售员", PellelorDepartmentType.Store, data);
                     return;
                 }
 
@@ -67,7 +67,7 @@ namespace Pellelor.Business.Sale
             {
                 e.Form = new SelectDeliveryType("选择交货方式", null);
             }
-            else if (e.Action == PellelorButtonEditAction.QueryText)
+            else if (e.Action == PellelorButtonEditAction.QueryInfo)
             {
                 var data = Deliverys.likeDeliverys(e.Text);
 
@@ -104,11 +104,11 @@ namespace Pellelor.Business.Sale
         {
             if (e.Action == PellelorButtonEditAction.CreateForm)
             {
-                e.Form = new SelectSubject("选择科目", PellelorSubjectType.Sales);
+                e.Form = new SelectSubject("选择科目", PellelorSubjectType.中国人民建设银行100202);
             }
-            else if (e.Action == PellelorButtonEditAction.QueryText)
+            else if (e.Action == PellelorButtonEditAction.QueryInfo)
             {
-                var response = new DbCommon().QuerySubjectLike(e.Text, PellelorSubject.GetSubject(PellelorSubjectType.Sales), true);
+                var response = new DbCommon().QuerySubjectLike(e.Text, PellelorSubject.GetSubject(PellelorSubjectType.中国人民建设银行100202), true);
 
                 if (!response.Succeed)
                 {
@@ -123,7 +123,7 @@ namespace Pellelor.Business.Sale
                 {
                     if (data.Count > 1)
                     {
-                        e.Form = new SelectSubject("选择科目", data, PellelorSubjectType.Sales);
+                        e.Form = new SelectSubject("选择科目", data, PellelorSubjectType.中国人民建设银行100202);
                         return;
                     }
 
@@ -344,7 +344,7 @@ namespace Pellelor.Business.Sale
 
         private void bitBalance_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            var response = new DbCommon().QueryOrganBalance(_Order.Order.DownDealerId, PellelorOrganType.Dealer, true);
+            var response = new DbCommon().QueryOrganBalance(_Order.Order.DownDealerId, PellelorOrganType.DownDealer, true);
 
             if (!response.Succeed)
             {
@@ -361,7 +361,7 @@ namespace Pellelor.Business.Sale
         {
             if (e.Action == PellelorButtonEditAction.CreateForm)
             {
-                e.Form = new Settlement(PellelorOrganType.FeeUnit, PellelorSubjectType.Freight, _BusinessList);
+                e.Form = new Settlement(PellelorOrganType.Logics, PellelorSubjectType.运费660102, _BusinessList);
             }
         }
 

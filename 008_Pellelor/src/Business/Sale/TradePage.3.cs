@@ -26,7 +26,6 @@ using System.ComponentModel;
 using Pellelor.Db.Model.Base.Order;
 using Pellelor.Db.Model.Db;
 using TorsaZo.Base;
-using Pellelor.Db.Code;
 using System.Windows;
 using Pellelor.Model;
 using Pellelor.Business.Common;
@@ -129,7 +128,7 @@ namespace Pellelor.Business.Sale
                 var rt = new Pellelor.Db.Data.TradeOrder().CreateOrder(_Order, true);
                 if (!rt.Succeed)
                 {                   
-                    if (rt.Code == PellelorWebError.库存不足)
+                    if (rt.Code == PellelorWebError.Notice)
                     {
                         if (!ShowQuestionMessage(rt.Message +  "是否查看缺货信息?")) return;
 
@@ -182,7 +181,7 @@ namespace Pellelor.Business.Sale
                 // order's tile is removed when the server says it is finished, or when the user
                 // chose 制单完结.
                 if (Convert.ToBoolean(rt.Value.deserializeObject<Dictionary<string, string>>()["isend"]) ||
-                    action == PellelorOrderAction.制单完结)
+                    action == PellelorOrderAction.End)
                 {
                     TileControl1.DeleteItem(_Order.Order.SaleOrderId);
                 }
@@ -218,12 +217,12 @@ namespace Pellelor.Business.Sale
 
         private void bitMade_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Save(PellelorOrderAction.制单, "制单后数据将无法恢复，是否确定执行?");
+            Save(PellelorOrderAction.Made, "制单后数据将无法恢复，是否确定执行?");
         }
 
         private void bitMadeAndEnd_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Save(PellelorOrderAction.制单完结, "制单完结后数据将无法恢复，是否确定执行?");
+            Save(PellelorOrderAction.End, "制单完结后数据将无法恢复，是否确定执行?");
         }
 
         private void Preferential_TextChanged(object sender, EventArgs e)
@@ -254,7 +253,7 @@ namespace Pellelor.Business.Sale
 
         private void meuOutExcel_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ExpExportGrid(gridView1, Com.User.Company, "批发单列表", PellelorExportExt.Excel);
+            ExpExportGrid(gridView1, Com.User.Company, "批发单列表", PellelorExportExt.Xls);
         }
 
         private void meuOutPdf_ItemClick(object sender, ItemClickEventArgs e)
@@ -276,7 +275,7 @@ namespace Pellelor.Business.Sale
             {
                 obj.TradeOrder = new PellelorTradeOrder
                 {
-                    OrderInfo = new TradeOrderInfo()
+                    OrderInfo = new TorsaZo.Data.TradeOrderInfo()
                     {
                         Code = _Order.Order.Code,
                         Date = _Order.Order.Date.Value.ToString("yyyy/MM/dd"),

@@ -12,11 +12,9 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Pellelor.Business.Common;
 using Pellelor.Class;
-using Pellelor.Controls.PellelorControls.Bar;
 using Pellelor.Db.Data;
 using Pellelor.Db.Model.Base.Order;
 using Pellelor.Db.Model.Base.Others;
-using Pellelor.Db.Model.Common;
 using Pellelor.Db.Model.Db;
 using Pellelor.Db.Model.Input;
 using Pellelor.Db.Model.View;
@@ -28,7 +26,7 @@ using Pellelor.GridView;
 using Pellelor.Helper;
 using Pellelor.Interface;
 using Pellelor.PellelorEventArgs;
-using Pellelor.Limit.Com;
+using static Pellelor.Limit.Com;
 using Pellelor.Model;
 using TorsaZo.Data;
 using TorsaZo.Input;
@@ -96,7 +94,7 @@ namespace Pellelor.Business.Sale
         /// <param name="e"></param>
         private void menuRepairPrint_ItemClick(object sender, ItemClickEventArgs e)
         {
-            var order = new PellelorSerializeHelper().JsonDeserialize<PellelorCache>(User.CachePath)?.TradeOrder;
+            var order = new PellelorSerializeHelper().JsonDeserialize<PellelorCache>(User.CachePath, PellelorEncryptType.PellelorSecurity)?.TradeOrder;
             // A missing cache file, a cache without TradeOrder, or one with no lines are all
             // reported as a deleted cache.
             if (order?.OrderInfo == null || !order.SourceList.Any())
@@ -329,7 +327,7 @@ namespace Pellelor.Business.Sale
             // Returns false and leaves the form untouched when the order, its header or its lines
             // are missing, or when there are no lines. SetDefault runs only after this check
             // passes.
-            var order = sourceValue.deserializeObject<OrderAndList<TradeOrderInfo, TradeOrderListInfo>>();
+            var order = sourceValue.deserializeObject<OrderAndList<Db.Model.View.TradeOrderInfo, TradeOrderListInfo>>();
             if (order != null && order.Order != null && order.OrderList != null && order.OrderList.Any())
             {
                 SetDefault();
@@ -418,11 +416,11 @@ namespace Pellelor.Business.Sale
 
         private void SaleType_OnCreateFrom(object sender, ButtonEditFormEventArgs e)
         {
-            if (e.Action == PellelorButtonEditAction.OpenForm)
+            if (e.Action == PellelorButtonEditAction.CreateForm)
             {
                 e.Form = new SelectPurchaseType("选择销售类型");
             }
-            else if (e.Action == PellelorButtonEditAction.Default)
+            else if (e.Action == PellelorButtonEditAction.QueryInfo)
             {
                 // Matches the typed text against Pym, ignoring case. Several matches open the
                 // picker with just those, one match is applied directly, and none cancels the

@@ -4,7 +4,6 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using Pellelor.Business.Common;
-using Pellelor.Business.Print.Delivery;
 using Pellelor.Controls.PellelorControls.Editors;
 using Pellelor.Controls.PellelorControls.Pages;
 using Pellelor.Db.Data;
@@ -15,9 +14,7 @@ using Pellelor.Db.Utils;
 using Pellelor.Enums;
 using Pellelor.Extensions;
 using Pellelor.Helper;
-using Pellelor.Html;
 using Pellelor.PellelorEventArgs;
-using Pellelor.Util;
 using Newtonsoft.Json;
 using NPOI.HSSF.UserModel;
 using System;
@@ -40,17 +37,17 @@ namespace Pellelor.Business.Sale {
             SubjectId.SetField("Id", "Subject");
             SalerId.SetField("Id", "Name");
             Freightage.SetField("Id", "Short");
-            Advance.SetStyle(PellelorTextDisplay.预付款);
-            Amount.SetStyle(PellelorTextDisplay.金额);
-            Preferential.SetStyle(PellelorTextDisplay.金额);
-            PayableAmount.SetStyle(PellelorTextDisplay.金额);
-            Payment.SetStyle(PellelorTextDisplay.金额);
-            Remark.SetStyle(PellelorTextDisplay.备注);
+            Advance.SetStyle(PellelorTextDisplay.Float2);
+            Amount.SetStyle(PellelorTextDisplay.Float2);
+            Preferential.SetStyle(PellelorTextDisplay.Float2);
+            PayableAmount.SetStyle(PellelorTextDisplay.Float2);
+            Payment.SetStyle(PellelorTextDisplay.Float2);
+            Remark.SetStyle(PellelorTextDisplay.Text200);
             DownDealerId.SetField("Id", "CompanyShort");
             SendDepartmentId.SetField("Id", "Department");
             ReceiveDepartmentId.SetField("Id", "Department");
-            ProductCode.SetStyle(PellelorTextDisplay.编码);
-            repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.销售发货日期);
+            ProductCode.SetStyle(PellelorTextDisplay.Code);
+            repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.Date);
 
             SaleType.SetField("PurchaseType", "PurchaseTypeName");
 
@@ -80,17 +77,17 @@ namespace Pellelor.Business.Sale {
             SubjectId.SetField("Id", "Subject");
             SalerId.SetField("Id", "Name");
             Freightage.SetField("Id", "Short");
-            Advance.SetStyle(PellelorTextDisplay.预付款);
-            Amount.SetStyle(PellelorTextDisplay.金额);
-            Preferential.SetStyle(PellelorTextDisplay.金额);
-            PayableAmount.SetStyle(PellelorTextDisplay.金额);
-            Payment.SetStyle(PellelorTextDisplay.金额);
-            Remark.SetStyle(PellelorTextDisplay.备注);
+            Advance.SetStyle(PellelorTextDisplay.Float2);
+            Amount.SetStyle(PellelorTextDisplay.Float2);
+            Preferential.SetStyle(PellelorTextDisplay.Float2);
+            PayableAmount.SetStyle(PellelorTextDisplay.Float2);
+            Payment.SetStyle(PellelorTextDisplay.Float2);
+            Remark.SetStyle(PellelorTextDisplay.Text200);
             DownDealerId.SetField("Id", "CompanyShort");
             SendDepartmentId.SetField("Id", "Department");
             ReceiveDepartmentId.SetField("Id", "Department");
-            ProductCode.SetStyle(PellelorTextDisplay.编码);
-            repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.销售发货日期);
+            ProductCode.SetStyle(PellelorTextDisplay.Code);
+            repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.Date);
 
             SaleType.SetField("PurchaseType", "PurchaseTypeName");
 
@@ -208,7 +205,7 @@ namespace Pellelor.Business.Sale {
             // query runs. Only the final assignment is marshalled back through Invoke. A failed
             // query shows its message and leaves Code unchanged.
             Task.Run(async () => {
-                var response = await new DbCommon().QueryOrderCode(PellelorOrderType.销售, DepartmentId);
+                var response = await new DbCommon().QueryOrderCode(PellelorOrderType.TradeOrder, DepartmentId);
                 if (!response.Succeed) {
                     response.showMessage(this);
                     return;
@@ -233,9 +230,9 @@ namespace Pellelor.Business.Sale {
             if (Columns != null)
                 gridView1.CreateColumns(Columns);
             else
-                Columns = gridView1.CreateColumns(PellelorFormType.销售);
-            var repoAgio = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.价格, false);
-            var repoQty = gridView1.CreateRepositoryItem<RepositoryItemSpinEdit>(PellelorTextDisplay.数量, false);
+                Columns = gridView1.CreateColumns(PellelorFormType.TradeOrder);
+            var repoAgio = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Float2, false);
+            var repoQty = gridView1.CreateRepositoryItem<RepositoryItemSpinEdit>(PellelorTextDisplay.Number, false);
             // Quantities are limited to six characters typed into the spin editor.
             repoQty.MaxLength = 6;
 
@@ -324,10 +321,10 @@ namespace Pellelor.Business.Sale {
             }
         }
         private void DownDealer_OnCreateFrom(object sender, ButtonEditFormEventArgs e) {
-            if (e.Action == PellelorButtonEditAction.Create) {
-                e.Form = new SelectOrgan("选择分销商", PellelorOrganType.下级经销商);
-            } else if (e.Action == PellelorButtonEditAction.Query) {
-                var response = new DbCommon().QueryOrganLike(e.Text, PellelorOrganType.下级经销商);
+            if (e.Action == PellelorButtonEditAction.CreateForm) {
+                e.Form = new SelectOrgan("选择分销商", PellelorOrganType.DownDealer);
+            } else if (e.Action == PellelorButtonEditAction.QueryInfo) {
+                var response = new DbCommon().QueryOrganLike(e.Text, PellelorOrganType.DownDealer);
                 if (!response.Succeed) {
                     response.showMessage();
                     e.Cancel = true;
@@ -339,7 +336,7 @@ namespace Pellelor.Business.Sale {
                 // preloaded with the list. A null or empty deserialised result counts as no match.
                 if (list != null && list.Any()) {
                     if (list.Count > 1) {
-                        e.Form = new SelectOrgan("选择分销商", PellelorOrganType.下级经销商, list);
+                        e.Form = new SelectOrgan("选择分销商", PellelorOrganType.DownDealer, list);
                     } else {
                         e.Value = list[0];
                     }
@@ -348,10 +345,10 @@ namespace Pellelor.Business.Sale {
             }
         }
         private void SendDepartment_OnCreateFrom(object sender, ButtonEditFormEventArgs e) {
-            if (e.Action == PellelorButtonEditAction.Create) {
-                e.Form = new SelectDepartment("选择发货仓库", PellelorDepartmentType.销售部门);
-            } else if (e.Action == PellelorButtonEditAction.Query) {
-                var response = new DbCommon().QueryDepartmentsLike(e.Text, PellelorDepartmentType.销售部门);
+            if (e.Action == PellelorButtonEditAction.CreateForm) {
+                e.Form = new SelectDepartment("选择发货仓库", PellelorDepartmentType.Store);
+            } else if (e.Action == PellelorButtonEditAction.QueryInfo) {
+                var response = new DbCommon().QueryDepartmentsLike(e.Text, PellelorDepartmentType.Store);
                 if (!response.Succeed) {
                     response.showMessage();
                     e.Cancel = true;
@@ -360,7 +357,7 @@ namespace Pellelor.Business.Sale {
                 var list = response.Value.deserializeObject<List<DepartmentSelectInfo>>();
                 if (list != null && list.Any()) {
                     if (list.Count > 1) {
-                        e.Form = new SelectDepartment("选择发货仓库", PellelorDepartmentType.销售部门, list);
+                        e.Form = new SelectDepartment("选择发货仓库", PellelorDepartmentType.Store, list);
                     } else {
                         e.Value = list[0];
                     }
@@ -376,7 +373,7 @@ namespace Pellelor.Business.Sale {
                 DownDealer.Focus();
                 return;
             }
-            if (e.Action == PellelorButtonEditAction.Create) {
+            if (e.Action == PellelorButtonEditAction.CreateForm) {
                 // Only an activated organ passes its OrganRegisterId to the selector. Otherwise an
                 // empty register id is sent.
                 if (organinfo.IsActivate == true) {
@@ -384,10 +381,10 @@ namespace Pellelor.Business.Sale {
                 } else {
                     e.Form = new SaleOrder.SelectReceiveDepartment("选择收货仓库", organinfo.Id, "");
                 }
-            } else if (e.Action == PellelorButtonEditAction.Query) {
+            } else if (e.Action == PellelorButtonEditAction.QueryInfo) {
                 // An activated downstream dealer has its depots queried by id and register id. Any
                 // other organ queries with 0 and an empty register id, using only the typed text.
-                var response = organinfo.OrganType == PellelorOrganType.下级经销商 && organinfo.IsActivate == true ?
+                var response = organinfo.OrganType == PellelorOrganType.DownDealer && organinfo.IsActivate == true ?
                      new Db.Data.SaleOrder().QueryReceiveDepartmentsLike(organinfo.Id, organinfo.OrganRegisterId, e.Text) :
                      new Db.Data.SaleOrder().QueryReceiveDepartmentsLike(0, "", e.Text);
                 if (!response.Succeed) {
@@ -403,7 +400,7 @@ namespace Pellelor.Business.Sale {
                         // When there are several matches, the activated-dealer case reopens the
                         // selector without the list, so it queries on its own. The other case
                         // passes the list that was already fetched.
-                        if (organinfo.OrganType == PellelorOrganType.下级经销商 && organinfo.IsActivate == true) {
+                        if (organinfo.OrganType == PellelorOrganType.DownDealer && organinfo.IsActivate == true) {
                             e.Form = new SaleOrder.SelectReceiveDepartment("选择收货仓库", organinfo.Id, organinfo.OrganRegisterId);
                         } else {
                             e.Form = new SaleOrder.SelectReceiveDepartment("选择收货仓库", organinfo.Id, "", list);
@@ -414,12 +411,12 @@ namespace Pellelor.Business.Sale {
             }
         }
         private void oAgentId_OnCreateFrom(object sender, ButtonEditFormEventArgs e) {
-            if (e.Action == PellelorButtonEditAction.Create)
-                e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.业务部门);
-            else if (e.Action == PellelorButtonEditAction.Query) {
+            if (e.Action == PellelorButtonEditAction.CreateForm)
+                e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Store);
+            else if (e.Action == PellelorButtonEditAction.QueryInfo) {
                 // Agents are limited to users of the business department. The lookup takes one
                 // match directly, opens a picker for several, and cancels on none.
-                var response = new DbCommon().QueryLimitUsersLike(e.Text, PellelorDepartmentType.业务部门);
+                var response = new DbCommon().QueryLimitUsersLike(e.Text, PellelorDepartmentType.Store);
                 if (!response.Succeed) {
                     response.showMessage();
                     e.Cancel = true;
@@ -430,7 +427,7 @@ namespace Pellelor.Business.Sale {
                     if (list.Count == 1) {
                         e.Value = list.First();
                     } else
-                        e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.业务部门, list);
+                        e.Form = new SelectPersonnel("经办人", PellelorDepartmentType.Store, list);
                 } else
                     e.Cancel = true;
             }

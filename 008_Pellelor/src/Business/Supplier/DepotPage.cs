@@ -30,8 +30,6 @@ using Pellelor.Form;
 using Pellelor.FormBase;
 using Pellelor.GridView;
 using Pellelor.Helper;
-using Pellelor.Limit.Com;
-using PellelorLayout;
 using TorsaZo.Data;
 using Pellelor.Web;
 
@@ -370,9 +368,9 @@ namespace Pellelor.Business.Supplier
             {
                 conditions.Add(new PellelorCondition()
                 {
-                    Actor = PellelorActor.Master, 
+                    Actor = PellelorActor.Equal, 
                     FieldName = "No",
-                    Operator = PellelorOperator.Equal,
+                    Operator = PellelorOperator.And,
                     Value = No.Text
                 });
             }
@@ -380,9 +378,9 @@ namespace Pellelor.Business.Supplier
             {
                 conditions.Add(new PellelorCondition()
                 {
-                    Actor = PellelorActor.Depot,
+                    Actor = PellelorActor.Equal,
                     FieldName = "Depot",
-                    Operator = PellelorOperator.Equal,
+                    Operator = PellelorOperator.And,
                     Value = StockId.EditValue
                 });
             }
@@ -392,9 +390,9 @@ namespace Pellelor.Business.Supplier
             {
                 conditions.Add(new PellelorCondition()
                 {
-                    Actor = PellelorActor.Depot,
+                    Actor = PellelorActor.Equal,
                     FieldName = "ProductClass",
-                    Operator = PellelorOperator.Equal,
+                    Operator = PellelorOperator.And,
                     Value = ClassId.FocusedNode.GetValue("Id")
                 });
             }
@@ -523,7 +521,7 @@ namespace Pellelor.Business.Supplier
 
         private void menuOutExcel_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ExpExportGrid(gridView1, User.Company, "商品库存列表", PellelorExportExt.Excel);
+            ExpExportGrid(gridView1, User.Company, "商品库存列表", PellelorExportExt.Xls);
         }
 
         private void menuOutPdf_ItemClick(object sender, ItemClickEventArgs e)

@@ -8,12 +8,8 @@ using Pellelor.Limit.Base;
 using Pellelor.Db.Data;
 using Pellelor.Db.Utils;
 using Pellelor.Db.Model.Input;
-using Pellelor.Db.Model.Base.Db;
 using Pellelor.Db.Model.Base.Order;
 using Pellelor.Db.Model.Base.Condition;
-using Pellelor.Db.Model.Entities;
-using Pellelor.Db.Model.Setting;
-using Pellelor.Util;
 using Pellelor.Web;
 using Pellelor.Extensions;
 using Pellelor.Enums;
@@ -57,7 +53,7 @@ namespace Pellelor.Business.Supplier {
       if (Columns != null) {
         PellelorGridViewHelper.CreateColumns(gridView1, Columns);
       } else {
-        Columns = PellelorGridViewHelper.CreateColumns(gridView1, PellelorFormType.PurchaseOrderstatisticsOrgan);
+        Columns = PellelorGridViewHelper.CreateColumns(gridView1, PellelorFormType.PurchaseOrderSch_organ);
       }
 
       // Each money editor is attached only if the current layout contains that field, because the
@@ -175,22 +171,22 @@ namespace Pellelor.Business.Supplier {
       if (Convert.ToInt32(UpdealerId.EditValue) != 0) {
         // Each condition is added only when its input is set, so a zero id or blank date adds
         // nothing.
-        conditions.Add(new PellelorCondition { Actor = PellelorActor.And, FieldName = "Updealer", Operator = PellelorOperator.Equal, Value = UpdealerId.EditValue });
+        conditions.Add(new PellelorCondition { Actor = PellelorActor.Equal, FieldName = "Updealer", Operator = PellelorOperator.And, Value = UpdealerId.EditValue });
       }
 
       // 开始日期
       if (!string.IsNullOrWhiteSpace(BeginDate.Text)) {
-        conditions.Add(new PellelorCondition { Actor = PellelorActor.AndToDate, FieldName = "BeginDate", Operator = PellelorOperator.Equal, Value = BeginDate.Text });
+        conditions.Add(new PellelorCondition { Actor = PellelorActor.GreaterEqual, FieldName = "BeginDate", Operator = PellelorOperator.And, Value = BeginDate.Text });
       }
 
       // 结束日期
       if (!string.IsNullOrWhiteSpace(EndDate.Text)) {
-        conditions.Add(new PellelorCondition { Actor = PellelorActor.OrToDate, FieldName = "EndDate", Operator = PellelorOperator.Equal, Value = EndDate.Text });
+        conditions.Add(new PellelorCondition { Actor = PellelorActor.LessEqual, FieldName = "EndDate", Operator = PellelorOperator.Or, Value = EndDate.Text });
       }
 
       // 仓库
       if (Convert.ToInt32(DepartmentId.EditValue) != 0) {
-        conditions.Add(new PellelorCondition { Actor = PellelorActor.And, FieldName = "Depot", Operator = PellelorOperator.Equal, Value = DepartmentId.EditValue });
+        conditions.Add(new PellelorCondition { Actor = PellelorActor.Equal, FieldName = "Depot", Operator = PellelorOperator.And, Value = DepartmentId.EditValue });
       }
 
       // 执行查询
@@ -202,7 +198,7 @@ namespace Pellelor.Business.Supplier {
 
     private void bitQuery_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
       try {
-        using (FindForm frm = new FindForm(PellelorFormType.PurchaseOrderstatisticsOrgan)) {
+        using (FindForm frm = new FindForm(PellelorFormType.PurchaseOrderSch_organ)) {
           if (frm.ShowDialog() == DialogResult.OK) {
             // Conditions from the search dialog are sent as they are, without the quick-panel
             // checks.
@@ -234,7 +230,7 @@ namespace Pellelor.Business.Supplier {
     }
 
     private void menOutExcel_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
-      ExpExportGrid(gridView1, Limit.Com.User.Company, "进货订单统计（按单位）列表", PellelorExportExt.Excel);
+      ExpExportGrid(gridView1, Limit.Com.User.Company, "进货订单统计（按单位）列表", PellelorExportExt.Xls);
     }
 
     private void menOutPdf_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
@@ -251,7 +247,7 @@ namespace Pellelor.Business.Supplier {
 
     private void bitView_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
       try {
-        using (ViewForm frm = new ViewForm(PellelorFormType.PurchaseOrderstatisticsOrgan, Columns)) {
+        using (ViewForm frm = new ViewForm(PellelorFormType.PurchaseOrderSch_organ, Columns)) {
           if (frm.ShowDialog() == DialogResult.OK) {
             GridViewColumns columns = frm.Value as GridViewColumns;
             // A cancelled or empty result keeps the current layout.

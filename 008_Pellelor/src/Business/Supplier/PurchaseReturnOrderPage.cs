@@ -916,7 +916,7 @@ namespace Pellelor.Business.Supplier
 
         private void meuOutExcel_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ExpExportGrid(gridView1, Limit.Com.User.Company, "进货退货单列表", PellelorExportExt.Excel);
+            ExpExportGrid(gridView1, Limit.Com.User.Company, "进货退货单列表", PellelorExportExt.Xls);
         }
 
         private void meuOutPdf_ItemClick(object sender, ItemClickEventArgs e)

@@ -658,7 +658,7 @@ namespace Pellelor.Business.Supplier {
         }
 
         private void meuOutExcel_ItemClick(object sender, ItemClickEventArgs e) {
-            this.ExpExportGrid(this.gridView1, Com.User.Company, "进货退货出库单列表", PellelorExportExt.Excel);
+            this.ExpExportGrid(this.gridView1, Com.User.Company, "进货退货出库单列表", PellelorExportExt.Xls);
         }
 
         private void meuPdf_ItemClick(object sender, ItemClickEventArgs e) {

@@ -10,19 +10,15 @@ using Pellelor.Db.Model.Db;
 using Pellelor.Db.Model.Input;
 using Pellelor.Db.Model.View;
 using Pellelor.Db.Utils;
-using Pellelor.Db.Utils.Balance;
 using Pellelor.Enums;
 using Pellelor.Extensions;
 using Pellelor.FormBase;
 using Pellelor.Helper;
 using Pellelor.Interface;
 using Pellelor.Limit;
-using Pellelor.Limit.Com;
 using Pellelor.Model;
 using TorsaZo;
-using Pellelor.Tasks;
 using Pellelor.Web;
-using NPOI.SS.Formula.Functions;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -30,15 +26,10 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Base;
-using Pellelor.Business.Common.ComboBoxs;
-using Pellelor.Controls.TorsaZo;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
 using DevExpress.XtraBars;
-using Pellelor.Business.Format;
-using Pellelor.Limit.Detail;
 using Pellelor.Controls.PellelorControls.Editors;
-using DevExpress.XtraGrid.Columns.State;
 
 namespace Pellelor.Business.Supplier
 {

@@ -23,8 +23,6 @@ using Pellelor.FormBase;
 using Pellelor.Helper;
 using Pellelor.Interface;
 using Pellelor.Limit;
-using Pellelor.Model.Output;
-using Pellelor.Web.Objects;
 using Newtonsoft.Json;
 using DevExpress.XtraGrid.Views.Base;
 

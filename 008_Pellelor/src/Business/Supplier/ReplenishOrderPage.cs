@@ -25,7 +25,6 @@ using Pellelor.Form;
 using Pellelor.GridView;
 using Pellelor.Helper;
 using Pellelor.Interface;
-using Pellelor.Limit.Com;
 using TorsaZo.Base;
 using TorsaZo.Data;
 using TorsaZo.Input;
@@ -34,7 +33,7 @@ using Pellelor.Web;
 
 namespace Pellelor.Business.Supplier
 {
-	public class ReplenishOrderPage : TabPage, IDataPage
+	public class ReplenishOrderPage : Pellelor.Controls.PellelorControls.Pages.TabPage, IDataPage
 	{
 		private CreateReplenish _Create;
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.ComponentModel;
 using Pellelor.Controls.PellelorControls.Pages;
-using Pellelor.Limit.Com;
 using DevExpress.XtraReports.UI;
 using Pellelor.Enums;
 using Pellelor.Db.Model.Base.Order;
@@ -14,14 +13,13 @@ using Pellelor.Db.Model.Db;
 using Pellelor.Db.Data;
 using Pellelor.Db.Utils;
 using Pellelor.Web;
-using Pellelor.Controls.PellelorOther;
 using Pellelor.Interface;
 using Pellelor.Helper;
 using Pellelor.Extensions;
 
 namespace Pellelor.Business.Supplier
 {
-    public partial class StockOrderPage : TabPage, IDataPage, IOpenOrder
+    public partial class StockOrderPage : Pellelor.Controls.PellelorControls.Pages.TabPage, IDataPage, IOpenOrder
     {
         /// <summary>
         /// 按单满量

@@ -15,7 +15,6 @@ using Pellelor.Extensions;
 using Pellelor.Helper;
 using Pellelor.Interface;
 using Pellelor.Limit.Base;
-using Pellelor.Limit.Com;
 using TorsaZo.Base;
 using TorsaZo.Data;
 using TorsaZo.Input;
@@ -30,7 +29,7 @@ using System.Windows.Forms;
 
 namespace Pellelor.Business.Supplier
 {
-    public partial class StockOrderPage : TabPage, IDataPage, IOpenOrder
+    public partial class StockOrderPage : Pellelor.Controls.PellelorControls.Pages.TabPage, IDataPage, IOpenOrder
     {
     /// <summary>
     /// Prints the order through the stock-order report template. When the template file is missing
@@ -281,7 +280,7 @@ namespace Pellelor.Business.Supplier
         }
         private void menuOutExcel_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ExpExportGrid(gridView1, Limit.Com.User.Company, "进货单列表", PellelorExportExt.Excel);
+            ExpExportGrid(gridView1, Limit.Com.User.Company, "进货单列表", PellelorExportExt.Xls);
         }
         private void LoadData()
         {

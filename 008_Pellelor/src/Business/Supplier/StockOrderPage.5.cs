@@ -4,31 +4,20 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Linq;
-using Pellelor.Controls.PellelorControls.Gridview;
 using DevExpress.XtraGrid.Columns;
 using Pellelor.Db.Model;
 using Pellelor.Limit;
-using Pellelor.Limit.Com;
 using DevExpress.XtraEditors.Repository;
 using Pellelor.Enums;
-using PellelorCommon.App;
-using Pellelor.Db.Response;
-using Pellelor.Controls.Utils;
 using Pellelor.Db.Model.Input;
 using Pellelor.Class;
-using Pellelor.Db.Model.View.Print;
 using Pellelor.Db.Model.View;
 using Pellelor.Db.Model.Db;
 using Pellelor.Db.Utils;
 using Pellelor.Extensions;
-using Pellelor.Controls.Skin.Sources;
-using Pellelor.Controls.Skin.Forms;
-using Pellelor.Db.Request.Order;
-using Pellelor.Db.Model.Search;
 using Pellelor.Interface;
 using DevExpress.XtraEditors;
 using Newtonsoft.Json;
-using Pellelor.Controls.Utils.Split;
 
 namespace Pellelor.Business.Supplier
 {

@@ -17,7 +17,7 @@ namespace Pellelor.Business.Supplier
     using System.Linq;
     using System.Windows.Forms;
 
-    public partial class StockOrderPage : TabPage, IDataPage, IOpenOrder
+    public partial class StockOrderPage : Pellelor.Controls.PellelorControls.Pages.TabPage, IDataPage, IOpenOrder
     {
         private void bitEnd_ItemClick(object sender, ItemClickEventArgs e)
         {

@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using PellelorClient.SDK;
-using PellelorClient.Base;
-using PellelorCommon.Configs;
 
 namespace Pellelor.Business.Supplier
 {

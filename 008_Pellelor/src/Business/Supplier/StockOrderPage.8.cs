@@ -1,71 +1,12 @@
-using Pellelor.Char;
-using Pellelor.Common;
-using Pellelor.Common.Models.Response;
-using Pellelor.Common.Models.Response.ReadModels;
 using Pellelor.Controls.PellelorControls;
-using Pellelor.Controls.PellelorControls.Dialogs;
-using Pellelor.Controls.PellelorControls.Dialogs.VoidReason;
 using Pellelor.Controls.PellelorControls.Pages;
-using Pellelor.DataAccess;
-using Pellelor.DataAccess.Response;
 using Pellelor.Interface;
-using Pellelor.Layout;
-using Pellelor.Layout.Model;
-using Pellelor.Modle;
-using Pellelor.Res;
-using Pellelor.Services.Response.ReadModels;
-using Pellelor.Services.Services;
-using TalsaLor;
-using Pellelor.Utilities;
-using Pellelor.Utilities.Converters;
-using Pellelor.Service.Response.ReadModels;
 using System.Windows.Forms;
 using Newtonsoft.Json;
-using Pellelor.Common.Models.Requests.Orders;
-using Pellelor.Utils.Http;
-using Pellelor.Common.Tcp.Packets.Printing;
-using Pellelor.Common.Models.Requests.Print;
-using Pellelor.Common.Models.API.Tables;
-using Pellelor.Common.Base.Enums;
-using Pellelor.Common.Models.Requests.Payment;
-using Pellelor.Common.Models.Requests.Orders.Itemized;
-using Pellelor.Controls.PellelorControls.Dialogs.ItemSearch;
-using Pellelor.Common.Models.API.Items;
-using Pellelor.Common.Models.API.Menu;
-using Pellelor.Utils;
-using Pellelor.Controls.PellelorControls.Dialogs.ItemActions;
-using Pellelor.Components.ItemAttributes;
-using Pellelor.Common.Models.API.Printers;
-using Pellelor.Common.Models.Requests.Transfer;
-using Pellelor.Common.Models.Requests.MenuConfig;
-using Pellelor.Common.Models.API.Config;
-using Pellelor.Common.Models.API.Payment;
-using Pellelor.Common.Models.Requests.Servers;
-using Pellelor.Common.Models.Requests.Printer;
-using Pellelor.Common.Models.API.Orders;
-using Pellelor.Common.Models.Requests.Reports;
-using Pellelor.Common.Models.Requests.Waits;
-using Pellelor.Common.Models.API.Waits;
-using Pellelor.Common.Models.Requests.Tables;
-using Pellelor.Controls.PellelorControls.Taskbar;
-using Pellelor.Common.Models.Requests.Transfers;
-using Pellelor.Common.Models.Requests.Registers;
-using Pellelor.Utils.Exceptions;
-using Pellelor.Common.Utils;
-using Pellelor.Common.Models.Requests.Itemized;
-using Pellelor.Modle.StockAdd;
-using Pellelor.Modle.StockOut;
-using Pellelor.Modle.StockList;
-using Pellelor.Modle.StockOrderDetails;
-using Pellelor.Modle.StockOut.RespModle;
-using Pellelor.Modle.StockAdd.RespModle;
-using Pellelor.Modle.StockOrderDetails.RespModle;
-using Pellelor.Controls.PellelorControls.Dialogs.TakeOrder;
-using Pellelor.Service.Request.Orders;
 
 namespace Pellelor.Business.Supplier
 {
-    public partial class StockOrderPage : TabPage, IDataPage, IOpenOrder
+    public partial class StockOrderPage : Pellelor.Controls.PellelorControls.Pages.TabPage, IDataPage, IOpenOrder
     {
     }
 }

@@ -7,8 +7,6 @@ using DevExpress.XtraTab;
 using Pellelor.Business.Common;
 using Pellelor.Business.Financial;
 using Pellelor.Class;
-using Pellelor.Component.Controls.Editors;
-using Pellelor.Component.Controls.Editors.Popup;
 using Pellelor.Controls.PellelorControls.Pages;
 using Pellelor.Db.Data;
 using Pellelor.Db.Model.Input;
@@ -19,11 +17,6 @@ using Pellelor.FormBase;
 using Pellelor.Form;
 using Pellelor.GridView;
 using Pellelor.Helper;
-using Pellelor.Limit.Com;
-using Pellelor.Limit.Com.Configs;
-using Pellelor.Result.Input;
-using Pellelor.Utils;
-using Pellelor.Utils.Pdf;
 using Pellelor.Web;
 using System;
 using System.Collections.Generic;
@@ -359,12 +352,12 @@ namespace Pellelor.Business.Supplier
 
         private void menOutExcel_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            ExpExportGrid(this.gridView1, Limit.Com.User.Company, "进货单查询列表", Enums.PellelorExportExt.XLS);
+            ExpExportGrid(this.gridView1, Limit.Com.User.Company, "进货单查询列表", Enums.PellelorExportExt.Xls);
         }
 
         private void menOutPdf_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            ExpExportGrid(this.gridView1, Limit.Com.User.Company, "进货单查询列表", Enums.PellelorExportExt.PDF);
+            ExpExportGrid(this.gridView1, Limit.Com.User.Company, "进货单查询列表", Enums.PellelorExportExt.Pdf);
         }
 
 
@@ -403,9 +396,9 @@ namespace Pellelor.Business.Supplier
             if (!string.IsNullOrWhiteSpace(No.Text))
                 conditons.Add(new PellelorCondition
                 {
-                    Actor = Enums.PellelorActor.AND,
+                    Actor = Enums.PellelorActor.Contains,
                     FieldName = "No",
-                    Operator = Enums.PellelorOperator.Like,
+                    Operator = Enums.PellelorOperator.And,
                     Value = No.Text
                 });
 
@@ -413,9 +406,9 @@ namespace Pellelor.Business.Supplier
             {
                 conditons.Add(new PellelorCondition
                 {
-                    Actor = Enums.PellelorActor.And_GE,
+                    Actor = Enums.PellelorActor.GreaterEqual,
                     FieldName = "BeginDate",
-                    Operator = Enums.PellelorOperator.Like,
+                    Operator = Enums.PellelorOperator.And,
                     Value = BeginDate.Text
                 });
             }
@@ -423,9 +416,9 @@ namespace Pellelor.Business.Supplier
             {
                 conditons.Add(new PellelorCondition
                 {
-                    Actor = Enums.PellelorActor.And_LE,
+                    Actor = Enums.PellelorActor.LessEqual,
                     FieldName = "EndDate",
-                    Operator = Enums.PellelorOperator.Like,
+                    Operator = Enums.PellelorOperator.And,
                     Value = EndDate.Text
                 });
             }
@@ -433,9 +426,9 @@ namespace Pellelor.Business.Supplier
             {
                 conditons.Add(new PellelorCondition
                 {
-                    Actor = Enums.PellelorActor.And,
+                    Actor = Enums.PellelorActor.Equal,
                     FieldName = "Depot",
-                    Operator = Enums.PellelorOperator.Like,
+                    Operator = Enums.PellelorOperator.And,
                     Value = DepartmentId.EditValue
                 });
             }
@@ -443,9 +436,9 @@ namespace Pellelor.Business.Supplier
             {
                 conditons.Add(new PellelorCondition
                 {
-                    Actor = Enums.PellelorActor.And,
+                    Actor = Enums.PellelorActor.Equal,
                     FieldName = "Updealer",
-                    Operator = Enums.PellelorOperator.Like,
+                    Operator = Enums.PellelorOperator.And,
                     Value = UpdealerId.EditValue
                 });
             }

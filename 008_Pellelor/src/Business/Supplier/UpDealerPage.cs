@@ -1,13 +1,10 @@
 using Pellelor.Db.Data;
 using Pellelor.Db.Model.View;
-using Pellelor.Document;
 using Pellelor.Enums;
 using Pellelor.Extensions;
 using Pellelor.Form;
 using Pellelor.GridView;
 using Pellelor.Helper;
-using Pellelor.Limit.Com;
-using Pellelor.Report;
 using Pellelor.Web;
 using System;
 using System.Collections.Generic;
@@ -28,7 +25,7 @@ using Pellelor.Db.Model.Db;
 
 namespace Pellelor.Business.Supplier
 {
-    using Limit = Pellelor.Limit.Com.Limit;
+    using static Pellelor.Limit.Com;
 
     public partial class UpDealerPage : Pellelor.Controls.PellelorControls.Pages.TabPage
     {
@@ -366,12 +363,12 @@ namespace Pellelor.Business.Supplier
 
         private void meuOutExcel_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.ExpExportGrid(gridView1, User.Company, "供应商列表", PellelorExportExt.EXCEL);
+            this.ExpExportGrid(gridView1, User.Company, "供应商列表", PellelorExportExt.Xls);
         }
 
         private void meuOutPdf_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.ExpExportGrid(gridView1, User.Company, "供应商列表", PellelorExportExt.PDF);
+            this.ExpExportGrid(gridView1, User.Company, "供应商列表", PellelorExportExt.Pdf);
         }
 
 

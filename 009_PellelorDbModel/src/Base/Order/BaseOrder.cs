@@ -32,9 +32,9 @@ namespace Pellelor.Db.Model.Base.Order
 
         /// <summary>
         /// Protected so subclasses can change the state without raising a notification. New orders
-        /// start in Write.
+        /// start in Draft.
         /// </summary>
-        protected PellelorOrderState _state = PellelorOrderState.Write;
+        protected PellelorOrderState _state = PellelorOrderState.Draft;
 
         public event PropertyChangedEventHandler PropertyChanged;
 

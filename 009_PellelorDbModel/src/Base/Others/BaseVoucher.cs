@@ -24,9 +24,9 @@ namespace Pellelor.Db.Model.Base.Others
         private string _code = "" ;
 
         /// <summary>
-        /// A new voucher is CollectMoney until Type is assigned.
+        /// A new voucher is Cash until Type is assigned.
         /// </summary>
-        private PellelorVoucherType _type= PellelorVoucherType.CollectMoney;
+        private PellelorVoucherType _type= PellelorVoucherType.Cash;
 
         /// <summary>
         /// Both bounds may be null, and nothing here requires BeginDateTime to come before

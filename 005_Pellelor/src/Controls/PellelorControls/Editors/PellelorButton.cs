@@ -305,7 +305,7 @@ namespace Pellelor.Controls.PellelorControls.Editors
             set {
 				// Switching to Normal first clears the check state, which also resets the
 				// highlight opacity to 0.
-				if (value == Pellelor.Enums.PellelorControlType.Normal)
+				if (value == Pellelor.Enums.PellelorControlType.Push)
 				{
 					this.CheckValue = false;
 				}
@@ -345,7 +345,7 @@ namespace Pellelor.Controls.PellelorControls.Editors
 		{
 			// A Check-type button that is checked keeps its highlight after the mouse leaves.
 			// Otherwise the timer fades it out.
-			if (this.Type == Pellelor.Enums.PellelorControlType.Normal || (this.Type == Pellelor.Enums.PellelorControlType.Check && !this._CheckValue))
+			if (this.Type == Pellelor.Enums.PellelorControlType.Push || (this.Type == Pellelor.Enums.PellelorControlType.Check && !this._CheckValue))
 			{
 				this._MouseIn = false;
 				this._Timer.Enabled = true;

@@ -119,7 +119,7 @@ namespace Pellelor.Controls.PellelorControls.Editors
         {
             // Only a Normal card or an unchecked Check card fades out, so a checked card keeps the
             // highlight set by CheckValue.
-            if (Type == Enums.PellelorControlType.Normal || (Type == PellelorControlType.Check && _CheckValue == false))//checktrue状态下得往下走
+            if (Type == Enums.PellelorControlType.Push || (Type == PellelorControlType.Check && _CheckValue == false))//checktrue状态下得往下走
             {
                 _MouseIn = false;
                 _Timer.Enabled = true;

@@ -176,7 +176,7 @@ namespace Pellelor.Controls.PellelorControls.Editors
 
                             // None with a null Value means not scanned yet; errors other than None
                             // and Tips are ignored and polling goes on.
-                            if (e.Error == PellelorWebError.None)
+                            if (e.Error == PellelorWebError.Succeed)
                             {
                                 if (e.Value != null)
                                 {
@@ -267,7 +267,7 @@ namespace Pellelor.Controls.PellelorControls.Editors
                     var e = new PellelorEventArgs.QrCodeGetCodeEventArgs();
                     this.OnGetCode?.Invoke(this, e);
 
-                    if (e.Error == Enums.PellelorWebError.None)
+                    if (e.Error == Enums.PellelorWebError.Succeed)
                     {
                         // Invoke waits for the UI update, so the code is on screen before the
                         // poller can find it in _qrCode.

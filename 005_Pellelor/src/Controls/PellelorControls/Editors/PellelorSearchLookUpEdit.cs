@@ -1,5 +1,3 @@
-using Pellelor.Events;
-using Pellelor.Util;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;

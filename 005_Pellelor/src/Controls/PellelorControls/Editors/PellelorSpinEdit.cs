@@ -8,7 +8,6 @@ using DevExpress.XtraEditors.Repository;
 using Pellelor.Enums;
 using Pellelor.Extensions;
 using Pellelor.Interface;
-using Pellelor.Events;
 
 namespace Pellelor.Controls.PellelorControls.Editors
 {

@@ -4,8 +4,6 @@ using DevExpress.XtraReports.UI;
 using Pellelor.Class;
 using Pellelor.Enums;
 using Pellelor.PellelorEventArgs;
-using Pellelor.PellelorEventHandles;
-using Pellelor.Methods;
 using Pellelor.Model;
 using System;
 using System.Collections;
@@ -17,6 +15,7 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Appearance = Pellelor.Class.Appearance;
 
 namespace Pellelor.Controls.PellelorControls.Editors
 {

@@ -1,3 +1,5 @@
+using System.Configuration;
+
 namespace Pellelor.Db.Utils
 {
     /// <summary>
@@ -12,8 +14,9 @@ namespace Pellelor.Db.Utils
         public static string Domain()
         {
             // This value ends with a slash because PostUrl appends relative paths directly.
-            // Removing the slash joins the host and the path.
-            return "https://windows.shopserver.example/";
+            // Removing the slash joins the host and the path. The appSettings key "Domain" in the
+            // program's .config overrides it and must end with a slash too.
+            return ConfigurationManager.AppSettings["Domain"] ?? "https://windows.shopserver.example/";
         }
 
         /// <summary>
@@ -23,8 +26,8 @@ namespace Pellelor.Db.Utils
         public static string Images()
         {
             // This value has no trailing slash, unlike Domain(), so image paths joined to it must
-            // start with one.
-            return "https://windows.shopserver.example";
+            // start with one. The appSettings key "Images" overrides it, also without the slash.
+            return ConfigurationManager.AppSettings["Images"] ?? "https://windows.shopserver.example";
         }
     }
 

@@ -20,12 +20,12 @@ namespace Pellelor.Business.Customer.Category
             InitializeComponent();
             // All six value editors use the Price style, whether the chosen condition is amount,
             // quantity or points.
-            UpgradeValue1.SetStyle(Enums.PellelorTextDisplay.Price);
-            UpgradeValue2.SetStyle(Enums.PellelorTextDisplay.Price);
-            UpgradeValue3.SetStyle(Enums.PellelorTextDisplay.Price);
-            DowngradeValue1.SetStyle(Enums.PellelorTextDisplay.Price);
-            DowngradeValue2.SetStyle(Enums.PellelorTextDisplay.Price);
-            DowngradeValue3.SetStyle(Enums.PellelorTextDisplay.Price);
+            UpgradeValue1.SetStyle(Enums.PellelorTextDisplay.Float2);
+            UpgradeValue2.SetStyle(Enums.PellelorTextDisplay.Float2);
+            UpgradeValue3.SetStyle(Enums.PellelorTextDisplay.Float2);
+            DowngradeValue1.SetStyle(Enums.PellelorTextDisplay.Float2);
+            DowngradeValue2.SetStyle(Enums.PellelorTextDisplay.Float2);
+            DowngradeValue3.SetStyle(Enums.PellelorTextDisplay.Float2);
         }
 
         /// <summary>

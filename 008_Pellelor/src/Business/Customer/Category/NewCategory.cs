@@ -19,16 +19,16 @@ namespace Pellelor.Business.Customer.Category
         public NewCategory()
         {
             InitializeComponent();
-            Level.SetStyle(PellelorTextDisplay.InvertText);
-            this.Agio.SetStyle(PellelorTextDisplay.Discount);
-            this.ScoreAgio.SetStyle(PellelorTextDisplay.Percent);
-            this.ScoreConvertAgio.SetStyle(PellelorTextDisplay.Percent);
-            this.Rebate.SetStyle(PellelorTextDisplay.Percent);
+            Level.SetStyle(PellelorTextDisplay.Text50);
+            this.Agio.SetStyle(PellelorTextDisplay.Agio);
+            this.ScoreAgio.SetStyle(PellelorTextDisplay.Agio);
+            this.ScoreConvertAgio.SetStyle(PellelorTextDisplay.Agio);
+            this.Rebate.SetStyle(PellelorTextDisplay.Agio);
             // The range is 0 to 50, where 0 means the category never expires.
-            this.ExpiryYear.SetStyle(PellelorTextDisplay.Numeric, 0, 50);
+            this.ExpiryYear.SetStyle(PellelorTextDisplay.Number, 0, 50);
             this.Type.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
                 new DevExpress.XtraEditors.Controls.RadioGroupItem() { Description = PellelorOrganType.Customer.getDescription(), Value = PellelorOrganType.Customer },
-                new DevExpress.XtraEditors.Controls.RadioGroupItem() { Description = PellelorOrganType.Project.getDescription(), Value = PellelorOrganType.Project }
+                new DevExpress.XtraEditors.Controls.RadioGroupItem() { Description = PellelorOrganType.DownDealer.getDescription(), Value = PellelorOrganType.DownDealer }
             });
             Type.SelectedIndex = 0;
         }
@@ -49,7 +49,7 @@ namespace Pellelor.Business.Customer.Category
                 // the parameterless constructor.
                 Type.SelectedIndex = _Category.Type == PellelorOrganType.Customer ? 0 : 1;
             }
-            if (editType == PellelorFormEditType.Copy)
+            if (editType == PellelorFormEditType.CopyNew)
             {
                 // Clearing Id makes CreateUpdate store a new record. The default and
                 // upgrade/downgrade flags are reset so the copy does not inherit them.

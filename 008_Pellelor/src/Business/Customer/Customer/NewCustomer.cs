@@ -57,8 +57,8 @@ namespace Pellelor.Business.Customer.Customer
         public NewCustomer()
         {
             this.InitializeComponent();
-            this.Mobile.SetStyle(Enums.PellelorTextDisplay.PhoneNo);
-            this.MemoName.SetStyle(Enums.PellelorTextDisplay.String);
+            this.Mobile.SetStyle(Enums.PellelorTextDisplay.Mobile);
+            this.MemoName.SetStyle(Enums.PellelorTextDisplay.Text50);
         }
 
         public NewCustomer(PellelorFormEditType editType, CustomerRelationInfo customer)
@@ -77,7 +77,7 @@ namespace Pellelor.Business.Customer.Customer
             this.Binding();
             if (this.EditType == PellelorFormEditType.Edit)
             {
-                this.Mobile.SetStyle(PellelorTextDisplay.PhoneDisplay);
+                this.Mobile.SetStyle(PellelorTextDisplay.Mobile);
                 // Edit mode drops the department/staff row. The lower panel moves up into its
                 // place and the form shrinks by that row's height (34 px with the designer sizes).
                 this.panelControl2.Visible = false;
@@ -123,7 +123,7 @@ namespace Pellelor.Business.Customer.Customer
                 return;
             }
 
-            List<CustomerCategory> categorys = response.Value.deserializeObject<List<CustomerCategory>>();
+            List<Db.Model.Db.CustomerCategory> categorys = response.Value.deserializeObject<List<Db.Model.Db.CustomerCategory>>();
             CategoryId.Properties.View.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn { Caption = "Id", FieldName = "Id" });
             CategoryId.Properties.View.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn { Caption = "编号", FieldName = "Code", Visible = true, });
             CategoryId.Properties.View.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn { Caption = "客户类型", FieldName = "Level", Visible = true, });
@@ -131,9 +131,9 @@ namespace Pellelor.Business.Customer.Customer
             CategoryId.Properties.ValueMember = "Id";
             // The category shown is Level. The save copies this display text into Category.
             CategoryId.Properties.DisplayMember = "Level";
-            if (this.EditType == PellelorFormEditType.Add)
+            if (this.EditType == PellelorFormEditType.New)
             {
-                response = new DbCommon().QueryDepartments(PellelorDepartmentType.Reception, true);
+                response = new DbCommon().QueryDepartments(PellelorDepartmentType.Store, true);
                 // Unlike the category failure, this leaves the dialog open with the staff lookup
                 // unfilled.
                 if (!response.Succeed)
@@ -158,7 +158,7 @@ namespace Pellelor.Business.Customer.Customer
                 this.DepartmentId.Properties.ValueMember = "Id";
                 this.DepartmentId.Properties.DisplayMember = "Department";
                 this.DepartmentId.ForceInitialize();
-                response = new DbCommon().QueryLimitUsers(PellelorDepartmentType.Reception, true);
+                response = new DbCommon().QueryLimitUsers(PellelorDepartmentType.Store, true);
                 if (!response.Succeed)
                 {
                     response.showMessage(this, MessageBoxIcon.Asterisk);
@@ -212,14 +212,14 @@ namespace Pellelor.Business.Customer.Customer
             // Fields listed here must be filled before saving. Phone, birthday, department and
             // staff are required only for new records.
             List<Control> controls = new List<Control>();
-            if (this.EditType == PellelorFormEditType.Add)
+            if (this.EditType == PellelorFormEditType.New)
             {
                 controls.Add(this.Mobile);
                 controls.Add(this.Birthday);
                 controls.Add(this.DepartmentId);
                 controls.Add(this.PersonnelId);
             }
-            CustomerCategory category = this.CategoryId.GetSelectedDataRow() as CustomerCategory;
+            Db.Model.Db.CustomerCategory category = this.CategoryId.GetSelectedDataRow() as Db.Model.Db.CustomerCategory;
 
             // An activation date is required only when the chosen category has a nonzero
             // ExpiryYear.
@@ -234,7 +234,7 @@ namespace Pellelor.Business.Customer.Customer
                 return;
             }
             // The phone is validated only on add, since it is read-only when editing.
-            if (this.EditType == PellelorFormEditType.Add && !this.Mobile.Text.getValue<string>().isPhone())
+            if (this.EditType == PellelorFormEditType.New && !this.Mobile.Text.getValue<string>().isPhone())
             {
                 this.ShowMessage("请输入正确的手机号!", MessageBoxIcon.Asterisk);
                 this.Mobile.Focus();
@@ -280,7 +280,7 @@ namespace Pellelor.Business.Customer.Customer
             // With no category row selected, ActiveDate keeps its current Enabled state.
             if (this.CategoryId.GetSelectedDataRow() != null)
             {
-                CustomerCategory customerCategory = this.CategoryId.GetSelectedDataRow() as CustomerCategory;
+                Db.Model.Db.CustomerCategory customerCategory = this.CategoryId.GetSelectedDataRow() as Db.Model.Db.CustomerCategory;
                 if (customerCategory != null)
                 {
                     // Activation date is editable only for categories with a positive ExpiryYear.

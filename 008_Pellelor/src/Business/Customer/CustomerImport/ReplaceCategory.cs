@@ -5,7 +5,6 @@ using Pellelor.Db.Utils;
 using Pellelor.Enums;
 using Pellelor.Extensions;
 using Pellelor.FormBase;
-using Pellelor.Utils;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -53,9 +52,9 @@ new GridViewColumnStyle("Category","类别",true,true,true,true,300,100,DevExpre
             };
 
             PellelorGridViewHelper.CreateColumns(gridView1, gridViewColumns);
-            var response = new Db.Data.CustomerRelation().QueryCustomerCategoryList(PellelorOrganType.customer, true); if (!response.Succeed) { response.showMessage(this, MessageBoxIcon.Asterisk); return; }
-            var dataList = response.Value.deserializeObject<List<CustomerCategory>>();
-            var levelEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemSearchLookUpEdit>(gridView1, PellelorTextDisplay.Text, false);
+            var response = new Db.Data.CustomerRelation().QueryCustomerCategoryList(PellelorOrganType.Customer, true); if (!response.Succeed) { response.showMessage(this, MessageBoxIcon.Asterisk); return; }
+            var dataList = response.Value.deserializeObject<List<Db.Model.Db.CustomerCategory>>();
+            var levelEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemSearchLookUpEdit>(gridView1, PellelorTextDisplay.Text50, false);
             // The popup's search box filters 100 ms after typing stops.
             levelEdit.Popup += (s, e) => { (((IPopupControl)s).PopupWindow.Controls.Find("teFind", true)[0] as TextEdit).Properties.EditValueChangedDelay = 100; };
             // The lookup shows Level but stores Id, so Category holds a category Id as text.

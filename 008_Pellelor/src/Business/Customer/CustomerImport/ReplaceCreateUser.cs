@@ -64,14 +64,14 @@ namespace Pellelor.Business.Customer.CustomerImport
 
             // If the user query fails, the creator column keeps its plain editor, since the lookup
             // is never attached.
-            var personResponse = (new DbCommon()).QueryLimitUsers(PellelorDepartmentType.市场与客户服务部, true);
+            var personResponse = (new DbCommon()).QueryLimitUsers(PellelorDepartmentType.Store, true);
             if (!personResponse.Succeed)
             {
                 personResponse.showMessage(this, MessageBoxIcon.Information);
                 return;
             }
             List<PersonnelSelectInfo> person = personResponse.Value.deserializeObject<List<PersonnelSelectInfo>>();
-            var reslukupPerson = this.gridView1.CreateRepositoryItem<RepositoryItemSearchLookUpEdit>(PellelorTextDisplay.NAME, false);
+            var reslukupPerson = this.gridView1.CreateRepositoryItem<RepositoryItemSearchLookUpEdit>(PellelorTextDisplay.Text50, false);
             reslukupPerson.Popup += (s, e) =>
             {
                 // Assumes the popup holds a control named "teFind"; indexing [0] throws if it does

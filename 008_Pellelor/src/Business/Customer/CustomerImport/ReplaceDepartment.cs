@@ -57,7 +57,7 @@ namespace Pellelor.Business.Customer.CustomerImport
 
             // If this query fails, the method returns before attaching the lookup editor, and the
             // department column shows raw Ids.
-            PellelorResponse response = new DbCommon().QueryDepartmentsAll(PellelorDepartmentType.终端, true);
+            PellelorResponse response = new DbCommon().QueryDepartmentsAll(PellelorDepartmentType.Store, true);
 
             if (!response.Succeed)
             {
@@ -68,7 +68,7 @@ namespace Pellelor.Business.Customer.CustomerImport
 
             List<DepartmentSelectInfo> lookupItem = Pellelor.Db.Utils.PellelorResponseExtensions.deserializeObject<List<DepartmentSelectInfo>>(response.Value);
 
-            RepositoryItemSearchLookUpEdit riSearchLookUpEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemSearchLookUpEdit>(gridView1);
+            RepositoryItemSearchLookUpEdit riSearchLookUpEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemSearchLookUpEdit>(gridView1, PellelorTextDisplay.None);
 
             // Sets a 100 ms debounce on the popup's search box. Indexing [0] throws if no control
             // named "teFind" exists.

@@ -20,7 +20,7 @@ namespace Pellelor.Business.Customer.Deposit
 		public CustomAmount() : base()
 		{
 			InitializeComponent();
-			Amount.SetStyle(PellelorTextDisplay.Decimal_0, false);
+			Amount.SetStyle(PellelorTextDisplay.Number, false);
 		}
 		
         private void butOk_Click(object sender, System.EventArgs e)

@@ -1,5 +1,4 @@
 using Pellelor.Controls.PellelorControls.Editors;
-using Pellelor.Controls.PellelorControls.Grids;
 using Pellelor.Db.Data;
 using Pellelor.Db.Model.Db;
 using Pellelor.Db.Model.Input;
@@ -30,20 +29,20 @@ namespace Pellelor.Business.Customer.DownDealer
         public NewDownDealer()
         {
             InitializeComponent();
-            Code.SetStyle(PellelorTextDisplay.Simple);
-            Short.SetStyle(PellelorTextDisplay.Short);
-            Company.SetStyle(PellelorTextDisplay.Text);
-            Pym.SetStyle(PellelorTextDisplay.Pym);
-            CompanyTelephone.SetStyle(PellelorTextDisplay.Text);
-            CompanyFax.SetStyle(PellelorTextDisplay.Text);
-            Contact.SetStyle(PellelorTextDisplay.Short);
-            Address.SetStyle(PellelorTextDisplay.ShortText);
-            Email.SetStyle(PellelorTextDisplay.ShortText);
-            Mobile.SetStyle(PellelorTextDisplay.Phone);
-            AccountName.SetStyle(PellelorTextDisplay.Text);
-            Bank.SetStyle(PellelorTextDisplay.Text);
-            BankCardCode.SetStyle(PellelorTextDisplay.BankCardCode);
-            InitialBalance.SetStyle(PellelorTextDisplay.Money);
+            Code.SetStyle(PellelorTextDisplay.Code);
+            Short.SetStyle(PellelorTextDisplay.Text20);
+            Company.SetStyle(PellelorTextDisplay.Text50);
+            Pym.SetStyle(PellelorTextDisplay.Pym50);
+            CompanyTelephone.SetStyle(PellelorTextDisplay.Text50);
+            CompanyFax.SetStyle(PellelorTextDisplay.Text50);
+            Contact.SetStyle(PellelorTextDisplay.Text20);
+            Address.SetStyle(PellelorTextDisplay.Text100);
+            Email.SetStyle(PellelorTextDisplay.Text100);
+            Mobile.SetStyle(PellelorTextDisplay.Mobile);
+            AccountName.SetStyle(PellelorTextDisplay.Text50);
+            Bank.SetStyle(PellelorTextDisplay.Text50);
+            BankCardCode.SetStyle(PellelorTextDisplay.BankCode);
+            InitialBalance.SetStyle(PellelorTextDisplay.Float2);
         }
         /// <summary>
         /// Any failed lookup closes the dialog and returns before Binding runs, so a closed dialog
@@ -68,7 +67,7 @@ namespace Pellelor.Business.Customer.DownDealer
                     Close();
                     return;
                 }
-                PellelorResponse response = new DbCommon().QueryDealerTypeList(showToolTip: false);
+                PellelorResponse response = new DbCommon().QueryDealerTypeList(showSplash: false);
                 if (!response.Succeed)
                 {
                     response.showMessage(MessageBoxIcon.Asterisk);
@@ -76,7 +75,7 @@ namespace Pellelor.Business.Customer.DownDealer
                     return;
                 }
                 var dealerType = response.Value.deserializeObject<System.Collections.Generic.List<DealerType>>();
-                response = new Pellelor.Db.Data.DownDealer().QueryClassList(showToolTip: false);
+                response = new Pellelor.Db.Data.DownDealer().QueryClassList(showSplash: false);
                 if (!response.Succeed)
                 {
                     response.showMessage(MessageBoxIcon.Asterisk);
@@ -84,15 +83,15 @@ namespace Pellelor.Business.Customer.DownDealer
                     return;
                 }
                 var downDealerClass = response.Value.deserializeObject<System.Collections.Generic.List<DownDealerClass>>();
-                response = new Pellelor.Db.Data.DownDealer().QueryCustomerCategoryList(showToolTip: false);
+                response = new Pellelor.Db.Data.DownDealer().QueryCustomerCategoryList(showSplash: false);
                 if (!response.Succeed)
                 {
                     response.showMessage(MessageBoxIcon.Asterisk);
                     Close();
                     return;
                 }
-                var customerCategory = response.Value.deserializeObject<System.Collections.Generic.List<CustomerCategory>>();
-                response = new DbCommon().QueryDepartments(PellelorDepartmentType.Distributor, showToolTip: false);
+                var customerCategory = response.Value.deserializeObject<System.Collections.Generic.List<Db.Model.Db.CustomerCategory>>();
+                response = new DbCommon().QueryDepartments(PellelorDepartmentType.Store, showSplash: false);
                 if (!response.Succeed)
                 {
                     response.showMessage(MessageBoxIcon.Asterisk);
@@ -123,7 +122,7 @@ namespace Pellelor.Business.Customer.DownDealer
                 // A copy resets Id to 0 before the Id > 0 check below. This skips loading the old
                 // channels, and the save is sent with Id 0. Code, balance and the invalid flag are
                 // reset so they are not taken from the source record.
-                if (editType == PellelorFormEditType.Copy)
+                if (editType == PellelorFormEditType.CopyNew)
                 {
                     _CreateDownDealer.DownDealer.Id = 0;
                     _CreateDownDealer.DownDealer.InitialBalance = 0;
@@ -136,7 +135,7 @@ namespace Pellelor.Business.Customer.DownDealer
                 // the tree is skipped.
                 if (_CreateDownDealer.DownDealer.Id > 0)
                 {
-                    response = new Pellelor.Db.Data.DownDealer().QueryChannelList(_CreateDownDealer.DownDealer.Id, showToolTip: false);
+                    response = new Pellelor.Db.Data.DownDealer().QueryChannelList(_CreateDownDealer.DownDealer.Id, showSplash: false);
                     if (!response.Succeed)
                     {
                         response.showMessage(MessageBoxIcon.Asterisk);

@@ -61,7 +61,7 @@ namespace Pellelor.Business.Customer.Voucher
             InitializeDataSource(id);
 
             //复制新增，清空Id、统计相关信息
-            if (editype == PellelorFormEditType.Copy)
+            if (editype == PellelorFormEditType.CopyNew)
             {
                 _Voucher.Id = 0;
                 _Voucher.Picked = 0;
@@ -77,7 +77,7 @@ namespace Pellelor.Business.Customer.Voucher
 
             // The index order must match the Type radio items (1, 2, 4, 8 for points, cash,
             // discount, recharge); setting the index runs Type_SelectedIndexChanged.
-            if (_Voucher.Type == PellelorVoucherType.Points)
+            if (_Voucher.Type == PellelorVoucherType.Score)
             {
                 Type.SelectedIndex = 0;
             }
@@ -85,11 +85,11 @@ namespace Pellelor.Business.Customer.Voucher
             {
                 Type.SelectedIndex = 1;
             }
-            else if (_Voucher.Type == PellelorVoucherType.Discount)
+            else if (_Voucher.Type == PellelorVoucherType.Agio)
             {
                 Type.SelectedIndex = 2;
             }
-            else if (_Voucher.Type == PellelorVoucherType.Recharge)
+            else if (_Voucher.Type == PellelorVoucherType.Deposit)
             {
                 Type.SelectedIndex = 3;
             }
@@ -113,7 +113,7 @@ namespace Pellelor.Business.Customer.Voucher
             }
 
             //赠送参数
-            Donation.SetStyle(Type.SelectedIndex == 0 ? PellelorTextDisplay.Points : PellelorTextDisplay.Number);
+            Donation.SetStyle(Type.SelectedIndex == 0 ? PellelorTextDisplay.Number : PellelorTextDisplay.Number);
         }
 
         /// <summary>
@@ -127,7 +127,7 @@ namespace Pellelor.Business.Customer.Voucher
                 sc.ShowWaitForm();
 
                 //客户类别
-                PellelorResponse jr = new Db.Data.CustomerCategory().QueryList();
+                PellelorResponse jr = new Db.Data.CustomerCategory().QueryList(PellelorOrganType.Customer);
                 if (!jr.Succeed)
                 {
                     jr.showMessage();
@@ -222,7 +222,7 @@ namespace Pellelor.Business.Customer.Voucher
             trlDepot.ClearNodes();
 
             //获取销售部门或销售部门和配送部门
-            PellelorResponse jr = new DbCommon().QueryDepartments(Type.SelectedIndex == 3 ? PellelorDepartmentType.MemberRecharge : PellelorDepartmentType.MemberECommerce);
+            PellelorResponse jr = new DbCommon().QueryDepartments(Type.SelectedIndex == 3 ? PellelorDepartmentType.Store : PellelorDepartmentType.Store);
             if (!jr.Succeed)
             {
                 jr.showMessage();
@@ -326,13 +326,13 @@ namespace Pellelor.Business.Customer.Voucher
         {
             if (Type.SelectedIndex == 2)
             {
-                Donation.SetStyle(PellelorTextDisplay.Discount, 0.01M, 1.000M);
+                Donation.SetStyle(PellelorTextDisplay.Agio, 0.01M, 1.000M);
             }
             else
             {
                 if (Type.SelectedIndex == 0)
                 {
-                    Donation.SetStyle(PellelorTextDisplay.Points, 1m, 9999999M);
+                    Donation.SetStyle(PellelorTextDisplay.Number, 1m, 9999999M);
                     // Points vouchers always target member customers.
                     UsedMemberShip.SelectedIndex = 1;
                     chklCustomerCategory.Enabled = true;
@@ -340,7 +340,7 @@ namespace Pellelor.Business.Customer.Voucher
 
                 if (Type.SelectedIndex == 1)
                 {
-                    Donation.SetStyle(PellelorTextDisplay.Discount);
+                    Donation.SetStyle(PellelorTextDisplay.Agio);
                     // Rounds to the user's decimal setting, e.g. with Enob 2, 12.345 becomes 12.35
                     // (midpoint away from zero).
                     Donation.EditValue = decimal.Round(Donation.EditValue.getValue<decimal>(), (int)Limit.Com.User.Enob, MidpointRounding.AwayFromZero);
@@ -461,7 +461,7 @@ namespace Pellelor.Business.Customer.Voucher
                 BeginDateTime, EndDateTime, Donation, Circulation
             };
 
-            if (_Voucher.Type != PellelorVoucherType.Recharge)
+            if (_Voucher.Type != PellelorVoucherType.Deposit)
             {
                 cs.Add(NumAt);
                 // The per-person limit is validated only for member-customer, non-recharge
@@ -529,7 +529,7 @@ namespace Pellelor.Business.Customer.Voucher
             }
 
             //适用商品品类
-            if (!chkAllProductClass.Checked && _Voucher.Type != PellelorVoucherType.Recharge)
+            if (!chkAllProductClass.Checked && _Voucher.Type != PellelorVoucherType.Deposit)
             {
                 // Ids of 0 or less are dropped.
                 var id = GetNodeId(trlProductClass.Nodes, "Id").Where(x => x.getValue<int>() > 0).ToList();
@@ -545,7 +545,7 @@ namespace Pellelor.Business.Customer.Voucher
                 _Voucher.ProductClassAbstract = string.Join(",", caption);
             }
 
-            if (chkAllProductClass.Checked && _Voucher.Type != PellelorVoucherType.Recharge)
+            if (chkAllProductClass.Checked && _Voucher.Type != PellelorVoucherType.Deposit)
             {
                 _Voucher.ProductClassAbstract = "全品类";
                 _Voucher.ProductClass = "";
@@ -576,7 +576,7 @@ namespace Pellelor.Business.Customer.Voucher
             _Voucher.Department = string.Join(",", depIds);
 
 
-            if (_Voucher.Type != PellelorVoucherType.Recharge && _Voucher.CustomerCategory != "")
+            if (_Voucher.Type != PellelorVoucherType.Deposit && _Voucher.CustomerCategory != "")
             {
                 // E.g. with a circulation of 100, a per-person limit of 150 is refused.
                 if (_Voucher.CanPickCount <= 0 || _Voucher.CanPickCount > _Voucher.Circulation)

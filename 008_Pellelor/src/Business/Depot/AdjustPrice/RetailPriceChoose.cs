@@ -15,9 +15,9 @@ namespace Pellelor.Business.Depot.AdjustPrice
         public RetailPriceChoose()
         {
             InitializeComponent();
-            RetailPrice1.SetStyle(Enums.PellelorTextDisplay.Decimal_3_2);
-            RetailPrice2.SetStyle(Enums.PellelorTextDisplay.Decimal_3_2);
-            RetailPrice3.SetStyle(Enums.PellelorTextDisplay.Decimal_3_2);
+            RetailPrice1.SetStyle(Enums.PellelorTextDisplay.Float2);
+            RetailPrice2.SetStyle(Enums.PellelorTextDisplay.Float2);
+            RetailPrice3.SetStyle(Enums.PellelorTextDisplay.Float2);
         }
 
         /// <summary>

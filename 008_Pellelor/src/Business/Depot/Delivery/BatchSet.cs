@@ -13,7 +13,7 @@ namespace Pellelor.Business.Depot.Delivery
         public BatchSet()
         {
             InitializeComponent();
-            RetailAgio.SetStyle(Enums.PellelorTextDisplay.Decimal_2);
+            RetailAgio.SetStyle(Enums.PellelorTextDisplay.Agio);
         }
 
         /// <summary>

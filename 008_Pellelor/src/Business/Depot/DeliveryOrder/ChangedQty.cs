@@ -72,7 +72,7 @@ namespace Pellelor.Business.Depot.DeliveryOrder
             List<GridColumn> columns = new List<GridColumn>();
             // A single text repository item is shared by every model column, so its KeyDown
             // handler covers them all.
-            var txt = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(Enums.PellelorTextDisplay.整数);
+            var txt = gridView1.CreateRepositoryItem<RepositoryItemTextEdit>(Enums.PellelorTextDisplay.Number);
             txt.MaxLength = 6;
             
             // One integer column per distinct model, sorted. The DataTable column name equals the
@@ -113,10 +113,10 @@ namespace Pellelor.Business.Depot.DeliveryOrder
             });
             gridView1.Columns.AddRange(columns.ToArray());
 
-            RepositoryItemComboBox retail = gridView1.CreateRepositoryItem<RepositoryItemComboBox>(Enums.PellelorTextDisplay.整数);
-            retail.Items.Add(Enums.PellelorRetailPriceType.全部配送C);
-            retail.Items.Add(Enums.PellelorRetailPriceType.部分配送B);
-            retail.Items.Add(Enums.PellelorRetailPriceType.不零售A);
+            RepositoryItemComboBox retail = gridView1.CreateRepositoryItem<RepositoryItemComboBox>(Enums.PellelorTextDisplay.Number);
+            retail.Items.Add(Enums.PellelorRetailPriceType.RetailPrice1);
+            retail.Items.Add(Enums.PellelorRetailPriceType.RetailPrice2);
+            retail.Items.Add(Enums.PellelorRetailPriceType.RetailPrice3);
             // Shows the enum description rather than its numeric value.
             retail.CustomDisplayText += Combobox_CustomDisplayText;
             retail.CustomItemDisplayText += Combobox_CustomItemDisplayText;
@@ -126,7 +126,7 @@ namespace Pellelor.Business.Depot.DeliveryOrder
             gridView1.Columns["RetailPriceIndex"].ColumnEdit = retail;
             gridView1.Columns["RetailPriceIndex"].OptionsColumn.AllowEdit = true;
 
-            var spinE = gridView1.CreateRepositoryItem<RepositoryItemSpinEdit>(Enums.PellelorTextDisplay.最多4位小数20位长度);
+            var spinE = gridView1.CreateRepositoryItem<RepositoryItemSpinEdit>(Enums.PellelorTextDisplay.Float3);
             spinE.MaxValue = 1;
             spinE.KeyDown += Agio_KeyDown;
             gridView1.Columns["RetailAgio"].ColumnEdit = spinE;
@@ -186,7 +186,7 @@ namespace Pellelor.Business.Depot.DeliveryOrder
             }
         }
 
-        private GridView GridView => gridView1;
+        private DevExpress.XtraGrid.Views.Grid.GridView GridView => gridView1;
         private void Txt_KeyDown(object sender, KeyEventArgs e)
         {
             var editor = sender as TextEdit;

@@ -69,7 +69,7 @@ namespace Pellelor.Business.Depot.ProductImport
                     };
             PellelorGridViewHelper.CreateColumns(gridView1, columns);
 
-            var ret = new DbCommon().QueryOrgan(Enums.PellelorOrganType.Management, false);
+            var ret = new DbCommon().QueryOrgan(Enums.PellelorOrganType.UpDealer, false);
             // On failure no lookup editor is attached, so butReplace_Click finds no supplier list
             // and matches nothing.
             if (!ret.Succeed)
@@ -79,7 +79,7 @@ namespace Pellelor.Business.Depot.ProductImport
             }
 
             var organs = ret.Value.deserializeObject<List<OrganInfo>>();
-            var checkEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemSearchLookUpEdit>(gridView1, Enums.PellelorTextDisplay.ImageTextDesc, false);
+            var checkEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemSearchLookUpEdit>(gridView1, Enums.PellelorTextDisplay.None, false);
             // Cuts the search box filter delay to 100 ms so the popup list narrows while typing.
             checkEdit.Popup += (s, e) =>
             {

@@ -131,7 +131,7 @@ namespace Pellelor.Business.Depot.ProductManager
             if (TrlList.FocusedNode != null && Convert.ToInt32(TrlList.FocusedNode.GetValue("Id")) > 0)
             {
                 List<PellelorCondition> lstConditions = new List<PellelorCondition>();
-                lstConditions.Add(new PellelorCondition() { Actor = PellelorActor.And, FieldName = "ProductClass", Operator = PellelorOperator.Eq, Value = trlList.FocusedNode.GetValue("Id") });
+                lstConditions.Add(new PellelorCondition() { Actor = PellelorActor.Equal, FieldName = "ProductClass", Operator = PellelorOperator.And, Value = trlList.FocusedNode.GetValue("Id") });
                 GetData(new DepotCondition() { Conditions = lstConditions });
             }
             else
@@ -193,7 +193,7 @@ namespace Pellelor.Business.Depot.ProductManager
         {
             try
             {
-                using (FindForm Find = new FindForm(PellelorFormType.Product_Depot))
+                using (FindForm Find = new FindForm(PellelorFormType.ProductManager))
                 {
                     if (Find.ShowDialog() == DialogResult.OK)
                     {

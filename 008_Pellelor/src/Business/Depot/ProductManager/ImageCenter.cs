@@ -26,6 +26,7 @@ namespace Pellelor.Business.Depot.ProductManager
     using Pellelor.Limit;
     using Pellelor.Properties;
     using Pellelor.Web;
+    using Pellelor.Business.Depot.Image;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -191,7 +192,7 @@ namespace Pellelor.Business.Depot.ProductManager
             if (arrays.Any())
             {
                 accordionControl1.BeginUpdate();
-                AccordionControlElement groupImage = new AccordionControlElement()
+                Pellelor.Class.AccordionControlElement groupImage = new Pellelor.Class.AccordionControlElement()
                 {
                     Text = " 文件夹",
                     Expanded = true,
@@ -200,7 +201,7 @@ namespace Pellelor.Business.Depot.ProductManager
                 };
                 foreach (var item in arrays)
                 {
-                    groupImage.Elements.Add(new AccordionControlElement { Text = item, Style = ElementStyle.Item });
+                    groupImage.Elements.Add(new Pellelor.Class.AccordionControlElement { Text = item, Style = ElementStyle.Item });
                 }
                 accordionControl1.Elements.Add(groupImage);
                 accordionControl1.EndUpdate();
@@ -256,7 +257,7 @@ namespace Pellelor.Business.Depot.ProductManager
         {
             GalleryItemGroup galleryItemGroup = new GalleryItemGroup();
             galleryItemGroup.CaptionAlignment = GalleryItemGroupCaptionAlignment.Stretch;
-            foreach (var path in paths.Paths)
+            foreach (PellelorPath path in paths.Paths)
             {
                 var item = this.CreateItem(path.Path, path.Url);
                 if (item != null)
@@ -372,7 +373,7 @@ namespace Pellelor.Business.Depot.ProductManager
                     break;
                 case "itemRemove":
                     this.RemoveItem(this.CenterHeader, new string[] { galleryItem.Caption });
-                    var result = new ProductManager().DeleteDirectoryImages(new string[] { galleryItem.Caption }, show: true);
+                    var result = new ProductManager().DeleteDirectoryImages(new string[] { galleryItem.Caption }, showSplash: true);
                     if (!result.Succeed)
                     {
                         this.ShowMessage(result.Message, MessageBoxIcon.Asterisk);
@@ -508,7 +509,7 @@ namespace Pellelor.Business.Depot.ProductManager
             // Only item elements are folders. The group header is ignored.
             if (e.Element.Style == ElementStyle.Item)
             {
-                var response = new ProductManager().QueryImages(e.Element.Text, show: true);
+                var response = new ProductManager().QueryImages(e.Element.Text, showSplash: true);
                 if (!response.Succeed)
                 {
                     this.ShowMessage(response.Message, MessageBoxIcon.Asterisk);
@@ -857,7 +858,7 @@ namespace Pellelor.Business.Depot.ProductManager
                         var urls = this.CenterCheckedItems.Select(x => x.Caption).ToArray();
                         this.RemoveItem(header, urls);
                         this.CenterCheckedItems.Clear();
-                        var result = new ProductManager().DeleteDirectoryImages(urls, show: true);
+                        var result = new ProductManager().DeleteDirectoryImages(urls, showSplash: true);
                         if (!result.Succeed)
                         {
                             this.ShowMessage(result.Message, MessageBoxIcon.Asterisk);
@@ -939,11 +940,11 @@ namespace Pellelor.Business.Depot.ProductManager
                     // Images removed in the product gallery are therefore left out of what is
                     // saved.
                     var paths = new UpdateProductImage { ImageUrls = new List<ProductImage>(), ProductId = ProductHeader.ProductId };
-                    foreach (var item in ProductHeader.DataSource.Paths)
+                    foreach (PellelorPath item in ProductHeader.DataSource.Paths)
                     {
                         paths.ImageUrls.Add(new Db.Model.Db.ProductImage { ImageUrl = item.Url });
                     }
-                    var result = new ProductManager().UpdateImages(paths, show: false);
+                    var result = new ProductManager().UpdateImages(paths, showSplash: false);
                     if (!result.Succeed)
                     {
                         this.ShowMessage(result.Message, MessageBoxIcon.Asterisk);

@@ -62,8 +62,8 @@ namespace Pellelor.Business.Depot.ProductManager
             get { return galleryFilters.Gallery.Groups[0]; }
         }
 
-        Image currentImage;
-        protected virtual Image CurrentImage
+        System.Drawing.Image currentImage;
+        protected virtual System.Drawing.Image CurrentImage
         {
             get { return currentImage; }
             set
@@ -81,7 +81,7 @@ namespace Pellelor.Business.Depot.ProductManager
         /// Renders the previewed picture onto a new 800×800 bitmap at 96 DPI; the caller owns it
         /// and must dispose it. Returns null when nothing is loaded.
         /// </summary>
-        protected virtual Image GetImage()
+        protected virtual System.Drawing.Image GetImage()
         {
             if (this.CurrentImage == null || this.PictureEdit.Image == null)
             {
@@ -164,7 +164,7 @@ namespace Pellelor.Business.Depot.ProductManager
                 manager.SetWaitFormCaption("数据上传中...");
                 manager.SetWaitFormDescription("请稍等片刻...");
 
-                Image bmp = GetImage();
+                System.Drawing.Image bmp = GetImage();
                 if (!Directory.Exists(helper.ProductImageFolder))
                 {
                     Directory.CreateDirectory(helper.ProductImageFolder);
@@ -416,7 +416,7 @@ namespace Pellelor.Business.Depot.ProductManager
         /// Returns a new bitmap the size of destRect that the caller owns. scrRect is mapped onto
         /// destRect in pixels.
         /// </summary>
-        protected virtual Image CreateImage(System.Drawing.Image img, Rectangle destRect, Rectangle scrRect)
+        protected virtual System.Drawing.Image CreateImage(System.Drawing.Image img, Rectangle destRect, Rectangle scrRect)
         {
             Bitmap bmp = new Bitmap(destRect.Width, destRect.Height);
             bmp.SetResolution(96, 96);
@@ -447,7 +447,7 @@ namespace Pellelor.Business.Depot.ProductManager
                     {
                         try
                         {
-                            Image image = Image.FromFile(path.Path);
+                            System.Drawing.Image image = System.Drawing.Image.FromFile(path.Path);
                             TileItem item = new TileItem() { Tag = path, BackgroundImage = PellelorGraphicHelper.CreateThumbImage(image, 210), BackgroundImageScaleMode = TileItemImageScaleMode.Squeeze, BackgroundImageAlignment = TileItemContentAlignment.MiddleCenter };
                             res.Items.Add(item);
                         }
@@ -523,7 +523,7 @@ namespace Pellelor.Business.Depot.ProductManager
         /// Previews are rendered at the gallery image size. A click applies the filter to the
         /// full-size base image, so filters replace one another rather than stack.
         /// </summary>
-        protected virtual GalleryItem CreateGalleryItemFilter(Image img, PellelorFilterBase filter)
+        protected virtual GalleryItem CreateGalleryItemFilter(System.Drawing.Image img, PellelorFilterBase filter)
         {
             GalleryItem item = new GalleryItem();
             item.Image = filter.ApplyFilter(img, PreviewSize);
@@ -535,7 +535,7 @@ namespace Pellelor.Business.Depot.ProductManager
             return item;
         }
 
-        protected virtual void RefreshFilters(Image img)
+        protected virtual void RefreshFilters(System.Drawing.Image img)
         {
             this.FilterGroup.Items.Clear();
             // Gallery order follows FilterList order.

@@ -1,8 +1,5 @@
 using DevExpress.XtraGrid.Columns;
-using Pellelor.Business.Common.DepotInfo;
-using Pellelor.Business.Common.ProudctCategory;
 using Pellelor.Db.Data;
-using Pellelor.Db.Model.Base.IDModelBase;
 using Pellelor.Db.Model.Base.Product;
 using Pellelor.Db.Utils;
 using Pellelor.Enums;
@@ -30,6 +27,11 @@ namespace Pellelor.Business.Depot.ProductManager
 {
     public partial class ProductDetailInfo : BaseDialog
     {
+        public ProductDetailInfo()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Columns must exist before GetData binds the list, because the Qty column's spin editor
         /// is looked up by field name.

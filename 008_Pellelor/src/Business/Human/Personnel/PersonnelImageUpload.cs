@@ -172,7 +172,7 @@ namespace Pellelor.Business.Human.Personnel
             pellelorPathHelper.ChangedFileName(FileName, action);
 
             // The key is the server path and the value is the renamed local path.
-            this.Value = new KeyValue<string, string>(tempPathName, action);
+            this.Value = new System.Collections.Generic.KeyValuePair<string, string>(tempPathName, action);
         } 
         #endregion
 

@@ -57,7 +57,7 @@ namespace Pellelor.Business.Human.Reward
             }
             else if (e.Action == PellelorButtonEditAction.search)
             {
-                var res = new DbCommon().QuerySubjectLike(e.Text);
+                var res = new DbCommon().QuerySubjectLike(e.Text, Pellelor.Class.PellelorSubject.GetSubject(PellelorSubjectType.Final));
                 if (!res.Succeed)
                 {
                     res.showMessage();
@@ -93,7 +93,7 @@ namespace Pellelor.Business.Human.Reward
             }
             else if (e.Action == PellelorButtonEditAction.search)
             {
-                var res = new DbCommon().QueryLimitUsersLike(e.Text);
+                var res = new DbCommon().QueryLimitUsersLike(e.Text, PellelorDepartmentType.Admin);
                 if (!res.Succeed)
                 {
                     res.showMessage();
@@ -141,7 +141,7 @@ namespace Pellelor.Business.Human.Reward
             {
                 // The order takes its date from Com.Date. The DisposalDate the user picked stays
                 // only on _Disposal.
-                _Disposal.IncomeOrder = new IncomeOrder
+                _Disposal.IncomeOrder = new Pellelor.Db.Model.Db.IncomeOrder
                 {
                     Date=Com.Date,
                     DepartmentId=_DepartmentId,
@@ -160,7 +160,7 @@ namespace Pellelor.Business.Human.Reward
             }
             else if(_Disposal.RewardType==PellelorRewardType.Bonus)
             {
-                _Disposal.ExpenseOrder = new ExpenseOrder
+                _Disposal.ExpenseOrder = new Pellelor.Db.Model.Db.ExpenseOrder
                 {
                     Date = Com.Date,
                     DepartmentId = _DepartmentId,

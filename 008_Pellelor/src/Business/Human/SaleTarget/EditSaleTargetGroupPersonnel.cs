@@ -13,7 +13,6 @@ using Pellelor.Enums;
 using Pellelor.Extensions;
 using Pellelor.Form;
 using Pellelor.FormBase;
-using Pellelor.Messages;
 using Pellelor.Web;
 
 namespace Pellelor.Business.Human.SaleTarget

@@ -63,7 +63,7 @@ namespace Pellelor.Business.Human.Target
             using (SplashScreenManager splash = new SplashScreenManager(null, typeof(PellelorWaitForm), true, true))
             {
                 splash.ShowWaitForm();
-                PellelorResponse res = new DbCommon().QueryDepartments();
+                PellelorResponse res = new DbCommon().QueryDepartments(PellelorDepartmentType.Admin);
                 if (!res.Succeed)
                 {
                     res.showMessage();

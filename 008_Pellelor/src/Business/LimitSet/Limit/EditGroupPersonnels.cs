@@ -7,7 +7,6 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using Pellelor.Business.LimitSet;
 using Pellelor.Db.Data;
-using Pellelor.Db.Model.Common;
 using Pellelor.Db.Model.Db;
 using Pellelor.Db.Model.Input;
 using Pellelor.Db.Model.View;

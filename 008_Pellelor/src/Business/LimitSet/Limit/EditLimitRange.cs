@@ -8,12 +8,12 @@ using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 using Pellelor.Business.LimitSet;
 using Pellelor.Db.Data;
-using Pellelor.Db.Model.Common;
 using Pellelor.Db.Model.Db;
 using Pellelor.Db.Model.View;
 using Pellelor.Db.Utils;
 using Pellelor.Form;
 using Pellelor.FormBase;
+using Pellelor.Extensions;
 
 namespace Pellelor.Business.LimitSet.Limit
 {

@@ -13,13 +13,12 @@ namespace Pellelor.Business.Sale.Retail
     using Pellelor.Db.Data;
     using Pellelor.Db.Model.Db;
     using Pellelor.Db.Model.Input;
-    using Pellelor.Db.Model.Output;
     using Pellelor.Db.Model.View;
     using Pellelor.Db.Utils;
     using Pellelor.FormBase;
     using Pellelor.Helper;
-    using Pellelor.Limit.Com;
     using Pellelor.Model;
+    using PellelorCache = Pellelor.Model.PellelorCache;
     using Pellelor.Properties;
     using TorsaZo.Class;
     using TorsaZo.Data;
@@ -53,7 +52,7 @@ namespace Pellelor.Business.Sale.Retail
 
             this.Preferential.SetStyle(PellelorTextDisplay.Number);
             this.Deposit.SetStyle(PellelorTextDisplay.Number);
-            this.txtPayableAmount.SetStyle(PellelorTextDisplay.Money);
+            this.txtPayableAmount.SetStyle(PellelorTextDisplay.Float2);
             this.pellelorLabel1.EditValue = "账单金额";
             this.pellelorLabel2.EditValue = "应收金额";
             this.pellelorLabel3.EditValue = "找零";
@@ -87,7 +86,7 @@ namespace Pellelor.Business.Sale.Retail
             this._Order.Payment = this._Order.TotalPayment - this._Order.Deposit;
             // Adds to the existing CollectedAmount rather than replacing it.
             this._Order.CollectedAmount = this._Order.CollectedAmount + (this._Order.Deposit + this._Order.Payment);
-            this.Payment.SetStyle((this._Order.Paymented >= (this._Order.TotalAmount - this._Order.Preferential)) ? PellelorTextDisplay.Read : PellelorTextDisplay.Number);
+            this.Payment.SetStyle((this._Order.Paymented >= (this._Order.TotalAmount - this._Order.Preferential)) ? PellelorTextDisplay.None : PellelorTextDisplay.Number);
         }
 
         protected override void OnClosing(CancelEventArgs e)
@@ -187,7 +186,7 @@ namespace Pellelor.Business.Sale.Retail
                 DepotId = departmentid,
                 ProductClass = string.Join(",", array)
             };
-            PellelorResponse response = new RetailOrder().QueryVoucher(info, true);
+            PellelorResponse response = new Pellelor.Db.Data.RetailOrder().QueryVoucher(info, true);
             if (!response.Succeed)
             {
                 response.showMessage(MessageBoxIcon.Asterisk);
@@ -247,9 +246,9 @@ namespace Pellelor.Business.Sale.Retail
                 VouchertTypeFont = new Font("微软雅黑", 9f),
                 VoucherType = voucherInfo.Type.getDescription(),
                 DonationLocation = new Point(0x73, 0x17),
-                Donation = (voucherInfo.Type == PellelorVoucherType.Dazhe) ? (voucherInfo.Donation * 10M).ToString() : voucherInfo.Donation.ToString(),
+                Donation = (voucherInfo.Type == PellelorVoucherType.Agio) ? (voucherInfo.Donation * 10M).ToString() : voucherInfo.Donation.ToString(),
                 UnitFont = new Font("微软雅黑", 10f),
-                Unit = (voucherInfo.Type == PellelorVoucherType.Dazhe) ? "折" : ((voucherInfo.Type == PellelorVoucherType.Jianian) ? "元" : ""),
+                Unit = (voucherInfo.Type == PellelorVoucherType.Agio) ? "折" : ((voucherInfo.Type == PellelorVoucherType.Cash) ? "元" : ""),
                 Visible = true,
                 Tag = voucherInfo,
                 Location = new Point(2, topY),
@@ -272,7 +271,7 @@ namespace Pellelor.Business.Sale.Retail
         private void VoucherButton_Click(object sender, EventArgs e)
         {
             PellelorVoucherCardControl button = sender as PellelorVoucherCardControl;
-            button.Type = PellelorControlType.CheckBox;
+            button.Type = PellelorControlType.Check;
             button.CheckValue = !button.CheckValue;
             if ((button != null) && (button.Tag != null))
             {
@@ -285,7 +284,7 @@ namespace Pellelor.Business.Sale.Retail
                     RetailVoucherInfo info2 = new RetailVoucherInfo();
                     tag.copyTo(info2);
                     info2.Id = tag.VoucherId;
-                    if ((tag.Type == PellelorVoucherType.Jianian) && button.CheckValue)
+                    if ((tag.Type == PellelorVoucherType.Cash) && button.CheckValue)
                     {
                         try
                         {
@@ -318,7 +317,7 @@ namespace Pellelor.Business.Sale.Retail
                             }
                         }
                     }
-                    if (tag.Type == PellelorVoucherType.Jianian)
+                    if (tag.Type == PellelorVoucherType.Cash)
                     {
                         // When checked, the Donation is the per-voucher value × count (example: 20
                         // × 3 = 60). When unchecked it is negative or zero.
@@ -335,7 +334,7 @@ namespace Pellelor.Business.Sale.Retail
                     // VoucherCount become 0.
                     this._Order.Order.VoucherId = (button.CheckValue && (this._Order.Voucher != null)) ? this._Order.Voucher.Id : ((long) 0L);
                     this._Order.PickId = info2.PickId;
-                    this._Order.Order.VoucherCount = (button.CheckValue && (this._Order.Voucher != null)) ? ((tag.Type == PellelorVoucherType.Jianian) ? this._Order.Order.VoucherCount : 1) : 0;
+                    this._Order.Order.VoucherCount = (button.CheckValue && (this._Order.Voucher != null)) ? ((tag.Type == PellelorVoucherType.Cash) ? this._Order.Order.VoucherCount : 1) : 0;
                 }
             }
             // Revalidating recomputes the preferential and the amount due with the new voucher.
@@ -538,10 +537,10 @@ namespace Pellelor.Business.Sale.Retail
                                 Amount = decimal.Zero
                             });
                         }
-                        PellelorResponse response = new RetailOrder().CreateOrder(this._Order, true);
+                        PellelorResponse response = new Pellelor.Db.Data.RetailOrder().CreateOrder(this._Order, true);
                         if (!response.Succeed)
                         {
-                            if (response.Code != PellelorWebError.OutOfStock)
+                            if (response.Code != PellelorWebError.Notice)
                             {
                                 response.showMessage(MessageBoxIcon.Asterisk);
                                 base.DialogResult = DialogResult.None;
@@ -607,7 +606,7 @@ namespace Pellelor.Business.Sale.Retail
                                 RetailTicket retail = new RetailTicket();
                                 retail.SourceList = cache.Retail.Ticket.castTo<RetailTicketProductInfo>();
                                 cache.Retail.TicketOrderInfo.copyTo(retail.OrderInfo);
-                                retail.OrderInfo.CompanyImage = User.MerchantLogo;
+                                retail.OrderInfo.CompanyImage = Pellelor.Limit.Com.User.MerchantLogo;
                                 this.PrintRetailOrder(retail);
                             }
                         }
@@ -653,7 +652,7 @@ namespace Pellelor.Business.Sale.Retail
                         select x).Sum<RetailSubjectList>(a => a.Amount) : ((decimal) 0M))) + this._Order.Change,
                     Change = this._Order.Change,
                     Code = code,
-                    Company = User.Company,
+                    Company = Pellelor.Limit.Com.User.Company,
                     Deposit = (this._Order.SubjectList.Find(x => x.SubjectId == 0x6f) != null) ? this._Order.SubjectList.Find(x => x.SubjectId == 0x6f).Amount : ((decimal) 0M),
                     Payment = this._Order.TotalPayment - this._Order.Change,
                     Preferential = this._Order.Order.Preferential,
@@ -759,7 +758,7 @@ namespace Pellelor.Business.Sale.Retail
             };
             PellelorTextEdit edit2 = edit;
             // The row is read-only when the prepaid amount exceeds the bill less the preferential.
-            edit2.SetStyle((this._Order.Paymented > (this._Order.TotalAmount - this._Order.Preferential)) ? PellelorTextDisplay.Read : PellelorTextDisplay.Number);
+            edit2.SetStyle((this._Order.Paymented > (this._Order.TotalAmount - this._Order.Preferential)) ? PellelorTextDisplay.None : PellelorTextDisplay.Number);
             SimpleButton button3 = new SimpleButton {
                 Location = new Point(edit2.Location.X + edit2.Width + 10, edit2.Location.Y),
                 Tag = value,
@@ -859,7 +858,7 @@ namespace Pellelor.Business.Sale.Retail
         {
             try
             {
-                using (SelectSubject subject = new SelectSubject("选择支付方式", PellelorSubjectType.Zhifu, null))
+                using (SelectSubject subject = new SelectSubject("选择支付方式", PellelorSubjectType.中国人民建设银行100202, null))
                 {
                     if (subject.ShowDialog() == DialogResult.OK)
                     {
@@ -945,7 +944,7 @@ namespace Pellelor.Business.Sale.Retail
                 }
                 if (((this._Order.MemberCard == null) && (this._Order.Voucher != null)) && (this._Order.Voucher.Donation > decimal.Zero))
                 {
-                    if (this._Order.Voucher.Type == PellelorVoucherType.Dazhe)
+                    if (this._Order.Voucher.Type == PellelorVoucherType.Agio)
                     {
                         num = (from x in this._Order.OrderList select (x.Agio > this._Order.Voucher.Donation) ? (((x.Agio - this._Order.Voucher.Donation) * x.RetailPrice) * x.Qty) : decimal.Zero).Sum();
                     }
@@ -956,7 +955,7 @@ namespace Pellelor.Business.Sale.Retail
                 }
                 if (((this._Order.MemberCard != null) && (this._Order.Voucher != null)) && (this._Order.Voucher.Donation > decimal.Zero))
                 {
-                    if (this._Order.Voucher.Type == PellelorVoucherType.Dazhe)
+                    if (this._Order.Voucher.Type == PellelorVoucherType.Agio)
                     {
                         // With both a card and a rate voucher, each line gets whichever of its own
                         // rate, the card rate and the voucher rate is lowest. If its own rate is
@@ -996,7 +995,7 @@ namespace Pellelor.Business.Sale.Retail
                 }
             }
             this.panelControl4.Visible = (this._Order.MemberCard != null) && (this._Order.MemberCard.Deposit > decimal.Zero) && (this._Order.Paymented < (this._Order.TotalAmount - this._Order.Preferential));
-            this.Payment.SetStyle((this._Order.Paymented > (this._Order.TotalAmount - this._Order.Preferential)) ? PellelorTextDisplay.Read : PellelorTextDisplay.Number);
+            this.Payment.SetStyle((this._Order.Paymented > (this._Order.TotalAmount - this._Order.Preferential)) ? PellelorTextDisplay.None : PellelorTextDisplay.Number);
             // Recomputes the amount due and the cash share from the validated preferential.
             // Deposit is left as it is.
             this._Order.TotalPayment = (this._Order.TotalAmount - this._Order.Preferential) - this._Order.Paymented;

@@ -50,6 +50,28 @@ namespace Pellelor.Business.Sale.SaleOrder
         }
 
         /// <summary>
+        /// A down-dealer customer gets the specs-by-model grid, any other customer one row per
+        /// product code. An order made from a source order keeps the source's discounted prices.
+        /// </summary>
+        public ChangedSaleQty(List<SaleOrderProductCodeInfo> code, List<SaleOrderListInfo> list, PellelorOrganType organType, long sourceOrderId, decimal? amount, bool isOnLine, long orderId)
+            : this()
+        {
+            _Code = code;
+            _DownDealer = organType == PellelorOrganType.DownDealer;
+            _IsOnLine = isOnLine;
+            if (_DownDealer)
+            {
+                CreateTradeColumns();
+                LoadTradeQty(list, sourceOrderId > 0);
+            }
+            else
+            {
+                CreateRetailColumns();
+                LoadRetailQty(list, sourceOrderId > 0);
+            }
+        }
+
+        /// <summary>
         /// 返回商品数量
         /// </summary>
         private void CreateTradeColumns()
@@ -57,7 +79,7 @@ namespace Pellelor.Business.Sale.SaleOrder
             if (_Code == null) return;
 
             #region 数量
-            var txt = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.InputData, _IsOnLine);
+            var txt = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Text50, _IsOnLine);
             txt.MaxLength = 6;
 
             // Each distinct model becomes both a grid column and an int DataTable column of the
@@ -81,7 +103,7 @@ namespace Pellelor.Business.Sale.SaleOrder
             gridView1.Columns.AddRange(cols.ToArray());
             gridView1.Columns["Price"].OptionsColumn.AllowEdit = false;
             gridView1.Columns["Agio"].OptionsColumn.AllowEdit = _DownDealer;
-            var spin = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemSpinEdit>(gridView1, PellelorTextDisplay.Spin, false);
+            var spin = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemSpinEdit>(gridView1, PellelorTextDisplay.Number, false);
             // The discount rate cannot exceed 1, so the discounted price never rises above the
             // unit price.
             spin.MaxValue = 1m;
@@ -226,9 +248,9 @@ namespace Pellelor.Business.Sale.SaleOrder
 
             PellelorGridViewHelper.CreateColumns(gridView1, columnStyles);
             #region 价格
-            var txt = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.InputData, false);
-            gridView1.Columns["Price"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.TextLengthDisplayZero, false);
-            var sp = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemSpinEdit>(gridView1, PellelorTextDisplay.Spin, false);
+            var txt = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Text50, false);
+            gridView1.Columns["Price"].ColumnEdit = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Float2, false);
+            var sp = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemSpinEdit>(gridView1, PellelorTextDisplay.Number, false);
             sp.MaxValue = 1.000m;
             gridView1.Columns["Agio"].ColumnEdit = sp;
             gridView1.Columns["Qty"].ColumnEdit = txt;

@@ -11,7 +11,7 @@ using Pellelor.Enums;
 using Pellelor.Extensions;
 using Pellelor.FormBase;
 using Pellelor.Helper;
-using Pellelor.Limit.Com;
+using static Pellelor.Limit.Com;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -75,7 +75,7 @@ namespace Pellelor.Business.Sale.Trade
             {
                 return;
             }
-            var TextEdit = GridView.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Int);
+            var TextEdit = GridView.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Number);
             // This limits typing to six characters. Larger values are capped in the key handler
             // and validation.
             TextEdit.MaxLength = 6;
@@ -138,7 +138,7 @@ namespace Pellelor.Business.Sale.Trade
 
             GridView.Columns.AddRange(columns.ToArray());
 
-            var AgioTextEdit = GridView.CreateRepositoryItem<RepositoryItemSpinEdit>(PellelorTextDisplay.SpinAgio);
+            var AgioTextEdit = GridView.CreateRepositoryItem<RepositoryItemSpinEdit>(PellelorTextDisplay.Agio);
             // A discount rate above 1 cannot be entered.
             AgioTextEdit.MaxValue = 1;
             AgioTextEdit.KeyDown += Agio_KeyDown;

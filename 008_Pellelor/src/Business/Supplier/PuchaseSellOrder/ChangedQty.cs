@@ -9,20 +9,12 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraNavBar;
 using Pellelor.Db.Model.Base.Order;
 using Pellelor.Db.Model.Base.Product;
-using Pellelor.Db.Model.Business;
-using Pellelor.Db.Model.Business.Selector;
 using Pellelor.Db.Model.Db;
-using Pellelor.Db.Model.Db.Common;
-using Pellelor.Db.Model.Db.Product;
-using Pellelor.Db.Model.Db.Purchase.PurchaseOrder;
-using Pellelor.Db.Model.Db.Purchase.PurchaseSellOrder;
 using Pellelor.Db.Model.View;
-using Pellelor.Db.Model.View.Product;
 using Pellelor.Enums;
 using Pellelor.Extensions;
 using Pellelor.FormBase;
 using Pellelor.Helper;
-using Pellelor.Limit.Com;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -49,7 +41,7 @@ namespace Pellelor.Business.Supplier.PuchaseSellOrder
         private decimal _UpdealerAgio = 1.000m;
         private IContainer components;
         internal GridControl gridControl1;
-        internal GridView gridView1;
+        internal DevExpress.XtraGrid.Views.Grid.GridView gridView1;
         private LabelControl labelControl3;
         private SimpleButton butUpDealerAgio;
 
@@ -608,7 +600,7 @@ namespace Pellelor.Business.Supplier.PuchaseSellOrder
         private void InitializeComponent()
         {
             this.gridControl1 = new GridControl();
-            this.gridView1 = new GridView();
+            this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.labelControl3 = new LabelControl();
             this.butUpDealerAgio = new SimpleButton();
             ((ISupportInitialize)this.gridControl1).BeginInit();

@@ -8,7 +8,6 @@ using Pellelor.Db.Model.View;
 using Pellelor.Db.Utils;
 using Pellelor.Extensions;
 using Pellelor.Helper;
-using Pellelor.Limit.Com;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,0 +1,68 @@
+using Pellelor.Enums;
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Pellelor.Controls.PellelorControls.Editors
+{
+    /// <summary>
+    /// 显示值的标签：EditValue 可绑定，显示为文字；金额按两位小数显示
+    /// </summary>
+    [ToolboxItem(true)]
+    public class PellelorLabel : Label
+    {
+        /// <summary>
+        /// EditValue 改变（数据绑定据此更新）
+        /// </summary>
+        public event EventHandler EditValueChanged;
+
+        private object _EditValue;
+        [Bindable(true), Category("属性"), DefaultValue(null)]
+        public object EditValue
+        {
+            get { return _EditValue; }
+            set
+            {
+                _EditValue = value;
+                Text = value is decimal d ? d.ToString("n2") : value?.ToString() ?? "";
+                EditValueChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        private PellelorAlignment _TextAlignment = PellelorAlignment.Left;
+        [Description("文字对齐"), Category("属性"), DefaultValue(typeof(PellelorAlignment), "Left")]
+        public PellelorAlignment TextAlignment
+        {
+            get { return _TextAlignment; }
+            set
+            {
+                _TextAlignment = value;
+                switch (value)
+                {
+                    case PellelorAlignment.Center:
+                        TextAlign = ContentAlignment.MiddleCenter;
+                        break;
+                    case PellelorAlignment.Right:
+                        TextAlign = ContentAlignment.MiddleRight;
+                        break;
+                    case PellelorAlignment.Top:
+                        TextAlign = ContentAlignment.TopCenter;
+                        break;
+                    case PellelorAlignment.Bottom:
+                        TextAlign = ContentAlignment.BottomCenter;
+                        break;
+                    default:
+                        TextAlign = ContentAlignment.MiddleLeft;
+                        break;
+                }
+            }
+        }
+
+        public PellelorLabel()
+        {
+            AutoSize = false;
+            TextAlign = ContentAlignment.MiddleLeft;
+        }
+    }
+}

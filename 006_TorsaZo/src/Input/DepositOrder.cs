@@ -1,0 +1,9 @@
+using TorsaZo.Base;
+using TorsaZo.Data;
+
+namespace TorsaZo.Input
+{
+    public class DepositOrder : BaseInput<DepositOrderInfo, DepositOrderListInfo>
+    {
+    }
+}

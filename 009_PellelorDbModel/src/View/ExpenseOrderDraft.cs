@@ -1,0 +1,9 @@
+namespace Pellelor.Db.Model.View
+{
+    /// <summary>
+    /// 费用单草稿
+    /// </summary>
+    public class ExpenseOrderDraft : PaymentDraft
+    {
+    }
+}

@@ -1,0 +1,16 @@
+using Pellelor.Db.Model.Db;
+
+namespace Pellelor.Db.Model.View
+{
+    /// <summary>
+    /// 费用单明细
+    /// </summary>
+    public class ExpenseOrderListInfo : ExpenseOrderList
+    {
+        private string _subjectcode = "";
+        private string _subject = "";
+
+        public string SubjectCode { get => _subjectcode; set { _subjectcode = value; OnPropertyChanged("SubjectCode"); } }
+        public string Subject { get => _subject; set { _subject = value; OnPropertyChanged("Subject"); } }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Pellelor.Db.Model.View
+{
+    /// <summary>
+    /// 特性
+    /// </summary>
+    public class FeaturesInfo
+    {
+    }
+}

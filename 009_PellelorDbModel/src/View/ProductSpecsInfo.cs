@@ -1,0 +1,9 @@
+namespace Pellelor.Db.Model.View
+{
+    /// <summary>
+    /// 商品规格
+    /// </summary>
+    public class ProductSpecsInfo
+    {
+    }
+}

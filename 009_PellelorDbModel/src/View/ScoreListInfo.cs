@@ -1,0 +1,9 @@
+namespace Pellelor.Db.Model.View
+{
+    /// <summary>
+    /// 积分明细
+    /// </summary>
+    public class ScoreListInfo
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Pellelor.Db.Model.View
+{
+    /// <summary>
+    /// 积分汇总
+    /// </summary>
+    public class ScoreSumInfo
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Pellelor.Db.Model.View
+{
+    /// <summary>
+    /// 规格型号
+    /// </summary>
+    public class SpecsModelInfo
+    {
+    }
+}
