@@ -10,6 +10,11 @@ namespace Pellelor.Enums
         Bottom,
         Center,
         Left,
-        Right
+        Right,
+
+        // names the pages use
+        Down = Bottom,
+        MiddleCenter = Center,
+        MiddleLeft = Left,
     }
 }

@@ -26,5 +26,37 @@ namespace Pellelor.Enums
         /// 回车，按输入的文字查询
         /// </summary>
         QueryInfo =4 ,
+
+        // names the pages use
+        Choose = CreateForm,
+        ClickOfNullText = CreateForm,
+        Create = CreateForm,
+        First = CreateForm,
+        Form = CreateForm,
+        FormOpen = CreateForm,
+        OpenSelect = CreateForm,
+        OpenSelectForm = CreateForm,
+        Select = CreateForm,
+        SelectDialog = CreateForm,
+        ShowForm = CreateForm,
+        create = CreateForm,
+        创建实例 = CreateForm,
+        AutoFill = QueryInfo,
+        CreateLike = QueryInfo,
+        Edit = QueryInfo,
+        EditorChanged = QueryInfo,
+        Input = QueryInfo,
+        LoadData = QueryInfo,
+        OpenDataForm = QueryInfo,
+        Query = QueryInfo,
+        Repeated = QueryInfo,
+        Search = QueryInfo,
+        SearchText = QueryInfo,
+        Text = QueryInfo,
+        TextSend = QueryInfo,
+        TextToValue = QueryInfo,
+        Verify = QueryInfo,
+        search = QueryInfo,
+        模糊查询 = QueryInfo,
     }
 }

@@ -8,6 +8,10 @@ namespace Pellelor.Enums
         /// </summary>
         CostPrice =0,
         LastPurchasePrice =1,
-        MaxPurchasePrice =2
+        MaxPurchasePrice =2,
+
+        // names the pages use
+        LastRecordStockPrice = LastPurchasePrice,
+        HighestStockPrice = MaxPurchasePrice,
     }
 }

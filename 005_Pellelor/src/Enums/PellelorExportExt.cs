@@ -5,6 +5,15 @@ namespace Pellelor.Enums
         /// <summary>
         /// Xls is 0 and Pdf is 1.
         /// </summary>
-        Xls,Pdf
+        Xls,Pdf,
+
+        // names the pages use
+        Excel = Xls,
+        Excle = Xls,
+        Xlsx = Xls,
+        excel = Xls,
+        xls = Xls,
+        PDF = Pdf,
+        pdf = Pdf,
     }
 }

@@ -15,7 +15,24 @@ namespace Pellelor.Enums
         /// <summary>
         /// 复制新增
         /// </summary>
-        [Description("复制新增")] CopyNew = 4
+        [Description("复制新增")] CopyNew = 4,
+
+        // names the pages use
+        Add = New,
+        Append = New,
+        Create = New,
+        CreateByOrder = New,
+        Created = New,
+        InAdd = New,
+        Edited = Edit,
+        Modify = Edit,
+        Update = Edit,
+        InView = ReadOnly,
+        QueryEdited = ReadOnly,
+        ReadOnlyPreview = ReadOnly,
+        Readonly = ReadOnly,
+        View = ReadOnly,
+        Copy = CopyNew,
     }
 
 }

@@ -116,5 +116,15 @@ namespace Pellelor.Enums
         RetailOriginal,//零售原单 pos端修改用
         ProductImport,//商品导入
         ProductInventoryImport,//商品库存导入
+
+        // names the pages use
+        PurchaseSellOrder = PurchaseOrder,
+        PurchaseReturnOutOrderEdit = PurchaseReturnOutOrder,
+        Supplier = UpDealer,
+        BtcReplenish = ReplenishOrder,
+        CapitalRecreaseBody = CapitalRecrease,
+        ContractForm = Contract,
+        PersonnelReward = ReWard,
+        ADDPRODUCT = ProductManager,
     }
 }

@@ -7,6 +7,19 @@ namespace Pellelor.Enums
         /// </summary>
         Draft=0,
         Made =1,
-        End=2
+        End=2,
+
+        // names the pages use (Save: the finance pages' 存为草稿)
+        Save = Draft,
+        TemporaryStorage = Draft,
+        ToSaveDraft = Draft,
+        存草稿 = Draft,
+        暂存草稿 = Draft,
+        Create = Made,
+        ToMade = Made,
+        Write = Made,
+        制单 = Made,
+        MadeAndEnd = End,
+        OutAndEnd = End,
     }
 }

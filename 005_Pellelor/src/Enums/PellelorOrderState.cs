@@ -16,6 +16,13 @@ namespace Pellelor.Enums
         [Description("取消")]Canel=8,
         [Description("网络取消")]OnlineCancel=16,
         [Description("完结")]End=32,
-        [Description("网络完结")]OnlineEnd=64
+        [Description("网络完结")]OnlineEnd=64,
+
+        // names the pages use
+        Preserve = Draft,
+        Temporary = Draft,
+        Save = Made,
+        Deleted = Canel,
+        Finish = End,
     }
 }

@@ -46,6 +46,32 @@ namespace Pellelor.Enums
         [Description("凭证")]AccountVoucherOrder,
         [Description("会员储物")]StorageOrder,
         [Description("储物出库")]StorageOutOrder,
-        [Description("进货退货结算")]PurchaseReturnSettlement
+        [Description("进货退货结算")]PurchaseReturnSettlement,
+
+        // names the pages use (Dealer/Purchase/Stock/Unit: StockOrderPage's source order)
+        Dealer = PurchaseSellOrder,
+        Purchase = PurchaseSellOrder,
+        Stock = PurchaseSellOrder,
+        Unit = PurchaseSellOrder,
+        进货订单 = PurchaseSellOrder,
+        进货单 = StockOrder,
+        付款单 = Payment,
+        收款单 = Gathering,
+        进货退货单 = PurchaseReturnOrder,
+        进货退货出库单 = PurchaseReturnOutOrder,
+        退货出库 = PurchaseReturnOutOrder,
+        批发退货单 = TradeReturnOrder,
+        应付款增加单 = PaymentIncrease,
+        付款减少单 = PaymentRecrease,
+        应付款减少单 = PaymentRecrease,
+        应收增加单 = GatheringIncrease,
+        应收款增加单 = GatheringIncrease,
+        CommonRecrea = GatheringRecrease,
+        应收款减少单 = GatheringRecrease,
+        费用支出单 = ExpenseOrder,
+        其他收入单 = IncomeOrder,
+        进货退货结算单 = PurchaseReturnSettlement,
+        其他业务 = OtherBusinessOrder,
+        BillsOfAccount = AccountVoucherOrder,
     }
 }

@@ -16,6 +16,17 @@ namespace Pellelor.Enums
         [Description("物流公司")]Logics=4,
         [Description("其他往来单位")]OtherIntercourse=8,
         [Description("零售会员")]Customer=16,
-        [Description("零售散客")]Fit = 32 
+        [Description("零售散客")]Fit = 32,
+
+        // names the pages use
+        Payable = UpDealer,
+        Supplier = UpDealer,
+        Updealer = UpDealer,
+        Dealer = DownDealer,
+        客户 = DownDealer,
+        购货单位 = DownDealer,
+        Cashier = Fit,
+        ClientSupplier = UpDealer | DownDealer,
+        All = UpDealer | DownDealer | Logics | OtherIntercourse | Customer | Fit,
     }
 }

@@ -9,6 +9,11 @@ namespace Pellelor.Enums
     {
         [Description("零售价1")]RetailPrice1=0,
         [Description("零售价2")]RetailPrice2,
-        [Description("零售价3")]RetailPrice3
+        [Description("零售价3")]RetailPrice3,
+
+        // names the pages use
+        Retail1 = RetailPrice1,
+        Retail2 = RetailPrice2,
+        Retail3 = RetailPrice3,
     }
 }

@@ -8,6 +8,10 @@ namespace Pellelor.Enums
         /// Stored as a byte; there is no 0 member.
         /// </summary>
         [Description("奖励")]Reward = 1,
-        [Description("处罚")]Punishment = 2
+        [Description("处罚")]Punishment = 2,
+
+        // names the pages use
+        Bonus = Reward,
+        Penalty = Punishment,
     }
 }

@@ -476,5 +476,27 @@ namespace Pellelor.Enums
         /// Not an account: a key of PellelorSubject.GetSubject, which answers it with its own list.
         /// </summary>
         银行收款 = 223,
+
+        // names the pages use (keys of PellelorSubject.GetSubject: 中国人民建设银行100202 gives the
+        // cash and bank accounts, 工商费用 every class, 银行收款 the expense accounts)
+        AccountBook = 中国人民建设银行100202,
+        AccountCapital = 中国人民建设银行100202,
+        BankFund = 中国人民建设银行100202,
+        Debt = 中国人民建设银行100202,
+        Final = 中国人民建设银行100202,
+        PurchaseSubject = 中国人民建设银行100202,
+        Sell = 中国人民建设银行100202,
+        UniversalSubject = 中国人民建设银行100202,
+        赊销 = 中国人民建设银行100202,
+        All = 工商费用,
+        AllNoWage = 工商费用,
+        CapitalIncrease = 工商费用,
+        CapitalRecrease = 工商费用,
+        CommonRecreaPayable = 工商费用,
+        PaymentIncrease = 工商费用,
+        主营业务成本类 = 工商费用,
+        主营业务收入类 = 工商费用,
+        增加 = 工商费用,
+        Freightage = 银行收款,
     }
 }

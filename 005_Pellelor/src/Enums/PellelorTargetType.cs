@@ -20,5 +20,9 @@ namespace Pellelor.Enums
         /// </summary>
         [Description("团队")]
         Team = 2,
+
+        // names the pages use
+        FirstLevel = Person,
+        Extend = Team,
     }
 }

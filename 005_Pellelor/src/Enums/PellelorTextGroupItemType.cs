@@ -13,5 +13,9 @@ namespace Pellelor.Enums
         /// 值
         /// </summary>
         Value = 2,
+
+        // names the pages use
+        Edit = DataSource,
+        Delete = Value,
     }
 }

@@ -27,6 +27,10 @@ namespace Pellelor.Enums
         /// <summary>
         /// 身份验证失败
         /// </summary>
-        TokenInValid
+        TokenInValid,
+
+        // names the pages use
+        OutOfStock = Notice,
+        ProductOutOfStock = Notice,
     }
 }

@@ -21,5 +21,10 @@ namespace Pellelor.Helper
         ChooseDepot,
         ChooseSendDepot,
         ChooseReceivedDepot,
+
+        // names the pages use
+        Selected = ProductRepeat,
+        RemoveProduct = Cancel,
+        ProductNotExist = NotFind,
     }
 }

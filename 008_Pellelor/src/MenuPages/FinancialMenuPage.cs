@@ -72,6 +72,12 @@ namespace Pellelor.MenuPages
                 Limit.Com.Limit.GatheringIncrease.Enabled;
             this.pellelorListItemControl1.AddItem("应收款减少", (Bitmap)resources.GetObject("GatheringRecrease"), typeof(GatheringRecreasePage)).Enabled =
                 Limit.Com.Limit.GatheringRecrease.Enabled;
+            // The capital pages (receipt/payment accounts against capital subjects) have their own
+            // rights and images but no button; they join the side list beside the other adjustments.
+            this.pellelorListItemControl1.AddItem("资金增加", Properties.Resources.CapitalIncrease, typeof(CapitalIncreasePage)).Enabled =
+                Limit.Com.Limit.CapitalIncrease.Enabled;
+            this.pellelorListItemControl1.AddItem("资金减少", Properties.Resources.CapitalRecrease, typeof(CapitalRecreasePage)).Enabled =
+                Limit.Com.Limit.CapitalRecrease.Enabled;
             this.pellelorListItemControl1.AddItem("科目", (Bitmap)resources.GetObject("Subject"), typeof(SubjectPage)).Enabled =
                 Limit.Com.Limit.Subject.Enabled;
 

@@ -10,7 +10,6 @@ namespace Pellelor.Db.Model.Db
         public string Pym { get; set; } = "";
         public string Company { get; set; } = "";
         public string CompanyShort { get; set; } = "";
-        public int ClassId { get; set; }
         public string Contact { get; set; } = "";
         public string Mobile { get; set; } = "";
         public string Address { get; set; } = "";

@@ -36,8 +36,7 @@ namespace Pellelor.Business.Common
         {
             switch (formType)
             {
-                case PellelorFormType.ADDPRODUCT:
-                case PellelorFormType.Product_Depot:
+                case PellelorFormType.ProductManager:
                 case PellelorFormType.Depot:
                     AddText("No", "货号");
                     AddText("Commodity", "品名");
@@ -45,13 +44,13 @@ namespace Pellelor.Business.Common
                     AddText("ProductClass", "品类");
                     AddText("ProductCode", "条码");
                     break;
-                case PellelorFormType.CustomerMgr:
+                case PellelorFormType.Customer:
                     AddText("NickName", "昵称");
                     AddText("Mobile", "手机");
                     AddText("Category", "类别");
                     break;
-                case PellelorFormType.VoucherPage:
-                case PellelorFormType.FindPromotionOnly:
+                case PellelorFormType.Voucher:
+                case PellelorFormType.PromotionQuery:
                     AddText("Name", "名称");
                     var item = _Items.Add("OriginalPrice", SqlDbType.Bit, "仅限原价商品", typeof(RepositoryItemComboBox), PellelorTextDisplay.None, PellelorActor.Equal);
                     ((RepositoryItemComboBox)item.Editor).Items.AddRange(new object[] { "是", "否" });

@@ -27,7 +27,6 @@ using Pellelor.FormBase;
 using Pellelor.GridView;
 using Pellelor.Helper;
 using Pellelor.PellelorEventArgs;
-using static Pellelor.Limit.Com;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
@@ -620,7 +619,7 @@ namespace Pellelor.Business.Depot
 
         private void bitPrint_ItemClick(object sender, ItemClickEventArgs e)
         {
-            PrintGrid(gridView1, "商品导入列表", Setting.Printer.ReportPrinter);
+            PrintGrid(gridView1, "商品导入列表", Limit.Com.Setting.Printer.ReportPrinter);
         }
 
         private void bitReplaceUpDealer_ItemClick(object sender, ItemClickEventArgs e)

@@ -438,7 +438,7 @@ namespace Pellelor.Business.Financial
                         }
                     });
                     break;
-                case PellelorOrderType.销售订单:
+                case PellelorOrderType.TradeOrder:
                     response = new SaleManager().OpenTradeOrder(orderId);
                     if (!response.Succeed)
                     {
@@ -492,7 +492,7 @@ namespace Pellelor.Business.Financial
                         }
                     });
                     break;
-                case PellelorOrderType.销售单:
+                case PellelorOrderType.SaleOrder:
                     response = new SaleManager().OpenSaleOrder(orderId);
                     if (!response.Succeed)
                     {

@@ -1,4 +1,5 @@
 using Pellelor.Business.Common;
+using Pellelor.Class;
 using Pellelor.Db.Model.Input;
 using Pellelor.Db.Model.View;
 using Pellelor.Db.Utils;
@@ -80,7 +81,7 @@ namespace Pellelor.Business.Sale
         {
             base.OnFirstLoad();
             CreateColumns();
-            bitDetail.Visible = CanOpen;
+            bitDetail.Visibility = CanOpen ? DevExpress.XtraBars.BarItemVisibility.Always : DevExpress.XtraBars.BarItemVisibility.Never;
             BeginDate.Text = Com.Date.ToString("yyyy-MM-dd");
             EndDate.Text = Com.Date.ToString("yyyy-MM-dd");
             var response = new Db.Data.DbCommon().QueryDepartments(PellelorDepartmentType.Store, true);

@@ -488,7 +488,7 @@ namespace Pellelor.Business.Supplier
                 source.ForEach(x =>
                 {
                     x.Company=Setting.ReportPath.Depot.Title;
-                    x.CompanyImage = User.MerchantLogo;
+                    x.CompanyImage = Limit.Com.User.MerchantLogo;
 
                 });
                 report.DataSource = source;
@@ -521,12 +521,12 @@ namespace Pellelor.Business.Supplier
 
         private void menuOutExcel_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ExpExportGrid(gridView1, User.Company, "商品库存列表", PellelorExportExt.Xls);
+            ExpExportGrid(gridView1, Limit.Com.User.Company, "商品库存列表", PellelorExportExt.Xls);
         }
 
         private void menuOutPdf_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ExpExportGrid(gridView1, User.Company, "商品库存列表", PellelorExportExt.Pdf);
+            ExpExportGrid(gridView1, Limit.Com.User.Company, "商品库存列表", PellelorExportExt.Pdf);
         }
 
         private void bitDetail_ItemClick(object sender, ItemClickEventArgs e)

@@ -163,7 +163,7 @@ namespace Pellelor.Business.Supplier {
         }
 
         private void TileControl1_OnCreateDb(object sender, TileCreateDbEventArgs e) {
-            var response = new PurchaseReturnOutOrder().QueryPurchaseReturnOrderList(true);
+            var response = new Pellelor.Db.Data.PurchaseReturnOutOrder().QueryPurchaseReturnOrderList(true);
             if (!response.Succeed) {
                 response.showMessage(this, MessageBoxIcon.Information);
                 return;
@@ -201,7 +201,7 @@ namespace Pellelor.Business.Supplier {
                 }
             }
 
-            var response = new PurchaseReturnOutOrder().OpenPurchaseReturnOrder(item.OrderId, true);
+            var response = new Pellelor.Db.Data.PurchaseReturnOutOrder().OpenPurchaseReturnOrder(item.OrderId, true);
             if (!response.Succeed) {
                 response.showMessage(MessageBoxIcon.Information);
                 // A failed open also removes the tile, so the list does not keep offering that
@@ -416,7 +416,7 @@ namespace Pellelor.Business.Supplier {
             // Only an online order asks the question. Answering yes sends the order to the
             // supplier and sets AllOfLocal to false; an offline order always gets false.
             this._Order.AllOfLocal = this._Order.Order.IsOnline ? !this.ShowQuestionMessage("是否将退货单发送给在线供应商?") : false;
-            var response = new PurchaseReturnOutOrder().CreateOrder(this._Order, true);
+            var response = new Pellelor.Db.Data.PurchaseReturnOutOrder().CreateOrder(this._Order, true);
             if (!response.Succeed) {
                 if (response.Code == PellelorWebError.OutOfStock) {
                     // Declining to view the shortage leaves the rows untouched.
@@ -523,7 +523,7 @@ namespace Pellelor.Business.Supplier {
             // reject.
             var order = new RebutOrder();
             this._Order.Order.copyTo(order);
-            var response = new PurchaseReturnOutOrder().EndPurchaseReturnOrder(order, true);
+            var response = new Pellelor.Db.Data.PurchaseReturnOutOrder().EndPurchaseReturnOrder(order, true);
             if (!response.Succeed) {
                 response.showMessage(MessageBoxIcon.Information);
                 return;
@@ -543,7 +543,7 @@ namespace Pellelor.Business.Supplier {
 
             var order = new RebutOrder();
             this._Order.Order.copyTo(order);
-            var response = new PurchaseReturnOutOrder().RebutPurchaseReturnOrder(order, true);
+            var response = new Pellelor.Db.Data.PurchaseReturnOutOrder().RebutPurchaseReturnOrder(order, true);
             if (!response.Succeed) {
                 response.showMessage(MessageBoxIcon.Information);
                 return;

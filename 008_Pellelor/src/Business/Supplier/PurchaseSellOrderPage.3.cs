@@ -44,7 +44,7 @@ namespace Pellelor.Business.Supplier
             {
                 if (!this.ShowQuestionMessage("打开草稿文档会造成当前修改数据丢失,是否继续打开?")) return;
             }
-            var response = new PurchaseSellOrder().OpenDraftOrder(tileItem.OrderId, true);
+            var response = new Pellelor.Db.Data.PurchaseSellOrder().OpenDraftOrder(tileItem.OrderId, true);
             if (!response.Succeed)
             {
                 response.showMessage(System.Windows.Forms.MessageBoxIcon.Asterisk);

@@ -94,14 +94,14 @@ namespace Pellelor.Business.Supplier
             BindingList<PurchaseSellOrderProductListInfo> datas = gridControl1.DataSource as BindingList<PurchaseSellOrderProductListInfo>;
             // Only making the order requires lines with a positive total quantity. A draft can be
             // saved empty.
-            if (action == PellelorOrderAction.Save)
+            if (action == PellelorOrderAction.Made)
             {
                 if (datas == null || !datas.Any() || datas.Sum(x => x.Qty) <= 0)
                 {
                     ShowMessage("请添加订货商品或填写订货数量！", MessageBoxIcon.Asterisk); return;
                 }
             }
-            if (action == PellelorOrderAction.Save)
+            if (action == PellelorOrderAction.Made)
             {
                 // A zero or negative purchase price blocks making the order unless the
                 // ShowPurchasePrice permission is set, and even then the user must confirm. Drafts
@@ -130,7 +130,7 @@ namespace Pellelor.Business.Supplier
             // The line list is rebuilt on every call. Making the order keeps only lines with a
             // positive quantity, while a draft keeps all lines, including zero ones.
             _Order.OrderList = new List<PurchaseSellOrderList>();
-            if (action == PellelorOrderAction.Save)
+            if (action == PellelorOrderAction.Made)
             {
                 datas.ToList().ForEach(x => _Order.OrderList.AddRange(x.OrderList.Where(z => z.Qty > 0).castTo<PurchaseSellOrderList>()));
             }
@@ -373,7 +373,7 @@ namespace Pellelor.Business.Supplier
         /// </summary>
         private void bitMade_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Save(PellelorOrderAction.Save, PellelorOrderState.Save, "单据制单后数据将无法修改，是否确定制单?");
+            Save(PellelorOrderAction.Made, PellelorOrderState.Save, "单据制单后数据将无法修改，是否确定制单?");
         }
         #endregion
     }

@@ -81,9 +81,9 @@ namespace Pellelor.Business.Supplier
                         try
                         {
                             DevExpress.XtraReports.UI.XtraReport report = DevExpress.XtraReports.UI.XtraReport.FromFile(fileName, true);
-                            report.DataSource = new PurchaseSellOrder()
+                            report.DataSource = new TorsaZo.Input.PurchaseSellOrder()
                             {
-                                OrderInfo = new PurchaseSellOrderInfo()
+                                OrderInfo = new TorsaZo.Data.PurchaseSellOrderInfo()
                                 {
                                     Code = _Order.Order.Code,
                                     Date = _Order.Order.Date.Value.ToString("yyyy/MM/dd"),

@@ -371,7 +371,7 @@ namespace Pellelor.Business.Supplier
                         return;
                     }
 
-                    var response = new PurchaseSellOrder().QueryProduct(organ.IsActivate, organ.Id, edit.Text, true);
+                    var response = new Pellelor.Db.Data.PurchaseSellOrder().QueryProduct(organ.IsActivate, organ.Id, edit.Text, true);
                     // A "data not found" failure is let through on purpose. It drives the
                     // create-product path below.
                     if (!response.Succeed && !response.Message.Contains("数据不存在"))

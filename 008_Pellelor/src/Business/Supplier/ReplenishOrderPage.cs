@@ -848,11 +848,11 @@ namespace Pellelor.Business.Supplier
 			var dataSource = gridControl1.DataSource as BindingList<ReplenishListInfo>;
 			if (dataSource != null && dataSource.Any())
 			{
-				ReplenishOrderInfo order = new ReplenishOrderInfo()
+				TorsaZo.Data.ReplenishOrderInfo order = new TorsaZo.Data.ReplenishOrderInfo()
 				{
 					Agent = this.AgentId.Text,
 					Company = Setting.ReportPath.Replenish.Title,//由于非主机打印，所以使用自建的报表抬头
-					CompanyImage = User.MerchantLogo,//由于非主机打印，需要从本地取影像
+					CompanyImage = Limit.Com.User.MerchantLogo,//由于非主机打印，需要从本地取影像
 					Delivery = this.SystemDeliveryTypeId.Text,
 					Remark = this.Remark.Text,
 					Department = DepotId.Text,

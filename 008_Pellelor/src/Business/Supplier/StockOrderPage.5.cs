@@ -79,10 +79,10 @@ namespace Pellelor.Business.Supplier
                             // An empty formula gives 0, not the old price, so clearing a formula
                             // wipes that price on every recomputed row. The result is rounded to
                             // the user's decimal setting.
-                            item.RetailPrice1 = Math.Round(!string.IsNullOrWhiteSpace(_Batch.RetailCompute1) ? Script[0].CalculateStockPrice(_Batch.RetailCustomArrears1, _Batch.RetailArrears1, _Batch.RetailRound1, objs) : ((decimal)0.00), (int)User.Enob, MidpointRounding.AwayFromZero);
-                            item.RetailPrice2 = Math.Round(!string.IsNullOrWhiteSpace(_Batch.RetailCompute2) ? Script[1].CalculateStockPrice(_Batch.RetailCustomArrears2, _Batch.RetailArrears2, _Batch.RetailRound2, objs) : ((decimal)0.00), (int)User.Enob, MidpointRounding.AwayFromZero);
-                            item.RetailPrice3 = Math.Round(!string.IsNullOrWhiteSpace(_Batch.RetailCompute3) ? Script[2].CalculateStockPrice(_Batch.RetailCustomArrears3, _Batch.RetailArrears3, _Batch.RetailRound3, objs) : ((decimal)0.00), (int)User.Enob, MidpointRounding.AwayFromZero);
-                            item.TradePrice = Math.Round(!string.IsNullOrWhiteSpace(_Batch.TradeCompute) ? Script[3].CalculateStockPrice(_Batch.TradeCustomArrears, _Batch.TradeArrears, _Batch.TradeRound, objs) : ((decimal)0.00), (int)User.Enob, MidpointRounding.AwayFromZero);
+                            item.RetailPrice1 = Math.Round(!string.IsNullOrWhiteSpace(_Batch.RetailCompute1) ? Script[0].CalculateStockPrice(_Batch.RetailCustomArrears1, _Batch.RetailArrears1, _Batch.RetailRound1, objs) : ((decimal)0.00), (int)Limit.Com.User.Enob, MidpointRounding.AwayFromZero);
+                            item.RetailPrice2 = Math.Round(!string.IsNullOrWhiteSpace(_Batch.RetailCompute2) ? Script[1].CalculateStockPrice(_Batch.RetailCustomArrears2, _Batch.RetailArrears2, _Batch.RetailRound2, objs) : ((decimal)0.00), (int)Limit.Com.User.Enob, MidpointRounding.AwayFromZero);
+                            item.RetailPrice3 = Math.Round(!string.IsNullOrWhiteSpace(_Batch.RetailCompute3) ? Script[2].CalculateStockPrice(_Batch.RetailCustomArrears3, _Batch.RetailArrears3, _Batch.RetailRound3, objs) : ((decimal)0.00), (int)Limit.Com.User.Enob, MidpointRounding.AwayFromZero);
+                            item.TradePrice = Math.Round(!string.IsNullOrWhiteSpace(_Batch.TradeCompute) ? Script[3].CalculateStockPrice(_Batch.TradeCustomArrears, _Batch.TradeArrears, _Batch.TradeRound, objs) : ((decimal)0.00), (int)Limit.Com.User.Enob, MidpointRounding.AwayFromZero);
                         }
 
                         // Order lines copy the recomputed price selected by their own retail price
@@ -138,7 +138,7 @@ namespace Pellelor.Business.Supplier
             {
                 // Only the boss or users allowed to edit expressions are offered the jump to the
                 // formula settings; others are told to contact an administrator.
-                if (User.IsBoss || Limit.Com.Limit.Stock.AllowExpression)
+                if (Limit.Com.User.IsBoss || Limit.Com.Limit.Stock.AllowExpression)
                 {
                     if (!ShowQuestionMessage("您还没有设置价格计算公式，\r是否跳转至'定价公式'设置后再操作?"))
                     {

@@ -39,7 +39,7 @@ namespace Pellelor.Business.Supplier
                 InvalidOrder instance = new InvalidOrder();
                 instance.Id = _CreateStockOrder.Order.SourceOrderId;
                 instance.TimeStamp = _CreateStockOrder.SourceOrderTimeStamp;
-                var request = new StockOrder().EndPurchaseSellOrder(instance, true);
+                var request = new Pellelor.Db.Data.StockOrder().EndPurchaseSellOrder(instance, true);
                 if (!request.Succeed)
                 {
                     request.showMessage(MessageBoxIcon.Asterisk);

@@ -20,6 +20,7 @@ using Pellelor.Db.Model.View;
 using Pellelor.Db.Utils;
 using Pellelor.Enums;
 using Pellelor.Extensions;
+using Pellelor.GridView;
 using Pellelor.Helper;
 using Pellelor.Interface;
 using Pellelor.PellelorEventArgs;

@@ -133,7 +133,7 @@ namespace Pellelor.Business.Supplier
 
             // The root node has Id -1 and holds every category as a child. Any Id of 0 or less is
             // treated as "show all" when a node is focused.
-            trlList.AppendNode(new object[] { -1, "快速导航" }, null).appendChilds(data, "Id", "Class");
+            trlList.AppendNode(new object[] { -1, "快速导航" }, null).appendChilds(data, new[] { "Id", "Class" });
 
             trlList.ExpandAll();
 
@@ -284,6 +284,28 @@ namespace Pellelor.Business.Supplier
                         if (ex.HandleException(PellelorExceptionType.Show)) throw;
                     }
 
+            }
+        }
+
+        /// <summary>
+        /// Deletes the focused supplier after the user confirms. The row leaves the grid and the
+        /// loaded list, so a later search does not bring it back.
+        /// </summary>
+        private void bitDelete_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            var row = this.gridView1.GetFocusedRow() as UpDealerInfo;
+            if (row != null)
+            {
+                if (!ShowQuestionMessage("数据删除后将无法恢复，是否确定需要删除?"))
+                    return;
+                var response = new Pellelor.Db.Data.UpDealer().Delete(new Pellelor.Db.Model.Input.NormalDelete<int> { Id = row.Id, TimeStamp = row.TimeStamp }, true);
+                if (!response.Succeed)
+                {
+                    response.showMessage(MessageBoxIcon.Asterisk);
+                    return;
+                }
+                this.gridView1.DeleteRow(this.gridView1.FocusedRowHandle);
+                _Filter?.DataSource?.Remove(row);
             }
         }
 

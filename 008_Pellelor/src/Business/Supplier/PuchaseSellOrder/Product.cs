@@ -195,7 +195,7 @@ namespace Pellelor.Business.Supplier.PuchaseSellOrder
             using (var splashScreenManager = new SplashScreenManager((System.Windows.Forms.Form)null, typeof(PellelorWaitForm), true, true))
             {
                 splashScreenManager.ShowWaitForm();
-                var response = new PurchaseSellOrder().QueryProductSystemParameter(IndustryId, false);
+                var response = new Pellelor.Db.Data.PurchaseSellOrder().QueryProductSystemParameter(IndustryId, false);
                 if (!response.Succeed)
                 {
                     response.showMessage();
@@ -219,7 +219,7 @@ namespace Pellelor.Business.Supplier.PuchaseSellOrder
         {
             if (ProductId > 0)
             {
-                var response = new PurchaseSellOrder().QueryProductParameter(ProductId, false);
+                var response = new Pellelor.Db.Data.PurchaseSellOrder().QueryProductParameter(ProductId, false);
                 if (!response.Succeed)
                 {
                     response.showMessage();
@@ -703,7 +703,7 @@ namespace Pellelor.Business.Supplier.PuchaseSellOrder
             {
                 _Product.Product.ProductId = 0;
             }
-            var response = new PurchaseSellOrder().CreateUpdateProduct(_Product, true);
+            var response = new Pellelor.Db.Data.PurchaseSellOrder().CreateUpdateProduct(_Product, true);
             if (!response.Succeed)
             {
                 response.showMessage();
@@ -776,7 +776,7 @@ namespace Pellelor.Business.Supplier.PuchaseSellOrder
                 ShowMessage("请将货号和品牌信息输入完整!", MessageBoxIcon.Asterisk);
                 return;
             }
-            var response = new PurchaseSellOrder().QueryProduct(No.Text.Trim(), Band.Text.Trim(), Convert.ToInt32(industryButton.Tag), true);
+            var response = new Pellelor.Db.Data.PurchaseSellOrder().QueryProduct(No.Text.Trim(), Band.Text.Trim(), Convert.ToInt32(industryButton.Tag), true);
             if (!response.Succeed)
             {
                 response.showMessage();

@@ -18,6 +18,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Text;
 using System.Windows.Forms;
+using AccordionControlElement = DevExpress.XtraBars.Navigation.AccordionControlElement;
 
 namespace Pellelor.Business.Supplier.StockOrder
 {
