@@ -18,7 +18,7 @@ namespace Pellelor.Extensions
             return PellelorGridViewHelper.CreateColumns(view, columns);
         }
 
-        public static T CreateRepositoryItem<T>(this DevExpress.XtraGrid.Views.Grid.GridView view, PellelorTextDisplay display, bool useskin = false) where T : DevExpress.XtraEditors.Repository.RepositoryItemTextEdit, new()
+        public static T CreateRepositoryItem<T>(this DevExpress.XtraGrid.Views.Grid.GridView view, PellelorTextDisplay display, bool useskin = false) where T : DevExpress.XtraEditors.Repository.RepositoryItem, new()
         {
             return PellelorGridViewHelper.CreateRepositoryItem<T>(view, display, useskin);
         }

@@ -93,15 +93,15 @@ namespace Pellelor.GridView
         /// <summary>
         /// Creates an editor of type T that shows values in the given format.
         /// </summary>
-        public static T CreateRepositoryItem<T>(DevExpress.XtraGrid.Views.Grid.GridView view, PellelorTextDisplay display, bool useskin = false) where T : RepositoryItemTextEdit, new()
+        public static T CreateRepositoryItem<T>(DevExpress.XtraGrid.Views.Grid.GridView view, PellelorTextDisplay display, bool useskin = false) where T : RepositoryItem, new()
         {
             return CreateRepositoryItem<T>(display, useskin);
         }
 
-        public static T CreateRepositoryItem<T>(PellelorTextDisplay display, bool useskin = false) where T : RepositoryItemTextEdit, new()
+        public static T CreateRepositoryItem<T>(PellelorTextDisplay display, bool useskin = false) where T : RepositoryItem, new()
         {
             var item = new T();
-            item.setDisplayStyle(display);
+            (item as RepositoryItemTextEdit)?.setDisplayStyle(display);
             if (useskin)
             {
                 item.LookAndFeel.SkinName = "PellelorUnderLine";

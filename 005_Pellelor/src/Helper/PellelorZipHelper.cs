@@ -19,6 +19,8 @@ namespace Pellelor.Helper {
 			}
 
 			try {
+				// SharpCompress extracts only into a folder that exists
+				Directory.CreateDirectory(Path.Combine(Path.GetDirectoryName(target), Path.GetFileNameWithoutExtension(target)));
 				using(var f = File.OpenRead(source)) {
 					using(var reader = ReaderFactory.Open(f)) {
 						while(reader.MoveToNextEntry()) {

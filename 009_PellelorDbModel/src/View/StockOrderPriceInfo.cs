@@ -1,9 +1,11 @@
+using Pellelor.Interface;
+
 namespace Pellelor.Db.Model.View
 {
     /// <summary>
     /// 入库单价格
     /// </summary>
-    public class StockOrderPriceInfo
+    public class StockOrderPriceInfo : IClone
     {
         public long Id { get; set; }
         public long ProductId { get; set; }
@@ -16,5 +18,10 @@ namespace Pellelor.Db.Model.View
         public decimal RetailPrice1 { get; set; } = 0.00M;
         public decimal RetailPrice2 { get; set; } = 0.00M;
         public decimal RetailPrice3 { get; set; } = 0.00M;
+
+        public T Clone<T>()
+        {
+            return (T)MemberwiseClone();
+        }
     }
 }

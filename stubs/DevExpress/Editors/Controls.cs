@@ -7,6 +7,13 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraEditors.Controls
 {
+    public class LookUpColumnInfo
+    {
+        public string Caption { get; set; }
+        public string FieldName { get; set; }
+        public bool Visible { get; set; } = true;
+    }
+
     public enum ButtonPredefines { Ellipsis, Delete, OK, Plus, Minus, Redo, Undo, Down, Up, Left, Right, Combo, Close, Separator, Glyph, Clear, Search, SpinUp, SpinDown, SpinLeft, SpinRight, DropDown }
     public enum BorderStyles { NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003, Default }
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }

@@ -265,7 +265,7 @@ namespace DevExpress.XtraEditors.Repository
         public VistaCalendarViewStyle VistaCalendarViewStyle { get; set; }
         public VistaCalendarInitialViewStyle VistaCalendarInitialViewStyle { get; set; }
         public bool ShowMonthHeaders { get; set; } = true;
-        public bool ShowMonthNavigationButtons { get; set; } = true;
+        public DevExpress.Utils.DefaultBoolean ShowMonthNavigationButtons { get; set; } = DevExpress.Utils.DefaultBoolean.Default;
         public bool ShowToday { get; set; } = true;
         public bool ShowClear { get; set; } = true;
         public DefaultBoolean CalendarTimeEditing { get; set; }
@@ -502,6 +502,8 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase
     {
+        /// <summary>The fields the drop-down lists; the stand-in keeps them only.</summary>
+        public List<LookUpColumnInfo> Columns { get; } = new List<LookUpColumnInfo>();
     }
 
     public class RepositoryItemPopupContainerEdit : RepositoryItemPopupBase

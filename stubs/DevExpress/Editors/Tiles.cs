@@ -122,9 +122,35 @@ namespace DevExpress.XtraEditors
         protected override void ClearItems() { foreach (TileGroup g in this) g.Owner = null; base.ClearItems(); this.owner.Rebuild(); }
     }
 
-    /// <summary>Tiles laid out in a scrolling flow; clicking one raises its ItemClick and the control's.</summary>
-    public class TileControl : Control
+    public class TileControlViewInfo
     {
+        public bool UseAdvancedTextRendering { get; set; }
+    }
+
+    public interface ITileControl
+    {
+        TileControlViewInfo ViewInfo { get; }
+    }
+
+    /// <summary>Tiles laid out in a scrolling flow; clicking one raises its ItemClick and the control's.</summary>
+    public class TileControl : Control, ITileControl
+    {
+        private readonly TileControlViewInfo viewInfo = new TileControlViewInfo();
+        private int updateCount;
+
+        TileControlViewInfo ITileControl.ViewInfo { get { return this.viewInfo; } }
+
+        /// <summary>Holds back the rebuild of the tiles until EndUpdate.</summary>
+        public void BeginUpdate()
+        {
+            this.updateCount++;
+        }
+
+        public void EndUpdate()
+        {
+            if (this.updateCount > 0 && --this.updateCount == 0) this.Rebuild();
+        }
+
         private readonly FlowLayoutPanel flow;
         private Orientation orientation = Orientation.Horizontal;
 
@@ -188,6 +214,7 @@ namespace DevExpress.XtraEditors
         /// <summary>Makes one square per visible item of the groups, in order.</summary>
         internal void Rebuild()
         {
+            if (this.updateCount > 0) return;
             this.flow.SuspendLayout();
             foreach (Control c in this.flow.Controls) c.Dispose();
             this.flow.Controls.Clear();

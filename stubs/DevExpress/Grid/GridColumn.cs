@@ -153,19 +153,8 @@ namespace DevExpress.XtraGrid.Columns
     }
 
     /// <summary>The total of a column's values.</summary>
-    public class GridColumnSummaryItem
+    public class GridColumnSummaryItem : DevExpress.XtraGrid.GridSummaryItem
     {
-        public DevExpress.Data.SummaryItemType SummaryType { get; set; }
-        public string FieldName { get; set; }
-        public string DisplayFormat { get; set; }
-        public object Tag { get; set; }
-
-        internal GridColumn Column { get; set; }
-
-        public object SummaryValue
-        {
-            get { return Column?.View?.CalcSummary(Column, SummaryType); }
-        }
     }
 
     public class GridColumnSummaryItemCollection : List<GridColumnSummaryItem>
@@ -287,6 +276,25 @@ namespace DevExpress.XtraGrid.Columns
         IEnumerator IEnumerable.GetEnumerator()
         {
             return GetEnumerator();
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid
+{
+    /// <summary>A total over a column's values.</summary>
+    public class GridSummaryItem
+    {
+        public DevExpress.Data.SummaryItemType SummaryType { get; set; }
+        public string FieldName { get; set; }
+        public string DisplayFormat { get; set; }
+        public object Tag { get; set; }
+
+        internal DevExpress.XtraGrid.Columns.GridColumn Column { get; set; }
+
+        public object SummaryValue
+        {
+            get { return Column?.View?.CalcSummary(Column, SummaryType); }
         }
     }
 }

@@ -78,7 +78,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class RowIndicatorCustomDrawEventArgs : EventArgs
     {
         public int RowHandle { get; set; }
-        public DrawInfoArgs Info { get; } = new DrawInfoArgs();
+        public DevExpress.Utils.Drawing.IndicatorObjectInfoArgs Info { get; } = new DevExpress.Utils.Drawing.IndicatorObjectInfoArgs();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public Graphics Graphics { get; set; }
         public Rectangle Bounds { get; set; }
@@ -125,5 +125,13 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public bool InColumn { get { return HitTest == GridHitTest.Column; } }
         public bool InColumnPanel { get { return HitTest == GridHitTest.Column || HitTest == GridHitTest.ColumnPanel; } }
         public bool IsValid { get { return HitTest != GridHitTest.None; } }
+    }
+}
+
+namespace DevExpress.Utils.Drawing
+{
+    /// <summary>What a row indicator cell shows.</summary>
+    public class IndicatorObjectInfoArgs : DevExpress.XtraGrid.Views.Grid.DrawInfoArgs
+    {
     }
 }

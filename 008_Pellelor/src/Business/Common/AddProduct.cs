@@ -203,21 +203,21 @@ namespace Pellelor.Business.Common
                             // in (id above 0).
                             if (_UpDealerId > 0)
                             {
-                                conditions.Add(new PellelorCondition() { Actor = PellelorActor.EqualTo, FieldName = "Updealer", Operator = PellelorOperator.AND, Value = _UpDealerId });
+                                conditions.Add(new PellelorCondition() { Actor = PellelorActor.Equal, FieldName = "Updealer", Operator = PellelorOperator.And, Value = _UpDealerId });
                             }
                             // DepotQtyFullListInfo rows need the IsQueryList flag on the query.
                             if (typeof(T) == typeof(DepotQtyFullListInfo))
                             {
-                                conditions.Add(new PellelorCondition() { Actor = PellelorActor.EqualTo, FieldName = "IsQueryList", Operator = PellelorOperator.AND, Value = true });
+                                conditions.Add(new PellelorCondition() { Actor = PellelorActor.Equal, FieldName = "IsQueryList", Operator = PellelorOperator.And, Value = true });
                             }
-                            conditions.Add(new PellelorCondition() { Actor = PellelorActor.EqualTo, FieldName = "Depot", Operator = PellelorOperator.AND, Value = _DepotId });
+                            conditions.Add(new PellelorCondition() { Actor = PellelorActor.Equal, FieldName = "Depot", Operator = PellelorOperator.And, Value = _DepotId });
                             // The server returns zero-stock rows too. That lets the zero-stock
                             // checkbox filter locally.
-                            conditions.Add(new PellelorCondition() { Actor = PellelorActor.GreaterThanOrEqualTo, FieldName = "Qty", Operator = PellelorOperator.AND, Value = 0 });
+                            conditions.Add(new PellelorCondition() { Actor = PellelorActor.GreaterEqual, FieldName = "Qty", Operator = PellelorOperator.And, Value = 0 });
                             // Radio index 0 is cost price and 1 is last stock price. Any other
                             // index, including -1 with nothing selected, falls through to highest
                             // stock price.
-                            conditions.Add(new PellelorCondition() { Actor = PellelorActor.EqualTo, FieldName = "CostPriceType", Operator = PellelorOperator.AND, Value = radioGroup2.SelectedIndex == 0 ? PellelorCostPriceType.CostPrice : radioGroup2.SelectedIndex == 1 ? PellelorCostPriceType.LastRecordStockPrice : PellelorCostPriceType.HighestStockPrice });
+                            conditions.Add(new PellelorCondition() { Actor = PellelorActor.Equal, FieldName = "CostPriceType", Operator = PellelorOperator.And, Value = radioGroup2.SelectedIndex == 0 ? PellelorCostPriceType.CostPrice : radioGroup2.SelectedIndex == 1 ? PellelorCostPriceType.LastRecordStockPrice : PellelorCostPriceType.HighestStockPrice });
                             DepotCondition oDt = new DepotCondition() { Conditions = conditions };
                             GetData(oDt);
                         }
@@ -256,17 +256,17 @@ namespace Pellelor.Business.Common
                 List<PellelorCondition> conditions = new List<PellelorCondition>();
                 if (_UpDealerId > 0)
                 {
-                    conditions.Add(new PellelorCondition() { Actor = PellelorActor.EqualTo, FieldName = "Updealer", Operator = PellelorOperator.AND, Value = _UpDealerId });
+                    conditions.Add(new PellelorCondition() { Actor = PellelorActor.Equal, FieldName = "Updealer", Operator = PellelorOperator.And, Value = _UpDealerId });
                 }
                 // The class Id comes from the tree's key field, "Id".
-                conditions.Add(new PellelorCondition() { Actor = PellelorActor.EqualTo, FieldName = "ProductClass", Operator = PellelorOperator.AND, Value = trlList.FocusedNode.GetValue("Id") });             
+                conditions.Add(new PellelorCondition() { Actor = PellelorActor.Equal, FieldName = "ProductClass", Operator = PellelorOperator.And, Value = trlList.FocusedNode.GetValue("Id") });             
                 if (typeof(T) == typeof(DepotQtyFullListInfo))
                 {
-                    conditions.Add(new PellelorCondition() { Actor = PellelorActor.EqualTo, FieldName = "IsQueryList", Operator = PellelorOperator.AND, Value = true });
+                    conditions.Add(new PellelorCondition() { Actor = PellelorActor.Equal, FieldName = "IsQueryList", Operator = PellelorOperator.And, Value = true });
                 }
-                conditions.Add(new PellelorCondition() { Actor = PellelorActor.EqualTo, FieldName = "Depot", Operator = PellelorOperator.AND, Value = _DepotId });
-                conditions.Add(new PellelorCondition() { Actor = PellelorActor.GreaterThanOrEqualTo, FieldName = "Qty", Operator = PellelorOperator.AND, Value = 0 });
-                conditions.Add(new PellelorCondition() { Actor = PellelorActor.EqualTo, FieldName = "CostPriceType", Operator = PellelorOperator.AND, Value = radioGroup2.SelectedIndex == 0 ? PellelorCostPriceType.CostPrice : radioGroup2.SelectedIndex == 1 ? PellelorCostPriceType.LastRecordStockPrice : PellelorCostPriceType.HighestStockPrice });             
+                conditions.Add(new PellelorCondition() { Actor = PellelorActor.Equal, FieldName = "Depot", Operator = PellelorOperator.And, Value = _DepotId });
+                conditions.Add(new PellelorCondition() { Actor = PellelorActor.GreaterEqual, FieldName = "Qty", Operator = PellelorOperator.And, Value = 0 });
+                conditions.Add(new PellelorCondition() { Actor = PellelorActor.Equal, FieldName = "CostPriceType", Operator = PellelorOperator.And, Value = radioGroup2.SelectedIndex == 0 ? PellelorCostPriceType.CostPrice : radioGroup2.SelectedIndex == 1 ? PellelorCostPriceType.LastRecordStockPrice : PellelorCostPriceType.HighestStockPrice });             
                 DepotCondition oDt = new DepotCondition() { Conditions = conditions };
                 GetData(oDt);
             }

@@ -405,7 +405,7 @@ namespace Pellelor.Business.Customer
         {
             if (gridView1.FocusedColumn.FieldName.Equals("Discount") && gridView1.GetFocusedRow() is DepositOrderListInfo data)
             {
-                decimal discount = Convert.ToDecimal(e.Value ?? 0);
+                decimal discount = e.Value.getValue<decimal>();
                 if (discount < 0 || discount > data.Deposit)
                 {
                     e.Valid = false;

@@ -1,5 +1,6 @@
 using Pellelor.Db.Data;
 using Pellelor.Db.Model.Input;
+using Pellelor.Db.Utils;
 using Pellelor.Enums;
 using Pellelor.Extensions;
 using Pellelor.GridView;

@@ -328,7 +328,7 @@ namespace Pellelor.Business.Customer
 
         private void bitPrint_ItemClick(object sender, ItemClickEventArgs e)
         {
-            PrintGrid(gridView1, "优惠券列表", Setting.Printer.ReportPrinter);
+            PrintGrid(gridView1, "优惠券列表", Pellelor.Limit.Com.Setting.Printer.ReportPrinter);
         }
 
         private void meuOutExcel_ItemClick(object sender, ItemClickEventArgs e)

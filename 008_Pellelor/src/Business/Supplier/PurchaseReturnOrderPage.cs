@@ -49,9 +49,9 @@ namespace Pellelor.Business.Supplier
             // blank order and asks the server for a new order code.
             InitializeComponent();
 
-            UpDealerId.SetField(nameof(Db.Model.Base.Organ.BaseOrgan.Id), "CompanyShort");
-            ReturnDepotId.SetField(nameof(Db.Model.Base.Depot.BaseDepartment.Id), nameof(Db.Model.Base.Depot.BaseDepartment.Department));
-            AgentId.SetField(nameof(Db.Model.Base.User.BasePersonnel.Id), nameof(Db.Model.Base.User.BasePersonnel.Name));
+            UpDealerId.SetField("Id", "CompanyShort");
+            ReturnDepotId.SetField("Id", "Department");
+            AgentId.SetField("Id", "Name");
             Remark.SetStyle(PellelorTextDisplay.Text);
 
             repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.Date);
@@ -79,9 +79,9 @@ namespace Pellelor.Business.Supplier
         {
             InitializeComponent();
 
-            UpDealerId.SetField(nameof(Db.Model.Base.Organ.BaseOrgan.Id), "CompanyShort");
-            ReturnDepotId.SetField(nameof(Db.Model.Base.Depot.BaseDepartment.Id), nameof(Db.Model.Base.Depot.BaseDepartment.Department));
-            AgentId.SetField(nameof(Db.Model.Base.User.BasePersonnel.Id), nameof(Db.Model.Base.User.BasePersonnel.Name));
+            UpDealerId.SetField("Id", "CompanyShort");
+            ReturnDepotId.SetField("Id", "Department");
+            AgentId.SetField("Id", "Name");
             Remark.SetStyle(PellelorTextDisplay.Text);
 
             repositoryItemDateEdit1.setDisplayStyle(PellelorTextDisplay.Date);

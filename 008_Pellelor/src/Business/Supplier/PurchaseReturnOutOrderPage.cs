@@ -124,7 +124,7 @@ namespace Pellelor.Business.Supplier {
 
         private void GetCode() {
             Task.Run(async () => {
-                var response = await new DbCommon().QueryOrderCode((int) PellelorOrderType.退货出库, 0);
+                var response = await new DbCommon().QueryOrderCode(PellelorOrderType.退货出库, 0);
                 if (!response.Succeed) {
                     response.showMessage(this, MessageBoxIcon.Information);
                     return;

@@ -74,7 +74,7 @@ namespace Pellelor.Business.Supplier
                         // print below shows a message in this case instead.
                         if (!File.Exists(fileName))
                         {
-                            PrintGrid(gridView1, Limit.Com.User.Company, "进货订单列表", _Order.Order.Code, false);
+                            PrintGrid(gridView1, "进货订单列表", Limit.Com.Setting.Printer.ReportPrinter);
                             return;
                         }
 

@@ -63,6 +63,11 @@ namespace Pellelor.Controls.PellelorControls.Editors
             DisplayFormat = format;
         }
 
+        public void SetStyle(bool useskin)
+        {
+            UseCustomSkin = useskin;
+        }
+
         /// <summary>
         /// 设置样式
         /// </summary>

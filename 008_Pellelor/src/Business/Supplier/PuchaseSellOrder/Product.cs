@@ -55,7 +55,7 @@ namespace Pellelor.Business.Supplier.PuchaseSellOrder
             gridControl1.DataSource = new DataTable();
             CreateValueMember();
             CreateColumns();
-            _Cache = new PellelorSerializeHelper().JsonDeserialize<PellelorCache>(Limit.Com.User.CachePath);
+            _Cache = new PellelorSerializeHelper().JsonDeserialize<PellelorCache>(Limit.Com.User.CachePath, PellelorEncryptType.PellelorSecurity);
             // The industry last saved to the cache is preselected. If it is missing from the
             // current list, the first industry is used instead.
             industryButton = _Cache != null
@@ -754,7 +754,7 @@ namespace Pellelor.Business.Supplier.PuchaseSellOrder
                 string.Join(",", _Product.SpecsMode.Select(x => x.Specs).ToArray());
             _Cache.Product.Product.ModelGroup =
                 string.Join(",", _Product.SpecsMode.Select(x => x.Model).ToArray());
-            new PellelorSerializeHelper().JsonSerialize(_Cache, Limit.Com.User.CachePath);
+            new PellelorSerializeHelper().JsonSerialize(_Cache, Limit.Com.User.CachePath, PellelorEncryptType.PellelorSecurity);
         }
 
         private void Band_KeyDown(object sender, KeyEventArgs e)
