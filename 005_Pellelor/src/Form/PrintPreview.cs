@@ -1,13 +1,15 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 
 namespace Pellelor.Form
 {
     /// <summary>
-    /// 打印预览：显示报表的各页，可打印（按份数）或关闭。
+    /// 打印预览：显示报表的各页（画成图片，无需本机打印机），可打印（按份数）或关闭。
     /// </summary>
     public class PrintPreview : XtraForm
     {
@@ -17,7 +19,8 @@ namespace Pellelor.Form
         private ToolStrip toolStrip;
         private ToolStripButton butPrint;
         private ToolStripButton butClose;
-        private PrintPreviewControl previewControl;
+        private FlowLayoutPanel pagesPanel;
+        private List<Bitmap> _pages;
 
         public PrintPreview(XtraReport report, PaperKind paper, short copies, bool showMarginLines, string reportName)
         {
@@ -32,17 +35,24 @@ namespace Pellelor.Form
             }
             using (ReportPrintTool tool = new ReportPrintTool(report))
             {
-                previewControl.Document = tool.CreatePrintDocument();
+                _pages = tool.CreatePageImages();
+            }
+            foreach (Bitmap page in _pages)
+            {
+                // 按纸张实际大小显示（屏幕每英寸 96 点）
+                Size size = new Size((int)(page.Width * 96 / page.HorizontalResolution), (int)(page.Height * 96 / page.VerticalResolution));
+                pagesPanel.Controls.Add(new PictureBox { Image = page, Size = size, SizeMode = PictureBoxSizeMode.Zoom, BackColor = Color.White, Margin = new Padding(10) });
             }
         }
 
         private void butPrint_Click(object sender, EventArgs e)
         {
             using (ReportPrintTool tool = new ReportPrintTool(_report))
-            using (PrintDocument doc = tool.CreatePrintDocument())
             {
-                doc.PrinterSettings.Copies = _copies;
-                doc.Print();
+                for (int i = 0; i < _copies; i++)
+                {
+                    tool.Print();
+                }
             }
         }
 
@@ -55,7 +65,7 @@ namespace Pellelor.Form
         {
             if (disposing)
             {
-                previewControl.Document?.Dispose();
+                _pages?.ForEach(p => p.Dispose());
                 components?.Dispose();
             }
             base.Dispose(disposing);
@@ -66,7 +76,7 @@ namespace Pellelor.Form
             this.toolStrip = new System.Windows.Forms.ToolStrip();
             this.butPrint = new System.Windows.Forms.ToolStripButton();
             this.butClose = new System.Windows.Forms.ToolStripButton();
-            this.previewControl = new System.Windows.Forms.PrintPreviewControl();
+            this.pagesPanel = new System.Windows.Forms.FlowLayoutPanel();
             this.toolStrip.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -87,16 +97,19 @@ namespace Pellelor.Form
             this.butClose.Text = "关闭";
             this.butClose.Click += new System.EventHandler(this.butClose_Click);
             // 
-            // previewControl
+            // pagesPanel
             // 
-            this.previewControl.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.previewControl.Name = "previewControl";
-            this.previewControl.UseAntiAlias = true;
+            this.pagesPanel.AutoScroll = true;
+            this.pagesPanel.BackColor = System.Drawing.Color.Gray;
+            this.pagesPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pagesPanel.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+            this.pagesPanel.Name = "pagesPanel";
+            this.pagesPanel.WrapContents = false;
             // 
             // PrintPreview
             // 
             this.ClientSize = new System.Drawing.Size(900, 700);
-            this.Controls.Add(this.previewControl);
+            this.Controls.Add(this.pagesPanel);
             this.Controls.Add(this.toolStrip);
             this.Name = "PrintPreview";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;

@@ -1,3 +1,5 @@
+using System.Drawing;
+using Newtonsoft.Json;
 using Pellelor.Db.Model.Base.Product;
 
 namespace Pellelor.Db.Model.View
@@ -16,7 +18,7 @@ namespace Pellelor.Db.Model.View
         private decimal _retailagio = 0.00M;
         private int _qty;
         private string _company = "";
-        private string _companyimage = "";
+        private Image _companyimage;
 
         public string ProductCode { get => _productcode; set { _productcode = value; OnPropertyChanged("ProductCode"); } }
         public string Specs { get => _specs; set { _specs = value; OnPropertyChanged("Specs"); } }
@@ -27,6 +29,10 @@ namespace Pellelor.Db.Model.View
         public decimal RetailAgio { get => _retailagio; set { _retailagio = value; OnPropertyChanged("RetailAgio"); } }
         public int Qty { get => _qty; set { _qty = value; OnPropertyChanged("Qty"); } }
         public string Company { get => _company; set { _company = value; OnPropertyChanged("Company"); } }
-        public string CompanyImage { get => _companyimage; set { _companyimage = value; OnPropertyChanged("CompanyImage"); } }
+        /// <summary>
+        /// 报表上的公司图标，不随 JSON 收发
+        /// </summary>
+        [JsonIgnore]
+        public Image CompanyImage { get => _companyimage; set { _companyimage = value; OnPropertyChanged("CompanyImage"); } }
     }
 }

@@ -1,10 +1,13 @@
 // Stand-in for the UI suite (DevExpress.*): only what the project's files use.
+using PrinterStandIn;
 using System;
-using System.Drawing.Printing;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
 
 namespace DevExpress.XtraReports.UI
 {
-    /// <summary>Prints or previews a report's built pages through a PrintDocument.</summary>
+    /// <summary>Prints a report's built pages on the PNG printer stand-in, or draws them for a preview.</summary>
     public class ReportPrintTool : IDisposable
     {
         private readonly XtraReport _report;
@@ -17,40 +20,38 @@ namespace DevExpress.XtraReports.UI
         public bool AutoShowParametersPanel { get; set; } = true;
 
         /// <summary>
-        /// The report's pages (built now if CreateDocument was not called) as a PrintDocument set to
-        /// its printer and paper size; the pages carry their own margins. A preview form can show it
-        /// in a PrintPreviewControl.
+        /// The report's pages (built now if CreateDocument was not called) drawn as images of
+        /// PngPrinter.Resolution dots per inch; the caller disposes them.
         /// </summary>
-        public PrintDocument CreatePrintDocument()
+        public List<Bitmap> CreatePageImages()
         {
             if (_report.PrintingSystem.Document.Pages.Count == 0) _report.CreateDocument();
-            var pages = _report.PrintingSystem.Document.Pages;
             float scale = 100F / _report.Dpi;
-            var doc = new PrintDocument();
-            doc.DocumentName = string.IsNullOrEmpty(_report.Name) ? "Report" : _report.Name;
-            if (!string.IsNullOrEmpty(_report.PrinterName)) doc.PrinterSettings.PrinterName = _report.PrinterName;
-            doc.DefaultPageSettings.PaperSize = new PaperSize("Custom", (int)Math.Round(_report.PageWidth * scale), (int)Math.Round(_report.PageHeight * scale));
-            doc.DefaultPageSettings.Margins = new Margins(0, 0, 0, 0);
-            doc.PrintController = new StandardPrintController();
-            int next = 0;
-            doc.BeginPrint += (s, e) => next = 0;
-            doc.PrintPage += (s, e) =>
+            var size = new Size((int)Math.Round(_report.PageWidth * scale), (int)Math.Round(_report.PageHeight * scale));
+            var images = new List<Bitmap>();
+            foreach (List<PageItem> page in _report.PrintingSystem.Document.Pages)
             {
-                if (next < pages.Count)
+                images.Add(PngPrinter.RenderPage(size, g =>
                 {
-                    foreach (PageItem item in pages[next]) item.Draw(e.Graphics);
-                }
-                next++;
-                e.HasMorePages = next < pages.Count;
-            };
-            return doc;
+                    foreach (PageItem item in page) item.Draw(g);
+                }));
+            }
+            return images;
         }
 
+        /// <summary>Prints the pages on the report's PrinterName (PngPrinter writes them).</summary>
         public void Print()
         {
-            using (PrintDocument doc = CreatePrintDocument())
+            List<Bitmap> images = CreatePageImages();
+            try
             {
-                doc.Print();
+                var texts = _report.PrintingSystem.Document.Pages
+                    .Select(p => p.Where(i => i.Text.Length > 0).Select(i => i.Text)).ToList();
+                PngPrinter.Print(_report.PrinterName, string.IsNullOrEmpty(_report.Name) ? "Report" : _report.Name, images, texts);
+            }
+            finally
+            {
+                images.ForEach(i => i.Dispose());
             }
         }
 

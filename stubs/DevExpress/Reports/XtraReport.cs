@@ -16,8 +16,8 @@ namespace DevExpress.XtraReports.UI
     /// <summary>
     /// A report: bands of controls bound to DataSource (or, when that is null, to Tag). Sizes,
     /// margins and control bounds are in report units, Dpi units per inch (100, or 254 for
-    /// tenths of a millimetre). CreateDocument lays the pages out; printing draws them through a
-    /// PrintDocument.
+    /// tenths of a millimetre). CreateDocument lays the pages out; printing draws them as images
+    /// for the PNG printer stand-in (PrinterStandIn.PngPrinter).
     /// </summary>
     public class XtraReport : Component, ISupportInitialize
     {
@@ -113,7 +113,7 @@ namespace DevExpress.XtraReports.UI
             CreateDocument();
         }
 
-        /// <summary>Prints on PrinterName (the default printer when empty).</summary>
+        /// <summary>Prints on PrinterName (a folder of the PNG printer stand-in).</summary>
         public void Print()
         {
             using (ReportPrintTool tool = new ReportPrintTool(this))

@@ -1,15 +1,18 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
+using DevExpress.XtraReports.UI;
 using Pellelor.Db.Model.Input;
 using Pellelor.Db.Model.View;
 using Pellelor.Db.Utils;
 using Pellelor.Enums;
 using Pellelor.Extensions;
 using Pellelor.GridView;
+using Pellelor.Helper;
 using Pellelor.PellelorEventArgs;
 
 namespace Pellelor.Business.Human
@@ -92,10 +95,25 @@ namespace Pellelor.Business.Human
 
         private void bitPrint_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (gridView1.RowCount > 0)
+            var records = gridControl1.DataSource as BindingList<AttenceStatisticInfo>;
+            if (records == null || !records.Any())
+            {
+                return;
+            }
+            var setting = Limit.Com.Setting.ReportPath.AttenceStatistic;
+            // Without a report template the grid is printed as shown instead.
+            if (!File.Exists(setting.Path))
             {
                 PrintGrid(gridView1, "考勤记录", Limit.Com.Setting.Printer.ReportPrinter);
+                return;
             }
+            var report = XtraReport.FromFile(setting.Path, true);
+            report.DataSource = records;
+            report.PrinterName = Limit.Com.Setting.Printer.ReportPrinter;
+            // Page size and margins come from the report path settings, hence PaperKind.Custom.
+            report.PageSize = new System.Drawing.Size(setting.Width, setting.Height);
+            report.Margins = new System.Drawing.Printing.Margins(setting.Left, setting.Right, setting.Top, setting.Bottom);
+            new PellelorPrintHelper().PrintPreview(report, System.Drawing.Printing.PaperKind.Custom, setting.PrintCopies, "");
         }
 
         private void bitExport_ItemClick(object sender, ItemClickEventArgs e)

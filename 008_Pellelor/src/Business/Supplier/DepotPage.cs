@@ -472,11 +472,11 @@ namespace Pellelor.Business.Supplier
             if (!(gridControl1.DataSource is BindingList<DepotInfo> list)) return;
             if (!list.Any()) return;
             List<DepotProductInfo> source=list.castTo<DepotProductInfo>();
-            string path = Setting.ReportPath.Depot.Path;
+            string path = Limit.Com.Setting.ReportPath.Depot.Path;
             // Without a report template file, the grid itself is printed instead.
             if (!File.Exists(path))
             {
-                PrintGrid(gridView1,"商品库存列表",Setting.Printer.ReportPrinter);
+                PrintGrid(gridView1,"商品库存列表",Limit.Com.Setting.Printer.ReportPrinter);
                 return;
             }
 
@@ -487,21 +487,21 @@ namespace Pellelor.Business.Supplier
                 // as row fields.
                 source.ForEach(x =>
                 {
-                    x.Company=Setting.ReportPath.Depot.Title;
+                    x.Company=Limit.Com.Setting.ReportPath.Depot.Title;
                     x.CompanyImage = Limit.Com.User.MerchantLogo;
 
                 });
                 report.DataSource = source;
-                report.PrinterName = Setting.Printer.ReportPrinter;
+                report.PrinterName = Limit.Com.Setting.Printer.ReportPrinter;
                 // Page size and margins come from the depot report settings, so the preview uses a
                 // custom paper kind.
-                report.PageSize = new System.Drawing.Size(Setting.ReportPath.Depot.Width,
-                    Setting.ReportPath.Depot.Height);
-                report.Margins = new System.Drawing.Printing.Margins(Setting.ReportPath.Depot.Left, Setting.ReportPath.Depot.Right,
-                    Setting.ReportPath.Depot.Top, Setting.ReportPath.Depot.Bottom);
+                report.PageSize = new System.Drawing.Size(Limit.Com.Setting.ReportPath.Depot.Width,
+                    Limit.Com.Setting.ReportPath.Depot.Height);
+                report.Margins = new System.Drawing.Printing.Margins(Limit.Com.Setting.ReportPath.Depot.Left, Limit.Com.Setting.ReportPath.Depot.Right,
+                    Limit.Com.Setting.ReportPath.Depot.Top, Limit.Com.Setting.ReportPath.Depot.Bottom);
 
                 PellelorPrintHelper printer= new PellelorPrintHelper();
-                printer.PrintPreview(report,System.Drawing.Printing.PaperKind.Custom, Setting.ReportPath.Depot.PrintCopies, "");
+                printer.PrintPreview(report,System.Drawing.Printing.PaperKind.Custom, Limit.Com.Setting.ReportPath.Depot.PrintCopies, "");
             }
             catch (Exception)
             {

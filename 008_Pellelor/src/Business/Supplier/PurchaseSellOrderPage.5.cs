@@ -68,7 +68,7 @@ namespace Pellelor.Business.Supplier
 
                     if (rpt != null && rpt.Any())
                     {
-                        string fileName = Setting.ReportPath.PurchaseOrder.Path;
+                        string fileName = Limit.Com.Setting.ReportPath.PurchaseOrder.Path;
 
                         // With no template file, the grid itself is printed instead. The barcode
                         // print below shows a message in this case instead.
@@ -98,11 +98,11 @@ namespace Pellelor.Business.Supplier
                                 },
                                 SourceList = rpt
                             };
-                            report.PrinterName = Setting.Printer.ServicePrinter;
-                            report.PageSize = new System.Drawing.Size(Setting.ReportPath.PurchaseOrder.Width, Setting.ReportPath.PurchaseOrder.Height); ;
-                            report.Margins = new Margins(Setting.ReportPath.PurchaseOrder.Left, Setting.ReportPath.PurchaseOrder.Right, Setting.ReportPath.PurchaseOrder.Top, Setting.ReportPath.PurchaseOrder.Bottom);
+                            report.PrinterName = Limit.Com.Setting.Printer.ServicePrinter;
+                            report.PageSize = new System.Drawing.Size(Limit.Com.Setting.ReportPath.PurchaseOrder.Width, Limit.Com.Setting.ReportPath.PurchaseOrder.Height); ;
+                            report.Margins = new Margins(Limit.Com.Setting.ReportPath.PurchaseOrder.Left, Limit.Com.Setting.ReportPath.PurchaseOrder.Right, Limit.Com.Setting.ReportPath.PurchaseOrder.Top, Limit.Com.Setting.ReportPath.PurchaseOrder.Bottom);
                             PellelorPrintHelper _pellelorPrintHelper = new PellelorPrintHelper();
-                            _pellelorPrintHelper.PrintPreview(report, PaperKind.Custom, Setting.ReportPath.PurchaseOrder.PrintCopies, "");
+                            _pellelorPrintHelper.PrintPreview(report, PaperKind.Custom, Limit.Com.Setting.ReportPath.PurchaseOrder.PrintCopies, "");
 
                         }
                         catch
@@ -271,7 +271,7 @@ namespace Pellelor.Business.Supplier
                     });
                     if (productcode != null && productcode.Any())
                     {
-                        string fileName = Setting.ReportPath.ProductCode.Path;
+                        string fileName = Limit.Com.Setting.ReportPath.ProductCode.Path;
                         if (!File.Exists(fileName))
                         {
                             this.ShowMessage("报表模板文件不存在,打印无法继续!", MessageBoxIcon.Asterisk);
@@ -284,11 +284,11 @@ namespace Pellelor.Business.Supplier
                             report.DataSource = productcode;
                             // A missing printer settings object leaves PrinterName null instead of
                             // throwing.
-                            report.PrinterName = Setting.Printer?.ProductCodePrinter;
-                            report.PageSize = new System.Drawing.Size(Setting.ReportPath.ProductCode.Width, Setting.ReportPath.ProductCode.Height);
-                            report.Margins = new System.Drawing.Printing.Margins(Setting.ReportPath.ProductCode.Left, Setting.ReportPath.ProductCode.Right, Setting.ReportPath.ProductCode.Top, Setting.ReportPath.ProductCode.Bottom);
+                            report.PrinterName = Limit.Com.Setting.Printer?.ProductCodePrinter;
+                            report.PageSize = new System.Drawing.Size(Limit.Com.Setting.ReportPath.ProductCode.Width, Limit.Com.Setting.ReportPath.ProductCode.Height);
+                            report.Margins = new System.Drawing.Printing.Margins(Limit.Com.Setting.ReportPath.ProductCode.Left, Limit.Com.Setting.ReportPath.ProductCode.Right, Limit.Com.Setting.ReportPath.ProductCode.Top, Limit.Com.Setting.ReportPath.ProductCode.Bottom);
                             PellelorPrintHelper _pellelorPrintHelper = new PellelorPrintHelper();
-                            _pellelorPrintHelper.PrintPreview(report, PaperKind.Custom, Setting.ReportPath.ProductCode.PrintCopies, "商品条码");
+                            _pellelorPrintHelper.PrintPreview(report, PaperKind.Custom, Limit.Com.Setting.ReportPath.ProductCode.PrintCopies, "商品条码");
                         }
                         catch
                         {

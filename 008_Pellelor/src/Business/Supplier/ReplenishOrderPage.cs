@@ -851,7 +851,7 @@ namespace Pellelor.Business.Supplier
 				TorsaZo.Data.ReplenishOrderInfo order = new TorsaZo.Data.ReplenishOrderInfo()
 				{
 					Agent = this.AgentId.Text,
-					Company = Setting.ReportPath.Replenish.Title,//由于非主机打印，所以使用自建的报表抬头
+					Company = Limit.Com.Setting.ReportPath.Replenish.Title,//由于非主机打印，所以使用自建的报表抬头
 					CompanyImage = Limit.Com.User.MerchantLogo,//由于非主机打印，需要从本地取影像
 					Delivery = this.SystemDeliveryTypeId.Text,
 					Remark = this.Remark.Text,
@@ -872,11 +872,11 @@ namespace Pellelor.Business.Supplier
 					x.PurchaseAmount = Math.Round(x.Qty * x.PurchaseAgio * x.PurchasePrice, 2);
 				});
 
-				var reportFile = Setting.ReportPath.Replenish.Path;
+				var reportFile = Limit.Com.Setting.ReportPath.Replenish.Path;
 				// Without the report layout file, the grid itself is printed as the fallback.
 				if (!System.IO.File.Exists(reportFile))
 				{
-					this.PrintGrid(this.gridView1, "补货单列表", Setting.Printer.ReportPrinter);
+					this.PrintGrid(this.gridView1, "补货单列表", Limit.Com.Setting.Printer.ReportPrinter);
 				}
 				else
 				{
@@ -884,14 +884,14 @@ namespace Pellelor.Business.Supplier
 					{
 						var report = DevExpress.XtraReports.UI.XtraReport.FromFile(reportFile, true);
 						report.DataSource = model;
-						report.PrinterName = Setting.Printer.ServicePrinter;
-						report.PageSize = new Size(Setting.ReportPath.Replenish.Width, Setting.ReportPath.Replenish.Height);
-						report.Margins = new Margins(Setting.ReportPath.Replenish.Left,
-													Setting.ReportPath.Replenish.Right,
-													Setting.ReportPath.Replenish.Top,
-													Setting.ReportPath.Replenish.Bottom);
+						report.PrinterName = Limit.Com.Setting.Printer.ServicePrinter;
+						report.PageSize = new Size(Limit.Com.Setting.ReportPath.Replenish.Width, Limit.Com.Setting.ReportPath.Replenish.Height);
+						report.Margins = new Margins(Limit.Com.Setting.ReportPath.Replenish.Left,
+													Limit.Com.Setting.ReportPath.Replenish.Right,
+													Limit.Com.Setting.ReportPath.Replenish.Top,
+													Limit.Com.Setting.ReportPath.Replenish.Bottom);
 
-						new PellelorPrintHelper().PrintPreview(report, PaperKind.Custom, Setting.ReportPath.Replenish.PrintCopies, "");
+						new PellelorPrintHelper().PrintPreview(report, PaperKind.Custom, Limit.Com.Setting.ReportPath.Replenish.PrintCopies, "");
 					}
 					catch (Exception ex)
 					{

@@ -87,12 +87,12 @@ namespace Pellelor.Business.Supplier
                         });
                     }
                 });
-                var source_ = Setting.ReportPath.StockOrder.Path;
+                var source_ = Limit.Com.Setting.ReportPath.StockOrder.Path;
                 // A missing template is not an error here: the grid printout replaces the report,
                 // and the return skips all report setup.
                 if (!System.IO.File.Exists(source_))
                 {
-                    PrintGrid(gridView1, "进货单列表", Setting.Printer.ReportPrinter);
+                    PrintGrid(gridView1, "进货单列表", Limit.Com.Setting.Printer.ReportPrinter);
                     return;
                 }
                 try
@@ -125,9 +125,9 @@ namespace Pellelor.Business.Supplier
                     report.PrinterName = Limit.Com.Setting.Printer.ServicePrinter;
                     // Page size and margins come from the template settings, and PaperKind.Custom
                     // lets these dimensions take effect.
-                    report.PageSize = new System.Drawing.Size(Setting.ReportPath.StockOrder.Width, Setting.ReportPath.StockOrder.Height);
-                    report.Margins = new Margins(Setting.ReportPath.StockOrder.Left, Setting.ReportPath.StockOrder.Right, Setting.ReportPath.StockOrder.Top, Setting.ReportPath.StockOrder.Bottom);
-                    new PellelorPrintHelper().PrintPreview(report, PaperKind.Custom, Setting.ReportPath.StockOrder.PrintCopies);
+                    report.PageSize = new System.Drawing.Size(Limit.Com.Setting.ReportPath.StockOrder.Width, Limit.Com.Setting.ReportPath.StockOrder.Height);
+                    report.Margins = new Margins(Limit.Com.Setting.ReportPath.StockOrder.Left, Limit.Com.Setting.ReportPath.StockOrder.Right, Limit.Com.Setting.ReportPath.StockOrder.Top, Limit.Com.Setting.ReportPath.StockOrder.Bottom);
+                    new PellelorPrintHelper().PrintPreview(report, PaperKind.Custom, Limit.Com.Setting.ReportPath.StockOrder.PrintCopies);
                 }
                 catch (Exception ex)
                 {

@@ -220,9 +220,9 @@ namespace Pellelor.Business.Supplier
         {
             if (sourceValue != null)
             {
-                StockOrderPageInfo order = PellelorResponseExtensions.deserializeObject<StockOrderPageInfo>(sourceValue.order);
-                BindingList<StockOrderPageListInfo> orderlist = PellelorResponseExtensions.deserializeObject<BindingList<StockOrderPageListInfo>>(sourceValue.orderlist);
-                List<ProductPrice> pricelist = PellelorResponseExtensions.deserializeObject<List<ProductPrice>>(sourceValue.pricelist);
+                StockOrderPageInfo order = Pellelor.Db.Utils.PellelorResponseExtensions.deserializeObject<StockOrderPageInfo>(sourceValue.order);
+                BindingList<StockOrderPageListInfo> orderlist = Pellelor.Db.Utils.PellelorResponseExtensions.deserializeObject<BindingList<StockOrderPageListInfo>>(sourceValue.orderlist);
+                List<ProductPrice> pricelist = Pellelor.Db.Utils.PellelorResponseExtensions.deserializeObject<List<ProductPrice>>(sourceValue.pricelist);
 
                 if (order != null && orderlist != null && orderlist.Any())
                 {
