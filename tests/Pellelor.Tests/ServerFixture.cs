@@ -13,7 +13,8 @@ namespace Pellelor.Tests
     /// </summary>
     public sealed class ServerFixture : IDisposable
     {
-        public const int Port = 18080;
+        /// <summary>The port of the Domain setting in App.config.</summary>
+        public static readonly int Port = new Uri(System.Configuration.ConfigurationManager.AppSettings["Domain"]).Port;
 
         private readonly Process _Process;
 

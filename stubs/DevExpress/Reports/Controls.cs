@@ -113,10 +113,19 @@ namespace DevExpress.XtraReports.UI
         public string DataMember { get; }
         public string FormatString { get; }
 
-        /// <summary>The bound value read from source, as text.</summary>
+        /// <summary>
+        /// The bound value read from source, as text. A member "OrderInfo.Code|Code" names
+        /// alternatives: the first path that source has is read.
+        /// </summary>
         internal string TextFrom(object source, out bool found)
         {
-            object value = ReportLayout.Resolve(source, DataMember, out found);
+            object value = null;
+            found = false;
+            foreach (string path in (DataMember ?? "").Split('|'))
+            {
+                value = ReportLayout.Resolve(source, path, out found);
+                if (found) break;
+            }
             if (value == null) return "";
             return string.IsNullOrEmpty(FormatString) ? Convert.ToString(value) : string.Format(FormatString, value);
         }

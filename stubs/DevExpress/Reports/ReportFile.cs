@@ -22,7 +22,9 @@ namespace DevExpress.XtraReports.UI
     /// </code>
     /// Numbers are in report units. Bind is a property path: in Detail, of the current item of the
     /// DataMember list (falling back to the data source); elsewhere, of the data source (the
-    /// report's DataSource, or its Tag when DataSource is null).
+    /// report's DataSource, or its Tag when DataSource is null). "OrderInfo.Code|Code" binds the
+    /// first of the paths that the data has. Format is a composite format of the value ("{0:0.00}").
+    /// The files the client loads are in 008_Pellelor/rep/.
     /// </summary>
     internal static class ReportFile
     {
