@@ -1,4 +1,4 @@
-using Newtonsoft.Json;
+﻿using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -317,7 +317,7 @@ namespace Pellelor {
             try {
                 var pages = mHomePage.Controls.OfType<MenuPage>();
                 if (pages != null && pages.Any()) {
-                    pages.ToList().ForEach(x => {
+                    foreach (var x in pages.ToList()) {
                         if (((PellelorPageControl)x).BaseType == (Type)e.Link.Item.Tag) {
                             this.mTabControl.SelectedTabPage = this.mHomePage;
                             return;
@@ -325,9 +325,8 @@ namespace Pellelor {
                         if (x != null) {
                             x.ItemClick -= Menu_ItemClick;
                             x.Dispose();
-                            x = null;
                         }
-                    });
+                    }
                 }
                 this.mHomePage.Text = e.Link.Item.Caption + "导航";
                 if (!(System.Activator.CreateInstance((Type)e.Link.Item.Tag) is MenuPage menuPage)) {

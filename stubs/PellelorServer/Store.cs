@@ -18,6 +18,11 @@ namespace PellelorServer
         public string Action;
         public string Entity;
         public Dictionary<string, string> Options = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        /// <summary>"join Stem:Entity.Field" lines and the "stock Entity:DepotField:+|-" line of routes.txt</summary>
+        public static readonly List<string> Joins = new List<string>();
+        public static readonly List<string> Stock = new List<string>();
+
+        public string Option(string name) => Options.TryGetValue(name, out string value) ? value : null;
 
         public static Dictionary<string, Route> Load(string file)
         {
@@ -25,8 +30,13 @@ namespace PellelorServer
             foreach (string line in File.ReadAllLines(file))
             {
                 string[] cells = line.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
-                if (cells.Length < 3 || cells[0].StartsWith("#"))
+                if (cells.Length < 2 || cells[0].StartsWith("#"))
                 {
+                    continue;
+                }
+                if (cells[0] == "join" || cells[0] == "stock")
+                {
+                    (cells[0] == "join" ? Joins : Stock).AddRange(cells.Skip(1));
                     continue;
                 }
                 var route = new Route { Path = cells[0], Action = cells[1], Entity = cells[2] };
@@ -41,7 +51,7 @@ namespace PellelorServer
         }
     }
 
-    internal class Store
+    internal partial class Store
     {
         /// <summary>Code of the reply for an account past its expiry date.</summary>
         public const string ExpiredCode = "3001";
@@ -129,7 +139,7 @@ namespace PellelorServer
                     {
                         return Tip("2001", "数据不存在或已被删除");
                     }
-                    return Ok(route.Action == "open" ? found : (JToken)Lines(found) ?? new JArray());
+                    return Ok(Shape(route, found, route.Action == "lines" ? "Lines" : route.Option("reply")));
                 case "create":
                     return Create(route, entity, body);
                 case "update":
@@ -178,10 +188,13 @@ namespace PellelorServer
 
         private JToken Query(Route route, string entity, List<KeyValuePair<string, JToken>> args, string state)
         {
-            var rows = Table(entity).OfType<JObject>().Select(Flat)
-                .Where(r => args.All(a => Matches(r, a.Key, a.Value)))
+            var strict = (route.Option("where") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(w => w.Split(':')).ToList();
+            var rows = Rows(route, entity)
+                .Where(r => strict.All(w => Same(r[w[0]], Arg(args, w[1]) ?? "0")))
+                .Where(r => args.All(a => strict.Any(w => w[1].Equals(a.Key, StringComparison.OrdinalIgnoreCase)) || Matches(r, a.Key, a.Value)))
                 .Where(r => state == null || HasState(r, int.Parse(state)))
                 .ToList();
+            rows = Group(route, rows);
             if (route.Options.ContainsKey("one"))
             {
                 return Ok(rows.FirstOrDefault());

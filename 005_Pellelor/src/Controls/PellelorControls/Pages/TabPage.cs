@@ -222,7 +222,6 @@ namespace Pellelor.Controls.PellelorControls.Pages
             using (var font = new Font("微软雅黑", 9F))
             using (var titleFont = new Font("微软雅黑", 14F, FontStyle.Bold))
             {
-                document.PrinterSettings.PrinterName = printerName;
                 document.DocumentName = title;
                 document.PrintPage += (s, e) =>
                 {
@@ -247,7 +246,8 @@ namespace Pellelor.Controls.PellelorControls.Pages
                     }
                     e.HasMorePages = row < view.RowCount;
                 };
-                document.Print();
+                // 这里没有打印机：由打印机替身（stubs/DevExpress/Reports/PngPrinter.cs）把各页写成 PNG
+                PrinterStandIn.PngPrinter.Print(document, printerName);
             }
         }
         #endregion

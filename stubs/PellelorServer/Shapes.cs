@@ -1,0 +1,288 @@
+// Stand-in for the shop's web service: the shapes of the replies. Names joined to the ids of a
+// record, order lines joined to their product codes, an opened order in the parts its page reads,
+// the lines of orders as rows, grouped sums for the statistics, and depot quantities computed from
+// the stored stock orders. What each route uses is set by its options in routes.txt.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+
+namespace PellelorServer
+{
+    internal partial class Store
+    {
+        /// <summary>fields of a product code that are not copied onto an order line</summary>
+        private static readonly string[] SkuSkip = { "Id", "Qty", "DepotQty", "DepartmentId", "State", "Date", "Remark" };
+        private static readonly string[] PriceFields = { "Price", "PurchasePrice", "RetailPrice", "TradePrice" };
+        private static readonly string[] AgioFields = { "Agio", "PurchaseAgio", "RetailAgio", "TradeAgio" };
+
+        private static bool Empty(JToken t) => t == null || t.Type == JTokenType.Null || (t.Type == JTokenType.String && (string)t == "");
+
+        private static decimal Num(JToken t) => t != null && decimal.TryParse(t.ToString(), NumberStyles.Any, CultureInfo.InvariantCulture, out decimal d) ? d : 0;
+
+        /// <summary>a computed number, whole numbers as integers so that int fields read them</summary>
+        private static JToken N(decimal d) => d % 1 == 0 ? new JValue((long)d) : new JValue(d);
+
+        private static bool Same(JToken t, string value) => t != null && (t.ToString() == value || (decimal.TryParse(value, out decimal v) && Num(t) == v && !Empty(t)));
+
+        /// <summary>the record of an entity whose id (Id or EntityId) is the given value</summary>
+        private JObject Record(string entity, JToken id)
+        {
+            string text = id?.ToString();
+            return string.IsNullOrEmpty(text) || text == "0" ? null : Table(entity).OfType<JObject>().Select(Head)
+                .FirstOrDefault(r => (r[KeyOf(r, entity)] ?? r["Id"])?.ToString() == text);
+        }
+
+        /// <summary>for each field XStemId of a "Stem:Entity.Field" join, sets XStem (when empty) to that field of the record</summary>
+        private JObject Named(JObject row, Route route)
+        {
+            var joins = (route?.Option("join") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Concat(Route.Joins)
+                .Select(j => j.Split(':', '.')).ToList();
+            foreach (JProperty p in row.Properties().Where(p => p.Name.Length > 2 && p.Name.EndsWith("Id") && p.Value is JValue).ToList())
+            {
+                string stem = p.Name.Substring(0, p.Name.Length - 2);
+                string[] join = joins.FirstOrDefault(j => stem.EndsWith(j[0], StringComparison.Ordinal));
+                if (join != null && Empty(row[stem]) && Record(join[1], p.Value) is JObject found)
+                {
+                    row[stem] = found[join[2]];
+                }
+            }
+            return row;
+        }
+
+        /// <summary>every product code (SKU): a flat product record, or a line of a product record that has a ProductCodeId</summary>
+        private Dictionary<long, JObject> Skus()
+        {
+            var skus = new Dictionary<long, JObject>();
+            foreach (JObject record in Table("Product").OfType<JObject>())
+            {
+                JObject head = (JObject)Flat(record).DeepClone();
+                if (((long?)head["ProductCodeId"] ?? 0) > 0)
+                {
+                    skus[(long)head["ProductCodeId"]] = head;
+                }
+                foreach (JObject item in record.Properties().Select(p => p.Value).OfType<JArray>().SelectMany(a => a.OfType<JObject>()).Where(i => ((long?)i["ProductCodeId"] ?? 0) > 0))
+                {
+                    var sku = (JObject)head.DeepClone();
+                    sku.Merge(item);
+                    skus[(long)item["ProductCodeId"]] = sku;
+                }
+            }
+            foreach (JObject sku in skus.Values)
+            {
+                sku["ProductCode"] = sku["ProductCode"] ?? sku["Code"];
+                sku["ProductSpecsId"] = sku["ProductSpecsId"] ?? sku["ProductCodeId"];
+                sku["PurchaseAgio"] = sku["PurchaseAgio"] ?? 1;
+            }
+            return skus;
+        }
+
+        /// <summary>an order line with its amount and the fields of its product code</summary>
+        private JObject Line(JObject line, Dictionary<long, JObject> skus)
+        {
+            var row = (JObject)line.DeepClone();
+            if (Empty(row["Amount"]))
+            {
+                decimal price = Num(row["AgioPrice"]) != 0 ? Num(row["AgioPrice"]) : PriceFields.Select(f => Num(row[f])).FirstOrDefault(v => v != 0)
+                    * AgioFields.Select(f => Num(row[f])).Where(v => v != 0).DefaultIfEmpty(1).First();
+                row["Amount"] = N(Math.Round(Num(row["Qty"]) * price, 2, MidpointRounding.AwayFromZero));
+            }
+            if (skus.TryGetValue((long?)line["ProductCodeId"] ?? 0, out JObject sku))
+            {
+                foreach (JProperty p in sku.Properties().Where(p => !SkuSkip.Contains(p.Name) && p.Value is JValue && Empty(row[p.Name])))
+                {
+                    row[p.Name] = p.Value;
+                }
+            }
+            return row;
+        }
+
+        /// <summary>reply of an open call: reply=head, Lines, [Part,...] or {key:Part,...}; else the record with its head and lines joined</summary>
+        private JToken Shape(Route route, JObject record, string reply)
+        {
+            var skus = Skus();
+            JObject head = Named((JObject)Flat(record).DeepClone(), route);
+            JArray lines = new JArray((Lines(record) ?? new JArray()).OfType<JObject>().Select(l => Named(Line(l, skus), route)));
+            JToken Part(string name)
+            {
+                switch (name)
+                {
+                    case "head": return head;
+                    case "Lines": return lines;
+                    case "Products":
+                        return new JArray(lines.OfType<JObject>().GroupBy(l => (long?)l["ProductId"] ?? 0).Select(g =>
+                        {
+                            JObject product = Table("Product").OfType<JObject>().Select(Flat).FirstOrDefault(p => (long?)p["ProductId"] == g.Key) ?? (JObject)g.First().DeepClone();
+                            product = (JObject)product.DeepClone();
+                            product["Qty"] = N(g.Sum(l => Num(l["Qty"])));
+                            product["Amount"] = N(g.Sum(l => Num(l["Amount"])));
+                            product["OrderList"] = new JArray(g);
+                            return product;
+                        }));
+                    case "Specs":
+                        var ids = lines.Select(l => (long?)l["ProductId"]).ToList();
+                        return new JArray(skus.Values.Where(s => ids.Contains((long?)s["ProductId"])));
+                    case "Prices":
+                        return new JArray(lines.Select(l => (long?)l["ProductCodeId"] ?? 0).Distinct().Where(skus.ContainsKey).Select(id =>
+                        {
+                            var price = (JObject)skus[id].DeepClone();
+                            price["RetailPrice1"] = price["RetailPrice1"] ?? price["RetailPrice"];
+                            return price;
+                        }));
+                }
+                return record[name];
+            }
+            if (reply == null)
+            {
+                var copy = (JObject)record.DeepClone();
+                JProperty listProperty = copy.Properties().FirstOrDefault(p => p.Name == "OrderList" && p.Value is JArray) ?? copy.Properties().FirstOrDefault(p => p.Value is JArray);
+                if (copy["Order"] is JObject)
+                {
+                    copy["Order"] = head;
+                }
+                if (listProperty != null)
+                {
+                    listProperty.Value = lines;
+                }
+                return copy["Order"] == null && Head(copy) == copy ? Named(copy, route) : copy;
+            }
+            string[] names = reply.Trim('[', ']', '{', '}').Split(',');
+            if (reply.StartsWith("{"))
+            {
+                return new JObject(names.Select(n => n.Split(':')).Select(n => new JProperty(n[0], Part(n[1]))));
+            }
+            return reply.StartsWith("[") ? new JArray(names.Select(Part)) : Part(reply);
+        }
+
+        /// <summary>the rows a query filters: the records (rows=lines: their lines with the head's fields; rows=stock: depot quantities)</summary>
+        private IEnumerable<JObject> Rows(Route route, string entity)
+        {
+            string rows = route.Option("rows");
+            if (rows == "stock")
+            {
+                return StockRows().Select(r => Named(r, route));
+            }
+            var skus = rows == "lines" ? Skus() : null;
+            var renames = (route.Option("as") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(a => a.Split(':')).ToList();
+            var result = new List<JObject>();
+            foreach (string one in entity.Split('+'))
+            {
+                foreach (JObject record in Table(one).OfType<JObject>())
+                {
+                    JObject head = Flat(record);
+                    IEnumerable<JObject> found = new[] { (JObject)head.DeepClone() };
+                    if (skus != null)
+                    {
+                        found = (Lines(record) ?? new JArray()).OfType<JObject>().Select(l =>
+                        {
+                            JObject row = Line(l, skus);
+                            foreach (JProperty p in head.Properties().Where(p => p.Value is JValue))
+                            {
+                                row["Order" + p.Name] = p.Value;
+                                row[p.Name] = Empty(row[p.Name]) || p.Name.Contains("Date") || p.Name == "State" ? p.Value : row[p.Name];
+                            }
+                            return row;
+                        }).ToList();
+                    }
+                    foreach (JObject row in found)
+                    {
+                        row["_src"] = one;
+                        renames.ForEach(a => row[a[0]] = row[a[1]]);
+                        result.Add(Named(row, route));
+                    }
+                }
+            }
+            return result;
+        }
+
+        /// <summary>group=Keys: one row per group, with sum=Out:[Entity.]Field, count=Out[:Entity] (orders), ratio=Out:A/B and
+        /// pull=IdField:Entity.F1+F2; has=Out:Entity.Field tells whether a record of Entity points at the row's Id</summary>
+        private List<JObject> Group(Route route, List<JObject> rows)
+        {
+            string keys = route.Option("group");
+            if (keys != null)
+            {
+                List<string[]> Spec(string name) => (route.Option(name) ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(s => s.Split(':')).ToList();
+                bool From(JObject row, string[] field) => field.Length < 2 || (string)row["_src"] == field[0];
+                rows = rows.GroupBy(r => string.Join("|", keys.Split(',').Select(k => r[k]?.ToString()))).Select(g =>
+                {
+                    var row = (JObject)g.First().DeepClone();
+                    foreach (string[] s in Spec("sum"))
+                    {
+                        string[] field = s.Last().Split('.');
+                        row[s[0]] = N(g.Where(r => From(r, field)).Sum(r => Num(r[field.Last()])));
+                    }
+                    foreach (string[] s in Spec("count"))
+                    {
+                        row[s[0]] = g.Where(r => From(r, s)).Select(r => (string)r["_src"] + r["OrderId"] + r["OrderCode"]).Distinct().Count();
+                    }
+                    foreach (string[] s in Spec("ratio"))
+                    {
+                        string[] ab = s[1].Split('/');
+                        row[s[0]] = N(Num(row[ab[1]]) == 0 ? 0 : Math.Round(Num(row[ab[0]]) / Num(row[ab[1]]), 4));
+                    }
+                    foreach (string[] s in Spec("pull"))
+                    {
+                        string[] from = s[1].Split('.');
+                        JObject found = Record(from[0], row[s[0]]);
+                        foreach (string f in from[1].Split('+'))
+                        {
+                            row[f] = found?[f] ?? "";
+                        }
+                    }
+                    return row;
+                }).ToList();
+            }
+            string[] has = route.Option("has")?.Split(':', '.');
+            foreach (JObject row in rows)
+            {
+                row.Remove("_src");
+                if (has != null)
+                {
+                    row[has[0]] = Table(has[1]).OfType<JObject>().Any(r => Same(Head(r)[has[2]], row["Id"]?.ToString()));
+                }
+            }
+            return rows;
+        }
+
+        /// <summary>quantity per department and product code: the products' own starting Qty at their DepartmentId,
+        /// plus or minus the lines of the made or ended orders of each "Entity:DepotField:sign" of the stock line</summary>
+        private IEnumerable<JObject> StockRows()
+        {
+            var skus = Skus();
+            var qty = new Dictionary<Tuple<long, long>, decimal>();
+            void Add(JToken depot, long code, decimal n)
+            {
+                var key = Tuple.Create((long)Num(depot), code);
+                qty[key] = (qty.TryGetValue(key, out decimal old) ? old : 0) + n;
+            }
+            foreach (var sku in skus.Where(s => s.Value["DepartmentId"] != null))
+            {
+                Add(sku.Value["DepartmentId"], sku.Key, Num(sku.Value["Qty"]));
+            }
+            foreach (string[] spec in Route.Stock.Select(s => s.Split(':')))
+            {
+                foreach (JObject record in Table(spec[0]).OfType<JObject>().Where(r => HasState(r, 2 | 32)))
+                {
+                    foreach (JObject line in (Lines(record) ?? new JArray()).OfType<JObject>())
+                    {
+                        Add(Head(record)[spec[1]], (long?)line["ProductCodeId"] ?? 0, (spec[2] == "-" ? -1 : 1) * Num(line["Qty"]));
+                    }
+                }
+            }
+            foreach (long depot in Table("Department").OfType<JObject>().Select(d => (long?)d["Id"] ?? 0))
+            {
+                foreach (var sku in skus)
+                {
+                    var row = (JObject)sku.Value.DeepClone();
+                    row["DepartmentId"] = depot;
+                    row["Department"] = null;
+                    row["DepotQty"] = row["Qty"] = N(qty.TryGetValue(Tuple.Create(depot, sku.Key), out decimal n) ? n : 0);
+                    row["CostPrice"] = row["PurchasePrice"];
+                    yield return row;
+                }
+            }
+        }
+    }
+}
