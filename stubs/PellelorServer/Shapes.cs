@@ -188,15 +188,16 @@ namespace PellelorServer
                     foreach (JObject row in found)
                     {
                         row["_src"] = one;
+                        Named(row, route);
                         renames.ForEach(a => row[a[0]] = row[a[1]]);
-                        result.Add(Named(row, route));
+                        result.Add(row);
                     }
                 }
             }
             return result;
         }
 
-        /// <summary>group=Keys: one row per group, with sum=Out:[Entity.]Field, count=Out[:Entity] (orders), ratio=Out:A/B and
+        /// <summary>group=Keys: one row per group, with sum=Out:[-][Entity.]Field (the sums of one Out add up), count=Out[:Entity] (orders), ratio=Out:A/B and
         /// pull=IdField:Entity.F1+F2; has=Out:Entity.Field tells whether a record of Entity points at the row's Id</summary>
         private List<JObject> Group(Route route, List<JObject> rows)
         {
@@ -208,14 +209,17 @@ namespace PellelorServer
                 rows = rows.GroupBy(r => string.Join("|", keys.Split(',').Select(k => r[k]?.ToString()))).Select(g =>
                 {
                     var row = (JObject)g.First().DeepClone();
-                    foreach (string[] s in Spec("sum"))
+                    foreach (var sum in Spec("sum").GroupBy(s => s[0]))
                     {
-                        string[] field = s.Last().Split('.');
-                        row[s[0]] = N(g.Where(r => From(r, field)).Sum(r => Num(r[field.Last()])));
+                        row[sum.Key] = N(sum.Sum(s =>
+                        {
+                            string[] field = s.Last().TrimStart('-').Split('.');
+                            return (s.Last().StartsWith("-") ? -1 : 1) * g.Where(r => From(r, field)).Sum(r => Num(r[field.Last()]));
+                        }));
                     }
                     foreach (string[] s in Spec("count"))
                     {
-                        row[s[0]] = g.Where(r => From(r, s)).Select(r => (string)r["_src"] + r["OrderId"] + r["OrderCode"]).Distinct().Count();
+                        row[s[0]] = g.Where(r => s.Length < 2 || (string)r["_src"] == s[1]).Select(r => (string)r["_src"] + (r["OrderId"] ?? r["Id"])).Distinct().Count();
                     }
                     foreach (string[] s in Spec("ratio"))
                     {

@@ -57,6 +57,12 @@ namespace Pellelor.PrintService.Helper
 
         public string GetIpAddress()
         {
+            // 设置了监听地址（如 127.0.0.1）时，服务只在该地址上可达
+            IPAddress listen = PellelorUdpHelper.SettingAddress("ListenAddress", IPAddress.Any);
+            if (!IPAddress.Any.Equals(listen))
+            {
+                return listen.ToString();
+            }
             string Ip = Dns.GetHostEntry(GetHostName()).AddressList.ToList().Find(x => x.AddressFamily == AddressFamily.InterNetwork)?.ToString();
             if (IPAddress.TryParse(Ip, out IPAddress ip))
             {
@@ -74,7 +80,7 @@ namespace Pellelor.PrintService.Helper
         {
             IsRunning = true;
 
-            listener = new TcpListener(new IPEndPoint(IPAddress.Any, ListenPort));
+            listener = new TcpListener(new IPEndPoint(PellelorUdpHelper.SettingAddress("ListenAddress", IPAddress.Any), ListenPort));
 
             listener.Start(MaxClients);
 

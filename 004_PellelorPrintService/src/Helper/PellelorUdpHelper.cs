@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -31,11 +32,19 @@ namespace Pellelor.PrintService.Helper
 
         protected Thread Thread { get => thread; }
 
+        /// <summary>
+        /// 监听/广播地址：取 .config 的 appSettings[key]（如 127.0.0.1），未设置时用默认地址
+        /// </summary>
+        internal static IPAddress SettingAddress(string key, IPAddress defaultAddress)
+        {
+            return IPAddress.TryParse(ConfigurationManager.AppSettings[key], out IPAddress address) ? address : defaultAddress;
+        }
+
         public bool SendMessage(string message)
         {
             using (var socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
             {
-                IPEndPoint ep = new IPEndPoint(IPAddress.Broadcast, BroadPort);
+                IPEndPoint ep = new IPEndPoint(SettingAddress("BroadcastAddress", IPAddress.Broadcast), BroadPort);
                 byte[] _buffer = Encoding.UTF8.GetBytes(message);
                 socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
                 int n = socket.SendTo(_buffer, ep);
@@ -52,7 +61,7 @@ namespace Pellelor.PrintService.Helper
             {
                 using (var socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
                 {
-                    IPEndPoint endpoint = new IPEndPoint(IPAddress.Any, ListenPort);
+                    IPEndPoint endpoint = new IPEndPoint(SettingAddress("ListenAddress", IPAddress.Any), ListenPort);
                     EndPoint ep = (EndPoint)endpoint;
                     socket.Bind(endpoint);
                     while (true)

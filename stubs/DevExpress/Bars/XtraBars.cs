@@ -667,9 +667,12 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>A context menu built from its links when shown.</summary>
-    public class PopupMenu : Component
+    public class PopupMenu : Component, ISupportInitialize
     {
         ContextMenuStrip strip;
+
+        public void BeginInit() { }
+        public void EndInit() { }
 
         public PopupMenu()
         {

@@ -7,8 +7,11 @@ using System.Windows.Forms;
 namespace DevExpress.XtraGrid.Views.Base
 {
     /// <summary>A view of a grid: what the grid's rows look like. The grid calls Attach when the view becomes its MainView.</summary>
-    public abstract class BaseView : Component
+    public abstract class BaseView : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         private GridControl _gridControl;
 
         public GridControl GridControl

@@ -71,7 +71,7 @@ namespace Pellelor.Business.Supplier
             if (Columns != null)
                 PellelorGridViewHelper.CreateColumns(this.gridView1, Columns);
             else
-                Columns = PellelorGridViewHelper.CreateColumns(this.gridView1, Enums.PellelorFormType.StockOrder);
+                Columns = PellelorGridViewHelper.CreateColumns(this.gridView1, Enums.PellelorFormType.StockOrderQuery);
 
             // Amount shows only with the purchase-price permission. It is indexed directly, so the
             // layout must always contain it.
@@ -458,7 +458,7 @@ namespace Pellelor.Business.Supplier
 
                 // The dialog edits the current layout. Only a non-null result replaces it and
                 // rebuilds the columns.
-                using (var i = new ViewForm(Enums.PellelorFormType.StockOrder, Columns))
+                using (var i = new ViewForm(Enums.PellelorFormType.StockOrderQuery, Columns))
                 {
 
                     if (i.ShowDialog() == DialogResult.OK)

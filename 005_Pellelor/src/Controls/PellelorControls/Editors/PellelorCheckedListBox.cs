@@ -13,8 +13,12 @@ namespace Pellelor.Controls.PellelorControls.Editors
     /// 复选列表：CheckedValues 读出选中的数据项（与数据源同类型的 List），写入时按 ValueMember 勾选。
     /// </summary>
     [ToolboxItem(true)]
-    public class PellelorCheckedListBox : CheckedListBox
+    public class PellelorCheckedListBox : CheckedListBox, ISupportInitialize
     {
+        // 设计器调用 BeginInit/EndInit，无需处理
+        public void BeginInit() { }
+        public void EndInit() { }
+
         public HotTrackSelectMode HotTrackSelectMode { get; set; }
 
         /// <summary>

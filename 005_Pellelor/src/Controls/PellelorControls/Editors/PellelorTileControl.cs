@@ -26,9 +26,17 @@ namespace Pellelor.Controls.PellelorControls.Editors
 
         private readonly TileGroup _Group = new TileGroup { Name = "draftGroup" };
 
+        /// <summary>
+        /// 刷新按钮：页面把它放到右上角，点击时重新加载草稿
+        /// </summary>
+        private readonly PellelorButton _Refresh = new PellelorButton { Text = "刷新", Size = new System.Drawing.Size(24, 24) };
+
         public PellelorTileControl()
         {
             Groups.Add(_Group);
+            _Refresh.MouseClick += (s, e) => CreateDb();
+            Controls.Add(_Refresh);
+            _Refresh.BringToFront();
         }
 
         /// <summary>
