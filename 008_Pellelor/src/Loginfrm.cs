@@ -91,6 +91,11 @@ namespace Pellelor
             butSwitch.Text = _QrMode ? "密码登录" : "扫码登录";
             if (_QrMode)
             {
+                // 句柄须在界面线程上建立：二维码控件从后台线程 Invoke 到它，无句柄时 Mono 会在后台线程上建立
+                if (!loginQrCode.IsHandleCreated)
+                {
+                    var handle = loginQrCode.Handle;
+                }
                 loginQrCode.Start();
             }
             else

@@ -42,6 +42,7 @@ namespace Pellelor {
         internal DevExpress.Utils.ImageCollection WeartherImage;
         internal DevExpress.Utils.ImageCollection TopButtonImage;
         bool exit = false;
+        bool exiting = false;
         private BarManager barManager1;
         private BarDockControl barDockControlTop;
         private BarDockControl barDockControlBottom;
@@ -369,7 +370,11 @@ namespace Pellelor {
         protected override void OnClosing (CancelEventArgs e) {
             base.OnClosing(e);
             if (exit) {
-                Application.Exit();
+                // Mono's Application.Exit raises Closing again on every open form, this one too: exit once
+                if (!exiting) {
+                    exiting = true;
+                    Application.Exit();
+                }
             }
             else {
                 var openforms = Application.OpenForms.OfType<Loginfrm>();

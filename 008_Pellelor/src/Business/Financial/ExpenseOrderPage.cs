@@ -434,12 +434,12 @@ namespace Pellelor.Business.Financial
         {
             if (e.Action == PellelorButtonEditAction.OpenSelectForm)
             {
-                e.Form = new SelectOrgan(@"选择单位", PellelorOrganType.Customer, null);
+                e.Form = new SelectOrgan(@"选择单位", PellelorOrganType.OtherIntercourse, null);
 
             }
             else if (e.Action == PellelorButtonEditAction.OpenDataForm)
             {
-                var response = new DbCommon().QueryOrganLike(e.Text, PellelorOrganType.Customer);
+                var response = new DbCommon().QueryOrganLike(e.Text, PellelorOrganType.OtherIntercourse);
                 if (!response.Succeed)
                 {
                     response.showMessage(this, MessageBoxIcon.Asterisk);
@@ -451,7 +451,7 @@ namespace Pellelor.Business.Financial
                 {
                     if (infos.Count > 1)
                     {
-                        e.Form = new SelectOrgan(@"选择单位", PellelorOrganType.Customer, infos);
+                        e.Form = new SelectOrgan(@"选择单位", PellelorOrganType.OtherIntercourse, infos);
                     }
                     else
                     {

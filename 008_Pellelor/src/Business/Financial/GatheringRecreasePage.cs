@@ -439,11 +439,11 @@ namespace Pellelor.Business.Financial
         {
             if (e.Action == PellelorButtonEditAction.ShowForm)
             {
-                e.Form = new SelectOrgan("选择单位", PellelorOrganType.Payable);
+                e.Form = new SelectOrgan("选择单位", PellelorOrganType.DownDealer);
             }
             else if (e.Action == PellelorButtonEditAction.EditorChanged)
             {
-                var response = new DbCommon().QueryOrganLike(e.Text, PellelorOrganType.Payable, true);
+                var response = new DbCommon().QueryOrganLike(e.Text, PellelorOrganType.DownDealer, true);
 
                 if (!response.Succeed)
                 {
@@ -458,7 +458,7 @@ namespace Pellelor.Business.Financial
                 {
                     if (organInfos.Count > 1)
                     {
-                        e.Form = new SelectOrgan("选择单位", PellelorOrganType.Payable, organInfos);
+                        e.Form = new SelectOrgan("选择单位", PellelorOrganType.DownDealer, organInfos);
                     }
                     else
                     {

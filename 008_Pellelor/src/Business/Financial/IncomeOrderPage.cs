@@ -410,11 +410,11 @@ namespace Pellelor.Business.Financial
         {
             if (e.Action == PellelorButtonEditAction.Select)
             {
-                e.Form = new SelectOrgan("选择单位", PellelorOrganType.Customer);
+                e.Form = new SelectOrgan("选择单位", PellelorOrganType.OtherIntercourse);
             }
             else if (e.Action == PellelorButtonEditAction.Text)
             {
-                var response = new DbCommon().QueryOrganLike(e.Text, PellelorOrganType.Customer, true);
+                var response = new DbCommon().QueryOrganLike(e.Text, PellelorOrganType.OtherIntercourse, true);
                 if (!response.Succeed)
                 {
                     response.showMessage(this);
@@ -426,7 +426,7 @@ namespace Pellelor.Business.Financial
                 {
                     if (data.Count > 1)
                     {
-                        e.Form = new SelectOrgan("选择单位", PellelorOrganType.Customer, data);
+                        e.Form = new SelectOrgan("选择单位", PellelorOrganType.OtherIntercourse, data);
                     }
                     else
                     {

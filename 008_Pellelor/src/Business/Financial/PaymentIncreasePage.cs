@@ -447,11 +447,11 @@ namespace Pellelor.Business.Financial
             // value, several open the picker with them, and none cancels the input.
             if (e.Action == PellelorButtonEditAction.Form)
             {
-                e.Form = new SelectOrgan("选择单位", PellelorOrganType.Customer, null);
+                e.Form = new SelectOrgan("选择单位", PellelorOrganType.UpDealer, null);
             }
             else if (e.Action == PellelorButtonEditAction.Search)
             {
-                PellelorResponse response = new DbCommon().QueryOrganLike(e.Text, PellelorOrganType.Customer, true);
+                PellelorResponse response = new DbCommon().QueryOrganLike(e.Text, PellelorOrganType.UpDealer, true);
                 if (!response.Succeed)
                 {
                     response.showMessage(this);
@@ -464,7 +464,7 @@ namespace Pellelor.Business.Financial
                 {
                     if (infos.Count > 1)
                     {
-                        e.Form = new SelectOrgan("选择单位", PellelorOrganType.Customer, infos);
+                        e.Form = new SelectOrgan("选择单位", PellelorOrganType.UpDealer, infos);
                     }
                     else
                     {

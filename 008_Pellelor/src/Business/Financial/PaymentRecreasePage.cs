@@ -502,11 +502,11 @@ namespace Pellelor.Business.Financial
 			PellelorButtonEditAction action = e.Action;
 			if (action == PellelorButtonEditAction.创建实例)
 			{
-				e.Form = new SelectOrgan("选择单位", PellelorOrganType.客户, null);
+				e.Form = new SelectOrgan("选择单位", PellelorOrganType.UpDealer, null);
 			}
 			else if (action == PellelorButtonEditAction.模糊查询)
 			{
-				PellelorResponse pellelorResponse = new DbCommon().QueryOrganLike(e.Text, PellelorOrganType.客户, true);
+				PellelorResponse pellelorResponse = new DbCommon().QueryOrganLike(e.Text, PellelorOrganType.UpDealer, true);
 				if (!pellelorResponse.Succeed)
 				{
 					pellelorResponse.showMessage(this, MessageBoxIcon.Asterisk);
@@ -518,7 +518,7 @@ namespace Pellelor.Business.Financial
 				{
 					if (list.Count > 1)
 					{
-						e.Form = new SelectOrgan("选择单位", PellelorOrganType.客户, list);
+						e.Form = new SelectOrgan("选择单位", PellelorOrganType.UpDealer, list);
 					}
 					else
 					{
