@@ -22,6 +22,10 @@ namespace Pellelor.Tests
 
         public ServerFixture()
         {
+            // Mono: the first HttpUtility.UrlEncode that needs its encoder reads System.Web's config, which empties
+            // AppSettings of this (child) AppDomain, and with it the stand-in's address; an encoder set first is used as is
+            var encoder = Type.GetType("System.Web.Util.HttpEncoder, System.Web, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a");
+            encoder.GetProperty("Current").SetValue(null, Activator.CreateInstance(encoder));
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             string exe = null;
             for (var d = new DirectoryInfo(dir); d != null && exe == null; d = d.Parent)
@@ -33,7 +37,7 @@ namespace Pellelor.Tests
                 }
             }
             if (exe == null) throw new FileNotFoundException("PellelorServer.exe: build the solution first");
-            _Process = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" {Port} \"{DataDir}\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            _Process = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" {Port} \"{DataDir}\"") { UseShellExecute = false });
             for (int i = 0; i < 100; i++)
             {
                 try

@@ -81,6 +81,8 @@ namespace Pellelor.SystemSources
             { PellelorFormType.RetailReturnOrderQuery, "RetailReturnOrderQueryInfo" },
             { PellelorFormType.RetailRefoundstatistics, "RetailReturnStatistics_Product_Info" },
             { PellelorFormType.SupportStatistics_Organ_Info, "SupportStatistics_Organ_Info" },
+            { PellelorFormType.PersonnelReward, "PersonnelRewardInfo" },
+            { PellelorFormType.StorageOrder, "StorageOrderListInfo" },
         };
 
         /// <summary>
@@ -114,6 +116,7 @@ namespace Pellelor.SystemSources
             { "IdNumber", "身份证号" }, { "Address", "地址" }, { "CompanyShort", "简称" }, { "Contacts", "联系人" },
             { "NickName", "昵称" }, { "CreateDateTime", "创建时间" },
             { "CompanyType", "单位类型" }, { "State", "状态" }, { "Checked", "审核" },
+            { "SubTotalAmount", "小计" },
         };
 
         /// <summary>
@@ -124,6 +127,7 @@ namespace Pellelor.SystemSources
             { "Qty", "合计:{0:n0}" }, { "PurchaseQty", "合计:{0:n0}" }, { "Amount", "合计:{0:n2}" }, { "SellAmount", "合计:{0:n2}" },
             { "CostAmount", "合计:{0:n2}" }, { "Preferential", "合计:{0:n2}" }, { "Payment", "合计:{0:n2}" },
             { "RetailAmount", "合计:{0:n2}" }, { "TradeAmount", "合计:{0:n2}" }, { "AgioAmount", "合计:{0:n2}" },
+            { "SubTotalAmount", "合计:{0:n2}" },
         };
 
         /// <summary>

@@ -1,3 +1,4 @@
+using System;
 using Pellelor.Db.Model.Db;
 
 namespace Pellelor.Db.Model.View
@@ -12,5 +13,10 @@ namespace Pellelor.Db.Model.View
 
         public int ProductClassId { get => _productclassid; set { _productclassid = value; OnPropertyChanged("ProductClassId"); } }
         public decimal Agio { get => _agio; set { _agio = value; OnPropertyChanged("Agio"); } }
+
+        /// <summary>
+        /// 小计：金额减优惠
+        /// </summary>
+        public decimal SubTotalAmount => Decimal.Round(Amount - Preferential, 2, MidpointRounding.AwayFromZero);
     }
 }

@@ -578,7 +578,28 @@ namespace DevExpress.XtraBars
 
         public ControlBindingsCollection DataBindings
         {
-            get { return bindings ?? (bindings = new ControlBindingsCollection(this)); }
+            get
+            {
+                if (bindings == null)
+                {
+                    bindings = new ControlBindingsCollection(this);
+                    bindings.CollectionChanged += (s, e) => FollowSource(e.Element as Binding);
+                }
+                return bindings;
+            }
+        }
+
+        /// <summary>Mono does not push a source's property change into a binding of a non-control: read it here.</summary>
+        void FollowSource(Binding binding)
+        {
+            INotifyPropertyChanged source = binding?.DataSource as INotifyPropertyChanged;
+            if (source == null)
+                return;
+            source.PropertyChanged += (s, e) =>
+            {
+                if (binding.BindableComponent == this && (string.IsNullOrEmpty(e.PropertyName) || e.PropertyName == binding.BindingMemberInfo.BindingField))
+                    binding.ReadValue();
+            };
         }
 
         public BindingContext BindingContext
@@ -618,6 +639,8 @@ namespace DevExpress.XtraBars
             panel.Controls.Add(label);
             panel.Controls.Add(box);
             ToolStripControlHost host = new ToolStripControlHost(panel);
+            // Mono's host finalizer disposes the hosted panel after the display is gone and crashes.
+            GC.SuppressFinalize(host);
             host.Tag = inMenu;
             return Track(host, inMenu);
         }
@@ -720,6 +743,7 @@ namespace DevExpress.XtraBars
     public class PopupControlContainer : Panel, ISupportInitialize
     {
         ToolStripDropDown dropDown;
+        Size popupSize;
 
         public PopupControlContainer() { }
         public PopupControlContainer(IContainer container) { container?.Add(this); }
@@ -732,13 +756,20 @@ namespace DevExpress.XtraBars
         {
             if (dropDown == null)
             {
+                // Mono's host would shrink the panel: it keeps the size the designer gave it.
+                popupSize = Size;
                 dropDown = new ToolStripDropDown();
                 dropDown.Padding = Padding.Empty;
                 ToolStripControlHost host = new ToolStripControlHost(this);
                 host.Margin = Padding.Empty;
                 host.Padding = Padding.Empty;
+                host.AutoSize = false;
+                host.Size = popupSize;
+                // Mono's host finalizer disposes the hosted panel after the display is gone and crashes.
+                GC.SuppressFinalize(host);
                 dropDown.Items.Add(host);
             }
+            Size = popupSize;
             Visible = true;
             dropDown.Show(screenPoint);
         }

@@ -1,0 +1,531 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Newtonsoft.Json;
+using Pellelor.Business.Customer;
+using Pellelor.Db.Data;
+using Pellelor.Db.Model.Input;
+using Pellelor.Db.Model.View;
+using Pellelor.Db.Utils;
+using Pellelor.Extensions;
+using Pellelor.Limit;
+using Xunit;
+
+namespace Pellelor.Tests
+{
+    using Form = System.Windows.Forms.Form;
+
+    /// <summary>The customer module's jobs (issue 12), driven through its pages against the web-service stand-in.</summary>
+    [Collection("server")]
+    public class CustomerJobsTests : IDisposable
+    {
+        public CustomerJobsTests()
+        {
+            // the pages measure the screen before their first control exists: open the display first
+            new Form().Dispose();
+            // Mono: the first UrlEncode that needs its encoder reads System.Web's config, which empties this AppDomain's
+            // AppSettings (and so the stand-in's address); an encoder set beforehand is used without reading it
+            var encoder = Type.GetType("System.Web.Util.HttpEncoder, System.Web, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a");
+            encoder.GetProperty("Current").SetValue(null, Activator.CreateInstance(encoder));
+            var response = new Login().PassWordLogin(new Dictionary<string, object> { ["grant_type"] = "password", ["username"] = "admin", ["password"] = "123456" });
+            Com.Token = response.AccessToken;
+            var info = response.Value.deserializeObject<LoginInfo>();
+            Com.Limit = info.Limit.deserializeObject<PellelorLimits>();
+            info.copyTo(Com.User);
+            Com.User.Date = DateTime.Now;
+        }
+
+        public void Dispose()
+        {
+            foreach (var form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
+        }
+
+        #region 驱动
+
+        /// <summary>Answers the modal windows on this thread: a dialog of a type given to <see cref="On{T}"/> gets the test's action,
+        /// message boxes get Yes/OK (their texts are kept), anything else is closed.</summary>
+        private sealed class Answerer : IDisposable
+        {
+            private readonly Timer _Timer = new Timer { Interval = 100 };
+            private readonly List<KeyValuePair<Type, Action<Form>>> _Actions = new List<KeyValuePair<Type, Action<Form>>>();
+            private readonly HashSet<Form> _Done = new HashSet<Form>();
+            public readonly List<string> Messages = new List<string>();
+
+            public Answerer()
+            {
+                _Timer.Tick += (s, e) =>
+                {
+                    var form = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal);
+                    if (form == null || _Done.Contains(form)) return;
+                    _Done.Add(form);
+                    var action = _Actions.FirstOrDefault(a => a.Key.IsInstanceOfType(form)).Value;
+                    if (action != null)
+                    {
+                        try
+                        {
+                            action(form);
+                        }
+                        catch (Exception ex)
+                        {
+                            Messages.Add(form.GetType().Name + ": " + ex);
+                            form.Close();
+                        }
+                    }
+                    else if (form.GetType().Name == "MessageBoxForm")
+                    {
+                        Messages.Add(string.Join("|", form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(form))));
+                        var buttons = form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).FirstOrDefault(f => f.FieldType == typeof(MessageBoxButtons))?.GetValue(form);
+                        form.DialogResult = buttons is MessageBoxButtons b && (b == MessageBoxButtons.YesNo || b == MessageBoxButtons.YesNoCancel) ? DialogResult.Yes : DialogResult.OK;
+                    }
+                    else
+                    {
+                        form.Close();
+                    }
+                };
+                _Timer.Start();
+            }
+
+            public Answerer On<T>(Action<T> action) where T : Form
+            {
+                _Actions.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), f => action((T)f)));
+                return this;
+            }
+
+            public void Dispose() => _Timer.Dispose();
+        }
+
+        private static T Host<T>(T page) where T : Control
+        {
+            var form = new Form { Width = 1280, Height = 800 };
+            page.Dock = DockStyle.Fill;
+            form.Controls.Add(page);
+            form.Show();
+            Pump();
+            return page;
+        }
+
+        private static void Pump(int ms = 200)
+        {
+            var end = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        private static MemberInfo Member(Type type, string name)
+        {
+            for (var t = type; t != null; t = t.BaseType)
+            {
+                var m = t.GetMember(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly).FirstOrDefault();
+                if (m != null) return m;
+            }
+            throw new MissingMemberException(type.Name, name);
+        }
+
+        /// <summary>Runs a (private) method; a handler gets (null, null).</summary>
+        private static object Call(object target, string name, params object[] args)
+        {
+            var method = (MethodInfo)Member(target.GetType(), name);
+            if (args.Length == 0 && method.GetParameters().Length == 2) args = new object[] { null, null };
+            try
+            {
+                return method.Invoke(target, args);
+            }
+            catch (TargetInvocationException x)
+            {
+                throw new Exception(name + ": " + x.InnerException, x.InnerException);
+            }
+        }
+
+        private static T Get<T>(object target, string name)
+        {
+            var m = Member(target.GetType(), name);
+            return (T)(m is FieldInfo f ? f.GetValue(target) : ((PropertyInfo)m).GetValue(target));
+        }
+
+        /// <summary>Clicks the dialog's OK button as the user does (its DialogResult first, then its handler).</summary>
+        private static void Ok(Form dialog) => Get<Button>(dialog, "butOk").PerformClick();
+
+        private static DevExpress.XtraGrid.Views.Grid.GridView View(object page, string name = "gridView1") => Get<DevExpress.XtraGrid.Views.Grid.GridView>(page, name);
+
+        /// <summary>Focuses the first grid row that satisfies the test and returns it.</summary>
+        private static T Focus<T>(object page, Func<T, bool> which, string view = "gridView1")
+        {
+            var grid = View(page, view);
+            for (int i = 0; i < grid.RowCount; i++)
+            {
+                if (grid.GetRow(i) is T row && which(row))
+                {
+                    grid.FocusedRowHandle = i;
+                    return row;
+                }
+            }
+            throw new InvalidOperationException("no such row among " + grid.RowCount);
+        }
+
+        private static List<Dictionary<string, object>> Rows(Pellelor.Web.PellelorResponse response)
+        {
+            Assert.True(response.Succeed, response.Message);
+            string json = JsonConvert.SerializeObject(response.Value);
+            if (json.StartsWith("{")) json = JsonConvert.SerializeObject(JsonConvert.DeserializeObject<Dictionary<string, object>>(json)["List"]);
+            return JsonConvert.DeserializeObject<List<Dictionary<string, object>>>(json);
+        }
+
+        private static Dictionary<string, object> Customer(string mobile) => Rows(new CustomerRelation().QueryList(new PageCustomerCondition { All = true, PageCount = 10000, PageIndex = 1 }, false)).Single(x => (string)x["Mobile"] == mobile);
+
+        /// <summary>A member the shop already holds, with a balance and points (stored through the stand-in's member update).</summary>
+        private static string Member(long id, decimal deposit, int score)
+        {
+            string mobile = "1380000" + id.ToString("D4");
+            var response = Pellelor.Helper.PellelorHttpHelper.HttpsPost(Pellelor.Db.Utils.PostUrl.CustomerRelation_Active(), Com.Token,
+                new { Id = id, NickName = "会员" + id, Mobile = mobile, CategoryId = 1, Category = "普通会员", Deposit = deposit, Score = score, State = 3, OrganType = 16 }, false, Pellelor.Enums.ContentType.Json);
+            Assert.True(response.Succeed, response.Message);
+            return mobile;
+        }
+
+        /// <summary>Picks a button editor's value through the page's own lookup of the typed text (Enter).</summary>
+        private static void Pick(object page, string editor, string text)
+        {
+            var edit = Get<Pellelor.Controls.PellelorControls.Editors.PellelorButtonEdit>(page, editor);
+            edit.Text = text;
+            Call(edit, "Choose", Pellelor.Enums.PellelorButtonEditAction.QueryInfo);
+            Assert.NotNull(edit.Value);
+        }
+
+        /// <summary>Store, agent and the member found by the mobile typed in and Enter, as the order pages of members take them.</summary>
+        private static List<string> Head(object page, string store, string mobile)
+        {
+            using (var answer = new Answerer())
+            {
+                Pick(page, store, "D03");
+                Pick(page, "AgentId", "李营业员");
+                var customer = Get<Control>(page, "CustomerId");
+                customer.Text = mobile;
+                Call(page, "CustomerId_KeyDown", customer, new KeyEventArgs(Keys.Return));
+                return answer.Messages;
+            }
+        }
+
+        private static void Until(Func<bool> done, int ms = 5000)
+        {
+            var end = DateTime.Now.AddMilliseconds(ms);
+            while (!done() && DateTime.Now < end) Pump(50);
+        }
+
+        /// <summary>Finds the order by code in its query page, opens it (in the page's tab control), prints and exports the list; returns the opened page.</summary>
+        private static Control FindAndOpen(CustomerOrderQueryPage query, string code)
+        {
+            var form = new Form { Width = 1280, Height = 800 };
+            var tabs = new DevExpress.XtraTab.XtraTabControl { Dock = DockStyle.Fill };
+            var tab = new DevExpress.XtraTab.XtraTabPage { Text = query.Text };
+            form.Controls.Add(tabs);
+            tabs.TabPages.Add(tab);
+            query.Dock = DockStyle.Fill;
+            tab.Controls.Add(query);
+            form.Show();
+            Pump();
+            Get<Control>(query, "No").Text = code;
+            using (var answer = new Answerer())
+            {
+                Call(query, "butQuery_Click");
+                var rows = Get<DevExpress.XtraGrid.GridControl>(query, "gridControl1").DataSource as IList;
+                Assert.True(rows != null && rows.Count == 1, string.Join(";", answer.Messages));
+                Call(query, "bitOpen_ItemClick");
+                Call(query, "bitPrint_ItemClick");
+                Call(query, "menOutExcel_ItemClick");
+            }
+            Assert.Equal(2, tabs.TabPages.Count);
+            return tabs.TabPages[1].Controls[0];
+        }
+
+        /// <summary>The order code that the page fetched for itself.</summary>
+        private static string Code(object page)
+        {
+            Until(() => !string.IsNullOrEmpty(Get<DevExpress.XtraBars.BarEditItem>(page, "Code").EditValue?.ToString()));
+            return Get<DevExpress.XtraBars.BarEditItem>(page, "Code").EditValue?.ToString();
+        }
+
+        #endregion
+
+        [Fact]
+        public void CustomerIsAddedActivatedFoundAndEdited()
+        {
+            var page = Host(new CustomerPage());
+            using (var answer = new Answerer().On<Pellelor.Business.Customer.Customer.NewCustomer>(d =>
+            {
+                Get<Control>(d, "Mobile").Text = "13912345678";
+                Get<DevExpress.XtraEditors.BaseEdit>(d, "Birthday").EditValue = new DateTime(1990, 5, 1);
+                Get<DevExpress.XtraEditors.BaseEdit>(d, "DepartmentId").EditValue = 3;
+                Get<DevExpress.XtraEditors.BaseEdit>(d, "PersonnelId").EditValue = 2;
+                Get<DevExpress.XtraEditors.BaseEdit>(d, "CategoryId").EditValue = 1;
+                Get<Control>(d, "MemoName").Text = "新会员";
+                Ok(d);
+            }))
+            {
+                Call(page, "bitNew_ItemClick");
+                Assert.True(answer.Messages.Count == 0, string.Join(";", answer.Messages));
+            }
+            var saved = Customer("13912345678");
+            Assert.Equal("新会员", saved["MemoName"]);
+            Assert.Equal(3L, saved["CreateDepartmentId"]);
+
+            // found again by its category node, activated from a date, then edited
+            Call(page, "CreateTree");
+            Pump();
+            Call(page, "QueryData", new PageCustomerCondition { All = true, PageCount = 10000, PageIndex = 1 });
+            var row = Focus<CustomerRelationInfo>(page, x => x.Mobile == "13912345678");
+            using (var answer = new Answerer().On<Pellelor.Business.Customer.Customer.ActiveForm>(d =>
+            {
+                Get<DevExpress.XtraEditors.BaseEdit>(d, "ActiveDate").EditValue = new DateTime(2026, 1, 2);
+                Ok(d);
+            }))
+            {
+                Call(page, "bitActive_ItemClick");
+                Assert.True(answer.Messages.Count == 1, string.Join(";", answer.Messages));
+            }
+            Assert.Equal(Pellelor.Enums.PellelorCustomerState.Active, row.State);
+            Assert.Contains("\"BeginDate\":\"2026-01-02", JsonConvert.SerializeObject(Customer("13912345678")));
+            using (var answer = new Answerer().On<Pellelor.Business.Customer.Customer.NewCustomer>(d =>
+            {
+                Get<Control>(d, "MemoName").Text = "老会员";
+                Ok(d);
+            }))
+            {
+                Call(page, "bitEdit_ItemClick");
+                Assert.True(answer.Messages.Count == 0, string.Join(";", answer.Messages));
+            }
+            Assert.Equal("老会员", row.MemoName);
+            Assert.Equal("老会员", Customer("13912345678")["MemoName"]);
+        }
+
+        [Fact]
+        public void DealerCategoryIsAddedAndGivenAnAutomaticCondition()
+        {
+            var page = Host(new CategoryPage());
+            var tree = Get<DevExpress.XtraTreeList.TreeList>(page, "trlList");
+            tree.FocusedNode = tree.Nodes[0].Nodes[1];
+            using (var answer = new Answerer().On<Pellelor.Business.Customer.Category.NewCategory>(d =>
+            {
+                Get<DevExpress.XtraEditors.RadioGroup>(d, "Type").SelectedIndex = 1;
+                Get<Control>(d, "Code").Text = "09";
+                Get<Control>(d, "Level").Text = "金牌分销";
+                Get<DevExpress.XtraEditors.BaseEdit>(d, "Agio").EditValue = 0.9m;
+                Get<DevExpress.XtraEditors.BaseEdit>(d, "Rebate").EditValue = 0.1m;
+                Get<DevExpress.XtraEditors.BaseEdit>(d, "ScoreAgio").EditValue = 1m;
+                Get<DevExpress.XtraEditors.BaseEdit>(d, "ScoreConvertAgio").EditValue = 0.01m;
+                Get<DevExpress.XtraEditors.BaseEdit>(d, "ExpiryYear").EditValue = 2m;
+                Ok(d);
+            }))
+            {
+                Call(page, "bitNew_ItemClick");
+                Assert.True(answer.Messages.Count == 0, string.Join(";", answer.Messages));
+            }
+            var category = Focus<Pellelor.Db.Model.Db.CustomerCategory>(page, x => x.Level == "金牌分销");
+            Assert.True(category.Id > 1);
+            using (var answer = new Answerer().On<Pellelor.Business.Customer.Category.CategoryAutoCondition>(d =>
+            {
+                Get<DevExpress.XtraEditors.CheckEdit>(d, "UpgradeOpen").Checked = true;
+                Get<Control>(d, "UpgradeCondition1").Text = Get<DevExpress.XtraEditors.ComboBoxEdit>(d, "UpgradeCondition1").Properties.Items[1].ToString();
+                Get<Control>(d, "UpgradeActor1").Text = Get<DevExpress.XtraEditors.ComboBoxEdit>(d, "UpgradeActor1").Properties.Items[1].ToString();
+                Get<DevExpress.XtraEditors.BaseEdit>(d, "UpgradeValue1").EditValue = 5000m;
+                Get<DevExpress.XtraEditors.BaseEdit>(d, "UpgradeCategoryId").EditValue = 1;
+                Ok(d);
+            }))
+            {
+                Call(page, "bitUpDown_ItemClick");
+                Assert.True(answer.Messages.Count == 0, string.Join(";", answer.Messages));
+            }
+            var saved = new CustomerCategory().OpenById(category.Id, false).Value.deserializeObject<Pellelor.Db.Model.Db.CustomerCategory>();
+            Assert.True(saved.UpgradeOpen);
+            Assert.Equal(5000m, saved.UpgradeValue1);
+            Assert.Equal(1, saved.UpgradeCategoryId);
+            Assert.Equal(Pellelor.Enums.PellelorOrganType.DownDealer, saved.Type);
+        }
+
+        [Fact]
+        public void CustomersAreImportedFromExcelWithCategoryDepartmentAndCreatorReplaced()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "customers-" + Guid.NewGuid().ToString("N") + ".xls");
+            var book = new NPOI.HSSF.UserModel.HSSFWorkbook();
+            var sheet = book.CreateSheet("会员");
+            sheet.CreateRow(0).CreateCell(0).SetCellValue("手机号");
+            foreach (var (i, mobile, store) in new[] { (1, "13511110001", "老店"), (2, "13511110002", "") })
+            {
+                var row = sheet.CreateRow(i);
+                row.CreateCell(0).SetCellValue(mobile);
+                row.CreateCell(1).SetCellValue("导入" + i);
+                row.CreateCell(2).SetCellValue("女");
+                row.CreateCell(3).SetCellValue(new DateTime(1988, 3, i));
+                row.CreateCell(4).SetCellValue("");
+                row.CreateCell(5).SetCellValue(100 * i);
+                row.CreateCell(6).SetCellValue(50.5 * i);
+                row.CreateCell(7).SetCellValue(0.95);
+                row.CreateCell(8).SetCellValue(new DateTime(2020, 1, i));
+                row.CreateCell(9).SetCellValue(store);
+            }
+            using (var stream = System.IO.File.Create(file)) book.Write(stream);
+
+            var page = Host(new CustomerImportPage());
+            // the part of bitImport after its file dialog
+            Call(page, "ImportExcel", file);
+            var rows = Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource as BindingList<ImportCustomerInfo>;
+            Assert.Equal(2, rows.Count);
+            Assert.Equal(50.5m, rows[0].Deposit);
+            using (var answer = new Answerer()
+                .On<Pellelor.Business.Customer.CustomerImport.ReplaceCategory>(d => { Lines(d).ToList().ForEach(x => x.Category = "1"); Ok(d); })
+                .On<Pellelor.Business.Customer.CustomerImport.ReplaceDepartment>(d => { Lines(d).ToList().ForEach(x => x.CreateDepartmentId = 3); Ok(d); })
+                .On<Pellelor.Business.Customer.CustomerImport.ReplaceCreateUser>(d => { Lines(d).ToList().ForEach(x => x.CreatePersonnelId = 2); Ok(d); }))
+            {
+                Call(page, "bitReplaceLevel_ItemClick");
+                Call(page, "bitReplaceDepartment_ItemClick");
+                Call(page, "bitReplaceCreateUser_ItemClick");
+                Assert.All(rows, x => Assert.Equal((1, 3, 2), (x.CategoryId, x.CreateDepartmentId, x.CreatePersonnelId)));
+                Call(page, "bitSave_ItemClick");
+                Assert.True(answer.Messages.Count == 0, string.Join(";", answer.Messages));
+            }
+            Assert.Empty(rows);
+            var saved = Customer("13511110002");
+            Assert.Equal(1L, saved["CategoryId"]);
+            Assert.Equal(3L, saved["CreateDepartmentId"]);
+            Assert.Equal(2L, saved["CreatePersonnelId"]);
+            Assert.Equal(200L, saved["Score"]);
+        }
+
+        private static BindingList<ImportCustomerInfo> Lines(Form dialog) => (BindingList<ImportCustomerInfo>)Get<DevExpress.XtraGrid.GridControl>(dialog, "gridControl1").DataSource;
+
+        [Fact]
+        public void DownLevelDealerIsAddedWithItsPurchaseChannel()
+        {
+            // the province list that is installed beside the program
+            string res = System.IO.Path.Combine(Application.StartupPath, "res");
+            System.IO.Directory.CreateDirectory(res);
+            if (!System.IO.File.Exists(System.IO.Path.Combine(res, "province.xml")))
+            {
+                System.IO.File.WriteAllText(System.IO.Path.Combine(res, "province.xml"), "<root><province name=\"浙江省\"><city name=\"杭州市\"><district name=\"西湖区\"/></city></province></root>");
+            }
+            var page = Host(new DownDealerPage());
+            using (var answer = new Answerer().On<Pellelor.Business.Customer.DownDealer.NewDownDealer>(d =>
+            {
+                Get<Control>(d, "Code").Text = "C009";
+                Get<Control>(d, "Company").Text = "西城贸易公司";
+                Get<Control>(d, "Short").Text = "西城";
+                Get<DevExpress.XtraEditors.BaseEdit>(d, "ClassId").EditValue = 1;
+                Get<DevExpress.XtraEditors.BaseEdit>(d, "TypeId").EditValue = 1;
+                Get<DevExpress.XtraEditors.BaseEdit>(d, "CustomerCategoryId").EditValue = 1;
+                Get<Control>(d, "Province").Text = "浙江省";
+                Get<Control>(d, "City").Text = "杭州市";
+                Get<Control>(d, "Area").Text = "西湖区";
+                Get<Control>(d, "Contact").Text = "钱经理";
+                Get<Control>(d, "Mobile").Text = "13712340000";
+                Get<DevExpress.XtraTreeList.TreeList>(d, "Department").FindNodeByFieldValue("Id", 3).Checked = true;
+                Ok(d);
+            }))
+            {
+                Call(page, "bitNew_ItemClick");
+                Assert.True(answer.Messages.Count == 0, string.Join(";", answer.Messages));
+            }
+            var row = Focus<DownDealerInfo>(page, x => x.Code == "C009");
+            Assert.True(row.Id > 1);
+            var saved = Rows(new Pellelor.Db.Data.DownDealer().QueryList(false)).Single(x => (string)x["Code"] == "C009");
+            Assert.Equal("西城贸易公司", saved["Company"]);
+        }
+
+        [Fact]
+        public void DepositIsMadeWithItsTicketAndFoundInItsQueryPage()
+        {
+            var page = Host(new DepositPage());
+            string mobile = Member(9001, 0, 0);
+            Assert.Empty(Head(page, "StoreId", mobile));
+            Assert.NotNull(Get<Pellelor.Controls.PellelorControls.Editors.PellelorButtonEdit>(page, "CustomerId").Value);
+            string code = Code(page);
+            using (var answer = new Answerer()
+                .On<Pellelor.Business.Customer.Deposit.CustomAmount>(d => { Get<Control>(d, "Amount").Text = "100"; Ok(d); })
+                .On<Pellelor.Business.Common.SelectPaymentMethod>(d => { Get<Control>(d, "Payment").Text = "90.00"; Ok(d); }))
+            {
+                Call(page, "ControlChecked", null, EventArgs.Empty);
+                var grid = View(page);
+                grid.FocusedRowHandle = 0;
+                grid.FocusedColumn = grid.Columns["Discount"];
+                Call(page, "gridView1_ValidatingEditor", grid, new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs(10m));
+                Call(page, "Subject_ButtonClick");
+                Call(page, "bitMade_ItemClick");
+                Assert.Contains(answer.Messages, m => m.Contains("是否确定制单"));
+            }
+            var saved = Rows(new CustomerManager().QueryDepositOrder(new OrderCondition(), false)).Single(x => (string)x["Code"] == code);
+            Assert.Equal(100.0, Convert.ToDouble(saved["Amount"]));
+            Assert.Equal(10.0, Convert.ToDouble(saved["Preferential"]));
+            Assert.Equal(90.0, Convert.ToDouble(saved["Payment"]));
+            Assert.Equal(0, View(page).RowCount);
+
+            var opened = FindAndOpen(new DepositOrderQueryPage(), code);
+            Assert.IsType<DepositPage>(opened);
+            Assert.Equal(1, View(opened).RowCount);
+            Assert.Equal("会员9001", Get<Control>(opened, "CustomerId").Text);
+        }
+
+        [Fact]
+        public void DepositDecreaseIsMadeAndFoundAndAnEmptyCardIsRefused()
+        {
+            var page = Host(new DepositRecreasePage());
+            Assert.Contains(Head(page, "StoreId", Member(9002, 0, 0)), m => m.Contains("余额为零"));
+            Assert.Null(Get<Pellelor.Controls.PellelorControls.Editors.PellelorButtonEdit>(page, "CustomerId").Value);
+            Head(page, "StoreId", Member(9003, 80, 0));
+            string code = Code(page);
+            using (var answer = new Answerer()
+                .On<Pellelor.Business.Customer.Deposit.CustomAmount>(d => { Get<Control>(d, "Amount").Text = "30"; Ok(d); })
+                .On<Pellelor.Business.Common.SelectPaymentMethod>(d => { Get<Control>(d, "Payment").Text = "30.00"; Ok(d); }))
+            {
+                Call(page, "ControlChecked", Get<object>(page, "pellelorCardButton1"), EventArgs.Empty);
+                View(page).FocusedRowHandle = 0;
+                Call(page, "Subject_ButtonClick");
+                Call(page, "bitMade_ItemClick");
+                Assert.Contains(answer.Messages, m => m.Contains("是否确定制单"));
+            }
+            var saved = Rows(new CustomerManager().QueryDepositRecreaseOrder(new OrderCondition(), false)).Single(x => (string)x["Code"] == code);
+            Assert.Equal(30.0, Convert.ToDouble(saved["Amount"]));
+            Assert.Equal(30.0, Convert.ToDouble(saved["Payment"]));
+
+            var opened = FindAndOpen(new DepositRecreaseOrderQueryPage(), code);
+            Assert.IsType<DepositRecreasePage>(opened);
+        }
+
+        [Fact]
+        public void ScoreOrderAndScoreDecreaseAreMadeAndFound()
+        {
+            string mobile = Member(9004, 0, 300);
+            var add = Host(new ScorePage());
+            Head(add, "DepartmentId", mobile);
+            string code = Code(add);
+            Get<DevExpress.XtraEditors.BaseEdit>(add, "Score").EditValue = 50m;
+            using (var answer = new Answerer())
+            {
+                Call(add, "bitMade_ItemClick");
+            }
+            var saved = Rows(new CustomerManager().QueryScoreOrder(new OrderCondition(), false)).Single(x => (string)x["Code"] == code);
+            Assert.Equal(50.0, Convert.ToDouble(saved["Score"]));
+            Assert.IsType<ScorePage>(FindAndOpen(new ScoreOrderQueryPage(), code));
+
+            var cut = Host(new ScoreRecreaseOrderPage());
+            Head(cut, "DepartmentId", mobile);
+            code = Code(cut);
+            using (var answer = new Answerer())
+            {
+                // more points than the member holds are refused, then a smaller decrease is made
+                Get<DevExpress.XtraEditors.BaseEdit>(cut, "Score").EditValue = 500m;
+                Call(cut, "bitMade_ItemClick");
+                Assert.Contains(answer.Messages, m => m.Contains("积分值不足"));
+                Get<DevExpress.XtraEditors.BaseEdit>(cut, "Score").EditValue = 120m;
+                Call(cut, "bitMade_ItemClick");
+            }
+            saved = Rows(new CustomerManager().QueryScoreRecreaseOrder(new OrderCondition(), false)).Single(x => (string)x["Code"] == code);
+            Assert.Equal(120.0, Convert.ToDouble(saved["Score"]));
+            Assert.IsType<ScoreRecreaseOrderPage>(FindAndOpen(new ScoreRecreaseOrderQueryPage(), code));
+        }
+    }
+}
