@@ -223,7 +223,10 @@ namespace PellelorServer
             refreshTokens[refresh] = (long)account["Id"];
             JObject merchant = store.Table("Merchant").OfType<JObject>().FirstOrDefault() ?? new JObject();
             JObject department = store.Table("Department").OfType<JObject>().FirstOrDefault(d => (long)d["Id"] == (long?)account["DepartmentId"]) ?? new JObject();
-            JObject group = store.Table("LimitGroup").OfType<JObject>().FirstOrDefault(g => (long)g["Id"] == (long?)account["LimitId"]);
+            // an account of a staff member (PersonnelId) has the permission group of that staff record
+            JObject staff = store.Table("Personnel").OfType<JObject>().Select(p => p["Personnel"] as JObject ?? p).FirstOrDefault(p => (long?)p["Id"] == ((long?)account["PersonnelId"] ?? -1));
+            long? limitId = (long?)staff?["LimitId"] ?? (long?)account["LimitId"];
+            JObject group = store.Table("LimitGroup").OfType<JObject>().FirstOrDefault(g => (long)g["Id"] == limitId);
             var info = new JObject
             {
                 ["UserName"] = account["UserName"],
@@ -241,7 +244,7 @@ namespace PellelorServer
                 ["MerchantIdentification"] = merchant["MerchantId"],
                 ["UserIdentification"] = account["UserId"],
                 ["Limit"] = group?["Limits"]?.ToString(Formatting.None) ?? "",
-                ["LimitId"] = account["LimitId"],
+                ["LimitId"] = limitId,
                 ["Enob"] = merchant["Enob"] ?? 2
             };
             return new JObject

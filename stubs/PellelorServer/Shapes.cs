@@ -16,6 +16,10 @@ namespace PellelorServer
         private static readonly string[] SkuSkip = { "Id", "Qty", "DepotQty", "DepartmentId", "State", "Date", "Remark" };
         private static readonly string[] PriceFields = { "Price", "PurchasePrice", "RetailPrice", "TradePrice" };
         private static readonly string[] AgioFields = { "Agio", "PurchaseAgio", "RetailAgio", "TradeAgio" };
+        /// <summary>fields of one product code, not copied onto a line of a whole product</summary>
+        private static readonly string[] CodeFields = { "ProductCodeId", "ProductSpecsId", "ProductCode" };
+        /// <summary>PellelorOrganType flag -> entity of that kind of company</summary>
+        private static readonly Dictionary<long, string> Organs = new Dictionary<long, string> { [1] = "UpDealer", [2] = "DownDealer", [4] = "RelatedCompany", [8] = "RelatedCompany", [16] = "CustomerRelation" };
 
         private static bool Empty(JToken t) => t == null || t.Type == JTokenType.Null || (t.Type == JTokenType.String && (string)t == "");
 
@@ -37,15 +41,25 @@ namespace PellelorServer
         /// <summary>for each field XStemId of a "Stem:Entity.Field" join, sets XStem (when empty) to that field of the record</summary>
         private JObject Named(JObject row, Route route)
         {
+            // "Out=Stem:Entity.Field" writes XOut instead of XStem
             var joins = (route?.Option("join") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Concat(Route.Joins)
-                .Select(j => j.Split(':', '.')).ToList();
+                .Select(j => (j.Contains("=") ? j : j.Substring(0, j.IndexOf(':')) + "=" + j).Split('=', ':', '.')).ToList();
             foreach (JProperty p in row.Properties().Where(p => p.Name.Length > 2 && p.Name.EndsWith("Id") && p.Value is JValue).ToList())
             {
                 string stem = p.Name.Substring(0, p.Name.Length - 2);
-                string[] join = joins.FirstOrDefault(j => stem.EndsWith(j[0], StringComparison.Ordinal));
-                if (join != null && Empty(row[stem]) && Record(join[1], p.Value) is JObject found)
+                var found = joins.Where(j => stem.EndsWith(j[1], StringComparison.Ordinal)).GroupBy(j => j[0]).Select(g => g.First()).ToList();
+                // CompanyId of a financial order: the entity by its CompanyType (PellelorOrganType)
+                if (stem == "Company" && Organs.FirstOrDefault(o => ((long)Num(row["CompanyType"]) & o.Key) != 0).Value is string organ)
                 {
-                    row[stem] = found[join[2]];
+                    found.Insert(0, new[] { stem, stem, organ, organ == "CustomerRelation" ? "NickName" : "CompanyShort" });
+                }
+                foreach (string[] join in found)
+                {
+                    string output = stem.Substring(0, stem.Length - join[1].Length) + join[0];
+                    if ((Empty(row[output]) || (row[output].Type == JTokenType.Integer && (long)row[output] == 0)) && Record(join[2], p.Value) is JObject record)
+                    {
+                        row[output] = record[join[3]];
+                    }
                 }
             }
             return row;
@@ -88,9 +102,12 @@ namespace PellelorServer
                     * AgioFields.Select(f => Num(row[f])).Where(v => v != 0).DefaultIfEmpty(1).First();
                 row["Amount"] = N(Math.Round(Num(row["Qty"]) * price, 2, MidpointRounding.AwayFromZero));
             }
-            if (skus.TryGetValue((long?)line["ProductCodeId"] ?? 0, out JObject sku))
+            // a line of a whole product (ProductId, no ProductCodeId): the fields of the product, not of one of its codes
+            bool whole = line["ProductCodeId"] == null && line["ProductId"] != null;
+            JObject sku = null;
+            if (skus.TryGetValue((long?)line["ProductCodeId"] ?? 0, out sku) || (whole && (sku = skus.Values.FirstOrDefault(s => Same(s["ProductId"], line["ProductId"].ToString()))) != null))
             {
-                foreach (JProperty p in sku.Properties().Where(p => !SkuSkip.Contains(p.Name) && p.Value is JValue && Empty(row[p.Name])))
+                foreach (JProperty p in sku.Properties().Where(p => !SkuSkip.Contains(p.Name) && p.Value is JValue && Empty(row[p.Name]) && !(whole && CodeFields.Contains(p.Name))))
                 {
                     row[p.Name] = p.Value;
                 }
@@ -98,12 +115,25 @@ namespace PellelorServer
             return row;
         }
 
-        /// <summary>reply of an open call: reply=head, Lines, [Part,...] or {key:Part,...}; else the record with its head and lines joined</summary>
-        private JToken Shape(Route route, JObject record, string reply)
+        /// <summary>reply of an open call: reply=head, Lines, [Part,...] or {key:Part,...}; else the record with its head and lines joined
+        /// (type: the call's orderType, the Source's type when the route names none)</summary>
+        private JToken Shape(Route route, JObject record, string reply, string type = null)
         {
             var skus = Skus();
             JObject head = Named((JObject)Flat(record).DeepClone(), route);
             JArray lines = new JArray((Lines(record) ?? new JArray()).OfType<JObject>().Select(l => Named(Line(l, skus), route)));
+            // as=Out:In and set=Field:Value on an open: on the head and on each line (as= where In is there), the head joined again
+            var renames = (route.Option("as") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Split(':')).ToList();
+            var sets = (route.Option("set") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Split(':')).ToList();
+            if (renames.Any() || sets.Any())
+            {
+                foreach (JObject row in new[] { head }.Concat(lines.OfType<JObject>()))
+                {
+                    renames.Where(x => row[x[1]] != null).ToList().ForEach(x => row[x[0]] = row[x[1]]);
+                    sets.ForEach(x => row[x[0]] = JToken.Parse(x[1]));
+                }
+                Named(head, route);
+            }
             JToken Part(string name)
             {
                 switch (name)
@@ -123,6 +153,57 @@ namespace PellelorServer
                     case "Specs":
                         var ids = lines.Select(l => (long?)l["ProductId"]).ToList();
                         return new JArray(skus.Values.Where(s => ids.Contains((long?)s["ProductId"])));
+                    case "Source":
+                        // the head as the start of a new order made from this one (type=N: PellelorOrderType of this record)
+                        var source = (JObject)head.DeepClone();
+                        source["SourceOrderId"] = head["Id"];
+                        source["SourceOrderType"] = int.Parse(route.Option("type") ?? type ?? "0");
+                        source["SourceOrderPayment"] = head["Payment"] ?? 0;
+                        source["Id"] = 0;
+                        source["Code"] = "";
+                        // as=Out:In also names the source order's id by the field the new order keeps it in
+                        foreach (string[] copy in (route.Option("as") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(a => a.Split(':')))
+                        {
+                            source[copy[0]] = source[copy[1]];
+                        }
+                        return source;
+                    case "SourceLines":
+                        return new JArray(lines.OfType<JObject>().Select(l =>
+                        {
+                            var line = (JObject)l.DeepClone();
+                            line["SourceOrderListId"] = l["Id"];
+                            line["SourceOrderQty"] = line["OrderQty"] = l["Qty"];
+                            line["Id"] = 0;
+                            return line;
+                        }));
+                    case "SourcePrices":
+                        // one price per code at the line's purchase price, Id 0 so that the new order's prices are worked out again
+                        return new JArray(lines.OfType<JObject>().Where(l => skus.ContainsKey((long?)l["ProductCodeId"] ?? 0)).GroupBy(l => (long)l["ProductCodeId"]).Select(g =>
+                        {
+                            var price = (JObject)skus[g.Key].DeepClone();
+                            price["Id"] = 0;
+                            price["PurchasePrice"] = g.First()["PurchasePrice"] ?? price["PurchasePrice"];
+                            price["PurchaseAgio"] = g.First()["PurchaseAgio"] ?? price["PurchaseAgio"];
+                            price["RetailPrice1"] = price["RetailPrice1"] ?? price["RetailPrice"];
+                            return price;
+                        }));
+                    case "Attribute":
+                        return record["Attribute"] ?? new JObject { ["ProductId"] = head["ProductId"], ["ClassId"] = head["ProductClassId"] ?? 0, ["Adaptation"] = "", ["Features"] = "" };
+                    case "Codes":
+                        // the spec/model/code items of a product
+                        return new JArray(skus.Values.Where(s => Same(s["ProductId"], head["ProductId"]?.ToString())).Select(s => new JObject
+                        {
+                            ["ProductId"] = s["ProductId"], ["ProductSpecsId"] = s["ProductSpecsId"], ["ProductCodeId"] = s["ProductCodeId"],
+                            ["Specs"] = s["Specs"] ?? "", ["Model"] = s["Model"] ?? "", ["Code"] = s["ProductCode"] ?? "", ["ProductCode"] = s["ProductCode"] ?? ""
+                        }));
+                    case "Subjects":
+                        // the record's SubjectList as PaySubjectListInfo rows {Id = SubjectId, Subject, Amount}
+                        return new JArray((record["SubjectList"] as JArray ?? new JArray()).OfType<JObject>().Select(l =>
+                        {
+                            JObject row = Named((JObject)l.DeepClone(), route);
+                            row["Id"] = row["SubjectId"];
+                            return row;
+                        }));
                     case "Prices":
                         return new JArray(lines.Select(l => (long?)l["ProductCodeId"] ?? 0).Distinct().Where(skus.ContainsKey).Select(id =>
                         {
@@ -165,16 +246,17 @@ namespace PellelorServer
             }
             var skus = rows == "lines" ? Skus() : null;
             var renames = (route.Option("as") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(a => a.Split(':')).ToList();
+            var sets = (route.Option("set") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(a => a.Split(':')).ToList();
             var result = new List<JObject>();
             foreach (string one in entity.Split('+'))
             {
                 foreach (JObject record in Table(one).OfType<JObject>())
                 {
                     JObject head = Flat(record);
-                    IEnumerable<JObject> found = new[] { (JObject)head.DeepClone() };
+                    IEnumerable<JObject> made = new[] { (JObject)head.DeepClone() };
                     if (skus != null)
                     {
-                        found = (Lines(record) ?? new JArray()).OfType<JObject>().Select(l =>
+                        made = (Lines(record) ?? new JArray()).OfType<JObject>().Select(l =>
                         {
                             JObject row = Line(l, skus);
                             foreach (JProperty p in head.Properties().Where(p => p.Value is JValue))
@@ -185,11 +267,21 @@ namespace PellelorServer
                             return row;
                         }).ToList();
                     }
-                    foreach (JObject row in found)
+                    foreach (JObject row in made)
                     {
                         row["_src"] = one;
                         Named(row, route);
+                        // without group=, pull= fills the row's fields before the filter (e.g. the department of a staff member's record)
+                        foreach (string[] s in route.Option("group") == null ? (route.Option("pull") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Split(':', '.')) : new string[0][])
+                        {
+                            JObject pulled = Record(s[1], row[s[0]]);
+                            foreach (string f in s[2].Split('+').Where(f => Empty(row[f])))
+                            {
+                                row[f] = pulled?[f] ?? "";
+                            }
+                        }
                         renames.ForEach(a => row[a[0]] = row[a[1]]);
+                        sets.ForEach(a => row[a[0]] = JToken.Parse(a[1]));
                         result.Add(row);
                     }
                 }
@@ -250,6 +342,106 @@ namespace PellelorServer
             return rows;
         }
 
+        /// <summary>codes=List of a stored product: each item of that list (Specs, Model) gets ProductId, a ProductCodeId
+        /// (the one it had before for the same Specs and Model, else a new one), ProductSpecsId and ProductCode (its Code, else one made
+        /// from the id); the head keeps the fields it had before and takes ProductClassId from Attribute.ClassId</summary>
+        private void Codes(string entity, JObject record, JObject before, Dictionary<long, JObject> oldSkus, string list)
+        {
+            JObject head = Head(record);
+            long id = (long)head["ProductId"];
+            var mine = oldSkus.Values.Where(s => Same(s["ProductId"], id.ToString())).ToList();
+            foreach (JProperty p in before == null ? new JProperty[0] : Head(before).Properties().Where(p => p.Value is JValue && Empty(head[p.Name])).ToArray())
+            {
+                head[p.Name] = p.Value.DeepClone();
+            }
+            if (record["Attribute"] is JObject attribute)
+            {
+                attribute["ProductId"] = id;
+                if (Num(head["ProductClassId"]) == 0 && Num(attribute["ClassId"]) != 0)
+                {
+                    head["ProductClassId"] = attribute["ClassId"];
+                    head["ProductClass"] = Record("ProductClass", attribute["ClassId"])?["Caption"];
+                }
+            }
+            long next = oldSkus.Keys.DefaultIfEmpty(0).Max() + 1;
+            foreach (JObject item in (record[list] as JArray ?? new JArray()).OfType<JObject>())
+            {
+                JObject old = mine.FirstOrDefault(s => (string)s["Specs"] == (string)item["Specs"] && (string)s["Model"] == (string)item["Model"]);
+                long code = (long?)old?["ProductCodeId"] ?? next++;
+                item["ProductId"] = id;
+                item["ProductCodeId"] = code;
+                item["ProductSpecsId"] = code;
+                item["ProductCode"] = !Empty(item["Code"]) ? item["Code"] : old?["ProductCode"] ?? id.ToString("D4") + code.ToString("D4");
+                item["Code"] = item["ProductCode"];
+                // a new code starts with no stock; an old one keeps its starting quantity
+                item["Qty"] = old?["Qty"] ?? 0;
+            }
+            Save(entity);
+        }
+
+        /// <summary>the orders of the collate table of a route: option "OrganType=Entity:CompanyField:+|-:PellelorOrderType,..."</summary>
+        private static List<string[]> CollateSpecs(Route route, string organ)
+        {
+            return route.Options.Where(o => organ == null || o.Key == organ).SelectMany(o => o.Value.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                .Select(x => x.Split(':')).Where(x => x.Length == 4).ToList();
+        }
+
+        /// <summary>statement of a company (posted QueryCollate): [opening balance before BeginDate, CollateInfo rows of the period with a running Balance]</summary>
+        private JToken Collate(Route route, JObject posted)
+        {
+            string companyId = posted["CompanyId"]?.ToString();
+            DateTime begin = TryDate(posted["BeginDate"] ?? "", out DateTime b) ? b.Date : DateTime.MinValue;
+            DateTime end = TryDate(posted["EndDate"] ?? "", out DateTime e) && e.Year > 1 ? e.Date.AddDays(1) : DateTime.MaxValue;
+            decimal opening = 0;
+            var rows = new List<JObject>();
+            foreach (string[] spec in CollateSpecs(route, posted["OrganType"]?.ToString() ?? ""))
+            {
+                foreach (JObject record in Table(spec[0]).OfType<JObject>().Where(r => HasState(r, 2 | 32) && Same(Head(r)[spec[1]], companyId)))
+                {
+                    JObject head = Head(record);
+                    decimal amount = (spec[2] == "-" ? -1 : 1) * Num(head["Amount"]);
+                    DateTime date = DateOf(head, "Date") ?? DateTime.MinValue;
+                    if (date < begin)
+                    {
+                        opening += amount;
+                    }
+                    else if (date < end)
+                    {
+                        rows.Add(new JObject
+                        {
+                            ["Id"] = head["Id"], ["Code"] = head["Code"], ["Date"] = head["Date"], ["OrderType"] = int.Parse(spec[3]),
+                            ["Checked"] = head["Checked"] ?? 1, ["Remark"] = head["Remark"] ?? "",
+                            ["Qty"] = head["Qty"] ?? N((Lines(record) ?? new JArray()).Sum(l => Num(l["Qty"]))),
+                            ["Increase"] = N(Math.Max(amount, 0)), ["Decrease"] = N(Math.Max(-amount, 0)), ["_date"] = date
+                        });
+                    }
+                }
+            }
+            decimal balance = opening;
+            var list = new JArray(rows.OrderBy(r => (DateTime)r["_date"]).Select(r =>
+            {
+                balance += Num(r["Increase"]) - Num(r["Decrease"]);
+                r["Balance"] = N(balance);
+                r.Remove("_date");
+                return r;
+            }));
+            return Ok(new JArray(N(opening), list));
+        }
+
+        /// <summary>check: ticks or unticks (Checked 2 / 1) the order OrderId of the entity of its OrderType in the collate table</summary>
+        private JToken Check(Route route, JObject posted)
+        {
+            string[] spec = CollateSpecs(route, null).FirstOrDefault(x => x[3] == posted["OrderType"]?.ToString());
+            JObject order = spec == null ? null : Find(spec[0], (long?)posted["OrderId"] ?? 0);
+            if (order == null)
+            {
+                return Tip("2001", "数据不存在或已被删除");
+            }
+            Head(order)["Checked"] = ((int?)Head(order)["Checked"] ?? 1) == 2 ? 1 : 2;
+            Save(spec[0]);
+            return Ok(Head(order)["Checked"]);
+        }
+
         /// <summary>quantity per department and product code: the products' own starting Qty at their DepartmentId,
         /// plus or minus the lines of the made or ended orders of each "Entity:DepotField:sign" of the stock line</summary>
         private IEnumerable<JObject> StockRows()
@@ -284,6 +476,7 @@ namespace PellelorServer
                     row["Department"] = null;
                     row["DepotQty"] = row["Qty"] = N(qty.TryGetValue(Tuple.Create(depot, sku.Key), out decimal n) ? n : 0);
                     row["CostPrice"] = row["PurchasePrice"];
+                    row["Agio"] = row["Agio"] ?? 1;
                     yield return row;
                 }
             }

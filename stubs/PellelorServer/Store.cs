@@ -139,7 +139,7 @@ namespace PellelorServer
                     {
                         return Tip("2001", "数据不存在或已被删除");
                     }
-                    return Ok(Shape(route, found, route.Action == "lines" ? "Lines" : route.Option("reply")));
+                    return Ok(Shape(route, found, route.Action == "lines" ? "Lines" : route.Option("reply"), Arg(args, "orderType")));
                 case "create":
                     return Create(route, entity, body);
                 case "update":
@@ -153,6 +153,19 @@ namespace PellelorServer
                 case "field":
                     JObject owner = Find(entity, IdOf(args));
                     return Ok(owner == null ? 0 : Head(owner)[route.Options["field"]] ?? 0);
+                case "lists":
+                    // several entities in one reply: [rows of the first, rows of the second, ...], each filtered by the call's parameters
+                    return Ok(new JArray(route.Entity.Split(',').Select(e => ((JObject)Query(route, e, args, state))["Value"])));
+                case "collate":
+                    return Collate(route, body as JObject ?? new JObject());
+                case "check":
+                    return Check(route, body as JObject ?? new JObject());
+                case "apply":
+                    return Apply(body);
+                case "admit":
+                    return Admit(body as JObject);
+                case "members":
+                    return Members(body as JObject);
                 case "upload":
                     var saved = new JArray();
                     string folder = System.IO.Path.Combine("images", DateTime.Now.ToString("yyyyMMdd"));
@@ -178,7 +191,10 @@ namespace PellelorServer
             }
             var map = spec.Substring(colon + 1).Split(',').Select(x => x.Split('=')).ToList();
             string value = Arg(args, spec.Substring(0, colon));
-            return (map.FirstOrDefault(m => m[0] == value) ?? map[0])[1];
+            // combined flags (3 = UpDealer|DownDealer) read every entity whose flag is set
+            string[] exact = map.FirstOrDefault(m => m[0] == value);
+            var flagged = exact == null && long.TryParse(value, out long flags) ? map.Where(m => (long.Parse(m[0]) & flags) != 0).Select(m => m[1]).Distinct().ToList() : new List<string>();
+            return flagged.Count > 1 ? string.Join("+", flagged) : (exact ?? map[0])[1];
         }
 
         private static string Arg(List<KeyValuePair<string, JToken>> args, string name)
@@ -189,8 +205,23 @@ namespace PellelorServer
         private JToken Query(Route route, string entity, List<KeyValuePair<string, JToken>> args, string state)
         {
             var strict = (route.Option("where") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(w => w.Split(':')).ToList();
+            // find=param:F1+F2: the row whose F1 or F2 equals the parameter (a scanned code or No)
+            string[] find = route.Option("find")?.Split(':');
+            string sought = find == null ? null : Arg(args, find[0]);
+            if (find != null)
+            {
+                strict.Add(new[] { "", find[0] });
+            }
+            // like=param: the typed text of a look-up, found in any text field (code, name, pinyin)
+            string like = route.Option("like") == null ? null : Arg(args, route.Option("like"));
+            if (like != null)
+            {
+                strict.Add(new[] { "", route.Option("like") });
+            }
             var rows = Rows(route, entity)
-                .Where(r => strict.All(w => Same(r[w[0]], Arg(args, w[1]) ?? "0")))
+                .Where(r => strict.All(w => w[0] == "" || Same(r[w[0]], Arg(args, w[1]) ?? "0")))
+                .Where(r => string.IsNullOrEmpty(like) || r.Properties().Any(p => p.Value.Type == JTokenType.String && ((string)p.Value).IndexOf(like.Trim(), StringComparison.OrdinalIgnoreCase) >= 0))
+                .Where(r => string.IsNullOrEmpty(sought) || find[1].Split('+').Any(f => string.Equals(r[f]?.ToString(), sought, StringComparison.OrdinalIgnoreCase)))
                 .Where(r => args.All(a => strict.Any(w => w[1].Equals(a.Key, StringComparison.OrdinalIgnoreCase)) || Matches(r, a.Key, a.Value)))
                 .Where(r => state == null || HasState(r, int.Parse(state)))
                 .ToList();
@@ -220,20 +251,77 @@ namespace PellelorServer
                 return Tip("2001", "提交的数据为空");
             }
             JObject record = (JObject)posted.DeepClone();
-            JObject head = Insert(entity, record, (int?)posted["Action"]);
+            string key = route.Option("key");
+            JObject same = key == null ? null : Table(entity).OfType<JObject>().FirstOrDefault(r => Same(Head(r)[key], (string)posted[key]));
+            if (same != null && Head(record)["Id"] == null)
+            {
+                Head(record)["Id"] = Head(same)["Id"];
+            }
+            // codes=List: a product whose spec/model items get product codes (Shapes.cs)
+            JObject before = route.Option("codes") == null ? null : Find(entity, (long?)Head(record)["ProductId"] ?? 0);
+            var oldCodes = route.Option("codes") == null ? null : Skus();
+            // state=N: the order is stored in that state whatever its posted State/Action say
+            string state = route.Action == "create" ? route.Option("state") : null;
+            if (state != null)
+            {
+                Head(record)["State"] = int.Parse(state);
+            }
+            SetFields(route, Head(record));
+            JObject head = Insert(entity, record, state != null ? null : (int?)posted["Action"]);
             long id = (long)head[KeyOf(head, entity)];
             string code = (string)head["Code"] ?? "";
+            if (oldCodes != null)
+            {
+                Codes(entity, record, before, oldCodes, route.Option("codes"));
+            }
+            // also=Entity: a draft of Entity made from this order (SourceOrderId; lines priced at their CostPrice)
+            if (route.Option("also") != null)
+            {
+                var draft = (JObject)record.DeepClone();
+                JObject draftHead = Head(draft);
+                draftHead["SourceOrderId"] = id;
+                draftHead["Id"] = 0;
+                draftHead["Code"] = "";
+                draftHead["State"] = 1;
+                foreach (JObject line in (Lines(draft) ?? new JArray()).OfType<JObject>().Where(l => Num(l["Price"]) == 0))
+                {
+                    line["Price"] = line["CostPrice"] ?? 0;
+                }
+                Insert(route.Option("also"), draft, null);
+            }
+            // source=Entity:IdField:ActionField: with ActionField End (2) the source order (IdField of the head) is ended
+            string[] source = route.Option("source")?.Split(':');
+            bool ended = HasState(head, 32);
+            if (source != null && (int?)posted[source[2]] == 2 && Find(source[0], (long?)head[source[1]] ?? 0) is JObject from)
+            {
+                Head(from)["State"] = 32;
+                Save(source[0]);
+                ended = true;
+            }
+            // full=Entity:IdField: the source order named by IdField is ended (isend "true") once the
+            // orders of this entity made from it hold its quantity
+            string[] full = route.Option("full")?.Split(':');
+            long sourceId = full == null ? 0 : (long?)head[full[1]] ?? 0;
+            if (full != null && Find(full[0], sourceId) is JObject whole
+                && Table(entity).OfType<JObject>().Where(r => ((long?)Head(r)[full[1]] ?? 0) == sourceId).Sum(r => Num(Head(r)["Qty"])) >= Num(Head(whole)["Qty"]))
+            {
+                Head(whole)["State"] = 32;
+                Save(full[0]);
+                ended = true;
+            }
             route.Options.TryGetValue("reply", out string reply);
             switch (reply)
             {
                 case "id":
                     return Ok(id);
+                case "isend":
+                    return Ok(ended);
                 case "record":
                     return Ok(Flat(record));
                 case "lines":
-                    return Ok(Lines(record) ?? new JArray());
+                    return Ok((oldCodes != null ? record[route.Option("codes")] as JArray : null) ?? Lines(record) ?? new JArray());
                 default:
-                    return Ok(new JObject { ["id"] = id.ToString(), ["code"] = code, ["isend"] = HasState(head, 32) ? "true" : "false" });
+                    return Ok(new JObject { ["id"] = id.ToString(), ["code"] = code, ["isend"] = ended ? "true" : "false" });
             }
         }
 
@@ -271,7 +359,8 @@ namespace PellelorServer
                     head["State"] = 2;
                 }
                 long lineId = 1;
-                foreach (JObject line in (lines ?? new JArray()).OfType<JObject>())
+                // one posted line object (OrderList: {...}) is numbered in place, not through the copy Lines() makes
+                foreach (JObject line in record["OrderList"] is JObject single ? new[] { single } : (lines ?? new JArray()).OfType<JObject>())
                 {
                     line["Id"] = lineId++;
                     line["OrderId"] = id;
@@ -293,6 +382,11 @@ namespace PellelorServer
         private JToken Change(Route route, string entity, JToken body, List<KeyValuePair<string, JToken>> args, string state)
         {
             long id = IdOf(args);
+            if (id == 0 && body is JObject order && Head(order) != order)
+            {
+                // an order posted whole ({Order, OrderList, Action}): the id of its head
+                id = (long?)Head(order)[KeyOf(Head(order), entity)] ?? 0;
+            }
             JObject record = Find(entity, id);
             if (record == null)
             {
@@ -313,13 +407,29 @@ namespace PellelorServer
             else if (body is JObject posted)
             {
                 JObject head = Head(record);
-                foreach (JProperty p in Head(posted).Properties())
+                // a posted record that carries its own Id is the head: only its plain fields are merged
+                foreach (JProperty p in posted["Id"] != null ? posted.Properties().Where(p => p.Value is JValue) : Head(posted).Properties())
                 {
                     head[p.Name] = p.Value.DeepClone();
+                }
+                SetFields(route, head);
+                // a posted Action (PellelorOrderAction Draft 0, Made 1, End 2) moves the order to that state
+                if (posted["Action"] != null && posted["Action"].Type == JTokenType.Integer && Head(posted) != posted)
+                {
+                    head["State"] = (int)posted["Action"] == 0 ? 1 : (int)posted["Action"] == 1 ? 2 : 32;
                 }
             }
             Save(entity);
             return Ok(id);
+        }
+
+        /// <summary>set=Field:value,..: fields that the call gives the record (e.g. the contract type a dissolved contract takes)</summary>
+        private static void SetFields(Route route, JObject head)
+        {
+            foreach (string[] pair in (route.Option("set") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Split(':')))
+            {
+                head[pair[0]] = JToken.Parse(pair[1]);
+            }
         }
 
         private string NextCode(string prefix)
@@ -343,7 +453,7 @@ namespace PellelorServer
             return record["Order"] as JObject ?? record.Properties().Select(p => p.Value).OfType<JObject>().FirstOrDefault(v => v["Id"] != null || v["ProductId"] != null) ?? record;
         }
 
-        private static JArray Lines(JObject record) => record["OrderList"] as JArray ?? record.Properties().Select(p => p.Value).OfType<JArray>().FirstOrDefault();
+        private static JArray Lines(JObject record) => record["OrderList"] as JArray ?? (record["OrderList"] is JObject one ? new JArray(one) : null) ?? record.Properties().Select(p => p.Value).OfType<JArray>().FirstOrDefault();
 
         private static string KeyOf(JObject head, string entity) => head["Id"] != null || head[entity + "Id"] == null ? "Id" : entity + "Id";
 

@@ -20,7 +20,7 @@ namespace Pellelor.Tests
     using Form = System.Windows.Forms.Form;
 
     /// <summary>The customer module's jobs (issue 12), driven through its pages against the web-service stand-in.</summary>
-    [Collection("server")]
+    [Collection("customer")]
     public class CustomerJobsTests : IDisposable
     {
         public CustomerJobsTests()
@@ -37,6 +37,7 @@ namespace Pellelor.Tests
             Com.Limit = info.Limit.deserializeObject<PellelorLimits>();
             info.copyTo(Com.User);
             Com.User.Date = DateTime.Now;
+            Com.Setting.Printer.ReportPrinter = "CustomerJobs";
         }
 
         public void Dispose()
@@ -180,11 +181,11 @@ namespace Pellelor.Tests
         private static Dictionary<string, object> Customer(string mobile) => Rows(new CustomerRelation().QueryList(new PageCustomerCondition { All = true, PageCount = 10000, PageIndex = 1 }, false)).Single(x => (string)x["Mobile"] == mobile);
 
         /// <summary>A member the shop already holds, with a balance and points (stored through the stand-in's member update).</summary>
-        private static string Member(long id, decimal deposit, int score)
+        private static string Member(long id, decimal deposit, int score, decimal agio = 1m)
         {
             string mobile = "1380000" + id.ToString("D4");
             var response = Pellelor.Helper.PellelorHttpHelper.HttpsPost(Pellelor.Db.Utils.PostUrl.CustomerRelation_Active(), Com.Token,
-                new { Id = id, NickName = "会员" + id, Mobile = mobile, CategoryId = 1, Category = "普通会员", Deposit = deposit, Score = score, State = 3, OrganType = 16 }, false, Pellelor.Enums.ContentType.Json);
+                new { Id = id, NickName = "会员" + id, Mobile = mobile, CategoryId = 1, Category = "普通会员", Deposit = deposit, Score = score, Agio = agio, State = 3, OrganType = 16 }, false, Pellelor.Enums.ContentType.Json);
             Assert.True(response.Succeed, response.Message);
             return mobile;
         }
@@ -493,6 +494,7 @@ namespace Pellelor.Tests
 
             var opened = FindAndOpen(new DepositRecreaseOrderQueryPage(), code);
             Assert.IsType<DepositRecreasePage>(opened);
+            Assert.Equal(1, View(opened).RowCount);
         }
 
         [Fact]
@@ -526,6 +528,213 @@ namespace Pellelor.Tests
             saved = Rows(new CustomerManager().QueryScoreRecreaseOrder(new OrderCondition(), false)).Single(x => (string)x["Code"] == code);
             Assert.Equal(120.0, Convert.ToDouble(saved["Score"]));
             Assert.IsType<ScoreRecreaseOrderPage>(FindAndOpen(new ScoreRecreaseOrderQueryPage(), code));
+        }
+
+        [Fact]
+        public void CashVoucherIsMadeAndListedUnderItsType()
+        {
+            var page = Host(new VoucherPage());
+            var tree = Get<DevExpress.XtraTreeList.TreeList>(page, "trlList");
+            tree.FocusedNode = tree.Nodes[0].Nodes[1];
+            using (var answer = new Answerer().On<Pellelor.Business.Customer.Voucher.NewVoucher>(d =>
+            {
+                Get<DevExpress.XtraEditors.RadioGroup>(d, "Type").SelectedIndex = 1;
+                Get<DevExpress.XtraEditors.BaseEdit>(d, "BeginDateTime").EditValue = DateTime.Today;
+                Get<DevExpress.XtraEditors.BaseEdit>(d, "EndDateTime").EditValue = DateTime.Today.AddDays(30);
+                Get<DevExpress.XtraEditors.BaseEdit>(d, "Donation").EditValue = 20m;
+                Get<DevExpress.XtraEditors.BaseEdit>(d, "Circulation").EditValue = 100;
+                Get<DevExpress.XtraEditors.BaseEdit>(d, "NumAt").EditValue = 1;
+                Get<DevExpress.XtraEditors.BaseEdit>(d, "AmountAt").EditValue = 200m;
+                Get<DevExpress.XtraEditors.RadioGroup>(d, "UsedMemberShip").SelectedIndex = 0;
+                Get<DevExpress.XtraEditors.CheckEdit>(d, "chkAllProductClass").Checked = true;
+                Get<DevExpress.XtraTreeList.TreeList>(d, "trlDepot").FindNodeByFieldValue("Id", 3).Checked = true;
+                Ok(d);
+            }))
+            {
+                Call(page, "bitNew_ItemClick");
+                Assert.True(answer.Messages.Count == 0, string.Join(";", answer.Messages));
+            }
+            var row = Focus<VoucherListInfo>(page, x => x.Id > 0);
+            Assert.True(row.IsCustomer == false);
+            var saved = new Pellelor.Db.Data.Voucher().OpenById(row.Id).Value.deserializeObject<Pellelor.Db.Model.Db.Voucher>();
+            Assert.Equal((Pellelor.Enums.PellelorVoucherType.Cash, 20m, 100, "全品类", "3"), (saved.Type, saved.Donation, saved.Circulation, saved.ProductClassAbstract, saved.Department));
+            // listed again under its type, not under another
+            tree.FocusedNode = tree.Nodes[0].Nodes[0];
+            Assert.DoesNotContain(Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource as IEnumerable<VoucherListInfo>, x => x.Id == row.Id);
+            tree.FocusedNode = tree.Nodes[0].Nodes[1];
+            Focus<VoucherListInfo>(page, x => x.Id == row.Id);
+        }
+
+        [Fact]
+        public void GoodsAreStoredForAMemberTakenOutAndFoundInTheStorageQuery()
+        {
+            string mobile = Member(9005, 0, 0, 0.9m);
+            var page = Host(new StorageOrderPage());
+            Pick(page, "txtDepartment", "D02");
+            string code = Code(page);
+            var product = Get<Control>(page, "txtProductCode");
+            var customer = Get<Control>(page, "txtCustomer");
+            using (var answer = new Answerer().On<Pellelor.Business.Customer.StorageOrder.PayForm>(d => { Get<Control>(d, "Collected").Text = "310"; Ok(d); }))
+            {
+                foreach (var scan in new[] { "6900000000011", "6900000000011", "6900000000035" })
+                {
+                    product.Text = scan;
+                    Call(page, "TxtProductCode_KeyDown", product, new KeyEventArgs(Keys.Return));
+                }
+                // the same product scanned twice is one line of 2; the member's 0.9 takes 10% off
+                var lines = Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource as BindingList<StorageOrderListInfo>;
+                Assert.Equal(new[] { 2, 1 }, lines.Select(x => x.Qty));
+                customer.Text = mobile;
+                Call(page, "Customer_KeyDown", customer, new KeyEventArgs(Keys.Return));
+                Assert.Equal((337m, 33.7m), (lines.Sum(x => x.Amount), lines.Sum(x => x.Preferential)));
+                Get<DevExpress.XtraEditors.BaseEdit>(page, "txtSaler").EditValue = 2;
+                // less than the payment is refused
+                var pay = new Pellelor.Business.Customer.StorageOrder.PayForm(Get<CreateStorageOrder>(page, "_Order"), null, null);
+                pay.Show();
+                Get<Control>(pay, "Collected").Text = "300";
+                Call(pay, "butOk_Click");
+                Assert.Contains(answer.Messages, m => m.Contains("实收金额不足"));
+                pay.Dispose();
+                Call(page, "butBalance_Click");
+                Assert.True(answer.Messages.Count == 1, string.Join(";", answer.Messages));
+            }
+            Assert.Equal(0, View(page).RowCount);
+
+            var take = Host(new StorageOutOrderPage());
+            Pick(take, "txtDepartment", "D02");
+            string outCode = Code(take);
+            Pick(take, "AgentId", "李营业员");
+            var who = Get<Control>(take, "txtCustomer");
+            using (var answer = new Answerer())
+            {
+                who.Text = mobile;
+                Call(take, "TxtCustomer_KeyDown", who, new KeyEventArgs(Keys.Return));
+                var shirt = Focus<CustomerStorageListInfo>(take, x => x.No == "A1001");
+                Assert.Equal((2, 62.1m), (shirt.Qty, shirt.CostPrice));
+                // no more goes out than the member stored
+                for (int i = 0; i < 3; i++) Call(take, "bitSelectedRow_ItemClick");
+                var outLines = (BindingList<CustomerStorageListInfo>)Get<DevExpress.XtraGrid.GridControl>(take, "gridControl2").DataSource;
+                Assert.True(outLines.Count == 1 && outLines[0].Qty == 2, string.Join(";", answer.Messages));
+                Call(take, "bitMade_ItemClick");
+                Assert.Contains(answer.Messages, m => m.Contains("单据制单后将无法修改"));
+                who.Text = mobile;
+                Call(take, "TxtCustomer_KeyDown", who, new KeyEventArgs(Keys.Return));
+                Assert.Equal((0, 1), (Focus<CustomerStorageListInfo>(take, x => x.No == "A1001").Qty, Focus<CustomerStorageListInfo>(take, x => x.No == "B2001").Qty));
+            }
+
+            // the storage query finds the order by its code, prints and exports the list
+            var statics = Host(new StorageOrderStaticsPage());
+            Get<Control>(statics, "No").Text = code;
+            using (var answer = new Answerer())
+            {
+                Call(statics, "butQuery_Click");
+                var row = (Pellelor.Db.Model.Db.StorageOrder)((IList)Get<DevExpress.XtraGrid.GridControl>(statics, "gridControl1").DataSource).Cast<object>().Single();
+                Assert.Equal((3, 337m, 33.7m, 303.3m), (row.Qty, row.Amount, row.Preferential, row.Payment));
+                Call(statics, "bitPrint_ItemClick");
+                Call(statics, "menOutExcel_ItemClick");
+            }
+        }
+
+        [Fact]
+        public void MembersCapitalListsItsDepositsAndAnEmptyMemberIsRefused()
+        {
+            string mobile = Member(9006, 0, 0);
+            var made = Pellelor.Helper.PellelorHttpHelper.HttpsPost(Pellelor.Db.Utils.PostUrl.DepositOrder_CreateOrder(), Com.Token,
+                new { Order = new { CustomerId = "9006", DepartmentId = 3, Amount = 100m, Payment = 100m }, OrderList = new[] { new { Amount = 100m } } }, false, Pellelor.Enums.ContentType.Json);
+            Assert.True(made.Succeed, made.Message);
+            var page = Host(new CustomerCapitalPage());
+            using (var answer = new Answerer())
+            {
+                Call(page, "butFind_Click");
+                Assert.Contains(answer.Messages, m => m.Contains("请输入要查询的客户信息"));
+                Get<Control>(page, "Customer").Text = mobile;
+                Call(page, "butFind_Click");
+                var row = ((BindingList<DepositListInfo>)Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource).Single();
+                Assert.Equal(("会员9006", mobile, "一号门店", 100m, 100m), (row.NikeName, row.Mobile, row.Department, row.OrderAmount, row.Deposit));
+                string printed = System.IO.Path.Combine(PrinterStandIn.PngPrinter.OutputFolder, "CustomerJobs");
+                int pages = System.IO.Directory.Exists(printed) ? System.IO.Directory.GetFiles(printed, "*.png").Length : 0;
+                Call(page, "bitPrint_ItemClick");
+                Assert.True(answer.Messages.Count == 1 && System.IO.Directory.GetFiles(printed, "*.png").Length > pages, string.Join(";", answer.Messages));
+            }
+        }
+
+        [Fact]
+        public void DepositPromotionIsMadeListedUnderItsTypeAndEdited()
+        {
+            var page = Host(new PromotionPage());
+            var tree = Get<DevExpress.XtraTreeList.TreeList>(page, "trlList");
+            tree.FocusedNode = tree.Nodes[0].Nodes[0];
+            using (var answer = new Answerer().On<Pellelor.Business.Customer.CustomerPromo.EditPromotion>(d =>
+            {
+                Get<Control>(d, "PromotionTitle").Text = "充值送5%";
+                Get<Control>(d, "Circulation").Text = "50";
+                Get<Control>(d, "Ratio").Text = "0.05";
+                Ok(d);
+            }))
+            {
+                Call(page, "bitNew_ItemClick");
+                Assert.True(answer.Messages.Count == 0, string.Join(";", answer.Messages));
+            }
+            var row = Focus<PromotionListInfo>(page, x => x.Title == "充值送5%");
+            Assert.Equal((Pellelor.Enums.PellelorPromotionType.Deposit, 50), (row.Type, row.Circulation));
+            // found again under its type, then its title changed (its rebate ratio shown again)
+            tree.FocusedNode = tree.Nodes[0];
+            tree.FocusedNode = tree.Nodes[0].Nodes[0];
+            row = Focus<PromotionListInfo>(page, x => x.Title == "充值送5%");
+            Assert.True(row.Id > 0);
+            string ratio = null;
+            using (var answer = new Answerer().On<Pellelor.Business.Customer.CustomerPromo.EditPromotion>(d =>
+            {
+                ratio = Get<Control>(d, "Ratio").Text;
+                Get<Control>(d, "PromotionTitle").Text = "充值送6%";
+                Get<Control>(d, "Ratio").Text = "0.06";
+                Ok(d);
+            }))
+            {
+                Call(page, "bitEdit_ItemClick");
+                Assert.True(answer.Messages.Count == 0, string.Join(";", answer.Messages));
+            }
+            Assert.Equal(0.05m, decimal.Parse(ratio));
+            Assert.Equal("充值送6%", row.Title);
+            var saved = new Pellelor.Db.Data.Promotion().OpenById(row.Id, false).Value.deserializeObject<CreateUpdatePromotion>();
+            Assert.Equal(("充值送6%", 0.06m), (saved.Promotion.Title, saved.PromotionRebateList.Single().Ratio));
+        }
+
+        [Fact]
+        public void TradeSpecialPricesAreSetForADealerAndReplacedOnTheNextSave()
+        {
+            var page = Host(new TradeSpecialPage());
+            Get<DevExpress.XtraEditors.BaseEdit>(page, "DownDealerId").EditValue = 1;
+            var code = Get<Control>(page, "ProductCode");
+            var rows = new Func<BindingList<TradeSpecialPage.TradeSpecialRow>>(() => (BindingList<TradeSpecialPage.TradeSpecialRow>)Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource);
+            using (var answer = new Answerer())
+            {
+                foreach (var scan in new[] { "6900000000011", "6900000000035", "6900000000011" })
+                {
+                    code.Text = scan;
+                    Call(page, "ProductCode_KeyDown", code, new KeyEventArgs(Keys.Return));
+                }
+                Assert.Equal(new[] { ("A1001", 45m, 1m), ("B2001", 120m, 1m) }, rows().Select(x => (x.No, x.TradePrice, x.Agio)));
+                // a discount above 1 is refused, 0.8 and 0.9 are kept
+                rows()[0].Agio = 1.2m;
+                Call(page, "bitSave_ItemClick");
+                Assert.Contains(answer.Messages, m => m.Contains("特价折扣须大于0且不大于1"));
+                rows()[0].Agio = 0.8m;
+                rows()[1].Agio = 0.9m;
+                Call(page, "bitSave_ItemClick");
+                Assert.Contains(answer.Messages, m => m.Contains("保存成功"));
+                rows().Clear();
+                Call(page, "butQuery_Click");
+                Assert.Equal(new[] { ("A1001", 0.8m), ("B2001", 0.9m) }, rows().Select(x => (x.No, x.Agio)));
+                // the dealer's list saved again without the shoes replaces the old one
+                rows().RemoveAt(1);
+                Call(page, "bitSave_ItemClick");
+                Call(page, "butQuery_Click");
+                Assert.Equal(new[] { ("A1001", 0.8m) }, rows().Select(x => (x.No, x.Agio)));
+                Call(page, "bitPrint_ItemClick");
+                Call(page, "menOutExcel_ItemClick");
+                Assert.True(answer.Messages.Count(m => m.Contains("保存成功")) == 2, string.Join(";", answer.Messages));
+            }
         }
     }
 }

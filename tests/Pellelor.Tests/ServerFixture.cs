@@ -37,7 +37,12 @@ namespace Pellelor.Tests
                 }
             }
             if (exe == null) throw new FileNotFoundException("PellelorServer.exe: build the solution first");
-            _Process = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" {Port} \"{DataDir}\"") { UseShellExecute = false });
+            // Its output is read and dropped, so the stand-in never holds the test run's own output open.
+            _Process = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" {Port} \"{DataDir}\"") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            _Process.OutputDataReceived += (s, e) => { };
+            _Process.ErrorDataReceived += (s, e) => { };
+            _Process.BeginOutputReadLine();
+            _Process.BeginErrorReadLine();
             for (int i = 0; i < 100; i++)
             {
                 try
@@ -54,7 +59,7 @@ namespace Pellelor.Tests
 
         public void Dispose()
         {
-            try { _Process.Kill(); } catch (InvalidOperationException) { }
+            try { _Process.Kill(); _Process.WaitForExit(5000); } catch (InvalidOperationException) { }
             try { Directory.Delete(DataDir, true); } catch (IOException) { }
         }
     }
@@ -63,4 +68,14 @@ namespace Pellelor.Tests
     public class ServerCollection : ICollectionFixture<ServerFixture>
     {
     }
+
+    // Each module's job tests get a stand-in of their own, started on fresh data, so no module sees
+    // what another one stored (the collections run one after another).
+    [CollectionDefinition("start")] public class StartServer : ICollectionFixture<ServerFixture> { }
+    [CollectionDefinition("supplier")] public class SupplierServer : ICollectionFixture<ServerFixture> { }
+    [CollectionDefinition("sale")] public class SaleServer : ICollectionFixture<ServerFixture> { }
+    [CollectionDefinition("depot")] public class DepotServer : ICollectionFixture<ServerFixture> { }
+    [CollectionDefinition("customer")] public class CustomerServer : ICollectionFixture<ServerFixture> { }
+    [CollectionDefinition("financial")] public class FinancialServer : ICollectionFixture<ServerFixture> { }
+    [CollectionDefinition("human")] public class HumanServer : ICollectionFixture<ServerFixture> { }
 }

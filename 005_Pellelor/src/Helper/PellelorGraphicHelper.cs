@@ -292,7 +292,11 @@ namespace Pellelor.Helper
                         System.IO.Directory.CreateDirectory(Path.GetDirectoryName(path));
                         // The file is always written as JPEG. The encoder argument only chooses
                         // which parameter the quality value sets, such as Quality 0–100.
-                        img.Save(path, PellelorGraphicHelper.GetEncoder(ImageFormat.Jpeg), ep);
+                        // Through a file stream, so Mono's path mapping applies to backslash paths too.
+                        using (var stream = new FileStream(path, FileMode.Create))
+                        {
+                            img.Save(stream, PellelorGraphicHelper.GetEncoder(ImageFormat.Jpeg), ep);
+                        }
                     }
                     catch
                     {

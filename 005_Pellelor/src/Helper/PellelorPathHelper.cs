@@ -143,19 +143,26 @@ namespace Pellelor.Helper {
 
 		private static string[] GetDrives() {
 			var result = new List<string>();
-			using(var searcher = new ManagementObjectSearcher("select  *  from  win32_logicaldisk ")) {
-				using(var Drivers = searcher.Get()) {
-					foreach(ManagementObject manObj in Drivers) {
-						if(int.Parse(manObj["DriveType"].ToString()) != 3) {
-							continue;
+			try {
+				using(var searcher = new ManagementObjectSearcher("select  *  from  win32_logicaldisk ")) {
+					using(var Drivers = searcher.Get()) {
+						foreach(ManagementObject manObj in Drivers) {
+							if(int.Parse(manObj["DriveType"].ToString()) != 3) {
+								continue;
+							}
+
+							result.Add(manObj["DeviceID"].ToString());
 						}
-
-						result.Add(manObj["DeviceID"].ToString());
 					}
-
-					return result.ToArray();
 				}
 			}
+			catch(Exception) {
+				// No WMI (Mono): the cache goes under the temp folder.
+			}
+			if(result.Count == 0) {
+				result.Add(Path.GetTempPath().TrimEnd('\\', '/'));
+			}
+			return result.ToArray();
 		}
 
 		/// <summary>

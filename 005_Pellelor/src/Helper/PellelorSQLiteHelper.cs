@@ -298,7 +298,7 @@ namespace Pellelor.Helper
                 }
                 catch (Exception ex)
                 {
-                    if (cmd != null) cmd.Parameters.Clear();
+                    // 适配器释放时已释放其命令（cmd），不能再清除参数，否则掩盖原错误
                     return new PellelorResponse() { Code = PellelorWebError.Failed, Message = ex.Message };
                 }
             }

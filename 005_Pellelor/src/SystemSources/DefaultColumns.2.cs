@@ -52,7 +52,7 @@ namespace Pellelor.SystemSources
             { PellelorFormType.UpDealer, "UpDealerInfo" },
             { PellelorFormType.DownDealer, "DownDealerInfo" },
             { PellelorFormType.Customer, "CustomerInfo" },
-            { PellelorFormType.Voucher, "VoucherInfo" },
+            { PellelorFormType.Voucher, "VoucherListInfo" },
             { PellelorFormType.RequsitionOrderQuery, "RequisitionOrderQueryInfo" },
             { PellelorFormType.RequsitionOutOrderQuery, "RequisitionOutOrderQueryInfo" },
             { PellelorFormType.RequsitionInOrderQuery, "RequisitionInOrderQueryInfo" },

@@ -9,5 +9,9 @@ namespace TorsaZo.Data
 
     public class AccountVoucherOrderListInfo
     {
+        public string Remark { get; set; } = "";
+        public string FullSubject { get; set; } = "";
+        public decimal? Debit { get; set; }
+        public decimal? Credit { get; set; }
     }
 }

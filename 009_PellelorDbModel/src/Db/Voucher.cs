@@ -1,3 +1,4 @@
+using Pellelor.Attributes;
 using Pellelor.Db.Model.Base.Others;
 using Pellelor.Enums;
 
@@ -15,6 +16,7 @@ namespace Pellelor.Db.Model.Db
 
         public string Department { get; set; } = "";
 
+        [PellelorColumn(Caption = "适用品类")]
         public string ProductClassAbstract { get; set; } = "";
     }
 

@@ -14,6 +14,17 @@ namespace Pellelor.Db.Model.View
         public int ProductClassId { get => _productclassid; set { _productclassid = value; OnPropertyChanged("ProductClassId"); } }
         public decimal Agio { get => _agio; set { _agio = value; OnPropertyChanged("Agio"); } }
 
+        private decimal _amount;
+
+        /// <summary>
+        /// 金额：未保存的行按折扣价（按 User.Enob 舍入）乘数量计算，同零售明细；已保存的行用存储值
+        /// </summary>
+        public override decimal Amount
+        {
+            get => Id <= 0 ? Decimal.Round(_agio * RetailPrice, (int)Limit.Com.User.Enob, MidpointRounding.AwayFromZero) * Qty : _amount;
+            set => _amount = value;
+        }
+
         /// <summary>
         /// 小计：金额减优惠
         /// </summary>

@@ -3,9 +3,8 @@ namespace Pellelor.Db.Model.View
     /// <summary>
     /// 代金券列表
     /// </summary>
-    public class VoucherListInfo
+    public class VoucherListInfo : Pellelor.Db.Model.Db.Voucher
     {
-        public long Id { get; set; }
         public bool IsCustomer { get; set; }
     }
 }

@@ -583,23 +583,10 @@ namespace DevExpress.XtraBars
                 if (bindings == null)
                 {
                     bindings = new ControlBindingsCollection(this);
-                    bindings.CollectionChanged += (s, e) => FollowSource(e.Element as Binding);
+                    DevExpress.XtraEditors.BindingFollower.Follow(this);
                 }
                 return bindings;
             }
-        }
-
-        /// <summary>Mono does not push a source's property change into a binding of a non-control: read it here.</summary>
-        void FollowSource(Binding binding)
-        {
-            INotifyPropertyChanged source = binding?.DataSource as INotifyPropertyChanged;
-            if (source == null)
-                return;
-            source.PropertyChanged += (s, e) =>
-            {
-                if (binding.BindableComponent == this && (string.IsNullOrEmpty(e.PropertyName) || e.PropertyName == binding.BindingMemberInfo.BindingField))
-                    binding.ReadValue();
-            };
         }
 
         public BindingContext BindingContext

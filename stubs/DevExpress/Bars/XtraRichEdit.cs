@@ -44,6 +44,7 @@ namespace DevExpress.XtraRichEdit
         {
             Views = new RichEditViewRepository();
             Document = new RichEditDocument(this);
+            DevExpress.XtraEditors.BindingFollower.Follow(this);
         }
 
         public event EventHandler InitializeDocument;

@@ -3,6 +3,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
@@ -20,12 +21,68 @@ namespace DevExpress.XtraEditors
     {
     }
 
+    /// <summary>
+    /// Mono does not push a data source's PropertyChanged into the properties bound to it: this
+    /// re-reads a binding when its source member changes (not while the control has the focus,
+    /// where the change is the control's own write), and converts what a binding writes back
+    /// where Mono's binding does not. Mono also keeps writing a binding that was removed
+    /// (DataBindings.Remove/Clear) into its old member: a removed binding is set to write no more.
+    /// </summary>
+    internal static class BindingFollower
+    {
+        internal static void Follow(IBindableComponent owner)
+        {
+            owner.DataBindings.CollectionChanged += (s, e) => Follow(owner, e.Element as Binding);
+            owner.DataBindings.CollectionChanging += (s, e) =>
+            {
+                if (e.Action == CollectionChangeAction.Remove && e.Element is Binding removed)
+                    removed.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+                else if (e.Action == CollectionChangeAction.Refresh)
+                    foreach (Binding cleared in owner.DataBindings) cleared.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+            };
+        }
+
+        private static void Follow(IBindableComponent owner, Binding binding)
+        {
+            if (binding == null) return;
+            binding.Parse += (s, e) => e.Value = ToSourceType(e.Value, e.DesiredType);
+            INotifyPropertyChanged source = binding.DataSource as INotifyPropertyChanged;
+            if (source == null) return;
+            bool reading = false;
+            source.PropertyChanged += (s, e) =>
+            {
+                if (reading || binding.BindableComponent != owner || !owner.DataBindings.Cast<Binding>().Contains(binding)) return;
+                if (!string.IsNullOrEmpty(e.PropertyName) && e.PropertyName != binding.BindingMemberInfo.BindingField) return;
+                if (owner is Control control && control.ContainsFocus) return;
+                reading = true;
+                try { binding.ReadValue(); }
+                finally { reading = false; }
+            };
+        }
+
+        /// <summary>
+        /// What .NET's binding writes and Mono's does not convert: an empty value into a nullable
+        /// member becomes null, a number into an enum member becomes that enum value.
+        /// </summary>
+        private static object ToSourceType(object value, Type type)
+        {
+            if (type == null || value == null || type.IsInstanceOfType(value)) return value;
+            Type plain = Nullable.GetUnderlyingType(type) ?? type;
+            if (value == DBNull.Value || (value is string text && text.Length == 0))
+                return plain != type || !type.IsValueType ? null : value;
+            if (plain.IsEnum && value is IConvertible)
+                return Enum.ToObject(plain, Convert.ChangeType(value, Enum.GetUnderlyingType(plain), CultureInfo.InvariantCulture));
+            return value;
+        }
+    }
+
     /// <summary>Base of the suite's controls: a Windows Forms control with the suite's look-and-feel settings.</summary>
     public class BaseControl : Control
     {
         public BaseControl()
         {
             this.SetStyle(ControlStyles.Selectable | ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true);
+            BindingFollower.Follow(this);
         }
 
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();

@@ -81,6 +81,29 @@ namespace DevExpress.XtraEditors
     /// <summary>The suite's button base.</summary>
     public class BaseButton : Button
     {
+        private static readonly System.Reflection.FieldInfo FormDialogResult =
+            typeof(Form).GetField("dialog_result", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+
+        /// <summary>
+        /// Mono closes a modal form (closing events) the moment the button sets its DialogResult,
+        /// before the Click handlers run. As in .NET, the handlers run first here, seeing the
+        /// form's DialogResult already set: one that sets it back to None keeps the form open.
+        /// </summary>
+        protected override void OnClick(EventArgs e)
+        {
+            Form form = this.FindForm();
+            DialogResult wanted = this.DialogResult;
+            if (form == null || !form.Modal || wanted == DialogResult.None || FormDialogResult == null)
+            {
+                base.OnClick(e);
+                return;
+            }
+            FormDialogResult.SetValue(form, wanted);
+            this.DialogResult = DialogResult.None;
+            try { base.OnClick(e); }
+            finally { this.DialogResult = wanted; }
+            if (form.DialogResult != DialogResult.None) form.DialogResult = form.DialogResult;
+        }
     }
 
     /// <summary>A Windows Forms button with the suite's settings.</summary>
@@ -322,10 +345,17 @@ namespace DevExpress.XtraEditors
             set { this.Properties.Caption = value; }
         }
 
+        private bool wasChecked;
+
         protected override void OnEditValueChanged()
         {
             base.OnEditValueChanged();
-            this.Properties.RaiseCheckedChanged(this, EventArgs.Empty);
+            // CheckedChanged follows Checked: an EditValue going from false to null leaves it unchecked
+            if (this.Checked != this.wasChecked)
+            {
+                this.wasChecked = this.Checked;
+                this.Properties.RaiseCheckedChanged(this, EventArgs.Empty);
+            }
             this.CheckStateChanged?.Invoke(this, EventArgs.Empty);
         }
 
@@ -353,6 +383,7 @@ namespace DevExpress.XtraEditors
         private readonly TableLayoutPanel table;
         private bool syncing;
         private int lastIndex = -1;
+        private int selectedIndex = -1;
 
         public RadioGroup()
         {
@@ -368,15 +399,39 @@ namespace DevExpress.XtraEditors
 
         public event EventHandler SelectedIndexChanged;
 
+        /// <summary>The chosen item; items with equal (or no) values stay apart by their index.</summary>
         public int SelectedIndex
         {
-            get { return this.Properties.Items.GetItemIndexByValue(this.EditValue); }
-            set { this.EditValue = value >= 0 && value < this.Properties.Items.Count ? this.Properties.Items[value].Value : null; }
+            get
+            {
+                RadioGroupItemCollection items = this.Properties.Items;
+                int byValue = items.GetItemIndexByValue(this.EditValue);
+                if (this.selectedIndex >= 0 && this.selectedIndex < items.Count && byValue == items.GetItemIndexByValue(items[this.selectedIndex].Value))
+                    return this.selectedIndex;
+                return byValue;
+            }
+            set { this.SelectItem(value, false); }
+        }
+
+        private void SelectItem(int index, bool byUser)
+        {
+            RadioGroupItemCollection items = this.Properties.Items;
+            int old = this.selectedIndex;
+            this.selectedIndex = index >= 0 && index < items.Count ? index : -1;
+            object value = this.selectedIndex >= 0 ? items[this.selectedIndex].Value : null;
+            if (!this.SetEditValue(value, byUser) && !object.Equals(this.EditValue, value)) this.selectedIndex = old;
+            this.UpdateDisplay();
+            this.RaiseSelectedIndexChanged();
         }
 
         protected override void OnEditValueChanged()
         {
             base.OnEditValueChanged();
+            this.RaiseSelectedIndexChanged();
+        }
+
+        private void RaiseSelectedIndexChanged()
+        {
             int i = this.SelectedIndex;
             if (i != this.lastIndex)
             {
@@ -409,7 +464,7 @@ namespace DevExpress.XtraEditors
                 rb.CheckedChanged += (s, e) =>
                 {
                     if (this.syncing || !rb.Checked) return;
-                    this.SetEditValue(((RadioGroupItem)rb.Tag).Value, true);
+                    this.SelectItem(this.Properties.Items.IndexOf((RadioGroupItem)rb.Tag), true);
                 };
                 this.Forward(rb);
                 this.table.Controls.Add(rb, i % cols, i / cols);

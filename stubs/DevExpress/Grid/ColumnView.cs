@@ -434,9 +434,10 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
+        /// <summary>The focused column; while none is set, the first visible column (a view with visible columns always has one).</summary>
         public GridColumn FocusedColumn
         {
-            get { return _focusedColumn; }
+            get { return _focusedColumn ?? VisibleColumns.FirstOrDefault(); }
             set
             {
                 if (_focusedColumn == value)

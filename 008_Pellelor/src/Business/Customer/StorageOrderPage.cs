@@ -213,6 +213,7 @@ namespace Pellelor.Business.Customer {
             txtExpiryYear.DataBindings.Clear();
             TotalPayment.DataBindings.Clear();
             Preferential.DataBindings.Clear();
+            TxtCustomer.DataBindings.Clear();
             Binding();
         }
 

@@ -71,6 +71,8 @@ namespace Pellelor.Business.Depot
         {
             _Order = new CreateLocalInventoryOrder();
             _Order.Order.Date = Limit.Com.Date;
+            // 新单没有原列表：全部行按新增写入本地表
+            _Order.OldOrderList = new List<InventoryOrderListInfo>();
             DepotId.Value = null;
             DepotId.Enabled = true;
             Remark.Text = "";

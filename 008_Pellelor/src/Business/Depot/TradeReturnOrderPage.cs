@@ -965,8 +965,9 @@ namespace Pellelor.Business.Depot
                     Preferential.EditValue = 0.00m;
             }
 
-            // An empty discount counts as zero when the payable amount is recomputed.
-            PayableAmount.EditValue = Convert.ToDecimal(Amount.EditValue) - Convert.ToDecimal(Preferential.EditValue.ToString() != "" ? Preferential.EditValue : 0.0m);
+            // An empty discount (or amount, as the designer leaves it before the first clear) counts
+            // as zero when the payable amount is recomputed.
+            PayableAmount.EditValue = Convert.ToDecimal(Amount.EditValue.ToString() != "" ? Amount.EditValue : 0.0m) - Convert.ToDecimal(Preferential.EditValue.ToString() != "" ? Preferential.EditValue : 0.0m);
         }
 
         private void bitPrint_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

@@ -809,7 +809,7 @@ namespace Pellelor.Business.Financial
                     Remark.Text = Order.Remark;
                     AgentId.Text = Order.Agent;
                     DepartmentId.Id = Order.DepartmentId;
-                    CompanyId.Value = new OrganInfo() { Id = Order.CompanyId, Company = Order.Company, OrganType = Order.CompanyType };
+                    CompanyId.Value = new OrganInfo() { Id = Order.CompanyId, CompanyShort = Order.Company, OrganType = Order.CompanyType };
                     // Calls the handler directly so Order.CompanyId and CompanyType follow the
                     // restored company.
                     CompanyId_OnValueChanged(CompanyId, new ButtonEditValueChangedEventArgs() { Value = CompanyId.Value });

@@ -77,7 +77,7 @@ namespace Pellelor.Business.Financial
                 new GridViewColumnStyle("Decrease","应收减少",true,false,false,false,120,120,SummaryItemType.Sum,"合计:{0:n2}"),
                 new GridViewColumnStyle("Balance","余额",true,false,false,false,120,120,SummaryItemType.None,""),
                 new GridViewColumnStyle("Qty","数量",true,false,false,false,80,50,SummaryItemType.Sum,"合计:{0:n0}"),
-                new GridViewColumnStyle("State","对账标记",true,false,true,true,100,100,SummaryItemType.None,""),
+                new GridViewColumnStyle("Checked","对账标记",true,false,true,true,100,100,SummaryItemType.None,""),
                 new GridViewColumnStyle("Remark","备注",true,false,false,false,400,200,SummaryItemType.None,"")
             };
 
@@ -92,7 +92,10 @@ namespace Pellelor.Business.Financial
             // Whether the reconciliation tick can be edited is tied to the Collate.AllowBadge
             // permission, which is passed inverted.
             var rcheched = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemCheckEdit>(gridView1, PellelorTextDisplay.无, !Limit.Com.Limit.Collate.AllowBadge);
-            gridView1.Columns["State"].ColumnEdit = rcheched;
+            gridView1.Columns["Checked"].ColumnEdit = rcheched;
+            // CollateInfo.Checked is PellelorState2: 已处理 shows ticked, 正常 unticked.
+            rcheched.ValueChecked = PellelorState2.Process;
+            rcheched.ValueUnchecked = PellelorState2.Normal;
             // A null State is drawn as unchecked instead of the greyed indeterminate look.
             rcheched.NullStyle = StyleIndeterminate.Unchecked;
             rcheched.CheckedChanged += Check_CheckedChanged;

@@ -83,7 +83,16 @@ namespace Pellelor.Business.Human
                 response.showMessage(MessageBoxIcon.Asterisk);
                 return;
             }
-            gridControl1.DataSource = response.Value.deserializeObject<BindingList<Db.Model.Db.SaleTarget>>() ?? new BindingList<Db.Model.Db.SaleTarget>();
+            var list = response.Value.deserializeObject<BindingList<Db.Model.Db.SaleTarget>>() ?? new BindingList<Db.Model.Db.SaleTarget>();
+            // A group without targets for the year gets a row per month, for the amounts to be typed in and saved.
+            if (SelectedGroup != null && !list.Any(x => x.SaleTargetGroupId == SelectedGroup.Id))
+            {
+                for (int month = 1; month <= 12; month++)
+                {
+                    list.Add(new Db.Model.Db.SaleTarget { SaleTargetGroupId = SelectedGroup.Id, Month = new DateTime(Convert.ToInt32(Year.EditValue), month, 1) });
+                }
+            }
+            gridControl1.DataSource = list;
         }
 
         private void bitSave_ItemClick(object sender, ItemClickEventArgs e)

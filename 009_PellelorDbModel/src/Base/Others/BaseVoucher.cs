@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using Pellelor.Attributes;
 using Pellelor.Enums;
 using Pellelor.Interface;
 
@@ -80,6 +81,7 @@ namespace Pellelor.Db.Model.Base.Others
             }
         }
 
+        [PellelorColumn(Caption = "券号")]
         public string Code
         {
             get => _code;
@@ -90,6 +92,7 @@ namespace Pellelor.Db.Model.Base.Others
             }
         }
 
+        [PellelorColumn(Caption = "类型")]
         public PellelorVoucherType Type
         {
             get => _type;
@@ -100,6 +103,7 @@ namespace Pellelor.Db.Model.Base.Others
             }
         }
 
+        [PellelorColumn(Caption = "开始日期")]
         public DateTime? BeginDateTime
         {
             get => _begindatetime;
@@ -110,6 +114,7 @@ namespace Pellelor.Db.Model.Base.Others
             }
         }
 
+        [PellelorColumn(Caption = "结束日期")]
         public DateTime? EndDateTime
         {
             get => _enddatetime;
@@ -120,6 +125,7 @@ namespace Pellelor.Db.Model.Base.Others
             }
         }
 
+        [PellelorColumn(Caption = "赠送参数")]
         public decimal Donation
         {
             get => _donation;
@@ -130,6 +136,7 @@ namespace Pellelor.Db.Model.Base.Others
             }
         }
 
+        [PellelorColumn(Caption = "发行量")]
         public int Circulation
         {
             get => _circulation;
@@ -140,6 +147,7 @@ namespace Pellelor.Db.Model.Base.Others
             }
         }
 
+        [PellelorColumn(Caption = "已使用")]
         public int Used
         {
             get => _used;
@@ -150,6 +158,7 @@ namespace Pellelor.Db.Model.Base.Others
             }
         }
 
+        [PellelorColumn(Caption = "已领取")]
         public int Picked
         {
             get => _picked;
@@ -162,6 +171,7 @@ namespace Pellelor.Db.Model.Base.Others
 
 
 
+        [PellelorColumn(Caption = "满额")]
         public decimal AmountAt
         {
             get => _amountat;
@@ -172,6 +182,7 @@ namespace Pellelor.Db.Model.Base.Others
             }
         }
 
+        [PellelorColumn(Caption = "满件")]
         public int NumAt
         {
             get => _numat;
@@ -182,6 +193,7 @@ namespace Pellelor.Db.Model.Base.Others
             }
         }
 
+        [PellelorColumn(Caption = "原价可用")]
         public bool OriginalPrice
         {
             get => _originalprice;
@@ -202,6 +214,7 @@ namespace Pellelor.Db.Model.Base.Others
             }
         }
 
+        [PellelorColumn(Caption = "单人限领")]
         public int CanPickCount
         {
             get => _canpickcount;

@@ -32,6 +32,10 @@ namespace Pellelor.Controls.PellelorControls.Editors
         public event IdChangedHandler OnIdChanged;
         public event ClearHandler OnClear;
         public event PropertyChangedEventHandler PropertyChanged;
+        /// <summary>
+        /// Mono's data binding writes a bound Id back on IdChanged (it does not listen to PropertyChanged of a control).
+        /// </summary>
+        public event EventHandler IdChanged;
 
         private IContainer components;
         private string _IdField = "Id";
@@ -57,6 +61,7 @@ namespace Pellelor.Controls.PellelorControls.Editors
                 }
                 _Id = v;
                 PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Id)));
+                IdChanged?.Invoke(this, EventArgs.Empty);
                 OnIdChanged?.Invoke(this, new ButtonEditIdChangedEventArgs { Value = _Value });
             }
         }

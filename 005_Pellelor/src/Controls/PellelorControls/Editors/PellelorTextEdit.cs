@@ -21,6 +21,10 @@ namespace Pellelor.Controls.PellelorControls.Editors
 
         #region 属性
         public event PropertyChangedEventHandler PropertyChanged;
+        /// <summary>
+        /// Mono's data binding writes a bound Id back on IdChanged (it does not listen to PropertyChanged of a control).
+        /// </summary>
+        public event EventHandler IdChanged;
         protected void OnPropertyChanged(string name)
         {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(name));
@@ -47,6 +51,7 @@ namespace Pellelor.Controls.PellelorControls.Editors
                 // set, even when the value is unchanged.
                 _Id = value ?? 0;
                 OnPropertyChanged("Id");
+                IdChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 

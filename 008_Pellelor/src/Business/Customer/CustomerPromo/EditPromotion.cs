@@ -134,7 +134,9 @@ namespace Pellelor.Business.Customer.CustomerPromo
             {
                 _Promotion.Id = Convert.ToInt64(response.Value.deserializeObject<Dictionary<string, string>>()["id"]);
             }
-            Value = new PromotionListInfo { Id = _Promotion.Id, Circulation = _Promotion.Circulation, Used = _Promotion.Used };
+            var value = new PromotionListInfo();
+            _Promotion.copyTo(value);
+            Value = value;
         }
     }
 }

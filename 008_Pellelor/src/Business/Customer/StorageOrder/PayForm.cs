@@ -59,6 +59,10 @@ namespace Pellelor.Business.Customer.StorageOrder
                 return;
             }
             _Order.CollectedAmount = collected;
+            // 单据头的金额合计、优惠和应收（储物查询按单据头列出）
+            _Order.Order.Amount = _Order.TotalAmount;
+            _Order.Order.Preferential = _Order.Preferential;
+            _Order.Order.Payment = payment;
             _Order.SubjectList = new List<StorageSubjectList> { new StorageSubjectList { SubjectId = CashSubjectId, Amount = payment } };
             PellelorResponse response = new Db.Data.StorageOrder().CreateOrder(_Order, true);
             if (!response.Succeed)

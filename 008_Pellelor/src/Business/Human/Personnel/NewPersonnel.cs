@@ -53,18 +53,25 @@ namespace Pellelor.Business.Human.Personnel
         {
             using (var open = new OpenFileDialog { Filter = "图片|*.jpg;*.jpeg;*.png;*.bmp" })
             {
-                if (open.ShowDialog() != DialogResult.OK)
+                if (open.ShowDialog() == DialogResult.OK)
                 {
-                    return;
+                    UploadImage(open.FileName);
                 }
-                using (var upload = new PersonnelImageUpload(open.FileName))
+            }
+        }
+
+        /// <summary>
+        /// The chosen picture is framed and uploaded in the upload dialog; the record then keeps its address.
+        /// </summary>
+        private void UploadImage(string fileName)
+        {
+            using (var upload = new PersonnelImageUpload(fileName))
+            {
+                // The upload dialog answers with { server path, local copy }.
+                if (upload.ShowDialog() == DialogResult.OK && upload.Value is KeyValuePair<string, string> path)
                 {
-                    // The upload dialog answers with { server path, local copy }.
-                    if (upload.ShowDialog() == DialogResult.OK && upload.Value is KeyValuePair<string, string> path)
-                    {
-                        _Personnel.Personnel.ImageUrl = path.Key;
-                        PersonnelImage.Image = System.Drawing.Image.FromFile(path.Value);
-                    }
+                    _Personnel.Personnel.ImageUrl = path.Key;
+                    PersonnelImage.Image = Helper.PellelorGraphicHelper.Read(path.Value);
                 }
             }
         }
