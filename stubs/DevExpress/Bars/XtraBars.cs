@@ -756,6 +756,8 @@ namespace DevExpress.XtraBars
                 GC.SuppressFinalize(host);
                 dropDown.Items.Add(host);
             }
+            // Mono's host does not move the panel either: it would keep its designer Location inside the drop-down.
+            Location = Point.Empty;
             Size = popupSize;
             Visible = true;
             dropDown.Show(screenPoint);

@@ -165,9 +165,24 @@ namespace DevExpress.XtraEditors.Repository
     {
         private TextEditStyles textEditStyle;
 
+        private EditorButton defaultButton;
+
         public RepositoryItemButtonEdit()
         {
+            // An item made in code has one button; a designer lists its buttons itself (after BeginInit)
+            this.defaultButton = new EditorButton();
+            this.Buttons.Add(this.defaultButton);
             this.Buttons.Changed += (s, e) => this.OnPropertiesChanged();
+        }
+
+        public override void BeginInit()
+        {
+            if (this.defaultButton != null && this.Buttons.Count == 1 && this.Buttons[0] == this.defaultButton)
+            {
+                this.Buttons.Clear();
+            }
+            this.defaultButton = null;
+            base.BeginInit();
         }
 
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();

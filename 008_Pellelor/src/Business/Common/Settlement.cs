@@ -24,6 +24,7 @@ namespace Pellelor.Business.Common
         public Settlement()
         {
             InitializeComponent();
+            CreateColumns();
         }
 
         /// <summary>

@@ -1,0 +1,673 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Pellelor.Business.Common;
+using Pellelor.Business.Sale;
+using Pellelor.Business.Sale.Retail;
+using Pellelor.Db.Data;
+using Pellelor.Db.Model.Input;
+using Pellelor.Db.Model.View;
+using Pellelor.Db.Utils;
+using Pellelor.Class;
+using Pellelor.Enums;
+using Pellelor.Extensions;
+using Pellelor.Limit;
+using Pellelor.Web;
+using Xunit;
+
+namespace Pellelor.Tests
+{
+    using Form = System.Windows.Forms.Form;
+    using Timer = System.Windows.Forms.Timer;
+
+    /// <summary>The jobs of the sale module (issue 10), through the pages' own code.</summary>
+    [Collection("sale")]
+    public class SaleJobsTests
+    {
+        public SaleJobsTests()
+        {
+            // the pages find their report files under .\rep\ of the current folder, as the program started from its own folder
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            var reply = new Login().PassWordLogin(new Dictionary<string, object> { ["grant_type"] = "password", ["username"] = "admin", ["password"] = "123456" });
+            Com.Token = reply.AccessToken;
+            var info = reply.Value.deserializeObject<LoginInfo>();
+            Com.Limit = info.Limit.deserializeObject<PellelorLimits>();
+            info.copyTo(Com.User);
+            // the settings of a first login (MainForm): the report files at their default paths
+            var setting = Com.Setting ?? new TorsaZo.Class.PellelorApplicationInfo();
+            setting.ReportPath.ValidateDefault(Com.User.Company);
+            Com.Setting = setting;
+        }
+
+        #region driving the pages
+
+        private static object Call(object target, string method, params object[] args)
+        {
+            for (var t = target.GetType(); t != null; t = t.BaseType)
+            {
+                var m = t.GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly).FirstOrDefault(x => x.Name == method && x.GetParameters().Length == args.Length);
+                if (m == null) continue;
+                try
+                {
+                    return m.Invoke(target, args);
+                }
+                catch (TargetInvocationException ex)
+                {
+                    System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+                }
+            }
+            throw new MissingMethodException(method);
+        }
+
+        private static void Click(object page, string handler) => Call(page, handler, null, null);
+
+        private static T Field<T>(object target, string name)
+        {
+            for (var t = target.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(target);
+            }
+            throw new MissingFieldException(name);
+        }
+
+        private static Form Host(Control page)
+        {
+            var form = new Form { Width = 1200, Height = 800 };
+            page.Dock = DockStyle.Fill;
+            form.Controls.Add(page);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>a page in a tab of a tab control, as MainForm holds it (query pages open orders in new tabs beside it)</summary>
+        private static DevExpress.XtraTab.XtraTabControl HostInTab(Control page, out Form form)
+        {
+            form = new Form { Width = 1200, Height = 800 };
+            var tabs = new DevExpress.XtraTab.XtraTabControl { Dock = DockStyle.Fill };
+            var tab = new DevExpress.XtraTab.XtraTabPage { Text = page.Text };
+            page.Dock = DockStyle.Fill;
+            tab.Controls.Add(page);
+            tabs.TabPages.Add(tab);
+            form.Controls.Add(tabs);
+            form.Show();
+            Application.DoEvents();
+            return tabs;
+        }
+
+        /// <summary>the rows of a page's grid</summary>
+        private static List<object> GridRows(Control page)
+        {
+            var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridView1");
+            return Enumerable.Range(0, view.RowCount).Select(i => view.GetRow(i)).ToList();
+        }
+
+        /// <summary>a query page's quick query over today, then its order opened from the last row (to a new tab)</summary>
+        private static T QueryAndOpen<T>(Control page, DevExpress.XtraTab.XtraTabControl tabs, Func<object, bool> which) where T : Control
+        {
+            Call(page, "butQuery_Click", null, EventArgs.Empty);
+            var rows = GridRows(page);
+            int index = rows.FindLastIndex(r => which(r));
+            Assert.True(index >= 0, "the query page did not find the order");
+            Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridView1").FocusedRowHandle = index;
+            Click(page, "bitDetail_ItemClick");
+            return tabs.TabPages.Cast<Control>().SelectMany(t => t.Controls.OfType<T>()).Single();
+        }
+
+        private static Pellelor.Controls.PellelorControls.Editors.PellelorButtonEdit Edit(object page, string name) => Field<Pellelor.Controls.PellelorControls.Editors.PellelorButtonEdit>(page, name);
+
+        /// <summary>types the text into an editor and presses Enter (scan a code, look up a member)</summary>
+        private static void Enter(object page, string editor, string text)
+        {
+            var edit = Field<Control>(page, editor);
+            edit.Text = text;
+            Call(page, editor + "_KeyDown", edit, new KeyEventArgs(Keys.Enter));
+        }
+
+        /// <summary>
+        /// Answers the modal windows opened on this thread while it lives: a form of a type given a
+        /// handler gets it (the handler closes it), a message box is answered Yes/OK (its text kept in
+        /// Messages), any other form is closed.
+        /// </summary>
+        private sealed class Modals : IDisposable
+        {
+            private readonly Timer _Timer = new Timer { Interval = 100 };
+            private readonly HashSet<Form> _Seen = new HashSet<Form>();
+            private readonly Dictionary<Type, Action<Form>> _Handlers = new Dictionary<Type, Action<Form>>();
+            public readonly List<string> Messages = new List<string>();
+
+            public Modals On<T>(Action<T> handler) where T : Form
+            {
+                _Handlers[typeof(T)] = f => handler((T)f);
+                return this;
+            }
+
+            public Modals()
+            {
+                _Timer.Tick += (s, e) =>
+                {
+                    var form = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && !_Seen.Contains(x));
+                    if (form == null) return;
+                    _Seen.Add(form);
+                    Console.WriteLine("modal: " + form.GetType().Name + " " + form.Text + " " + (form.GetType().Name.Contains("MessageBox") ? MessageText(form) : ""));
+                    var handler = _Handlers.FirstOrDefault(h => h.Key.IsInstanceOfType(form)).Value;
+                    if (handler != null)
+                    {
+                        // run from the dialog's own message loop, so that the dialogs it opens get answered too
+                        form.BeginInvoke(new Action(() => handler(form)));
+                        return;
+                    }
+                    var buttons = form.Controls.OfType<Button>().ToList();
+                    var yes = buttons.FirstOrDefault(b => b.DialogResult == DialogResult.Yes || b.Text.Contains("Yes")) ?? buttons.FirstOrDefault(b => b.DialogResult == DialogResult.OK || b.Text.Contains("OK"));
+                    if (form.GetType().Name.Contains("MessageBox"))
+                    {
+                        Messages.Add(MessageText(form));
+                    }
+                    if (yes != null)
+                    {
+                        yes.PerformClick();
+                    }
+                    else
+                    {
+                        form.Close();
+                    }
+                };
+                _Timer.Start();
+            }
+
+            private static string MessageText(Form form)
+            {
+                var field = form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).FirstOrDefault(f => f.FieldType == typeof(string) && f.Name.ToLowerInvariant().Contains("text"));
+                return field?.GetValue(form) as string ?? form.Text;
+            }
+
+            public void Dispose()
+            {
+                _Timer.Dispose();
+            }
+        }
+
+        /// <summary>picks the row of a selection dialog as a user would (focus it, press Enter)</summary>
+        private static void Pick(SelectListDialog dialog, Func<object, bool> which)
+        {
+            var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(dialog, "gridView1");
+            for (int i = 0; i < view.RowCount; i++)
+            {
+                if (which(view.GetRow(i)))
+                {
+                    view.FocusedRowHandle = i;
+                    Call(dialog, "Choose");
+                    return;
+                }
+            }
+            dialog.Close();
+        }
+
+        private static JToken Reply(PellelorResponse response)
+        {
+            Assert.True(response.Succeed, response.Message);
+            return JToken.Parse(JsonConvert.SerializeObject(response.Value));
+        }
+
+        private static JArray Rows(PellelorResponse response) => (JArray)Reply(response);
+
+        private static OrderCondition All() => new OrderCondition { Conditions = new List<PellelorCondition>() };
+
+        #endregion
+
+        // the store of the retail sales (its seed stock: 20 T-shirts, 10 jeans, 10 shoes) and the depot of the wholesale orders
+        private static readonly DepartmentSelectInfo Shop = new DepartmentSelectInfo { Id = 3, Department = "一号门店", Address = "商业街3号", Telephone = "010-00000003" };
+        private static readonly DepartmentSelectInfo Depot = new DepartmentSelectInfo { Id = 2, Department = "中心仓库", Address = "仓储路2号", Telephone = "010-00000002" };
+        private static readonly PersonnelSelectInfo Clerk = new PersonnelSelectInfo { Id = 2, Name = "李营业员", WorkId = 2 };
+
+        /// <summary>a retail sale at the shop: the T-shirt twice and the jeans once, paid 100 by bank and the rest in cash</summary>
+        private static void SellRetail()
+        {
+            var page = new RetailPage();
+            using (var modals = new Modals()
+                .On<SelectSubject>(d => Pick(d, r => ((SubjectSelectInfo)r).Subject == "银行存款"))
+                .On<PaymentForm>(pay =>
+                {
+                    Call(pay, "butAdd_Click", null, EventArgs.Empty);
+                    // as a user: into the new bank row, 100; into the cash box, the rest; OK
+                    var bank = Field<Control>(pay, "pellelorListItemControl2").Controls.OfType<DevExpress.XtraEditors.PanelControl>().Single()
+                        .Controls.OfType<Pellelor.Controls.PellelorControls.Editors.PellelorTextEdit>().First();
+                    bank.Text = "100";
+                    Field<Control>(pay, "Payment").Text = "177";
+                    Field<Button>(pay, "butOk").PerformClick();
+                }))
+            using (Host(page))
+            {
+                Edit(page, "Store").Value = Shop;
+                Edit(page, "Saler").Value = Clerk;
+                Enter(page, "ProductCode", "6900000000011");
+                Enter(page, "ProductCode", "6900000000028");
+                Enter(page, "ProductCode", "6900000000011");
+                var order = Field<CreateRetailOrder>(page, "_Order");
+                Assert.Equal(2, order.OrderList.Count);
+                Assert.Equal(3, order.TotalQty);
+                Assert.Equal(69m * 2 + 139m, order.TotalAmount);
+                Click(page, "bitPay_ItemClick");
+                Assert.Empty(Field<CreateRetailOrder>(page, "_Order").OrderList);
+            }
+        }
+
+        [Fact]
+        public void RetailSaleOfTwoProductsPaidTwoWaysIsSavedWithItsPayments()
+        {
+            var before = Rows(new SaleManager().QueryRetailOrder(All())).Count;
+            SellRetail();
+            var list = Rows(new SaleManager().QueryRetailOrder(All()));
+            Assert.Equal(before + 1, list.Count);
+            var saved = Reply(new SaleManager().OpenRetailOrder((long)list.Last()["Id"]));
+            Assert.Equal(3, (int)saved["Order"]["Qty"]);
+            Assert.Equal(277m, (decimal)saved["Order"]["Amount"]);
+            Assert.Equal(new[] { 2 * 69m, 139m }, saved["OrderList"].Select(x => (decimal)x["Amount"]).OrderBy(x => x));
+            var paid = saved["SubjectList"].ToDictionary(x => (int)x["SubjectId"], x => (decimal)x["Amount"]);
+            Assert.Equal(100m, paid[2]);
+            Assert.Equal(177m, paid[3]);
+        }
+
+        [Fact]
+        public void EveryTileAndListItemOfTheSaleMenuOpensItsPage()
+        {
+            var menu = new Pellelor.MenuPages.SaleMenuPage();
+            using (Host(menu))
+            {
+                var types = AllControls(menu).OfType<Pellelor.Controls.PellelorControls.Editors.PellelorButton>().Where(b => b.AssemblyType != null).Select(b => b.AssemblyType).ToList();
+                Assert.Equal(16, types.Count);
+                var failed = new List<string>();
+                foreach (var type in types)
+                {
+                    try
+                    {
+                        using (new Modals())
+                        using (Host((Control)Activator.CreateInstance(type)))
+                        {
+                            Application.DoEvents();
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        failed.Add(type.Name + ": " + (ex.InnerException ?? ex));
+                    }
+                }
+                Assert.True(failed.Count == 0, string.Join("\n", failed));
+            }
+        }
+
+        private static IEnumerable<Control> AllControls(Control root)
+        {
+            foreach (Control c in root.Controls)
+            {
+                yield return c;
+                foreach (var d in AllControls(c)) yield return d;
+            }
+        }
+
+        [Fact]
+        public void RetailPaymentWithNoProductLinesIsRefused()
+        {
+            var before = Rows(new SaleManager().QueryRetailOrder(All())).Count;
+            var page = new RetailPage();
+            using (var modals = new Modals().On<PaymentForm>(pay => { pay.Close(); throw new Xunit.Sdk.XunitException("the payment form opened"); }))
+            using (Host(page))
+            {
+                Edit(page, "Store").Value = Shop;
+                Edit(page, "Saler").Value = Clerk;
+                Click(page, "bitPay_ItemClick");
+                Assert.Equal(new[] { "请添加商品!" }, modals.Messages);
+            }
+            Assert.Equal(before, Rows(new SaleManager().QueryRetailOrder(All())).Count);
+        }
+
+        [Fact]
+        public void RetailQueryPageFindsTheSaleAndOpensItsLines()
+        {
+            SellRetail();
+            var page = new RetailOrderQueryPage();
+            using (new Modals())
+            {
+                var tabs = HostInTab(page, out Form form);
+                using (form)
+                {
+                    var opened = QueryAndOpen<RetaiOriginalPage>(page, tabs, r => ((RetailOrderQueryInfo)r).Amount == 277m);
+                    var lines = GridRows(opened).Cast<RetailOrderListInfo>().ToList();
+                    Assert.Equal(new[] { "牛仔裤", "纯棉T恤" }, lines.Select(x => x.Commodity).OrderBy(x => x));
+                    Assert.Equal(3, lines.Sum(x => x.Qty));
+                }
+            }
+        }
+
+        [Fact]
+        public void SaleAmountPageSumsTheRetailSalesOfTheDepartment()
+        {
+            SellRetail();
+            var page = new SaleAmountPage();
+            using (new Modals())
+            using (Host(page))
+            {
+                Call(page, "butQuery_Click", null, EventArgs.Empty);
+                var row = GridRows(page).Cast<SaleAmountInfo>().Single(r => r.Id == Shop.Id);
+                var expected = Rows(new SaleManager().QueryRetailOrder(All())).Where(r => (int)r["DepartmentId"] == Shop.Id && (int)r["State"] != 8).ToList();
+                Assert.Equal(expected.Sum(r => (int)r["Qty"]), row.SaleQty);
+                Assert.Equal(expected.Sum(r => (decimal)r["Amount"]), row.SaleAmount);
+                Assert.True(row.SaleQty >= 3);
+            }
+        }
+
+        /// <summary>one T-shirt of the last retail sale returned at the shop and refunded in cash</summary>
+        private static void ReturnOneShirt()
+        {
+            var page = new RetailReturnPage();
+            using (new Modals().On<Pellelor.Business.Sale.Support.AddProduct>(d => Pick(d, r => ((ReturnRetailOrderListInfo)r).Commodity == "纯棉T恤")))
+            using (Host(page))
+            {
+                Edit(page, "DepartmentId").Value = Shop;
+                Edit(page, "AgentId").Value = Clerk;
+                Click(page, "bitAddProduct_ItemClick");
+                var line = GridRows(page).Cast<RetailReturnOrderListInfo>().Single();
+                Assert.Equal(1, line.Qty);
+                Assert.Equal(2, line.SourceQty);
+                Assert.Equal(69m, line.Amount);
+                Edit(page, "SubjectId").Value = new List<RetailReturnSubjectListInfo> { new RetailReturnSubjectListInfo { SubjectId = 3, Subject = "现金", Amount = 69m } };
+                Click(page, "bitRefund_ItemClick");
+                Assert.Empty(GridRows(page));
+            }
+        }
+
+        [Fact]
+        public void RetailReturnOfOneSoldProductRefundsItsShare()
+        {
+            SellRetail();
+            var before = Rows(new SaleManager().QueryRetailReturnOrder(All())).Count;
+            ReturnOneShirt();
+            var list = Rows(new SaleManager().QueryRetailReturnOrder(All()));
+            Assert.Equal(before + 1, list.Count);
+            var saved = Reply(new SaleManager().OpenRetailReturnOrder((long)list.Last()["Id"]));
+            Assert.Equal(69m, (decimal)saved["Order"]["Amount"]);
+            Assert.Equal(69m, (decimal)saved["Order"]["Payment"]);
+            Assert.Equal(1, (int)saved["Order"]["Qty"]);
+            Assert.True((long)saved["Order"]["RetailOrderId"] > 0);
+            Assert.Equal("纯棉T恤", (string)saved["List"].Single()["Commodity"]);
+            Assert.Equal(69m, (decimal)saved["SubjectList"].Single()["Amount"]);
+        }
+
+        /// <summary>
+        /// No 007 call lists a product's after-sale problems, so Support.AddProduct hands back an empty
+        /// list and the support page refuses the product with its own message (see the issue's note).
+        /// </summary>
+        [Fact]
+        public void SupportOrderRefusesASoldProductWithoutAProblemList()
+        {
+            SellRetail();
+            var page = new SupportPage();
+            using (var modals = new Modals().On<Pellelor.Business.Sale.Support.AddProduct>(d => Pick(d, r => ((ReturnRetailOrderListInfo)r).Commodity == "牛仔裤")))
+            using (Host(page))
+            {
+                Edit(page, "ActionDepartmentId").Value = Shop;
+                Click(page, "bitAdd_ItemClick");
+                Assert.Contains("该商品还没有售后问题列表，请拨打400电话联系技术人员处理!", modals.Messages);
+                Assert.Empty(GridRows(page));
+            }
+        }
+
+        private static void Choose(object page, string editor, string text)
+        {
+            var edit = Edit(page, editor);
+            edit.Text = text;
+            Call(edit, "Choose", PellelorButtonEditAction.QueryInfo);
+            Assert.True(edit.Value != null, editor + ": nothing found for " + text);
+        }
+
+        /// <summary>a quantity dialog (specs rows by model columns): the first spec's model set to qty, OK</summary>
+        private static void SetQty(Form dialog, string model, int qty)
+        {
+            Field<DevExpress.XtraGrid.Views.Grid.GridView>(dialog, "gridView1").CloseEditor();
+            var table = (System.Data.DataTable)Field<DevExpress.XtraGrid.GridControl>(dialog, "gridControl1").DataSource;
+            table.Rows[0][model] = qty;
+            Field<Button>(dialog, "butOk").PerformClick();
+        }
+
+        /// <summary>a sale order made for the dealer 东方 from 中心仓库: 5 T-shirts in the quantity dialog of the scan, 4 in the dialog of a second scan; its id</summary>
+        private static long MakeSaleOrder()
+        {
+            var page = new SaleOrderPage();
+            var qtys = new Queue<int>(new[] { 5, 4 });
+            using (new Modals().On<Pellelor.Business.Sale.SaleOrder.ChangedSaleQty>(d => SetQty(d, "L", qtys.Dequeue())))
+            using (Host(page))
+            {
+                Edit(page, "SendDepartmentId").Value = Depot;
+                Choose(page, "CustomerId", "C001");
+                Choose(page, "ReceiveDepartmentId", "D03");
+                Choose(page, "SystemDeliveryTypeId", "001");
+                Choose(page, "SaleType", "XP");
+                Edit(page, "AgentId").Value = Clerk;
+                // the Qty editor's default button (requests-fix.txt: the stand-in's RepositoryItemButtonEdit has none yet)
+                var qtyEdit = (DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridView1").Columns["Qty"].ColumnEdit;
+                if (qtyEdit.Buttons.Count == 0) qtyEdit.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton());
+                Enter(page, "ProductCode", "A1001");
+                var row = GridRows(page).Cast<SaleOrderProductListInfo>().Single();
+                Assert.Equal((5, 225m), (row.Qty, row.Amount));
+                Enter(page, "ProductCode", "A1001");
+                Assert.Equal((4, 180m), (row.Qty, row.Amount));
+                Assert.Same(row, GridRows(page).Single());
+                Click(page, "bitMade_ItemClick");
+                Assert.Empty(GridRows(page));
+            }
+            return (long)Rows(new SaleManager().QuerySaleOrder(All())).Last()["Id"];
+        }
+
+        [Fact]
+        public void SaleOrderIsMadeWithTheQuantityChangedInItsDialog()
+        {
+            var saved = (JArray)Reply(new SaleManager().OpenSaleOrder(MakeSaleOrder()));
+            Assert.Equal((2, 4, 180m), ((int)saved[0]["State"], (int)saved[0]["Qty"], (decimal)saved[0]["Amount"]));
+            Assert.Equal("东方商贸", (string)saved[0]["FITMobile"]);
+            Assert.Equal((1L, 4, 45m), ((long)saved[2].Single()["ProductCodeId"], (int)saved[2].Single()["Qty"], (decimal)saved[2].Single()["AgioPrice"]));
+        }
+
+        private static Pellelor.Controls.PellelorControls.Editors.PellelorTileItem Tile(TradePage page, long orderId) =>
+            Field<Pellelor.Controls.PellelorControls.Editors.PellelorTileControl>(page, "TileControl1").Groups[0].Items.OfType<Pellelor.Controls.PellelorControls.Editors.PellelorTileItem>().SingleOrDefault(t => t.OrderId == orderId);
+
+        /// <summary>the head fields a user picks on the trade page</summary>
+        private static void FillTradeHead(TradePage page)
+        {
+            Choose(page, "SaleType", "XP");
+            Choose(page, "SystemDeliveryTypeId", "001");
+            Edit(page, "AgentId").Value = Clerk;
+            Edit(page, "SalerId").Value = Clerk;
+        }
+
+        private static JToken LastTrade(int before)
+        {
+            var list = Rows(new SaleManager().QueryTradeOrder(All()));
+            Assert.Equal(before + 1, list.Count);
+            return Reply(new SaleManager().OpenTradeOrder((long)list.Last()["Id"]));
+        }
+
+        [Fact]
+        public void SaleOrderIsTradedForTheScannedQuantityAndThenInvalidated()
+        {
+            var saleId = MakeSaleOrder();
+            var before = Rows(new SaleManager().QueryTradeOrder(All())).Count;
+            var page = new TradePage();
+            using (var modals = new Modals())
+            using (Host(page))
+            {
+                var tiles = Field<Pellelor.Controls.PellelorControls.Editors.PellelorTileControl>(page, "TileControl1");
+                Call(Tile(page, saleId), "RaiseClick", tiles);
+                var line = GridRows(page).Cast<TradeOrderListInfo>().Single();
+                Assert.Equal((4, 0), (line.OrderQty, line.Qty));
+                FillTradeHead(page);
+                for (int i = 0; i < 3; i++) Enter(page, "ProductCode", "6900000000011");
+                Assert.Equal(3, line.Qty);
+                Click(page, "bitMade_ItemClick");
+                Assert.Empty(GridRows(page));
+                // made, not ended: the sale order stays on its tile; opened again, it is invalidated
+                Call(Tile(page, saleId), "RaiseClick", tiles);
+                Assert.Single(GridRows(page));
+                Click(page, "bitInvalid_ItemClick");
+                Assert.Null(Tile(page, saleId));
+                Assert.Empty(GridRows(page));
+            }
+            var trade = LastTrade(before);
+            Assert.Equal((2, saleId, 3, 135m), ((int)trade["Order"]["State"], (long)trade["Order"]["SaleOrderId"], (int)trade["Order"]["Qty"], (decimal)trade["Order"]["Amount"]));
+            Assert.Equal((3, 4), ((int)trade["OrderList"].Single()["Qty"], (int)trade["OrderList"].Single()["OrderQty"]));
+            Assert.Equal(8, (int)((JArray)Reply(new SaleManager().OpenSaleOrder(saleId)))[0]["State"]);
+        }
+
+        [Fact]
+        public void TradeOrderOfScannedShoesIsMadeAfterItsQuantityDialog()
+        {
+            var before = Rows(new SaleManager().QueryTradeOrder(All())).Count;
+            var page = new TradePage();
+            bool asked = false;
+            using (new Modals().On<Pellelor.Business.Sale.Trade.ChangedTradeQty>(d => { asked = true; SetQty(d, "42", 5); }))
+            using (Host(page))
+            {
+                Choose(page, "DownDealerId", "C001");
+                Edit(page, "SendDepartmentId").Value = Depot;
+                Choose(page, "ReceiveDepartmentId", "D03");
+                FillTradeHead(page);
+                Enter(page, "ProductCode", "B2001");
+                Enter(page, "ProductCode", "B2001");
+                var line = GridRows(page).Cast<TradeOrderListInfo>().Single();
+                Assert.Equal((2, 30), (line.Qty, line.OrderQty));
+                // the row double-clicked: the quantity dialog of the product's codes; for a product of one code the page
+                // counts its OK as one unit more (TradePage AddProduct)
+                var grid = Field<Control>(page, "gridControl1").Controls.OfType<DataGridView>().Single();
+                var cell = grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, 0, false);
+                Call(page, "gridView1_DoubleClick", Field<object>(page, "gridView1"), new DevExpress.Utils.DXMouseEventArgs(MouseButtons.Left, 2, cell.X + 2, cell.Y + 2, 0));
+                Assert.True(asked);
+                Assert.Equal(3, line.Qty);
+                Click(page, "bitMade_ItemClick");
+                Assert.Empty(GridRows(page));
+            }
+            var trade = LastTrade(before);
+            Assert.Equal((2, 0L, 3, 360m), ((int)trade["Order"]["State"], (long)trade["Order"]["SaleOrderId"], (int)trade["Order"]["Qty"], (decimal)trade["Order"]["Amount"]));
+            Assert.Equal("休闲鞋", (string)trade["OrderList"].Single()["Commodity"]);
+        }
+    
+        [Fact]
+        public void RetailTicketIsPrintedWithTheSoldLinesAndPayments()
+        {
+            var started = DateTime.Now;
+            SellRetail();
+            // printed on a thread of its own (PaymentForm.PrintRetailOrder)
+            string job = null;
+            System.IO.Directory.CreateDirectory(PrinterStandIn.PngPrinter.OutputFolder);
+            for (int i = 0; i < 100 && job == null; i++)
+            {
+                System.Threading.Thread.Sleep(100);
+                job = System.IO.Directory.GetFiles(PrinterStandIn.PngPrinter.OutputFolder, "RetailTicket-*.txt", System.IO.SearchOption.AllDirectories).FirstOrDefault(f => System.IO.File.GetLastWriteTime(f) >= started.AddSeconds(-1));
+            }
+            Assert.True(job != null, "no retail ticket printed");
+            string text = System.IO.File.ReadAllText(job);
+            foreach (var part in new[] { "门店：一号门店", "营业员：李营业员", "纯棉T恤", "牛仔裤", "应收：277.00", "现金：177.00" })
+            {
+                Assert.Contains(part, text);
+            }
+            Assert.True(System.IO.File.Exists(job.Substring(0, job.Length - 4) + "-1.png"));
+        }
+
+        /// <summary>a query page of the sale menu: today's orders quickly queried, the order of the given id opened from its row</summary>
+        private static T FindAndOpen<T>(SaleQueryPage page, long id) where T : Control
+        {
+            using (new Modals())
+            {
+                var tabs = HostInTab(page, out Form form);
+                using (form)
+                {
+                    return QueryAndOpen<T>(page, tabs, r => (long)r.GetType().GetProperty("Id").GetValue(r) == id);
+                }
+            }
+        }
+
+        [Fact]
+        public void TradeAndSaleQueryPagesFindTheOrdersAndOpenTheirLines()
+        {
+            var saleId = MakeSaleOrder();
+            var sale = FindAndOpen<SaleOrderPage>(new SaleOrderQueryPage(), saleId);
+            var product = GridRows(sale).Cast<SaleOrderProductListInfo>().Single();
+            Assert.Equal(("A1001", 4, 180m), (product.No, product.Qty, product.Amount));
+            var before = Rows(new SaleManager().QueryTradeOrder(All())).Count;
+            var page = new TradePage();
+            using (new Modals())
+            using (Host(page))
+            {
+                Call(Tile(page, saleId), "RaiseClick", Field<Pellelor.Controls.PellelorControls.Editors.PellelorTileControl>(page, "TileControl1"));
+                FillTradeHead(page);
+                Enter(page, "ProductCode", "6900000000011");
+                Click(page, "bitMade_ItemClick");
+            }
+            var tradeId = (long)LastTrade(before)["Order"]["Id"];
+            var trade = FindAndOpen<TradePage>(new TradeOrderQueryPage(), tradeId);
+            var line = GridRows(trade).Cast<TradeOrderListInfo>().Single();
+            Assert.Equal(("纯棉T恤", 1, 4, 45m), (line.Commodity, line.Qty, line.OrderQty, line.AgioAmount));
+        }
+
+        /// <summary>
+        /// A support order as SupportPage would post it for one pair of sold jeans (the page itself cannot make one:
+        /// see SupportOrderRefusesASoldProductWithoutAProblemList); its id.
+        /// </summary>
+        private static long PostSupportOrder()
+        {
+            var order = new CreateSupprotOrder { ActionDepartmentId = Shop.Id };
+            order.Order.Customer = "周女士";
+            order.Order.Mobile = "13600000001";
+            order.Order.CreateDepartmentId = order.Order.LastDepartmentId = Shop.Id;
+            order.Order.State = PellelorOrderState.Made;
+            order.OrderList.Add(new SupportOrderListInfo { ProductCodeId = 2, Qty = 1 });
+            var reply = new SupportOrder().CreateUpdateOrder(order, false);
+            Assert.True(reply.Succeed, reply.Message);
+            return (long)Rows(new SaleManager().QuerySupportOrder(All())).Last()["Id"];
+        }
+
+        [Fact]
+        public void SupportQueryPageFindsTheSupportOrderAndOpensItsLine()
+        {
+            var support = FindAndOpen<SupportPage>(new SupportOrderQueryPage(), PostSupportOrder());
+            Assert.Equal(2L, GridRows(support).Cast<SupportOrderListInfo>().Single().ProductCodeId);
+        }
+
+        /// <summary>a statistics page quickly queried over today: its rows</summary>
+        private static List<T> Statistics<T>(SaleQueryPage page)
+        {
+            using (new Modals())
+            using (Host(page))
+            {
+                Call(page, "butQuery_Click", null, EventArgs.Empty);
+                return GridRows(page).Cast<T>().ToList();
+            }
+        }
+
+        [Fact]
+        public void RetailReturnStatisticsSumTheSalesAndReturnsOfEachProduct()
+        {
+            SellRetail();
+            var shirt = Statistics<RetailReturnStatistics_Product_Info>(new RetailReturnStatisticsPage()).Single(r => r.No == "A1001");
+            ReturnOneShirt();
+            var after = Statistics<RetailReturnStatistics_Product_Info>(new RetailReturnStatisticsPage()).Single(r => r.No == "A1001");
+            Assert.Equal((shirt.RetailQty, shirt.ReturnQty + 1), (after.RetailQty, after.ReturnQty));
+            Assert.Equal(shirt.ReturnAmount + 69m, after.ReturnAmount);
+            Assert.True(after.RetailQty >= 2);
+        }
+
+        [Fact]
+        public void SupportStatisticsSumTheSoldReturnedAndRepairedQuantitiesOfEachSupplier()
+        {
+            var before = Statistics<SupportStatistics_Organ_Info>(new SupportStatisticsPage()).SingleOrDefault(r => r.Short == "华兴") ?? new SupportStatistics_Organ_Info();
+            SellRetail();
+            ReturnOneShirt();
+            PostSupportOrder();
+            var after = Statistics<SupportStatistics_Organ_Info>(new SupportStatisticsPage()).Single(r => r.Short == "华兴");
+            Assert.Equal((before.RetailQty + 3, before.ReturnedQty + 1, before.RepairedQty + 1), (after.RetailQty, after.ReturnedQty, after.RepairedQty));
+        }
+    }
+}
