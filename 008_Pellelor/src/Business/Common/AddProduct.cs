@@ -111,6 +111,7 @@ namespace Pellelor.Business.Common
             // grid's height to fill the space.
             panelControl1.Visible = _UpDealerId > 0;
             trlList.Height = panelControl1.Visible ? trlList.Height : gridControl1.Height;
+            LoadTreeData();
         }
 
         private void CreateColumns()
