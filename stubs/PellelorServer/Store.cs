@@ -250,6 +250,24 @@ namespace PellelorServer
             {
                 return Tip("2001", "提交的数据为空");
             }
+            // each=List: every item of the posted List is a record of its own, with the head's plain fields it lacks
+            // (an import of products: each gets a new ProductId and ProductCodeId, Code = its ProductCode)
+            if (route.Option("each") != null && posted[route.Option("each")] is JArray items)
+            {
+                foreach (JObject item in items.OfType<JObject>())
+                {
+                    JObject one = (JObject)item.DeepClone();
+                    foreach (JProperty p in posted.Properties().Where(p => p.Value is JValue && one[p.Name] == null))
+                    {
+                        one[p.Name] = p.Value;
+                    }
+                    one["ProductId"] = Table(entity).OfType<JObject>().Select(r => (long?)Head(r)["ProductId"] ?? 0).DefaultIfEmpty(0).Max() + 1;
+                    one["ProductCodeId"] = Skus().Keys.DefaultIfEmpty(0).Max() + 1;
+                    one["Code"] = one["Code"] ?? one["ProductCode"];
+                    Insert(entity, one, null);
+                }
+                return Ok(true);
+            }
             JObject record = (JObject)posted.DeepClone();
             string key = route.Option("key");
             JObject same = key == null ? null : Table(entity).OfType<JObject>().FirstOrDefault(r => Same(Head(r)[key], (string)posted[key]));
@@ -453,7 +471,7 @@ namespace PellelorServer
             return record["Order"] as JObject ?? record.Properties().Select(p => p.Value).OfType<JObject>().FirstOrDefault(v => v["Id"] != null || v["ProductId"] != null) ?? record;
         }
 
-        private static JArray Lines(JObject record) => record["OrderList"] as JArray ?? (record["OrderList"] is JObject one ? new JArray(one) : null) ?? record.Properties().Select(p => p.Value).OfType<JArray>().FirstOrDefault();
+        private static JArray Lines(JObject record) => record["OrderList"] as JArray ?? (record["OrderList"] is JObject one ? new JArray(one) : null) ?? record["List"] as JArray ?? record.Properties().Select(p => p.Value).OfType<JArray>().FirstOrDefault();
 
         private static string KeyOf(JObject head, string entity) => head["Id"] != null || head[entity + "Id"] == null ? "Id" : entity + "Id";
 

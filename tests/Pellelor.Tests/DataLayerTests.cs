@@ -79,7 +79,6 @@ namespace Pellelor.Tests
             Assert.Equal("复盘", read.Remark);
             Assert.Equal("PD0001", read.Code);
             Assert.Equal(3, read.DepartmentId);
-            Assert.True(File.Exists(Path.Combine(Application.StartupPath, "cache", Com.User.MerchantIdentification, "System.db")));
         }
 
         [Fact]

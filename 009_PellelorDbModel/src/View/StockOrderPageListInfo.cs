@@ -3,8 +3,11 @@ namespace Pellelor.Db.Model.View
     /// <summary>
     /// 入库单打印明细
     /// </summary>
-    public class StockOrderPageListInfo
+    public class StockOrderPageListInfo : StockOrderListInfo
     {
-        public long ProductId { get; set; }
+        public string No { get; set; } = "";
+        public string Band { get; set; } = "";
+        public string Commodity { get; set; } = "";
+        public string Measure { get; set; } = "";
     }
 }

@@ -1,0 +1,536 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraTab;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Pellelor.Business.Depot;
+using Pellelor.Db.Data;
+using Pellelor.Db.Model.Db;
+using Pellelor.Db.Model.Input;
+using Pellelor.Db.Model.View;
+using Pellelor.Db.Utils;
+using Pellelor.Extensions;
+using Pellelor.Limit;
+using Xunit;
+
+namespace Pellelor.Tests
+{
+    using Form = System.Windows.Forms.Form;
+
+    /// <summary>The depot module's jobs, driven through its pages against the web-service stand-in.</summary>
+    [Collection("server")]
+    public class DepotJobsTests
+    {
+        public DepotJobsTests()
+        {
+            var response = new Login().PassWordLogin(new Dictionary<string, object> { ["grant_type"] = "password", ["username"] = "admin", ["password"] = "123456" });
+            Com.Token = response.AccessToken;
+            response.Value.deserializeObject<LoginInfo>().copyTo(Com.User);
+            Com.User.Date = DateTime.Now;
+            Com.Limit.SetIsEnabledAllLimit(true);
+            Com.Setting.Printer.ReportPrinter = "DepotJobs";
+            Com.Setting.Printer.ServicePrinter = "DepotJobs";
+        }
+
+        #region 驱动
+
+        /// <summary>Answers the modal windows on this thread: message boxes with Yes/OK (their texts are kept), other dialogs by <see cref="Dialog"/> or closing.</summary>
+        private sealed class Answerer : IDisposable
+        {
+            private readonly Timer _Timer = new Timer { Interval = 100 };
+            public readonly List<string> Messages = new List<string>();
+            public Func<Form, bool> Dialog;
+
+            public Answerer(Func<Form, bool> dialog = null)
+            {
+                Dialog = dialog;
+                _Timer.Tick += (s, e) =>
+                {
+                    var form = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal);
+                    if (form == null) return;
+                    if (form.GetType().Name == "MessageBoxForm")
+                    {
+                        Messages.Add(string.Join("|", form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(form))));
+                        var buttons = form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(MessageBoxButtons)).Select(f => (MessageBoxButtons)f.GetValue(form)).FirstOrDefault();
+                        form.DialogResult = buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
+                    }
+                    else if (Dialog == null || !Dialog(form))
+                    {
+                        form.Close();
+                    }
+                };
+                _Timer.Start();
+            }
+
+            public void Dispose() => _Timer.Dispose();
+        }
+
+        /// <summary>Hosts the page in a tab of a shown form, as the main window does.</summary>
+        private static T Host<T>(T page) where T : Control
+        {
+            var form = new Form { Width = 1280, Height = 800 };
+            var tabs = new XtraTabControl { Dock = DockStyle.Fill };
+            var tab = new XtraTabPage { Text = page.Text };
+            form.Controls.Add(tabs);
+            tabs.TabPages.Add(tab);
+            page.Dock = DockStyle.Fill;
+            tab.Controls.Add(page);
+            form.Show();
+            Pump();
+            return page;
+        }
+
+        private static void Pump(int ms = 200)
+        {
+            var end = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        private static void Until(Func<bool> done, int ms = 5000)
+        {
+            var end = DateTime.Now.AddMilliseconds(ms);
+            while (!done() && DateTime.Now < end) Pump(50);
+        }
+
+        private static MemberInfo Member(Type type, string name)
+        {
+            for (var t = type; t != null; t = t.BaseType)
+            {
+                var m = t.GetMember(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly).FirstOrDefault();
+                if (m != null) return m;
+            }
+            throw new MissingMemberException(type.Name, name);
+        }
+
+        /// <summary>Runs a (private) method; a toolbar handler gets (null, null).</summary>
+        private static object Call(object target, string name, params object[] args)
+        {
+            var method = (MethodInfo)Member(target.GetType(), name);
+            if (args.Length == 0 && method.GetParameters().Length == 2) args = new object[] { null, null };
+            try
+            {
+                return method.Invoke(target, args);
+            }
+            catch (TargetInvocationException x)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(x.InnerException).Throw();
+                throw;
+            }
+        }
+
+        private static T Get<T>(object target, string name)
+        {
+            var m = Member(target.GetType(), name);
+            return (T)(m is FieldInfo f ? f.GetValue(target) : ((PropertyInfo)m).GetValue(target));
+        }
+
+        /// <summary>The text of an editor: a control's Text, a bar item's EditValue.</summary>
+        private static string Text(object page, string name)
+        {
+            var editor = Get<object>(page, name);
+            return editor is Control c ? c.Text : (editor as DevExpress.XtraBars.BarEditItem)?.EditValue?.ToString();
+        }
+
+        /// <summary>Picks a button editor's value through the page's own lookup of the typed text (Enter).</summary>
+        private static void Pick(object page, string editor, string text)
+        {
+            var edit = Get<Pellelor.Controls.PellelorControls.Editors.PellelorButtonEdit>(page, editor);
+            edit.Text = text;
+            Call(edit, "Choose", Pellelor.Enums.PellelorButtonEditAction.QueryInfo);
+            Assert.NotNull(edit.Value);
+        }
+
+        /// <summary>Sets the agent editor to 王库管, a row of the personnel list that its selection dialog shows.</summary>
+        private static void Agent(object page, string editor = "AgentId")
+        {
+            var response = new DbCommon().QueryLimitUsers(Pellelor.Enums.PellelorDepartmentType.Depot, false);
+            Get<Pellelor.Controls.PellelorControls.Editors.PellelorButtonEdit>(page, editor).Value = response.Value.deserializeObject<List<PersonnelSelectInfo>>().First(x => x.Name == "王库管");
+        }
+
+        /// <summary>The stand-in's products of the depot stock (as the add-product dialog lists them) as the page's lines, each with the quantity.</summary>
+        private static BindingList<T> Lines<T>(long depotId, int qty, params string[] nos)
+        {
+            return new BindingList<T>(Stock(depotId, nos).Select(x => { x["Qty"] = qty; return x.ToObject<T>(); }).ToList());
+        }
+
+        /// <summary>The stand-in's stock rows of the products in the depot.</summary>
+        private static List<JToken> Stock(long depotId, params string[] nos)
+        {
+            var condition = new DepotCondition();
+            condition.Conditions.Add(new Pellelor.Class.PellelorCondition { FieldName = "DepartmentId", Value = depotId });
+            var response = new DbCommon().QueryDepotQtyList(condition, false);
+            Assert.True(response.Succeed, response.Message);
+            return JArray.FromObject(response.Value).Where(x => nos.Contains((string)x["No"])).ToList();
+        }
+
+        private static List<Dictionary<string, object>> Rows(Pellelor.Web.PellelorResponse response)
+        {
+            Assert.True(response.Succeed, response.Message);
+            return JsonConvert.DeserializeObject<List<Dictionary<string, object>>>(JsonConvert.SerializeObject(response.Value));
+        }
+
+        /// <summary>Finds the order by code in the query page (its own query button), opens it, prints and exports the list.</summary>
+        private static Control FindAndOpen(DepotQueryPage query, string code)
+        {
+            Host(query);
+            Get<Control>(query, "No").Text = code;
+            using (var answer = new Answerer())
+            {
+                Call(query, "butQuery_Click");
+                var rows = Get<DevExpress.XtraGrid.GridControl>(query, "gridControl1").DataSource as IList;
+                Assert.True(rows != null && rows.Count == 1, string.Join(";", answer.Messages));
+                Call(query, "bitOpen_ItemClick");
+                var printed = System.IO.Path.Combine(PrinterStandIn.PngPrinter.OutputFolder, "DepotJobs");
+                int pages = System.IO.Directory.Exists(printed) ? System.IO.Directory.GetFiles(printed, "*.png").Length : 0;
+                Call(query, "bitPrint_ItemClick");
+                Assert.True(System.IO.Directory.GetFiles(printed, "*.png").Length > pages, string.Join(";", answer.Messages));
+            }
+            var tabs = (XtraTabControl)query.Parent.Parent;
+            Assert.Equal(2, tabs.TabPages.Count);
+            return tabs.TabPages[1].Controls[0];
+        }
+
+        /// <summary>Clicks the page's tile of the order with that code (the tile's bottom-right text).</summary>
+        private static void Tile(object page, string code)
+        {
+            var tiles = Get<Pellelor.Controls.PellelorControls.Editors.PellelorTileControl>(page, "TileControl1");
+            tiles.CreateDb();
+            var items = tiles.Groups[0].Items.OfType<Pellelor.Controls.PellelorControls.Editors.PellelorTileItem>().ToList();
+            var item = items.FirstOrDefault(x => x.Elements[3].Text == code);
+            Assert.True(item != null, code + " not in " + string.Join(",", items.Select(x => x.Elements[3].Text)));
+            Call(page, "TileControl1_OnItemClick", item, null);
+        }
+
+        #endregion
+
+        [Fact]
+        public void ScrapOrderIsMadeAndFoundInItsQueryPage()
+        {
+            var page = Host(new ScrapOrderPage());
+            Until(() => !string.IsNullOrEmpty(Text(page, "Code")));
+            string code = Text(page, "Code");
+            Pick(page, "DepotId", "D02");
+            Agent(page);
+            Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource = Lines<ScrapOrderListInfo>(2, 2, "A1001");
+            using (new Answerer())
+            {
+                Call(page, "bitMade_ItemClick");
+            }
+
+            var saved = Rows(new DepotManager().QueryScrapOrder(new OrderCondition(), false)).Single(x => (string)x["Code"] == code);
+            Assert.Equal(2L, saved["Qty"]);
+            Assert.Equal(98, (int)Stock(2, "A1001").Single()["DepotQty"]);
+
+            var opened = FindAndOpen(new ScrapOrderQueryPage(), code);
+            Assert.IsType<ScrapOrderPage>(opened);
+            Assert.Equal(code, Text(opened, "Code"));
+        }
+    
+        [Fact]
+        public void OverflowOrderIsMadeRaisesTheStockAndIsFoundInItsQueryPage()
+        {
+            var page = Host(new OverflowOrderPage());
+            Until(() => !string.IsNullOrEmpty(Text(page, "Code")));
+            string code = Text(page, "Code");
+            Pick(page, "DepotId", "D02");
+            Agent(page);
+            int before = (int)Stock(2, "B2001").Single()["DepotQty"];
+            Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource = Lines<OverflowOrderListInfo>(2, 3, "B2001");
+            using (new Answerer())
+            {
+                Call(page, "bitMade_ItemClick");
+            }
+
+            Assert.Contains(Rows(new DepotManager().QueryOverflowOrder(new OrderCondition(), false)), x => (string)x["Code"] == code);
+            Assert.Equal(before + 3, (int)Stock(2, "B2001").Single()["DepotQty"]);
+            Assert.IsType<OverflowOrderPage>(FindAndOpen(new OverflowOrderQueryPage(), code));
+        }
+
+        [Fact]
+        public void ScrapOrderWithoutLinesIsRefusedAndNothingIsSent()
+        {
+            var page = Host(new ScrapOrderPage());
+            Pick(page, "DepotId", "D02");
+            Agent(page);
+            int before = Rows(new DepotManager().QueryScrapOrder(new OrderCondition(), false)).Count;
+            using (var answer = new Answerer())
+            {
+                Call(page, "bitMade_ItemClick");
+                Assert.Contains(answer.Messages, x => x.Contains("请添加单据内容"));
+            }
+            Assert.Equal(before, Rows(new DepotManager().QueryScrapOrder(new OrderCondition(), false)).Count);
+        }
+
+        /// <summary>The phone's count arrives over TCP (as the phone stand-in sends it) and is added to the counted quantity; the draft is kept in the local SQLite tables and sent.</summary>
+        [Fact]
+        public void InventoryCountFromThePhoneIsKeptLocallyAndSent()
+        {
+            var page = Host(new InventoryOrderPage());
+            Pick(page, "DepotId", "D02");
+            using (new Answerer())
+            {
+                Call(page, "bitLoadQty_ItemClick");
+            }
+            var lines = Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource as BindingList<InventoryOrderListInfo>;
+            int stock = (int)Stock(2, "A1002").Single()["DepotQty"];
+            Assert.Contains(lines, x => x.ProductCode == "6900000000028" && x.ShipmentQty == stock && x.Qty == 0);
+
+            string message = new JObject
+            {
+                ["MessageType"] = "action",
+                ["Message"] = new JObject { ["MerchantId"] = Com.User.MerchantIdentification, ["ActionType"] = "inventory_data", ["Message"] = new JObject { ["Title"] = "手机", ["ProductCodeList"] = new JArray(new JObject { ["ProductCode"] = "6900000000028", ["Qty"] = 48 }) } }
+            }.ToString(Formatting.None);
+            var reply = System.Threading.Tasks.Task.Run(() =>
+            {
+                using (var tcp = new System.Net.Sockets.TcpClient("127.0.0.1", 31609))
+                {
+                    var stream = tcp.GetStream();
+                    var body = System.Text.Encoding.UTF8.GetBytes(message);
+                    var head = System.Text.Encoding.UTF8.GetBytes("msg-length:" + body.Length);
+                    stream.Write(head, 0, head.Length);
+                    System.Threading.Thread.Sleep(300);
+                    stream.Write(body, 0, body.Length);
+                    var buffer = new byte[4096];
+                    return System.Text.Encoding.UTF8.GetString(buffer, 0, stream.Read(buffer, 0, buffer.Length));
+                }
+            });
+            Until(() => reply.IsCompleted, 10000);
+            Assert.Contains("已接收手机盘点数据1条", reply.Result);
+            Assert.Equal(48, lines.Single(x => x.ProductCode == "6900000000028").Qty);
+
+            using (new Answerer())
+            {
+                Call(page, "bitSave_ItemClick");
+            }
+            var local = new Pellelor.Db.Data.InventoryOrder().QueryDraft(false);
+            Assert.True(local.Succeed, local.Message);
+            var draft = ((IEnumerable<InventoryOrderDraft>)local.Value).OrderBy(x => x.Id).Last();
+            var opened = (object[])new Pellelor.Db.Data.InventoryOrder().OpenOrder(draft.Id, false).Value;
+            Assert.Equal(48, ((List<InventoryOrderListInfo>)opened[1]).Single(x => x.ProductCode == "6900000000028").Qty);
+            Assert.NotEmpty(Rows(new DepotManager().QueryInventoryOrder(new OrderCondition(), false)));
+        }
+    
+
+        /// <summary>A price adjustment whose retail price 2 is chosen in RetailPriceChoose; the opened order keeps the chosen price.</summary>
+        [Fact]
+        public void PriceAdjustmentWithRetailPriceChooseIsMadeAndFound()
+        {
+            var page = Host(new AdjustPriceOrderPage());
+            Until(() => !string.IsNullOrEmpty(Text(page, "Code")));
+            string code = Text(page, "Code");
+            Pick(page, "DepartmentId", "D02");
+            Agent(page);
+            var lines = Lines<AdjustPriceOrderListInfo>(2, 0, "A1001");
+            Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource = lines;
+            using (new Answerer(form =>
+            {
+                if (!(form is Pellelor.Business.Depot.AdjustPrice.RetailPriceChoose)) return false;
+                Get<DevExpress.XtraEditors.BaseEdit>(form, "RetailPrice2").EditValue = 88m;
+                Get<DevExpress.XtraEditors.RadioGroup>(form, "radioGroup1").SelectedIndex = 1;
+                Get<DevExpress.XtraEditors.SimpleButton>(form, "butOk").PerformClick();
+                return true;
+            }))
+            {
+                Call(page, "bitRetailChoose_ItemClick");
+                Assert.Equal(88m, lines[0].RetailPrice);
+                Call(page, "bitMade_ItemClick");
+            }
+
+            var opened = FindAndOpen(new AdjustPriceOrderQueryPage(), code);
+            var line = ((IEnumerable<AdjustPriceOrderListInfo>)Get<DevExpress.XtraGrid.GridControl>(opened, "gridControl1").DataSource).Single();
+            Assert.Equal(88m, line.RetailPrice2);
+            Assert.Equal(Pellelor.Enums.PellelorRetailPriceType.RetailPrice2, line.RetailPriceIndex);
+        }
+    
+
+        /// <summary>A trade return of a scanned product from the dealer into the depot: the stock rises by the returned quantity.</summary>
+        [Fact]
+        public void TradeReturnOrderOfScannedProductsIsMadeAndFound()
+        {
+            var page = Host(new TradeReturnOrderPage());
+            Until(() => !string.IsNullOrEmpty(Text(page, "Code")));
+            string code = Text(page, "Code");
+            Pick(page, "DownDealerId", "C001");
+            Pick(page, "DepotId", "D02");
+            Agent(page);
+            int before = (int)Stock(2, "A1002").Single()["DepotQty"];
+            var scan = Get<Control>(page, "ProductCode");
+            using (var answer = new Answerer())
+            {
+                for (int i = 0; i < 2; i++)
+                {
+                    scan.Text = "6900000000028";
+                    Call(page, "ProductCode_KeyDown", scan, new KeyEventArgs(Keys.Enter));
+                }
+                var line = ((IEnumerable<TradeReturnOrderListInfo>)Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource).Single();
+                Assert.True(line.Qty == 2, string.Join(";", answer.Messages));
+                Call(page, "bitRefund_ItemClick");
+            }
+
+            Assert.Equal(before + 2, (int)Stock(2, "A1002").Single()["DepotQty"]);
+            Assert.IsType<TradeReturnOrderPage>(FindAndOpen(new TradeReturnOrderQueryPage(), code));
+        }
+    
+
+        /// <summary>A delivery from the depot to the store: a scanned line, retail price 3 and agio 0.9 set by BatchSet on the selection, the quantity raised by repeated scans.</summary>
+        [Fact]
+        public void DeliveryOrderWithBatchSetAndQuantityChangeIsMadeAndFound()
+        {
+            var page = Host(new DeliveryOrderPage());
+            Until(() => !string.IsNullOrEmpty(Text(page, "Code")));
+            string code = Text(page, "Code");
+            Pick(page, "SendDepotId", "D02");
+            Pick(page, "ReceiveDepotId", "D03");
+            Pick(page, "DeliveryType", Pellelor.Business.Common.SelectPurchaseType.DataSource.First().Pym);
+            Agent(page);
+            var scan = Get<Control>(page, "ProductCode");
+            scan.Text = "6900000000011";
+            Call(page, "ProductCode_KeyDown", scan, new KeyEventArgs(Keys.Enter));
+            var grid = Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1");
+            var lines = (BindingList<DeliveryOrderListInfo>)grid.DataSource;
+            Assert.Equal(1, Assert.Single(lines).Qty);
+            var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridView1");
+            view.FocusedRowHandle = 0;
+            view.SelectAll();
+            bool answered = false;
+            using (var answer = new Answerer(form =>
+            {
+                if (!(form is Pellelor.Business.Depot.Delivery.BatchSet) || answered) return false;
+                answered = true;
+                Get<DevExpress.XtraEditors.CheckEdit>(form, "RetailPriceIndex").Checked = true;
+                Get<DevExpress.XtraEditors.RadioGroup>(form, "radioGroup1").SelectedIndex = 2;
+                Get<DevExpress.XtraEditors.CheckEdit>(form, "oRetailAgio").Checked = true;
+                Get<DevExpress.XtraEditors.BaseEdit>(form, "RetailAgio").EditValue = 0.9m;
+                form.BeginInvoke(new Action(Get<DevExpress.XtraEditors.SimpleButton>(form, "butOk").PerformClick));
+                return true;
+            }))
+            {
+                Call(page, "bitBatchSet_ItemClick");
+                Assert.True(lines[0].RetailPriceIndex == Pellelor.Enums.PellelorRetailPriceType.RetailPrice3, string.Join(";", answer.Messages));
+                Assert.Equal(0.9m, lines[0].RetailAgio);
+                // each repeated scan of the line's code counts one more (up to the stock)
+                for (int i = 0; i < 3; i++)
+                {
+                    scan.Text = "6900000000011";
+                    Call(page, "ProductCode_KeyDown", scan, new KeyEventArgs(Keys.Enter));
+                }
+                Assert.Equal(4, lines.Single().Qty);
+                Call(page, "bitMade_ItemClick");
+            }
+
+            var opened = FindAndOpen(new DeliveryOrderQueryPage(), code);
+            var line = ((IEnumerable<DeliveryOrderListInfo>)Get<DevExpress.XtraGrid.GridControl>(opened, "gridControl1").DataSource).Single();
+            Assert.Equal(4, line.Qty);
+            Assert.Equal(0.9m, line.RetailAgio);
+            Assert.Equal(Pellelor.Enums.PellelorRetailPriceType.RetailPrice3, line.RetailPriceIndex);
+        }
+    
+
+        /// <summary>A requisition from the depot to the store, shipped out in full from its tile (the stock leaves the depot, the requisition ends), then received in from its out order's tile (the stock reaches the store).</summary>
+        [Fact]
+        public void RequisitionIsShippedOutAndReceivedIn()
+        {
+            var page = Host(new RequisitionOrderPage());
+            Until(() => !string.IsNullOrEmpty(Text(page, "Code")));
+            string code = Text(page, "Code");
+            Pick(page, "SendDepotId", "D02");
+            Pick(page, "ReceiveDepotId", "D03");
+            Agent(page);
+            int depot = (int)Stock(2, "B2001").Single()["DepotQty"], store = (int)Stock(3, "B2001").Single()["DepotQty"];
+            Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource = Lines<RequisitionOrderListInfo>(2, 3, "B2001");
+            using (new Answerer())
+            {
+                Call(page, "bitMade_ItemClick");
+            }
+            var order = Rows(new DepotManager().QueryRequisitionOrder(new OrderCondition(), false)).Single(x => (string)x["Code"] == code);
+
+            var outPage = Host(new RequisitionOutOrderPage());
+            using (var answer = new Answerer())
+            {
+                Tile(outPage, code);
+                Agent(outPage);
+                Assert.Equal(3, ((IEnumerable<RequisitionOutOrderListInfo>)Get<DevExpress.XtraGrid.GridControl>(outPage, "gridControl1").DataSource).Single().Qty);
+                Call(outPage, "bitOut_ItemClick");
+                Assert.True(depot - 3 == (int)Stock(2, "B2001").Single()["DepotQty"], string.Join(";", answer.Messages));
+            }
+            Assert.Equal(32L, Rows(new DepotManager().QueryRequisitionOrder(new OrderCondition(), false)).Single(x => (string)x["Code"] == code)["State"]);
+            var shipped = Rows(new DepotManager().QueryRequisitionOutOrder(new OrderCondition(), false)).Single(x => Equals(x["RequisitionOrderId"], order["Id"]));
+
+            var inPage = Host(new RequisitionInPage());
+            using (var answer = new Answerer())
+            {
+                Tile(inPage, (string)shipped["Code"]);
+                Agent(inPage);
+                Call(inPage, "bitIn_ItemClick");
+                Assert.True(store + 3 == (int)Stock(3, "B2001").Single()["DepotQty"], string.Join(";", answer.Messages));
+            }
+            Assert.IsType<RequisitionOrderPage>(FindAndOpen(new RequisitionOrderQueryPage(), code));
+        }
+    
+
+        /// <summary>A product drafted in ProductImportTempPage, the draft reopened and written to the import file; the file imported in ProductImportPage, its supplier replaced, class and year set, uploaded: the product is then in the depot's stock and found in ProductManagerPage.</summary>
+        [Fact]
+        public void ProductDraftedAndImportedIsFoundInTheProductList()
+        {
+            string no = "IMP" + DateTime.Now.Ticks % 1000000;
+            var temp = Host(new ProductImportTempPage());
+            Call(temp, "bitAddRow_ItemClick");
+            var draft = ((IEnumerable<ProductImportTempOrderList>)Get<DevExpress.XtraGrid.GridControl>(temp, "gridControl1").DataSource).Single();
+            JObject.FromObject(new { UpDealer = "华兴", No = no, Band = "华兴", Commodity = "衬衫", Measure = "件", ProductClass = "上衣", Specs = "白色", Model = "M", ProductCode = "69" + no, Qty = 5, PurchasePrice = 20, PurchaseAgio = 1, RetailPrice1 = 59, RetailAgio = 1, TradePrice = 40, TradeAgio = 1 })
+                .Properties().ToList().ForEach(x => typeof(ProductImportTempOrderList).GetProperty(x.Name).SetValue(draft, x.Value.ToObject(typeof(ProductImportTempOrderList).GetProperty(x.Name).PropertyType)));
+            var answered = new HashSet<Form>();
+            using (new Answerer(form =>
+            {
+                if (!answered.Add(form)) return false;
+                var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1");
+                var rows = ((IEnumerable)Get<DevExpress.XtraGrid.GridControl>(form, "gridControl1").DataSource).Cast<object>().ToList();
+                if (form is Pellelor.Business.Common.SelectListDialog) view.FocusedRowHandle = rows.Count - 1;
+                else if (form is Pellelor.Business.Depot.ProductImport.ReplaceUpDealer) view.SetRowCellValue(0, view.Columns["UpDealerId"], 1);
+                else if (form is Pellelor.Business.Depot.ProductImport.EditProductClass) view.SetRowCellValue(0, view.Columns["ProductClassId"], 2);
+                else if (form is Pellelor.Business.Depot.ProductImport.EditTTM) view.SetRowCellValue(0, view.Columns["Year"], 2026);
+                else return false;
+                form.BeginInvoke(new Action(Get<DevExpress.XtraEditors.SimpleButton>(form, "butOk").PerformClick));
+                return true;
+            }))
+            {
+                Call(temp, "bitSave_ItemClick");
+                Call(temp, "bitDraft_ItemClick");
+                var lines = (IEnumerable<ProductImportTempOrderList>)Get<DevExpress.XtraGrid.GridControl>(temp, "gridControl1").DataSource;
+                Assert.Equal(no, lines.Single().No);
+                // what bitExport writes to the file its save dialog names, and bitImport reads from the file its open dialog names
+                string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), no + ".xls");
+                ProductImportTempPage.WriteFile(lines, file);
+
+                var page = Host(new ProductImportPage());
+                Pick(page, "DepartmentId", "D02");
+                Agent(page);
+                using (var splash = new DevExpress.XtraSplashScreen.SplashScreenManager(null, typeof(Pellelor.Form.PellelorWaitForm), true, true))
+                {
+                    Call(page, "ImportExcel", file, splash);
+                }
+                var row = ((IEnumerable<ProductImportListInfo>)Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource).Single();
+                Assert.Equal("华兴", row.UpDealer);
+                Call(page, "bitReplaceUpDealer_ItemClick");
+                Call(page, "bitBatchEdit_ItemClick");
+                Call(page, "bitEditTTM_ItemClick");
+                Assert.Equal(new[] { 1L, 2L, 2026L }, new long[] { row.UpDealerId, row.ProductClassId, row.Year });
+                Call(page, "bitMade_ItemClick");
+            }
+            Assert.Equal(5, (int)Stock(2, no).Single()["DepotQty"]);
+
+            var list = Host(new ProductManagerPage());
+            Get<Control>(list, "Keyword").Text = no;
+            Call(list, "bitQuery_ItemClick");
+            Assert.Equal("衬衫", ((IEnumerable<ProductInfomation>)Get<DevExpress.XtraGrid.GridControl>(list, "gridControl1").DataSource).Single().Commodity);
+        }
+    }
+}
