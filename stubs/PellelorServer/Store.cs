@@ -284,6 +284,13 @@ namespace PellelorServer
             {
                 Head(record)["State"] = int.Parse(state);
             }
+            // from=Field: the posted head's Id is the order this one is made from (kept in Field); this one gets its own id
+            string sourceField = route.Action == "create" ? route.Option("from") : null;
+            if (sourceField != null)
+            {
+                Head(record)[sourceField] = Head(record)["Id"];
+                Head(record)["Id"] = 0;
+            }
             SetFields(route, Head(record));
             JObject head = Insert(entity, record, state != null ? null : (int?)posted["Action"]);
             long id = (long)head[KeyOf(head, entity)];

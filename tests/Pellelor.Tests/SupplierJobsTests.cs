@@ -1,0 +1,611 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Pellelor.Business.Supplier;
+using Pellelor.Controls.PellelorControls.Editors;
+using Pellelor.Db.Data;
+using Pellelor.Db.Model.Input;
+using Pellelor.Db.Model.View;
+using DevExpress.XtraGrid;
+using Pellelor.Db.Utils;
+using Pellelor.Extensions;
+using Pellelor.Limit;
+using Pellelor.MenuPages;
+using Xunit;
+
+namespace Pellelor.Tests
+{
+    /// <summary>The jobs of the supplier module (issue 9), through the pages' own code.</summary>
+    [Collection("server")]
+    public class SupplierJobsTests
+    {
+        public SupplierJobsTests()
+        {
+            var reply = new Login().PassWordLogin(new Dictionary<string, object> { ["grant_type"] = "password", ["username"] = "admin", ["password"] = "123456" });
+            Assert.True(reply.Succeed, reply.Message);
+            Com.Token = reply.AccessToken;
+            var info = reply.Value.deserializeObject<LoginInfo>();
+            Com.Limit = info.Limit.deserializeObject<PellelorLimits>();
+            info.copyTo(Com.User);
+        }
+
+        private static object Call(object target, string method, params object[] args)
+        {
+            var m = target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).FirstOrDefault(x => x.Name == method && x.GetParameters().Length == args.Length);
+            for (var t = target.GetType(); m == null; t = t.BaseType)
+            {
+                m = t.GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly).FirstOrDefault(x => x.Name == method && x.GetParameters().Length == args.Length);
+            }
+            try
+            {
+                return m.Invoke(target, args);
+            }
+            catch (TargetInvocationException ex)
+            {
+                throw ex.InnerException;
+            }
+        }
+
+        private static T Field<T>(object target, string name)
+        {
+            for (var t = target.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(target);
+            }
+            throw new MissingFieldException(name);
+        }
+
+        private static System.Windows.Forms.Form Host(Control page)
+        {
+            var form = new System.Windows.Forms.Form { Width = 1200, Height = 800 };
+            page.Dock = DockStyle.Fill;
+            form.Controls.Add(page);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>Answers the modal windows of this thread: message boxes with Yes (or OK), and
+        /// keeps their texts; other dialogs are closed.</summary>
+        private sealed class Answer : IDisposable
+        {
+            private readonly Timer _Timer = new Timer { Interval = 300 };
+            private readonly HashSet<System.Windows.Forms.Form> _Filled = new HashSet<System.Windows.Forms.Form>();
+            public readonly List<string> Texts = new List<string>();
+
+            /// <param name="dialog">fills a dialog the way a user would and returns true, or returns false to close it</param>
+            public Answer(Func<System.Windows.Forms.Form, bool> dialog = null)
+            {
+                _Timer.Tick += (s, e) =>
+                {
+                    var form = Application.OpenForms.Cast<System.Windows.Forms.Form>().LastOrDefault(x => x.Modal);
+                    if (form == null) return;
+                    if (_Filled.Contains(form))
+                    {
+                        // a filled dialog that its OK left open (a refused input): give up on it
+                        Texts.Add("left open: " + form.Text);
+                        form.Close();
+                        return;
+                    }
+                    if (dialog != null && form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic) == null)
+                    {
+                        _Filled.Add(form);
+                        // posted, so that this tick returns and the next ones answer what the dialog shows
+                        form.BeginInvoke(new Action(() => { if (!dialog(form)) form.Close(); }));
+                        return;
+                    }
+                    var text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form) as string;
+                    Texts.Add(text ?? form.Text);
+                    // the first button of a message box is Yes (or OK)
+                    var yes = All(form).OfType<Button>().OrderBy(b => b.Left).FirstOrDefault();
+                    if (text != null && yes != null) yes.PerformClick();
+                    else form.Close();
+                };
+                _Timer.Start();
+            }
+
+            public void Dispose()
+            {
+                _Timer.Dispose();
+            }
+        }
+
+        /// <summary>types the text into a button edit and presses Enter (its QueryInfo path)</summary>
+        private static void Choose(object page, string editName, string text)
+        {
+            var edit = Field<PellelorButtonEdit>(page, editName);
+            edit.Text = text;
+            using (var answer = new Answer())
+            {
+                Call(edit, "Choose", Pellelor.Enums.PellelorButtonEditAction.QueryInfo);
+                Assert.True(edit.Value != null, editName + ": nothing found for " + text + " " + string.Join("|", answer.Texts));
+            }
+        }
+
+        private static void Click(object page, string barItem)
+        {
+            Field<DevExpress.XtraBars.BarItem>(page, barItem).PerformClick();
+            Application.DoEvents();
+        }
+
+        private static IEnumerable<Control> All(Control root)
+        {
+            foreach (Control c in root.Controls)
+            {
+                yield return c;
+                foreach (var d in All(c)) yield return d;
+            }
+        }
+
+        /// <summary>hosts a page as MainForm does: in a tab page of a tab control</summary>
+        private static DevExpress.XtraTab.XtraTabControl HostInTab(Control page)
+        {
+            var tabs = new DevExpress.XtraTab.XtraTabControl { Dock = DockStyle.Fill };
+            var tab = new DevExpress.XtraTab.XtraTabPage { Text = page.GetType().Name };
+            page.Dock = DockStyle.Fill;
+            tab.Controls.Add(page);
+            tabs.TabPages.Add(tab);
+            Host(tabs);
+            return tabs;
+        }
+
+        private static T Opened<T>(DevExpress.XtraTab.XtraTabControl tabs) where T : Control
+        {
+            return tabs.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().SelectMany(p => p.Controls.OfType<T>()).LastOrDefault();
+        }
+
+        private static PurchaseSellOrderProductListInfo PurchaseRow(long productId, long codeId, string no, string specs, string model, int qty, decimal price)
+        {
+            var line = new PurchaseSellOrderListInfo { ProductId = productId, ProductCodeId = codeId, Specs = specs, Model = model, Qty = qty, PurchasePrice = price, PurchaseAgio = 1 };
+            return new PurchaseSellOrderProductListInfo { ProductId = productId, No = no, Qty = qty, OrderList = new List<PurchaseSellOrderListInfo> { line }, SpecsAndModel = specs + "[" + model + "]:" + qty };
+        }
+
+        /// <summary>supplier, depot, agent, delivery and purchase type of a purchase order, typed and looked up</summary>
+        private static void FillPurchaseHead(PurchaseSellOrderPage page)
+        {
+            Choose(page, "SystemDeliveryTypeId", "001");
+            Choose(page, "PurchaseType", "XP");
+            Field<PellelorButtonEdit>(page, "AgentId").Value = Agent();
+            Choose(page, "UpDealerId", "S001");
+            Choose(page, "DepartmentId", "D02");
+        }
+
+        /// <summary>the purchase order job: two lines saved as a draft, opened again from its tile,
+        /// made; returns the code the stand-in stored</summary>
+        private static string MakePurchaseOrder()
+        {
+            var page = new PurchaseSellOrderPage();
+            using (var form = Host(page))
+            using (var answer = new Answer())
+            {
+                FillPurchaseHead(page);
+                var rows = (BindingList<PurchaseSellOrderProductListInfo>)Field<GridControl>(page, "gridControl1").DataSource;
+                rows.Add(PurchaseRow(1, 1, "A1001", "白色", "L", 3, 30m));
+                rows.Add(PurchaseRow(2, 2, "A1002", "蓝色", "32", 2, 60m));
+                Click(page, "bitSave");
+                var tiles = Field<PellelorTileControl>(page, "TileControl1");
+                var tile = tiles.Groups[0].Items.OfType<PellelorTileItem>().First();
+                Assert.Equal(0, ((IList)Field<GridControl>(page, "gridControl1").DataSource).Count);
+                Call(tile, "RaiseClick", tiles);
+                rows = (BindingList<PurchaseSellOrderProductListInfo>)Field<GridControl>(page, "gridControl1").DataSource;
+                Assert.Equal(new[] { 3, 2 }, rows.Select(r => r.Qty));
+                Assert.Equal(90m + 120m, rows.Sum(r => r.Amount));
+                Click(page, "bitMade");
+                Assert.DoesNotContain(tile, tiles.Groups[0].Items);
+                var draft = new PurchaseSellOrder().OpenDraftOrder(tile.OrderId, false).Value.deserializeObject<object[]>();
+                var head = draft[0].deserializeObject<PurchaseSellOrderInfo>();
+                Assert.Equal(Pellelor.Enums.PellelorOrderState.Made, head.State);
+                Assert.Equal(5, head.Qty);
+                Assert.Equal(210m, head.Amount);
+                return head.Code;
+            }
+        }
+
+        /// <summary>fills Mono's save-file dialog with the path and saves</summary>
+        private static bool SaveAs(System.Windows.Forms.Form dialog, string path)
+        {
+            var name = All(dialog).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList);
+            var save = All(dialog).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save");
+            if (name == null || save == null) return false;
+            name.Text = path;
+            save.PerformClick();
+            return true;
+        }
+
+        /// <summary>queries the page (with the code typed into 单号 if given), opens its only row beside it and returns the opened order page</summary>
+        private static T FindAndOpen<T>(SupplierQueryPage query, string code = null, Func<System.Windows.Forms.Form, bool> dialog = null, Action<Answer> found = null) where T : Control
+        {
+            var tabs = HostInTab(query);
+            using (tabs.FindForm())
+            using (var answer = new Answer(dialog))
+            {
+                if (code != null) Field<Control>(query, "No").Text = code;
+                Call(query, "butQuery_Click", null, EventArgs.Empty);
+                Assert.True(((IList)Field<GridControl>(query, "gridControl1").DataSource)?.Count == 1, string.Join("|", answer.Texts));
+                found?.Invoke(answer);
+                Click(query, "bitOpen");
+                var opened = Opened<T>(tabs);
+                Assert.True(opened != null, string.Join("|", answer.Texts));
+                return opened;
+            }
+        }
+
+        /// <summary>the quantity of the lines an order page shows</summary>
+        private static int LineQty(Control page)
+        {
+            return ((IEnumerable)Field<GridControl>(page, "gridControl1").DataSource).Cast<object>().Sum(x => (int)x.GetType().GetProperty("Qty").GetValue(x));
+        }
+
+        [Fact]
+        public void PurchaseOrderWithTwoLinesIsSavedMadeFoundPrintedAndExported()
+        {
+            string code = MakePurchaseOrder();
+            var query = new PurchaseOrderQueryPage();
+            var xls = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "supplier-" + Guid.NewGuid().ToString("N") + ".xls");
+            var opened = FindAndOpen<PurchaseSellOrderPage>(query, code, d => SaveAs(d, xls), answer =>
+            {
+                Assert.Equal(code, ((IList<PurchaseSellOrderInfo>)Field<GridControl>(query, "gridControl1").DataSource).Single().Code);
+                Com.Setting.Printer.ReportPrinter = "供应商测试打印机";
+                var folder = new System.IO.DirectoryInfo(System.IO.Path.Combine(PrinterStandIn.PngPrinter.OutputFolder, "供应商测试打印机"));
+                var started = DateTime.UtcNow.AddSeconds(-1);
+                Click(query, "bitPrint");
+                Assert.Single(folder.GetFiles("进货订单查询列表-*-1.png").Where(x => x.LastWriteTimeUtc >= started));
+                Click(query, "menOutExcel");
+                Assert.Contains("导出完成", answer.Texts);
+            });
+            Assert.Equal(5, LineQty(opened));
+            // the sheet: title, column captions, then the order's row
+            using (var file = System.IO.File.OpenRead(xls))
+            {
+                var sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(file).GetSheetAt(0);
+                Assert.Equal("进货订单查询列表", sheet.GetRow(0).GetCell(0).StringCellValue);
+                Assert.Contains(sheet.GetRow(2).Cells, c => c.ToString() == code);
+            }
+        }
+
+        [Fact]
+        public void MakingAPurchaseOrderWithoutProductLinesIsRefused()
+        {
+            var page = new PurchaseSellOrderPage();
+            using (var form = Host(page))
+            using (var answer = new Answer())
+            {
+                FillPurchaseHead(page);
+                // a product chosen, but no size/colour line with a quantity
+                var row = PurchaseRow(1, 1, "A1001", "白色", "L", 0, 30m);
+                row.OrderList.Clear();
+                ((BindingList<PurchaseSellOrderProductListInfo>)Field<GridControl>(page, "gridControl1").DataSource).Add(row);
+                int before = new PurchaseManager().QueryPurchaseSellOrder(new OrderCondition(), false).Value.deserializeObject<List<PurchaseSellOrderInfo>>().Count;
+                Click(page, "bitMade");
+                Assert.Contains("请添加订货商品或填写订货数量！", answer.Texts);
+                Assert.Equal(before, new PurchaseManager().QueryPurchaseSellOrder(new OrderCondition(), false).Value.deserializeObject<List<PurchaseSellOrderInfo>>().Count);
+            }
+        }
+
+        private static bool FillSupplier(System.Windows.Forms.Form dialog, string code, string contact)
+        {
+            if (!(dialog is Pellelor.Business.Supplier.UpDealer.NewUpDealer)) return false;
+            if (code != null)
+            {
+                Field<Control>(dialog, "Code").Text = code;
+                Field<Control>(dialog, "Short").Text = "测试乙";
+                Field<Control>(dialog, "Pym").Text = "CSY";
+                Field<Control>(dialog, "Company").Text = "测试乙服装公司";
+                Field<DevExpress.XtraEditors.BaseEdit>(dialog, "TypeId").EditValue = 1;
+                Field<DevExpress.XtraEditors.BaseEdit>(dialog, "ClassId").EditValue = 1;
+                Field<Control>(dialog, "Province").Text = "广东省";
+                Field<Control>(dialog, "City").Text = "广州市";
+                Field<Control>(dialog, "Area").Text = "天河区";
+                Field<Control>(dialog, "Mobile").Text = "13912345678";
+            }
+            Field<Control>(dialog, "Contact").Text = contact;
+            Field<Button>(dialog, "butOk").PerformClick();
+            return true;
+        }
+
+        [Fact]
+        public void SupplierIsAddedEditedAndListed()
+        {
+            var page = new UpDealerPage();
+            using (Host(page))
+            {
+                using (var answer = new Answer(d => FillSupplier(d, "SJ01", "周经理")))
+                {
+                    Click(page, "bitNew");
+                    Assert.True(answer.Texts.Count == 0, string.Join("|", answer.Texts));
+                }
+                var rows = (IList<UpDealerInfo>)Field<GridControl>(page, "gridControl1").DataSource;
+                var added = rows.Single(x => x.Code == "SJ01");
+                Assert.True(added.Id > 0);
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridView1");
+                view.FocusedRowHandle = rows.IndexOf(added);
+                using (new Answer(d => FillSupplier(d, null, "吴经理")))
+                {
+                    Click(page, "bitEdit");
+                }
+                Assert.Equal("吴经理", added.Contact);
+                var stored = new UpDealer().QueryList(false).Value.deserializeObject<List<UpDealerInfo>>();
+                Assert.Equal("吴经理", stored.Single(x => x.Code == "SJ01").Contact);
+                Assert.Contains(stored, x => x.Code == "S001");
+            }
+        }
+
+        [Fact]
+        public void DepotPageFindsTheStockOfAnItemNumber()
+        {
+            var page = new DepotPage();
+            using (Host(page))
+            using (var answer = new Answer())
+            {
+                Field<Control>(page, "No").Text = "A1001";
+                Call(page, "butFind_Click", null, EventArgs.Empty);
+                var rows = (IList<DepotInfo>)Field<GridControl>(page, "gridControl1").DataSource;
+                Assert.True(rows != null && rows.Count > 0, string.Join("|", answer.Texts));
+                Assert.All(rows, x => Assert.Equal("A1001", x.No));
+                Assert.True(rows.Sum(x => x.Qty) >= 100);
+            }
+        }
+
+        [Fact]
+        public void PaymentToASupplierIsMadeAndFoundInThePaymentQuery()
+        {
+            var page = new PaymentPage();
+            using (Host(page))
+            using (var answer = new Answer())
+            {
+                Choose(page, "CompanyId", "S002");
+                Choose(page, "DepartmentId", "D01");
+                Choose(page, "SubjectId", "1002");
+                Field<Control>(page, "Amount").Text = "500";
+                Click(page, "bitMade");
+                Assert.Contains("制单完成", answer.Texts);
+            }
+            var paid = new FinancialManger().QueryPaymentOrder(new OrderCondition(), false).Value.deserializeObject<List<PaymentInfo>>();
+            var one = paid.Single(x => x.CompanyId == 2);
+            Assert.Equal(500m, one.Amount);
+            Assert.Equal(Pellelor.Enums.PellelorOrderState.Made, one.State);
+        }
+
+        /// <summary>a made purchase order of supplier 1 into depot 2, stored through 007 (its page has its own test)</summary>
+        private static long StorePurchaseOrder()
+        {
+            var order = new UpdatePurchaseSellOrder { Action = Pellelor.Enums.PellelorOrderAction.Made };
+            order.Order.UpDealerId = 1;
+            order.Order.DepartmentId = 2;
+            order.Order.AgentId = 3;
+            order.Order.PurchaseType = Pellelor.Enums.PellelorPurchaseType.NewArrival;
+            order.Order.Date = DateTime.Now;
+            order.Order.Qty = 5;
+            order.Order.Amount = 210m;
+            order.OrderList.Add(new Pellelor.Db.Model.Db.PurchaseSellOrderList { ProductCodeId = 1, Qty = 3, PurchasePrice = 30m, PurchaseAgio = 1 });
+            order.OrderList.Add(new Pellelor.Db.Model.Db.PurchaseSellOrderList { ProductCodeId = 2, Qty = 2, PurchasePrice = 60m, PurchaseAgio = 1 });
+            var reply = new PurchaseSellOrder().CreatePurchaseSellOrder(order, false);
+            Assert.True(reply.Succeed, reply.Message);
+            return Convert.ToInt64(reply.Value.deserializeObject<Dictionary<string, string>>()["id"]);
+        }
+
+        /// <summary>sets the retail 1..3 and trade formulas in the price formula dialog and saves them</summary>
+        private static bool FillFormulas(System.Windows.Forms.Form dialog)
+        {
+            if (!(dialog is Pellelor.Business.Supplier.StockOrder.BatchSet)) return false;
+            Call(dialog, "butEdited_Click", null, EventArgs.Empty);
+            var project = Field<DevExpress.XtraEditors.RadioGroup>(dialog, "radProject");
+            var code = Field<Control>(dialog, "rchCode");
+            string[] formulas = { "[计算结果]=[进价]*2;", "[计算结果]=[进价]*1.8;", "[计算结果]=[进价]*1.5;" };
+            for (int i = 0; i < 3; i++)
+            {
+                project.SelectedIndex = i;
+                code.Text = formulas[i];
+            }
+            var accordion = Field<DevExpress.XtraBars.Navigation.AccordionControl>(dialog, "accordionControl1");
+            accordion.SelectedElement = accordion.Elements[0].Elements[1];
+            code.Text = "[计算结果]=[进价]*1.2;";
+            Field<Button>(dialog, "butOk").PerformClick();
+            return true;
+        }
+
+        [Fact]
+        public void StockInFromThePurchaseOrderTakesTheBatchPriceFormula()
+        {
+            long purchaseId = StorePurchaseOrder();
+            var page = new StockOrderPage();
+            using (Host(page))
+            using (var answer = new Answer(FillFormulas))
+            {
+                var tiles = Field<PellelorTileControl>(page, "TileControl1");
+                var tile = tiles.Groups[0].Items.OfType<PellelorTileItem>().Single(x => x.OrderId == purchaseId);
+                Call(tile, "RaiseClick", tiles);
+                var rows = (IList<StockOrderProductListInfo>)Field<GridControl>(page, "gridControl1").DataSource;
+                Assert.Equal(2, rows.Count);
+                Assert.Equal(5, rows.Sum(x => x.PurchaseQty));
+                Choose(page, "PurchaseType", "XP");
+                Field<PellelorButtonEdit>(page, "AgentId").Value = Agent();
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridView1").SelectAll();
+                // no formula yet: the page offers the formula dialog, then prices with it
+                Click(page, "bitBatchSetPrice");
+                Assert.Contains(answer.Texts, x => x.Contains("您还没有设置价格计算公式"));
+                Click(page, "bitBatchSetPrice");
+                var prices = rows.SelectMany(x => x.PriceList).ToList();
+                Assert.Equal(60m, prices.Single(x => x.ProductId == 1).RetailPrice1);
+                Assert.Equal(54m, prices.Single(x => x.ProductId == 1).RetailPrice2);
+                Assert.Equal(72m, prices.Single(x => x.ProductId == 2).TradePrice);
+                Click(page, "bitMade");
+                Assert.Empty(tiles.Groups[0].Items.OfType<PellelorTileItem>().Where(x => x.OrderId == purchaseId));
+            }
+            var stocked = new PurchaseManager().QueryStockOrder(new OrderCondition(), false).Value.deserializeObject<List<StockOrderQueryInfo>>();
+            var one = stocked.Single();
+            Assert.Equal(5, one.Qty);
+            Assert.Equal(210m, one.Amount);
+            // found in the stock-in query page (today's) and opened with Enter
+            var query = new StockOrderQueryPage();
+            var tabs = HostInTab(query);
+            using (tabs.FindForm())
+            using (var answer = new Answer())
+            {
+                Call(query, "butQuery_Click", null, EventArgs.Empty);
+                Assert.True(((IList)Field<GridControl>(query, "gridControl1").DataSource)?.Count == 1, string.Join("|", answer.Texts));
+                Call(query, "gridView1_KeyDown", null, new KeyEventArgs(Keys.Return));
+                Assert.Equal(5, LineQty(Opened<StockOrderPage>(tabs)));
+            }
+            // the lines keep the retail price 1 that the formula gave
+            var opened = Newtonsoft.Json.Linq.JObject.Parse(new PurchaseManager().OpenStockOrder(one.Id, false).Value.ToString());
+            Assert.Equal(new[] { 60m, 120m }, opened["orderlist"].Select(x => (decimal)x["RetailPrice"]));
+        }
+
+        private static PersonnelSelectInfo Agent()
+        {
+            // the personnel dialog's choice (typing a Chinese name puts it into a GET query, see the report)
+            return new DbCommon().QueryLimitUsers(Pellelor.Enums.PellelorDepartmentType.SalesDepartment, false).Value.deserializeObject<List<PersonnelSelectInfo>>().First(x => x.Name == "王库管");
+        }
+
+        /// <summary>the purchase return job: a made return of 3 pieces to supplier 1 from depot 2, found in its query page</summary>
+        private static long MakePurchaseReturn()
+        {
+            var page = new PurchaseReturnOrderPage();
+            using (Host(page))
+            using (var answer = new Answer())
+            {
+                Choose(page, "UpDealerId", "S001");
+                Choose(page, "ReturnDepotId", "D02");
+                Field<PellelorButtonEdit>(page, "AgentId").Value = Agent();
+                var rows = (BindingList<PurchaseReturnOrderListInfo>)Field<GridControl>(page, "gridControl1").DataSource;
+                rows.Add(new PurchaseReturnOrderListInfo { ProductCodeId = 1, No = "A1001", Specs = "白色", Qty = 3, CostPrice = 30m, DepotQty = 100 });
+                Click(page, "bitMade");
+                Assert.Empty(rows);
+            }
+            Assert.Equal(3, LineQty(FindAndOpen<PurchaseReturnOrderPage>(new PurchaseReturnOrderQueryPage())));
+            var found = new PurchaseManager().QueryPurchaseReturnOrder(new OrderCondition(), false).Value.deserializeObject<List<PurchaseReturnOrderInfo>>().Single();
+            Assert.Equal(3, found.Qty);
+            Assert.Equal(Pellelor.Enums.PellelorOrderState.Made, found.State);
+            return found.Id;
+        }
+
+        [Fact]
+        public void PurchaseReturnIsStockedOutAndSettled()
+        {
+            long returnId = MakePurchaseReturn();
+            var page = new PurchaseReturnOutOrderPage();
+            using (Host(page))
+            using (var answer = new Answer())
+            {
+                var tiles = Field<PellelorTileControl>(page, "TileControl1");
+                Call(tiles.Groups[0].Items.OfType<PellelorTileItem>().Single(x => x.OrderId == returnId), "RaiseClick", tiles);
+                Field<PellelorButtonEdit>(page, "AgentId").Value = Agent();
+                Click(page, "bitOut");
+                Assert.True(answer.Texts.All(x => !x.StartsWith("当前")), string.Join("|", answer.Texts));
+                // all 3 pieces out: the return order is done and leaves the tiles
+                Assert.DoesNotContain(tiles.Groups[0].Items.OfType<PellelorTileItem>(), x => x.OrderId == returnId);
+            }
+            var outs = new PurchaseManager().QueryPurchaseReturnOutOrder(new OrderCondition(), false).Value.deserializeObject<List<PurchaseReturnOutOrderInfo>>();
+            Assert.Equal(3, outs.Single().Qty);
+            var ended = new PurchaseManager().QueryPurchaseReturnOrder(new OrderCondition(), false).Value.deserializeObject<List<PurchaseReturnOrderInfo>>();
+            Assert.Equal(Pellelor.Enums.PellelorOrderState.End, ended.Single(x => x.Id == returnId).State);
+
+            var settle = new PurchaseReturnSettlementOrderPage();
+            using (Host(settle))
+            using (var answer = new Answer())
+            {
+                var tiles = Field<PellelorTileControl>(settle, "TileControl1");
+                var tile = tiles.Groups[0].Items.OfType<PellelorTileItem>().Single();
+                Call(tile, "RaiseClick", tiles);
+                var lines = (IList<PurchaseReturnSettlementOrderListInfo>)Field<GridControl>(settle, "gridControl1").DataSource;
+                Assert.Equal(3, lines.Sum(x => x.Qty));
+                Click(settle, "bitSettle");
+                Assert.Contains("结算完成", answer.Texts);
+            }
+            var settled = new PurchaseManager().QueryPurchaseReturnSettlementOrder(new OrderCondition(), false).Value.deserializeObject<List<PurchaseReturnSettlementOrderQueryInfo>>();
+            Assert.Equal(Pellelor.Enums.PellelorOrderState.Made, settled.Single().State);
+            // both found again in their query pages and opened with their line
+            Assert.Equal(3, LineQty(FindAndOpen<PurchaseReturnOutOrderPage>(new PurchaseReturnOutOrderQueryPage())));
+            Assert.Equal(3, LineQty(FindAndOpen<PurchaseReturnSettlementOrderPage>(new PurchaseReturnSettlementOrderQueryPage())));
+        }
+
+        [Fact]
+        public void ReplenishOrderTakesABatchEditAndABatchDeleteBeforeItIsMade()
+        {
+            var page = new ReplenishOrderPage();
+            using (Host(page))
+            using (var answer = new Answer(d =>
+            {
+                if (d is Pellelor.Business.Supplier.ReplenishOrder.BatchEdit)
+                {
+                    Field<DevExpress.XtraEditors.BaseEdit>(d, "PurchaseQty").EditValue = 4;
+                }
+                else if (d is Pellelor.Business.Supplier.ReplenishOrder.BatchDelete)
+                {
+                    Field<DevExpress.XtraEditors.RadioGroup>(d, "radioGroup1").SelectedIndex = 0;
+                    Field<DevExpress.XtraEditors.BaseEdit>(d, "Dealer").EditValue = 2;
+                }
+                else return false;
+                Field<Button>(d, "butOk").PerformClick();
+                return true;
+            }))
+            {
+                Choose(page, "DepotId", "D02");
+                Choose(page, "SystemDeliveryTypeId", "001");
+                Choose(page, "PurchaseType", "BC");
+                Field<PellelorButtonEdit>(page, "AgentId").Value = Agent();
+                Field<DevExpress.XtraEditors.BaseEdit>(page, "BeginCreateDate").EditValue = DateTime.Today.AddYears(-3);
+                Field<DevExpress.XtraEditors.BaseEdit>(page, "EndCreateDate").EditValue = DateTime.Today;
+                Field<Control>(page, "SaleQty").Text = "0";
+                var productClass = Field<DevExpress.XtraEditors.BaseEdit>(page, "ProductClass");
+                foreach (int cls in new[] { 1, 3 })
+                {
+                    productClass.EditValue = cls;
+                    Call(page, "butCreate_Click", null, EventArgs.Empty);
+                }
+                var rows = (IList<ReplenishListInfo>)Field<GridControl>(page, "gridControl1").DataSource;
+                Assert.Equal(new[] { 1, 2 }, rows.Select(x => x.UpDealerId).OrderBy(x => x));
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridView1").SelectAll();
+                Click(page, "bitBatchUpdate");
+                Assert.All(rows, x => Assert.Equal(4, x.Qty));
+                Click(page, "bitBatchDelete");
+                Assert.Equal(1, rows.Single().UpDealerId);
+                Click(page, "bitMade");
+                Assert.True(answer.Texts.Count(x => x.Contains("不能为空") || x.Contains("请")) == 0, string.Join("|", answer.Texts));
+            }
+            // what the page generated: the line left after the batch delete, with the batch-edited quantity
+            var orders = new PurchaseManager().QueryPurchaseSellOrder(new OrderCondition(), false).Value.deserializeObject<List<PurchaseSellOrderInfo>>();
+            var lines = new PurchaseManager().OpenPurchaseSellOrderList(orders.Last().Id, false).Value.deserializeObject<List<ReplenishListInfo>>();
+            Assert.Equal(4, lines.Single(x => x.UpDealerId == 1).Qty);
+        }
+
+        [Fact]
+        public void EveryTileAndListItemOfTheSupplierMenuOpensItsPage()
+        {
+            var menu = new SupplierMenuPage();
+            using (var form = Host(menu))
+            {
+                var opened = new List<Type>();
+                menu.ItemClick += (s, e) => opened.Add(e.Assembly);
+                foreach (var button in All(menu).OfType<PellelorButton>().Where(b => b.AssemblyType != null))
+                {
+                    Call(menu, "OnItemClick", button, null);
+                }
+                Assert.Equal(15, opened.Count);
+                var failed = new List<string>();
+                foreach (var type in opened)
+                {
+                    try
+                    {
+                        using (new ModalCloser())
+                        using (Host((Control)Activator.CreateInstance(type)))
+                        {
+                            Application.DoEvents();
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        failed.Add(type.Name + ": " + (ex.InnerException ?? ex));
+                    }
+                }
+                Assert.True(failed.Count == 0, string.Join("\n", failed));
+            }
+        }
+    }
+}
