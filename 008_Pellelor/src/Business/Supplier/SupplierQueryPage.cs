@@ -29,10 +29,28 @@ namespace Pellelor.Business.Supplier
         public SupplierQueryPage()
         {
             InitializeComponent();
+            labelControl4.Text = OrganLabel;
+            UpDealerId.Tag = OrganLabel.TrimEnd(':');
+            labelControl5.Text = DepartmentCaption + ":";
+            DepartmentId.Tag = DepartmentCaption;
             gridView1.CustomDrawRowIndicator += gridView_CustomDrawRowIndicator;
         }
 
         #region 子页面给出
+
+        /// <summary>往来单位下拉：单位类型、条件字段、标签与列标题</summary>
+        protected virtual PellelorOrganType OrganType => PellelorOrganType.UpDealer;
+
+        protected virtual string OrganField => "UpDealerId";
+
+        protected virtual string OrganLabel => "供应商:";
+
+        protected virtual string OrganCaption => "单位名称";
+
+        /// <summary>部门下拉：部门类型与标题</summary>
+        protected virtual PellelorDepartmentType DepartmentType => PellelorDepartmentType.Depot;
+
+        protected virtual string DepartmentCaption => "仓库";
 
         /// <summary>列配置与高级查询的单据类型</summary>
         protected virtual PellelorFormType FormType => PellelorFormType.None;
@@ -74,25 +92,25 @@ namespace Pellelor.Business.Supplier
         }
 
         /// <summary>
-        /// 供应商与仓库的下拉数据。取数失败时下拉为空，其余条件照常可用。
+        /// 往来单位与部门的下拉数据。取数失败时下拉为空，其余条件照常可用。
         /// </summary>
         private void GetSystemData()
         {
-            var response = new DbCommon().QueryOrgan(PellelorOrganType.UpDealer, false);
+            var response = new DbCommon().QueryOrgan(OrganType, false);
             if (response.Succeed)
             {
                 UpDealerId.Properties.DataSource = response.Value.deserializeObject<List<OrganInfo>>();
                 UpDealerId.Properties.View.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn() { Caption = "拼音码", FieldName = "Pym", Visible = true });
-                UpDealerId.Properties.View.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn() { Caption = "单位名称", FieldName = "CompanyShort", Visible = true });
+                UpDealerId.Properties.View.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn() { Caption = OrganCaption, FieldName = "CompanyShort", Visible = true });
                 UpDealerId.Properties.ValueMember = "Id";
                 UpDealerId.Properties.DisplayMember = "CompanyShort";
             }
-            response = new DbCommon().QueryDepartments(PellelorDepartmentType.Depot, false);
+            response = new DbCommon().QueryDepartments(DepartmentType, false);
             if (response.Succeed)
             {
                 DepartmentId.Properties.DataSource = response.Value.deserializeObject<List<DepartmentSelectInfo>>();
                 DepartmentId.Properties.View.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn() { Caption = "拼音码", FieldName = "Pym", Visible = true });
-                DepartmentId.Properties.View.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn() { Caption = "仓库", FieldName = "Department", Visible = true });
+                DepartmentId.Properties.View.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn() { Caption = DepartmentCaption, FieldName = "Department", Visible = true });
                 DepartmentId.Properties.ValueMember = "Id";
                 DepartmentId.Properties.DisplayMember = "Department";
             }
@@ -118,7 +136,7 @@ namespace Pellelor.Business.Supplier
         }
 
         /// <summary>
-        /// 条件面板的查询：单号包含、日期范围、供应商与仓库等于。开始日期不能在结束日期之后。
+        /// 条件面板的查询：单号包含、日期范围、往来单位与部门等于。开始日期不能在结束日期之后。
         /// </summary>
         private void butQuery_Click(object sender, EventArgs e)
         {
@@ -144,7 +162,7 @@ namespace Pellelor.Business.Supplier
             }
             if (Convert.ToInt32(UpDealerId.EditValue) != 0)
             {
-                conditions.Add(new PellelorCondition { Operator = PellelorOperator.And, Actor = PellelorActor.Equal, FieldName = "UpDealerId", Value = UpDealerId.EditValue });
+                conditions.Add(new PellelorCondition { Operator = PellelorOperator.And, Actor = PellelorActor.Equal, FieldName = OrganField, Value = UpDealerId.EditValue });
             }
             if (Convert.ToInt32(DepartmentId.EditValue) != 0)
             {
