@@ -403,13 +403,6 @@ namespace Pellelor.Tests
         [Fact]
         public void DownLevelDealerIsAddedWithItsPurchaseChannel()
         {
-            // the province list that is installed beside the program
-            string res = System.IO.Path.Combine(Application.StartupPath, "res");
-            System.IO.Directory.CreateDirectory(res);
-            if (!System.IO.File.Exists(System.IO.Path.Combine(res, "province.xml")))
-            {
-                System.IO.File.WriteAllText(System.IO.Path.Combine(res, "province.xml"), "<root><province name=\"浙江省\"><city name=\"杭州市\"><district name=\"西湖区\"/></city></province></root>");
-            }
             var page = Host(new DownDealerPage());
             using (var answer = new Answerer().On<Pellelor.Business.Customer.DownDealer.NewDownDealer>(d =>
             {
