@@ -226,7 +226,7 @@ namespace Pellelor {
                                 if (File.Exists(@".\upd\gallador.exe")) {
                                     var p = new Process {
                                         StartInfo = {
-                                            FileName = @".\gallador.exe",
+                                            FileName = Path.GetFullPath(@".\upd\gallador.exe"), // Mono looks for a relative program in the current folder, not in WorkingDirectory
                                             WorkingDirectory = Path.GetDirectoryName(Path.GetFullPath(@".\upd\")),
                                             Arguments = "pellelor_shell"
                                         }
@@ -438,7 +438,7 @@ namespace Pellelor {
                     if (File.Exists(@".\upd\gallador.exe")) {
                         var p = new Process {
                             StartInfo = {
-                                FileName = @".\gallador.exe",
+                                FileName = Path.GetFullPath(@".\upd\gallador.exe"), // Mono looks for a relative program in the current folder, not in WorkingDirectory
                                 WorkingDirectory = Path.GetDirectoryName(Path.GetFullPath(@".\upd\")),
                             }
                         };

@@ -181,7 +181,7 @@ namespace Pellelor
                             {
                                 StartInfo =
                                 {
-                                    FileName = @".\gallador.exe",
+                                    FileName = Path.GetFullPath(@".\upd\gallador.exe"), // Mono looks for a relative program in the current folder, not in WorkingDirectory
                                     WorkingDirectory = Path.GetDirectoryName(Path.GetFullPath(@".\upd\")),
                                     Arguments = "pellelor_shell"
                                 }

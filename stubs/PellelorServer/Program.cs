@@ -24,6 +24,8 @@ namespace PellelorServer
         private static readonly Dictionary<string, long> refreshTokens = new Dictionary<string, long>();
         private static readonly Dictionary<string, long> qrCodes = new Dictionary<string, long>();
         private static readonly object gate = new object();
+        // this stand-in's own address, as it listens
+        private static string self;
 
         private static int Main(string[] args)
         {
@@ -36,7 +38,8 @@ namespace PellelorServer
             store = new Store(args.Length > 1 ? Path.GetFullPath(args[1]) : Path.Combine(home, "data"), Path.Combine(home, "seed.json"));
             routes = Route.Load(Path.Combine(home, "routes.txt"));
             var listener = new HttpListener();
-            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            self = "http://127.0.0.1:" + port + "/";
+            listener.Prefixes.Add(self);
             listener.Start();
             Console.WriteLine("PellelorServer: http://127.0.0.1:{0}/ ({1} routes, data in {2})", port, routes.Count, store.Dir);
             while (true)
@@ -83,8 +86,8 @@ namespace PellelorServer
 
         private static JToken Dispatch(HttpListenerRequest req, string path, ref int status, ref byte[] file)
         {
-            // uploaded files, served back under Url.Images()
-            if (path.StartsWith("images/", StringComparison.OrdinalIgnoreCase))
+            // uploaded files, served back under Url.Images(); update packages (update/, see UpdateInfo)
+            if (path.StartsWith("images/", StringComparison.OrdinalIgnoreCase) || path.StartsWith("update/", StringComparison.OrdinalIgnoreCase))
             {
                 string full = Path.GetFullPath(Path.Combine(store.Dir, path));
                 if (full.StartsWith(store.Dir) && File.Exists(full))
@@ -140,6 +143,8 @@ namespace PellelorServer
                     }
                     qrCodes.Remove(qr);
                     return IssueToken(store.Table("Account").OfType<JObject>().First(a => (long)a["Id"] == scanned));
+                case "update":
+                    return UpdateInfo(route.Entity);
             }
             if (!route.Options.ContainsKey("public"))
             {
@@ -161,6 +166,23 @@ namespace PellelorServer
                 }
             }
             return store.Run(route, query, body, files);
+        }
+
+        /// <summary>
+        /// the update on offer: the entity's first record, where a package Url that is relative (update/&lt;file&gt;,
+        /// a file of the data folder's update/) gets this stand-in's own address
+        /// </summary>
+        private static JToken UpdateInfo(string entity)
+        {
+            var info = (JObject)store.Table(entity).FirstOrDefault()?.DeepClone();
+            foreach (JObject version in (info?["UpdateVersion"] as JArray)?.OfType<JObject>() ?? Enumerable.Empty<JObject>())
+            {
+                if (!Uri.IsWellFormedUriString((string)version["Url"], UriKind.Absolute))
+                {
+                    version["Url"] = self + (string)version["Url"];
+                }
+            }
+            return Store.Ok(info);
         }
 
         /// <summary>form body of Login: grant_type=password&amp;username=..&amp;password=.. (or refresh_token)</summary>
