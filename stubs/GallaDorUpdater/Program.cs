@@ -28,7 +28,6 @@ namespace GallaDor
                 log.AppendLine(Path.GetFileName(file) + ": " + Read(file));
             }
             File.AppendAllText(Path.Combine(home, "gallador-standin.log"), log.ToString());
-            Console.Write(log);
             return 0;
         }
 

@@ -58,7 +58,7 @@ namespace PhoneStandIn
             {
                 return 2;
             }
-            var lines = new JArray(Line("P001", "纯棉T恤", "白色", "L", 2, 49M), Line("P002", "羊毛围巾", "红色", "", 1, 59M));
+            var lines = new JArray(Line("P001", "纯棉T恤", 2, 49M), Line("P002", "羊毛围巾", 1, 59M));
             decimal total = 0;
             foreach (JToken line in lines)
             {
@@ -83,9 +83,9 @@ namespace PhoneStandIn
             return 0;
         }
 
-        private static JObject Line(string no, string commodity, string specs, string model, int qty, decimal price)
+        private static JObject Line(string no, string commodity, int qty, decimal price)
         {
-            return new JObject { ["No"] = no, ["Commodity"] = commodity, ["Specs"] = specs, ["Model"] = model, ["Qty"] = qty, ["RetailPrice"] = price, ["Amount"] = qty * price };
+            return new JObject { ["No"] = no, ["Commodity"] = commodity, ["Qty"] = qty, ["RetailPrice"] = price, ["Amount"] = qty * price };
         }
 
         private static JObject Action(string merchant, string actionType, JObject inner)

@@ -78,22 +78,45 @@ namespace Pellelor.Tests
             Directory.Delete(dir, true);
         }
 
+        /// <summary>
+        /// The start's update (Program.Main): the stand-in's offer (README: offer/ copied into its data folder) is
+        /// downloaded, extracted and installed into upd/ by GallaDorHelper with Program's handlers, which then start
+        /// the updater stand-in; its file version stays below the offer, so 在线更新 asks to restart.
+        /// </summary>
         [Fact]
-        public void UpdatePackageIsExtractedIntoAFolderBesideIt()
+        public void StartDownloadsTheOfferedUpdateInstallsItAndStartsTheUpdater()
         {
-            var dir = Path.Combine(Path.GetTempPath(), "pellelor-zip-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(dir, "src", "sub"));
-            File.WriteAllText(Path.Combine(dir, "src", "a.txt"), "甲");
-            File.WriteAllText(Path.Combine(dir, "src", "sub", "b.txt"), "乙");
-            var zip = Path.Combine(dir, "pack.zip");
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            using (var server = new ServerFixture())
+            {
+                string package = PrintServiceTests.Built("stubs/GallaDorUpdater/bin/Release/offer/update/gallador.zip");
+                Directory.CreateDirectory(Path.Combine(server.DataDir, "update"));
+                File.Copy(package, Path.Combine(server.DataDir, "update", "gallador.zip"));
+                File.Copy(Path.Combine(package, "..", "..", "UpdateInfo.json"), Path.Combine(server.DataDir, "UpdateInfo.json"), true);
+                try
+                {
+                    var info = Pellelor.Db.Utils.PellelorResponseExtensions.deserializeObject<GallaDorInfo>(new Pellelor.Db.Data.Systems().QueryUpdateInfo().Value);
+                    var helper = new GallaDorHelper(null, info);
+                    Assert.Equal($"http://127.0.0.1:{ServerFixture.Port}/update/gallador.zip", Assert.Single(helper.DownLoadList).Key);
+                    var program = typeof(MainForm).Assembly.GetType("Pellelor.Program", true);
+                    helper.OnDownloadCompleted += (GallaDorHelper.OnDownloadCompleteHandler)Delegate.CreateDelegate(typeof(GallaDorHelper.OnDownloadCompleteHandler), program, "UpdateHelper_OnDownloadCompleted");
+                    helper.OnExtracted += (GallaDorHelper.OnExtractedHandler)Delegate.CreateDelegate(typeof(GallaDorHelper.OnExtractedHandler), program, "UpdateHelper_OnExtracted");
+                    helper.OnUpdated += (GallaDorHelper.OnUpdatedHandler)Delegate.CreateDelegate(typeof(GallaDorHelper.OnUpdatedHandler), program, "UpdateHelper_OnUpdated");
+                    helper.DownLoad();
 
-            new PellelorZipHelper().Zips(new Dictionary<string, string> { [Path.Combine(dir, "src", "a.txt")] = "a.txt", [Path.Combine(dir, "src", "sub", "b.txt")] = "sub/b.txt" }, zip);
-            Assert.True(new PellelorZipHelper().Extract(zip, zip));
-
-            var files = Directory.GetFiles(Path.Combine(dir, "pack"), "*.txt", SearchOption.AllDirectories).Select(File.ReadAllText).OrderBy(x => x).ToList();
-            Assert.Equal(new[] { "乙", "甲" }.OrderBy(x => x), files);
-            Assert.False(new PellelorZipHelper().Extract(Path.Combine(dir, "none.zip"), zip));
-            Directory.Delete(dir, true);
+                    string log = Path.Combine("upd", "gallador-standin.log");
+                    for (int i = 0; i < 150 && !File.Exists(log); i++) System.Threading.Thread.Sleep(200);
+                    System.Threading.Thread.Sleep(1000);
+                    string said = File.ReadAllText(log);
+                    Assert.Contains("with: pellelor_shell", said);
+                    Assert.Contains("\"Version\": \"1.1.0.0\"", said);
+                    Assert.True(new Version(System.Diagnostics.FileVersionInfo.GetVersionInfo(Path.Combine("upd", "gallador.exe")).FileVersion) < new Version(info.Version));
+                }
+                finally
+                {
+                    if (Directory.Exists("upd")) Directory.Delete("upd", true);
+                }
+            }
         }
 
         [Fact]

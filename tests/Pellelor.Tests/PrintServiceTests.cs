@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
@@ -38,24 +39,21 @@ namespace Pellelor.Tests
             new Pellelor.Helper.PellelorSerializeHelper().JsonSerialize(cache, user.CachePath, Pellelor.Enums.PellelorEncryptType.Base64);
         }
 
+        /// <summary>The first of these paths that exists, beside the tests or in a folder above them (the build outputs).</summary>
+        internal static string Built(params string[] paths)
+        {
+            for (var d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); d != null; d = d.Parent)
+            {
+                string found = paths.Select(p => Path.Combine(d.FullName, p)).FirstOrDefault(File.Exists);
+                if (found != null) return found;
+            }
+            throw new FileNotFoundException(paths[0] + ": build the solution first");
+        }
+
         /// <summary>Pellelor.PrintService.exe: beside the tests, or in 004's build output.</summary>
         private static Assembly Service()
         {
-            string found = null;
-            for (var d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); d != null && found == null; d = d.Parent)
-            {
-                foreach (var candidate in new[]
-                {
-                    Path.Combine(d.FullName, "Pellelor.PrintService.exe"),
-                    Path.Combine(d.FullName, "004_PellelorPrintService", "bin", "Release", "Pellelor.PrintService.exe"),
-                    Path.Combine(d.FullName, "004_PellelorPrintService", "bin", "Debug", "Pellelor.PrintService.exe")
-                })
-                {
-                    if (found == null && File.Exists(candidate)) found = candidate;
-                }
-            }
-            if (found == null) throw new FileNotFoundException("Pellelor.PrintService.exe: build the solution first");
-            return Assembly.LoadFrom(found);
+            return Assembly.LoadFrom(Built("Pellelor.PrintService.exe", "004_PellelorPrintService/bin/Release/Pellelor.PrintService.exe", "004_PellelorPrintService/bin/Debug/Pellelor.PrintService.exe"));
         }
 
         private sealed class Running : IDisposable
@@ -177,38 +175,34 @@ namespace Pellelor.Tests
         }
 
         [Fact]
-        public void PrintJobSentByTcpIsPrintedWithTheOrdersData()
+        public void PhoneStandInFindsTheServiceAndItsTicketIsPrinted()
         {
             WriteClientCache();
-            var ticket = new TorsaZo.Input.RetailTicket();
-            ticket.OrderInfo.Code = "LS-PS-" + _Merchant;
-            ticket.OrderInfo.Store = "一号门店";
-            ticket.SourceList.Add(new TorsaZo.Data.RetailTicketProductInfo { No = "B002", Commodity = "羊毛围巾", Qty = 2, RetailPrice = 59M, Amount = 118M });
-            int before = PrintedJobs().Length;
-
             using (new Running())
             {
-                string reply = SendJob(PrintJob(_Merchant, ticket));
-                Assert.NotNull(reply);
-                var dialogue = JObject.Parse(reply);
-                Assert.Equal("dialogue", (string)dialogue["MessageType"]);
-                Assert.Equal("successed_message", (string)dialogue["Message"]["DialogueType"]);
+                // the shop's phone: broadcast, then the print job by TCP (mono PhoneStandIn.exe print <merchant id>)
+                var phone = Process.Start(new ProcessStartInfo("mono", $"\"{Built("stubs/PhoneStandIn/bin/Release/PhoneStandIn.exe")}\" print {_Merchant}") { UseShellExecute = false, RedirectStandardOutput = true });
+                string said = phone.StandardOutput.ReadToEnd();
+                Assert.True(phone.WaitForExit(20000));
+                Assert.Equal(0, phone.ExitCode);
+                Assert.Contains("successed_message", said);
+                string code = said.Split('\n').First(x => x.StartsWith("ticket: ")).Substring(8).Trim();
 
                 string job = null;
                 for (int i = 0; i < 100 && job == null; i++)
                 {
-                    job = PrintedJobs().FirstOrDefault(f => File.ReadAllText(f).Contains(ticket.OrderInfo.Code));
+                    job = PrintedJobs().FirstOrDefault(f => File.ReadAllText(f).Contains(code));
                     if (job == null) Thread.Sleep(200);
                 }
                 Assert.NotNull(job);
                 string text = File.ReadAllText(job);
+                Assert.Contains("纯棉T恤", text);
                 Assert.Contains("羊毛围巾", text);
-                Assert.Contains("一号门店", text);
+                Assert.Contains("157.00", text);
                 Assert.True(File.Exists(job.Substring(0, job.Length - 4) + "-1.png"));
-                Assert.True(PrintedJobs().Length > before);
 
                 // 未知商户：拒绝打印
-                string refused = SendJob(PrintJob("ps-unknown-merchant", ticket));
+                string refused = SendJob(PrintJob("ps-unknown-merchant", new TorsaZo.Input.RetailTicket()));
                 Assert.Contains("非法用户", refused);
             }
         }
