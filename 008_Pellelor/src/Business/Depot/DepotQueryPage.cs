@@ -1,61 +1,19 @@
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraTab;
-using Pellelor.Business.Common;
-using Pellelor.Class;
-using Pellelor.Db.Data;
-using Pellelor.Db.Model.Input;
-using Pellelor.Db.Model.View;
-using Pellelor.Db.Utils;
-using Pellelor.Enums;
 using Pellelor.Extensions;
-using Pellelor.GridView;
 using Pellelor.Helper;
-using Pellelor.Limit.Base;
 using Pellelor.Web;
-using System;
-using System.Collections;
-using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace Pellelor.Business.Depot
 {
     /// <summary>
-    /// 仓库单据查询（调拨、出库、入库、配送、调价、盘点、报溢、报损、批发退货查询共用）:
-    /// 左侧条件面板（单号、日期、仓库），表格，查询/高级查询/查看原单/打印/导出。
+    /// 仓库单据查询（调拨、出库、入库、配送、调价、盘点、报溢、报损、批发退货查询共用）：供应商单据查询页的条件面板，
+    /// 没有往来单位（单号、日期、仓库），表格，查询/高级查询/查看原单/打印/导出。
     /// 每个查询页只给出它的单据类型、DepotManager 的查询与打开调用和原单页面。
     /// </summary>
-    public partial class DepotQueryPage : Controls.PellelorControls.Pages.TabPage
+    public class DepotQueryPage : Supplier.SupplierQueryPage
     {
-        public DepotQueryPage()
-        {
-            InitializeComponent();
-            gridView1.CustomDrawRowIndicator += gridView_CustomDrawRowIndicator;
-        }
-
-        #region 子页面给出
-
-        /// <summary>列配置与高级查询的单据类型</summary>
-        protected virtual PellelorFormType FormType => PellelorFormType.None;
-
-        /// <summary>打印与导出的标题</summary>
-        protected virtual string Title => Text;
-
-        /// <summary>权限项（打印、导出）</summary>
-        protected virtual PellelorLimitQueryItem LimitItem => new PellelorLimitQueryItem();
-
-        /// <summary>查询，返回 Value 为单据列表</summary>
-        protected virtual PellelorResponse Query(OrderCondition condition) => null;
-
-        /// <summary>把查询结果读成表格数据源</summary>
-        protected virtual IList ReadRows(string value) => null;
-
-        /// <summary>行的单据 Id</summary>
-        protected virtual long RowId(object row) => 0;
-
-        /// <summary>打开原单（查询页所在的 XtraTabControl 中）</summary>
-        protected virtual void OpenOrder(long orderId, XtraTabControl tabControl)
-        {
-        }
+        protected override bool HasOrgan => false;
 
         /// <summary>
         /// 以只读方式打开原单页面 T，数据为 DepotManager 打开调用的结果
@@ -69,192 +27,5 @@ namespace Pellelor.Business.Depot
             }
             new PellelorOpenOrderHelper<T>().OpenOrder(caption, response.Value, tabControl, x => { });
         }
-
-        #endregion
-
-        protected override void OnLoad(EventArgs e)
-        {
-            base.OnLoad(e);
-            if (DesignMode)
-            {
-                return;
-            }
-            Columns = PellelorGridViewHelper.CreateColumns(gridView1, FormType);
-            BeginDate.EditValue = Limit.Com.Date.Date;
-            EndDate.EditValue = Limit.Com.Date.Date;
-            GetSystemData();
-            gridView1_RowCountChanged(gridView1, EventArgs.Empty);
-        }
-
-        /// <summary>
-        /// 仓库的下拉数据。取数失败时下拉为空，其余条件照常可用。
-        /// </summary>
-        private void GetSystemData()
-        {
-            var response = new DbCommon().QueryDepartments(PellelorDepartmentType.Depot, false);
-            if (response.Succeed)
-            {
-                DepartmentId.Properties.DataSource = response.Value.deserializeObject<List<DepartmentSelectInfo>>();
-                DepartmentId.Properties.View.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn() { Caption = "拼音码", FieldName = "Pym", Visible = true });
-                DepartmentId.Properties.View.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn() { Caption = "仓库", FieldName = "Department", Visible = true });
-                DepartmentId.Properties.ValueMember = "Id";
-                DepartmentId.Properties.DisplayMember = "Department";
-            }
-        }
-
-        /// <summary>
-        /// 查询并绑定表格；没有数据时表格清空并提示。
-        /// </summary>
-        private void QueryData(OrderCondition condition)
-        {
-            var response = Query(condition);
-            if (!response.Succeed)
-            {
-                response.showMessage(this);
-                return;
-            }
-            var rows = ReadRows(response.Value?.ToString());
-            gridControl1.DataSource = rows;
-            if (rows == null || rows.Count == 0)
-            {
-                ShowMessage("没有查询到相关数据!");
-            }
-        }
-
-        /// <summary>
-        /// 条件面板的查询：单号包含、日期范围、仓库等于。开始日期不能在结束日期之后。
-        /// </summary>
-        private void butQuery_Click(object sender, EventArgs e)
-        {
-            DateTime? begin = BeginDate.EditValue as DateTime?;
-            DateTime? end = EndDate.EditValue as DateTime?;
-            if (begin != null && end != null && begin.Value.Date > end.Value.Date)
-            {
-                ShowMessage("查询开始日期不能在结束日期之后!");
-                return;
-            }
-            var conditions = new List<PellelorCondition>();
-            if (!string.IsNullOrWhiteSpace(No.Text))
-            {
-                conditions.Add(new PellelorCondition { Operator = PellelorOperator.And, Actor = PellelorActor.Contains, FieldName = "No", Value = No.Text.Trim() });
-            }
-            if (begin != null)
-            {
-                conditions.Add(new PellelorCondition { Operator = PellelorOperator.And, Actor = PellelorActor.GreaterEqual, FieldName = "BeginDate", Value = begin.Value.ToString("yyyy-MM-dd") });
-            }
-            if (end != null)
-            {
-                conditions.Add(new PellelorCondition { Operator = PellelorOperator.And, Actor = PellelorActor.LessEqual, FieldName = "EndDate", Value = end.Value.ToString("yyyy-MM-dd") });
-            }
-            if (Convert.ToInt32(DepartmentId.EditValue) != 0)
-            {
-                conditions.Add(new PellelorCondition { Operator = PellelorOperator.And, Actor = PellelorActor.Equal, FieldName = "DepartmentId", Value = DepartmentId.EditValue });
-            }
-            QueryData(new OrderCondition() { Conditions = conditions });
-        }
-
-        #region 工具栏
-
-        /// <summary>高级查询</summary>
-        private void bitQuery_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
-        {
-            try
-            {
-                using (var find = new FindForm(FormType))
-                {
-                    if (find.ShowDialog() == DialogResult.OK)
-                    {
-                        QueryData(new OrderCondition() { Conditions = find.Value as List<PellelorCondition> ?? new List<PellelorCondition>() });
-                    }
-                }
-            }
-            catch (ObjectDisposedException)
-            {
-            }
-            catch (Exception ex)
-            {
-                if (PellelorExceptionHelper.HandleException(ex))
-                    throw;
-            }
-        }
-
-        private void bitOpen_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
-        {
-            OpenFocused();
-        }
-
-        private void bitPrint_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
-        {
-            PrintGrid(gridView1, Title, Limit.Com.Setting.Printer.ReportPrinter);
-        }
-
-        private void menOutExcel_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
-        {
-            ExpExportGrid(gridView1, Limit.Com.User.Company, Title, PellelorExportExt.Xls);
-        }
-
-        private void menOutPdf_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
-        {
-            ExpExportGrid(gridView1, Limit.Com.User.Company, Title, PellelorExportExt.Pdf);
-        }
-
-        #endregion
-
-        #region 表格
-
-        private void gridView1_RowCountChanged(object sender, EventArgs e)
-        {
-            bitOpen.Enabled = gridView1.RowCount > 0;
-            bitPrint.Enabled = gridView1.RowCount > 0 && LimitItem.Print.AllowPrint;
-            menPrint.Enabled = LimitItem.Print.AllowPrint;
-            menOutExcel.Enabled = LimitItem.Print.AllowExport;
-            menOutPdf.Enabled = LimitItem.Print.AllowExport;
-        }
-
-        /// <summary>只有双击在行上才打开原单。</summary>
-        private void gridView1_DoubleClick(object sender, EventArgs e)
-        {
-            var ee = e as DevExpress.Utils.DXMouseEventArgs;
-            GridHitInfo info = ee == null ? null : gridView1.CalcHitInfo(ee.Location);
-            if (info != null && (info.InRow || info.InRowCell))
-            {
-                OpenFocused();
-            }
-        }
-
-        private void gridView1_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.Return)
-            {
-                OpenFocused();
-            }
-        }
-
-        private void OpenFocused()
-        {
-            var row = gridView1.GetFocusedRow();
-            if (row != null)
-            {
-                OpenOrder(RowId(row), Parent?.Parent as XtraTabControl);
-            }
-        }
-
-        #endregion
-
-        #region 日期按钮
-
-        private void butToday_Click(object sender, EventArgs e)
-        {
-            BeginDate.EditValue = DateTime.Today;
-            EndDate.EditValue = DateTime.Today;
-        }
-
-        private void butMonth_Click(object sender, EventArgs e)
-        {
-            BeginDate.EditValue = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
-            EndDate.EditValue = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(1).AddDays(-1);
-        }
-
-        #endregion
     }
 }

@@ -33,10 +33,20 @@ namespace Pellelor.Business.Supplier
             UpDealerId.Tag = OrganLabel.TrimEnd(':');
             labelControl5.Text = DepartmentCaption + ":";
             DepartmentId.Tag = DepartmentCaption;
+            if (!HasOrgan)
+            {
+                labelControl4.Visible = UpDealerId.Visible = false;
+                labelControl5.Top -= 50;
+                DepartmentId.Top -= 50;
+                butQuery.Top -= 50;
+            }
             gridView1.CustomDrawRowIndicator += gridView_CustomDrawRowIndicator;
         }
 
         #region 子页面给出
+
+        /// <summary>是否有往来单位下拉（仓库单据查询没有）</summary>
+        protected virtual bool HasOrgan => true;
 
         /// <summary>往来单位下拉：单位类型、条件字段、标签与列标题</summary>
         protected virtual PellelorOrganType OrganType => PellelorOrganType.UpDealer;
@@ -96,8 +106,8 @@ namespace Pellelor.Business.Supplier
         /// </summary>
         private void GetSystemData()
         {
-            var response = new DbCommon().QueryOrgan(OrganType, false);
-            if (response.Succeed)
+            var response = HasOrgan ? new DbCommon().QueryOrgan(OrganType, false) : null;
+            if (response?.Succeed == true)
             {
                 UpDealerId.Properties.DataSource = response.Value.deserializeObject<List<OrganInfo>>();
                 UpDealerId.Properties.View.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn() { Caption = "拼音码", FieldName = "Pym", Visible = true });
