@@ -143,7 +143,7 @@ namespace PellelorServer
                     }
                     qrCodes.Remove(qr);
                     return IssueToken(store.Table("Account").OfType<JObject>().First(a => (long)a["Id"] == scanned));
-                case "update":
+                case "offer":
                     return UpdateInfo(route.Entity);
             }
             if (!route.Options.ContainsKey("public"))
