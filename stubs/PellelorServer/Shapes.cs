@@ -472,7 +472,7 @@ namespace PellelorServer
                 foreach (var sku in skus)
                 {
                     var row = (JObject)sku.Value.DeepClone();
-                    row["DepartmentId"] = depot;
+                    row["DepartmentId"] = row["DepotId"] = depot;
                     row["Department"] = null;
                     row["DepotQty"] = row["Qty"] = N(qty.TryGetValue(Tuple.Create(depot, sku.Key), out decimal n) ? n : 0);
                     row["CostPrice"] = row["PurchasePrice"];

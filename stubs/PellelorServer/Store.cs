@@ -552,7 +552,10 @@ namespace PellelorServer
                 }
                 return lower.StartsWith("end") ? own.Value < date.Date.AddDays(1) : own.Value >= date.Date;
             }
-            JToken field = row.GetValue(name, StringComparison.OrdinalIgnoreCase)
+            // a number for a field whose value is a name with an id beside it (ProductClass, ProductClassId) is that id
+            JToken named = row.GetValue(name, StringComparison.OrdinalIgnoreCase);
+            JToken field = (named?.Type == JTokenType.String && !decimal.TryParse((string)named, out _) && decimal.TryParse(text, out _) ? row.GetValue(name + "Id", StringComparison.OrdinalIgnoreCase) : null)
+                ?? named
                 ?? row.GetValue(name + "Id", StringComparison.OrdinalIgnoreCase)
                 ?? (lower == "no" ? row["Code"] : null)
                 ?? (lower.EndsWith("id") && name.Length > 2 ? row.GetValue(name.Substring(0, name.Length - 2), StringComparison.OrdinalIgnoreCase) : null);

@@ -411,7 +411,7 @@ namespace Pellelor.Business.Depot
                         }
                         // Products already in the list, compared through IProductCode, are
                         // skipped. New rows start at Qty 1.
-                        orderlist.addRange(list.Cast<IProductCode>().Except(orderlist.Cast<IProductCode>()).castTo<RequisitionOrderListInfo, int>("Qty", 1));
+                        orderlist.addRange(list.Cast<IProductCode>().Except(orderlist.Cast<IProductCode>()).Cast<DepotQtyListInfo>().castTo<RequisitionOrderListInfo, int>("Qty", 1));
                     }
                 }
             }
