@@ -1,5 +1,5 @@
 // Stand-in for the shop's web service: the staff routes that change more than one record
-// (an offer entry filed and admitted, the members of a permission group).
+// (an offer entry filed and admitted, a contract signed for a staff member, the members of a permission group).
 using System;
 using System.Linq;
 using Newtonsoft.Json.Linq;
@@ -41,15 +41,49 @@ namespace PellelorServer
             JArray staff = Table("Personnel");
             long id = staff.OfType<JObject>().Select(r => (long?)Head(r)["Id"] ?? 0).DefaultIfEmpty(0).Max() + 1;
             long departmentId = (long?)audit["DepartmentId"] ?? 0;
-            staff.Add(new JObject
+            JObject person = new JObject
             {
                 ["Id"] = id, ["WorkId"] = id.ToString("D4"), ["Name"] = entry["RealName"], ["Sex"] = entry["Sex"], ["Mobile"] = entry["Mobile"],
                 ["UserId"] = entry["UserId"], ["ImageUrl"] = entry["ImageUrl"], ["DepartmentId"] = departmentId,
                 ["Department"] = Record("Department", departmentId)?["Department"], ["EntryDate"] = audit["EntryDate"], ["LimitId"] = 0
+            };
+            staff.Add(person);
+            // the new member has no contract yet: 未签订 (ContractType 1) in 合同管理
+            Table("Contract").Add(new JObject
+            {
+                ["Id"] = Table("Contract").OfType<JObject>().Select(r => (long?)r["Id"] ?? 0).DefaultIfEmpty(0).Max() + 1, ["WorkId"] = id,
+                ["Name"] = person["Name"], ["Department"] = person["Department"], ["CurrentDepartment"] = person["Department"],
+                ["EntryDate"] = person["EntryDate"], ["IsQuited"] = false, ["ContractType"] = 1
             });
             Save("OfferEntry");
             Save("Personnel");
+            Save("Contract");
             return Ok(id);
+        }
+
+        /// <summary>sign: the posted contract of staff member WorkId takes the place of that member's unsigned contract (Id),
+        /// or, renewing, ends the old one (ContractType 16); it gets the member's name, department and entry date</summary>
+        private JToken Sign(Route route, JObject posted)
+        {
+            JObject person = Table("Personnel").OfType<JObject>().Select(Head).FirstOrDefault(p => Same(p["WorkId"], posted?["WorkId"]?.ToString()));
+            if (person == null)
+            {
+                return Tip("2001", "员工不存在");
+            }
+            JObject old = Find("Contract", (long?)posted["Id"] ?? 0);
+            var contract = (JObject)posted.DeepClone();
+            contract["Id"] = old != null && (int?)old["ContractType"] == 1 ? old["Id"] : 0;
+            if (old != null && (int?)old["ContractType"] != 1)
+            {
+                old["ContractType"] = 16;
+            }
+            contract["Name"] = person["Name"];
+            contract["CurrentDepartment"] = person["Department"];
+            contract["EntryDate"] = old?["EntryDate"] ?? person["EntryDate"];
+            contract["IsQuited"] = false;
+            contract["CreateDateTime"] = DateTime.Now;
+            SetFields(route, contract);
+            return Ok(new JObject { ["id"] = Insert("Contract", contract, null)["Id"].ToString() });
         }
 
         /// <summary>members: the posted PersonnelId list joins permission group GroupId</summary>

@@ -164,6 +164,8 @@ namespace PellelorServer
                     return Apply(body);
                 case "admit":
                     return Admit(body as JObject);
+                case "sign":
+                    return Sign(route, body as JObject ?? new JObject());
                 case "members":
                     return Members(body as JObject);
                 case "upload":

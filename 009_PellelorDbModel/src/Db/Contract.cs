@@ -7,11 +7,6 @@ namespace Pellelor.Db.Model.Db
     public class Contract : CreateContract
     {
         /// <summary>
-        /// 编号
-        /// </summary>
-        private Int32 _id;
-
-        /// <summary>
         /// 截止时间
         /// </summary>
         private DateTime? _dissolvedate;
@@ -25,17 +20,6 @@ namespace Pellelor.Db.Model.Db
         /// 创建时间
         /// </summary>
         private DateTime? _createdatetime;
-
-        /// <summary>
-        /// 编号
-        /// </summary>
-        public Int32 Id
-        {
-            // Notification uses OnPropertyChanged inherited from CreateContract, and the names
-            // must match the properties.
-            get { return _id; }
-            set { _id = value; OnPropertyChanged("Id"); }
-        }
 
         /// <summary>
         /// 截止时间

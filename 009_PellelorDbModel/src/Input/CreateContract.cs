@@ -15,6 +15,8 @@ namespace Pellelor.Db.Model.Input
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(name));
         }
 
+        private int _id;
+        private int _workid;
         private string _no = "";
         private DateTime? _signingdate;
         private DateTime? _begindate;
@@ -27,6 +29,14 @@ namespace Pellelor.Db.Model.Input
         private string _workaddress = "";
         private string _remark = "";
 
+        /// <summary>
+        /// 合同编号：签订时为员工待签订/待续签的那一份
+        /// </summary>
+        public int Id { get => _id; set { _id = value; OnPropertyChanged("Id"); } }
+        /// <summary>
+        /// 员工工号
+        /// </summary>
+        public int WorkId { get => _workid; set { _workid = value; OnPropertyChanged("WorkId"); } }
         public string No { get => _no; set { _no = value; OnPropertyChanged("No"); } }
         public DateTime? SigningDate { get => _signingdate; set { _signingdate = value; OnPropertyChanged("SigningDate"); } }
         public DateTime? BeginDate { get => _begindate; set { _begindate = value; OnPropertyChanged("BeginDate"); } }

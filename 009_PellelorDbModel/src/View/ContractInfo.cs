@@ -10,7 +10,6 @@ namespace Pellelor.Db.Model.View
     /// </summary>
     public class ContractInfo : Contract
     {
-        private int _workid;
         private string _name = "";
         private string _currentdepartment = "";
         private System.Nullable<System.DateTime> _entrydate;
@@ -18,15 +17,6 @@ namespace Pellelor.Db.Model.View
         /// New rows default to NotSigned unless set otherwise.
         /// </summary>
         private PellelorContractType _contracttype = PellelorContractType.NotSigned;
-        public int WorkId
-        {
-            get { return _workid; }
-            set
-            {
-                _workid = value;
-                OnPropertyChanged("WorkId");
-            }
-        }
         public string Name
         {
             get { return _name; }
