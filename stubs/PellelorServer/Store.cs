@@ -166,6 +166,14 @@ namespace PellelorServer
                     return Admit(body as JObject);
                 case "sign":
                     return Sign(route, body as JObject ?? new JObject());
+                case "targets":
+                    return Targets(IdOf(args), int.TryParse(Arg(args, "year"), out int year) ? year : DateTime.Now.Year);
+                case "settargets":
+                    return SetTargets(body as JObject);
+                case "groupdepartments":
+                    return Ok(new JArray(GroupDepartments(IdOf(args))));
+                case "groupstaff":
+                    return Ok(new JArray(GroupStaff(IdOf(args)).Select(p => new JObject { ["Id"] = p["Id"], ["WorkId"] = (long)Num(p["WorkId"]) })));
                 case "members":
                     return Members(body as JObject);
                 case "upload":

@@ -421,6 +421,50 @@ namespace Pellelor.Tests
             Assert.Equal(80000m, saved.Single(x => x.Amount > 0 && x.SaleTargetGroupId == rows[0].SaleTargetGroupId).Amount);
         }
 
+        /// <summary>A team skill-target group of 一号门店's 一组 lists its staff; two months of 客单价 next year are typed into the grid, saved and read back.</summary>
+        [Fact]
+        public void SkillTargetGroupIsMadeAndTwoMonthsOfATargetAreSavedAndReadBack()
+        {
+            var page = Host(new TargetPage());
+            using (var answer = new Answerer()
+                .On<Pellelor.Business.Human.Target.EditTargetGroup>(d => { Call(d, "butNew_Click"); Ok(d); })
+                .On<Pellelor.Business.Human.Target.NewTargetGroup>(d =>
+                {
+                    Get<DevExpress.XtraEditors.RadioGroup>(d, "Type").SelectedIndex = 1;
+                    Get<Control>(d, "Title").Text = "门店技能组";
+                    var departments = Get<DevExpress.XtraTreeList.TreeList>(d, "DepartmentId");
+                    departments.SetNodeCheckState(departments.GetNodeList().First(n => n.ParentNode != null && Convert.ToInt32(n.ParentNode.GetValue("Id")) == 3 && Convert.ToInt32(n.GetValue("Id")) == 1), CheckState.Checked);
+                    Ok(d);
+                }))
+            {
+                Call(page, "bitEditGroup_ItemClick");
+                Assert.True(answer.Messages.Count == 0, answer.Text);
+            }
+            int year = Com.Date.Year + 1;
+            Set(page, "cmbYear", year);
+            var tree = Get<DevExpress.XtraTreeList.TreeList>(page, "trlList");
+            tree.FocusedNode = tree.GetNodeList().First(n => (string)n.GetValue("Title") == "门店技能组");
+            Pump(50);
+            var view = View(page);
+            Assert.Equal("李营业员", Focus<TargetInfo>(page, x => true).PersonnelName);
+            foreach (var cell in new[] { Tuple.Create("Jan_PerCustomer", "300"), Tuple.Create("Feb_PerCustomer", "320") })
+            {
+                view.FocusedColumn = view.Columns[cell.Item1];
+                view.ShowEditor();
+                Assert.True(view.ActiveEditor != null, cell.Item1 + " not editable");
+                view.ActiveEditor.Text = cell.Item2;
+                view.CloseEditor();
+            }
+            using (var answer = new Answerer())
+            {
+                Call(page, "bitSave_ItemClick");
+                Assert.True(answer.Messages.Count == 1, answer.Text);
+            }
+            Call(page, "cmbYear_SelectedIndexChanged");
+            var row = Focus<TargetInfo>(page, x => x.PersonnelName == "李营业员");
+            Assert.Equal(new[] { 300m, 320m, 0m }, new[] { row.Jan_PerCustomer, row.Feb_PerCustomer, row.Mar_PerCustomer });
+        }
+
         [Fact]
         public void AttendanceRecordsAreListedAndPrinted()
         {

@@ -947,6 +947,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             _layoutDirty = false;
             _syncing = true;
+            int before = grid.RowCount;
             try
             {
                 if (grid.IsCurrentCellInEditMode)
@@ -985,6 +986,11 @@ namespace DevExpress.XtraGrid.Views.Base
                 _syncing = false;
             }
             MoveCurrentCell();
+            // rows shown with new columns (a new DataSource on rebuilt columns) change the count too
+            if (grid.RowCount != before)
+            {
+                RowCountChanged?.Invoke(this, EventArgs.Empty);
+            }
         }
 
         private bool IsReadOnly(GridColumn c)
