@@ -156,10 +156,36 @@ namespace Pellelor.Tests
             Get<Pellelor.Controls.PellelorControls.Editors.PellelorButtonEdit>(page, editor).Value = response.Value.deserializeObject<List<PersonnelSelectInfo>>().First(x => x.Name == "王库管");
         }
 
-        /// <summary>The stand-in's products of the depot stock (as the add-product dialog lists them) as the page's lines, each with the quantity.</summary>
-        private static BindingList<T> Lines<T>(long depotId, int qty, params string[] nos)
+        /// <summary>Answers the add-product dialog as a user does: each product class clicked in its tree, its rows ticked (全选), then OK.</summary>
+        private static Func<Form, bool> Products(params string[] classes)
         {
-            return new BindingList<T>(Stock(depotId, nos).Select(x => { x["Qty"] = qty; return x.ToObject<T>(); }).ToList());
+            var done = new HashSet<Form>();
+            return form =>
+            {
+                if (!(form is Pellelor.Business.Common.AddProduct<DepotQtyListInfo>)) return false;
+                if (!done.Add(form)) return true;
+                var tree = Get<DevExpress.XtraTreeList.TreeList>(form, "trlList");
+                foreach (var node in tree.GetNodeList().Where(n => classes.Contains((string)n.GetValue("Caption"))))
+                {
+                    tree.FocusedNode = node;
+                    Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1").SelectAll();
+                }
+                form.BeginInvoke(new Action(Get<DevExpress.XtraEditors.SimpleButton>(form, "butOk").PerformClick));
+                return true;
+            };
+        }
+
+        /// <summary>Adds the products of the classes through the page's 添加商品 and its dialog; the page's lines.</summary>
+        private static IList AddProducts(Control page, string add, params string[] classes)
+        {
+            using (var answer = new Answerer(Products(classes)))
+            {
+                Call(page, add);
+                var lines = Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource as IList;
+                Until(() => lines.Count > 0);
+                Assert.True(lines.Count > 0, string.Join(";", answer.Messages));
+                return lines;
+            }
         }
 
         /// <summary>The stand-in's stock rows of the products in the depot.</summary>
@@ -220,15 +246,16 @@ namespace Pellelor.Tests
             string code = Text(page, "Code");
             Pick(page, "DepotId", "D02");
             Agent(page);
-            Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource = Lines<ScrapOrderListInfo>(2, 2, "A1001");
+            int before = (int)Stock(2, "A1002").Single()["DepotQty"];
+            Assert.Equal("牛仔裤", ((ScrapOrderListInfo)AddProducts(page, "bitAdd_ItemClick", "服装").Cast<object>().Single()).Commodity);
             using (new Answerer())
             {
                 Call(page, "bitMade_ItemClick");
             }
 
             var saved = Rows(new DepotManager().QueryScrapOrder(new OrderCondition(), false)).Single(x => (string)x["Code"] == code);
-            Assert.Equal(2L, saved["Qty"]);
-            Assert.Equal(98, (int)Stock(2, "A1001").Single()["DepotQty"]);
+            Assert.Equal(1L, saved["Qty"]);
+            Assert.Equal(before - 1, (int)Stock(2, "A1002").Single()["DepotQty"]);
 
             var opened = FindAndOpen(new ScrapOrderQueryPage(), code);
             Assert.IsType<ScrapOrderPage>(opened);
@@ -244,14 +271,14 @@ namespace Pellelor.Tests
             Pick(page, "DepotId", "D02");
             Agent(page);
             int before = (int)Stock(2, "B2001").Single()["DepotQty"];
-            Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource = Lines<OverflowOrderListInfo>(2, 3, "B2001");
+            AddProducts(page, "bitAdd_ItemClick", "鞋");
             using (new Answerer())
             {
                 Call(page, "bitMade_ItemClick");
             }
 
             Assert.Contains(Rows(new DepotManager().QueryOverflowOrder(new OrderCondition(), false)), x => (string)x["Code"] == code);
-            Assert.Equal(before + 3, (int)Stock(2, "B2001").Single()["DepotQty"]);
+            Assert.Equal(before + 1, (int)Stock(2, "B2001").Single()["DepotQty"]);
             Assert.IsType<OverflowOrderPage>(FindAndOpen(new OverflowOrderQueryPage(), code));
         }
 
@@ -329,8 +356,8 @@ namespace Pellelor.Tests
             string code = Text(page, "Code");
             Pick(page, "DepartmentId", "D02");
             Agent(page);
-            var lines = Lines<AdjustPriceOrderListInfo>(2, 0, "A1001");
-            Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource = lines;
+            var lines = AddProducts(page, "bitAdd_ItemClick", "服装").Cast<AdjustPriceOrderListInfo>().ToList();
+            Assert.Equal("牛仔裤", lines.Single().Commodity);
             using (new Answerer(form =>
             {
                 if (!(form is Pellelor.Business.Depot.AdjustPrice.RetailPriceChoose)) return false;
@@ -435,7 +462,7 @@ namespace Pellelor.Tests
         }
     
 
-        /// <summary>A requisition from the depot to the store, shipped out in full from its tile (the stock leaves the depot, the requisition ends), then received in from its out order's tile (the stock reaches the store).</summary>
+        /// <summary>A requisition of two products picked in the add-product dialog, from the depot to the store, shipped out in full from its tile (the stock leaves the depot, the requisition ends), then received in from its out order's tile (the stock reaches the store).</summary>
         [Fact]
         public void RequisitionIsShippedOutAndReceivedIn()
         {
@@ -445,8 +472,9 @@ namespace Pellelor.Tests
             Pick(page, "SendDepotId", "D02");
             Pick(page, "ReceiveDepotId", "D03");
             Agent(page);
-            int depot = (int)Stock(2, "B2001").Single()["DepotQty"], store = (int)Stock(3, "B2001").Single()["DepotQty"];
-            Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource = Lines<RequisitionOrderListInfo>(2, 3, "B2001");
+            int depot = (int)Stock(2, "B2001").Single()["DepotQty"], store = (int)Stock(3, "B2001").Single()["DepotQty"], storeA = (int)Stock(3, "A1002").Single()["DepotQty"];
+            var lines = AddProducts(page, "bitAdd_ItemClick", "服装", "鞋").Cast<RequisitionOrderListInfo>().ToList();
+            Assert.Equal(new[] { "A1002:" + Stock(2, "A1002").Single()["DepotQty"], "B2001:" + depot }, lines.Select(x => x.No + ":" + x.DepotQty).OrderBy(x => x));
             using (new Answerer())
             {
                 Call(page, "bitMade_ItemClick");
@@ -458,9 +486,9 @@ namespace Pellelor.Tests
             {
                 Tile(outPage, code);
                 Agent(outPage);
-                Assert.Equal(3, ((IEnumerable<RequisitionOutOrderListInfo>)Get<DevExpress.XtraGrid.GridControl>(outPage, "gridControl1").DataSource).Single().Qty);
+                Assert.Equal(2, ((IEnumerable<RequisitionOutOrderListInfo>)Get<DevExpress.XtraGrid.GridControl>(outPage, "gridControl1").DataSource).Sum(x => x.Qty));
                 Call(outPage, "bitOut_ItemClick");
-                Assert.True(depot - 3 == (int)Stock(2, "B2001").Single()["DepotQty"], string.Join(";", answer.Messages));
+                Assert.True(depot - 1 == (int)Stock(2, "B2001").Single()["DepotQty"], string.Join(";", answer.Messages));
             }
             Assert.Equal(32L, Rows(new DepotManager().QueryRequisitionOrder(new OrderCondition(), false)).Single(x => (string)x["Code"] == code)["State"]);
             var shipped = Rows(new DepotManager().QueryRequisitionOutOrder(new OrderCondition(), false)).Single(x => Equals(x["RequisitionOrderId"], order["Id"]));
@@ -471,7 +499,7 @@ namespace Pellelor.Tests
                 Tile(inPage, (string)shipped["Code"]);
                 Agent(inPage);
                 Call(inPage, "bitIn_ItemClick");
-                Assert.True(store + 3 == (int)Stock(3, "B2001").Single()["DepotQty"], string.Join(";", answer.Messages));
+                Assert.True(store + 1 == (int)Stock(3, "B2001").Single()["DepotQty"] && storeA + 1 == (int)Stock(3, "A1002").Single()["DepotQty"], string.Join(";", answer.Messages));
             }
             Assert.IsType<RequisitionOrderPage>(FindAndOpen(new RequisitionOrderQueryPage(), code));
         }

@@ -240,6 +240,8 @@ namespace Pellelor.Tests
                 Assert.True(answer.Messages.Count == 0, answer.Text);
             }
             Assert.NotNull(Focus<OfferEntryInfo>(offers, x => x.RealName == "赵新人").AuditDateTime);
+            // the new member has no contract yet: 未签订 in 合同管理
+            Assert.Contains(new Contract().QueryList(Pellelor.Enums.PellelorContractType.Sign, false).Value.deserializeObject<List<ContractInfo>>(), x => x.Name == "赵新人");
 
             // the new member is on the staff list of the department; the photo is framed, uploaded and kept with the record
             string photo = Path.Combine(Path.GetTempPath(), "zhao-" + Guid.NewGuid().ToString("N") + ".png");
@@ -312,9 +314,9 @@ namespace Pellelor.Tests
                 Assert.True(answer.Messages.Count == 0, answer.Text);
             }
             Assert.Contains("姓名：王库管", Printed("ContractSignNotice"));
-            Assert.DoesNotContain(((BindingList<ContractInfo>)Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource), x => x.Name == "王库管");
+            Assert.DoesNotContain(new Contract().QueryList(Pellelor.Enums.PellelorContractType.Sign, false).Value.deserializeObject<List<ContractInfo>>(), x => x.Name == "王库管");
             var signed = new Contract().QueryList(Pellelor.Enums.PellelorContractType.Perform, false).Value.deserializeObject<List<ContractInfo>>().Single(x => x.No == "HT-TEST-001");
-            Assert.Equal(5000m, signed.Wages);
+            Assert.Equal(new object[] { 3, "王库管", 5000m }, new object[] { signed.WorkId, signed.Name, signed.Wages });
             Assert.Equal(today.AddYears(2), signed.EndDate);
 
             // 待续签: the renewal notice with the next term, then the new contract
@@ -331,7 +333,8 @@ namespace Pellelor.Tests
             string renewal = Printed("ContractContinue");
             Assert.Contains("李营业员", renewal);
             Assert.Contains("2025-01-05", renewal);
-            Assert.Contains(new Contract().QueryList(Pellelor.Enums.PellelorContractType.Perform, false).Value.deserializeObject<List<ContractInfo>>(), x => x.No == "HT-TEST-002");
+            Assert.Contains(new Contract().QueryList(Pellelor.Enums.PellelorContractType.Perform, false).Value.deserializeObject<List<ContractInfo>>(), x => x.No == "HT-TEST-002" && x.Name == "李营业员");
+            Assert.DoesNotContain(new Contract().QueryList(Pellelor.Enums.PellelorContractType.Continue, false).Value.deserializeObject<List<ContractInfo>>(), x => x.Name == "李营业员");
 
             // 履约中: relieved, with the notice of relief
             Node(page, Pellelor.Enums.PellelorContractType.Perform);
