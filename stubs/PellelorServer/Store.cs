@@ -164,6 +164,16 @@ namespace PellelorServer
                     return Apply(body);
                 case "admit":
                     return Admit(body as JObject);
+                case "sign":
+                    return Sign(route, body as JObject ?? new JObject());
+                case "targets":
+                    return Targets(IdOf(args), int.TryParse(Arg(args, "year"), out int year) ? year : DateTime.Now.Year);
+                case "settargets":
+                    return SetTargets(body as JObject);
+                case "groupdepartments":
+                    return Ok(new JArray(GroupDepartments(IdOf(args))));
+                case "groupstaff":
+                    return Ok(new JArray(GroupStaff(IdOf(args)).Select(p => new JObject { ["Id"] = p["Id"], ["WorkId"] = (long)Num(p["WorkId"]) })));
                 case "members":
                     return Members(body as JObject);
                 case "upload":
@@ -552,7 +562,10 @@ namespace PellelorServer
                 }
                 return lower.StartsWith("end") ? own.Value < date.Date.AddDays(1) : own.Value >= date.Date;
             }
-            JToken field = row.GetValue(name, StringComparison.OrdinalIgnoreCase)
+            // a number for a field whose value is a name with an id beside it (ProductClass, ProductClassId) is that id
+            JToken named = row.GetValue(name, StringComparison.OrdinalIgnoreCase);
+            JToken field = (named?.Type == JTokenType.String && !decimal.TryParse((string)named, out _) && decimal.TryParse(text, out _) ? row.GetValue(name + "Id", StringComparison.OrdinalIgnoreCase) : null)
+                ?? named
                 ?? row.GetValue(name + "Id", StringComparison.OrdinalIgnoreCase)
                 ?? (lower == "no" ? row["Code"] : null)
                 ?? (lower.EndsWith("id") && name.Length > 2 ? row.GetValue(name.Substring(0, name.Length - 2), StringComparison.OrdinalIgnoreCase) : null);

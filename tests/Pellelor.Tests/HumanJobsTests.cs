@@ -240,6 +240,8 @@ namespace Pellelor.Tests
                 Assert.True(answer.Messages.Count == 0, answer.Text);
             }
             Assert.NotNull(Focus<OfferEntryInfo>(offers, x => x.RealName == "赵新人").AuditDateTime);
+            // the new member has no contract yet: 未签订 in 合同管理
+            Assert.Contains(new Contract().QueryList(Pellelor.Enums.PellelorContractType.Sign, false).Value.deserializeObject<List<ContractInfo>>(), x => x.Name == "赵新人");
 
             // the new member is on the staff list of the department; the photo is framed, uploaded and kept with the record
             string photo = Path.Combine(Path.GetTempPath(), "zhao-" + Guid.NewGuid().ToString("N") + ".png");
@@ -312,9 +314,9 @@ namespace Pellelor.Tests
                 Assert.True(answer.Messages.Count == 0, answer.Text);
             }
             Assert.Contains("姓名：王库管", Printed("ContractSignNotice"));
-            Assert.DoesNotContain(((BindingList<ContractInfo>)Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource), x => x.Name == "王库管");
+            Assert.DoesNotContain(new Contract().QueryList(Pellelor.Enums.PellelorContractType.Sign, false).Value.deserializeObject<List<ContractInfo>>(), x => x.Name == "王库管");
             var signed = new Contract().QueryList(Pellelor.Enums.PellelorContractType.Perform, false).Value.deserializeObject<List<ContractInfo>>().Single(x => x.No == "HT-TEST-001");
-            Assert.Equal(5000m, signed.Wages);
+            Assert.Equal(new object[] { 3, "王库管", 5000m }, new object[] { signed.WorkId, signed.Name, signed.Wages });
             Assert.Equal(today.AddYears(2), signed.EndDate);
 
             // 待续签: the renewal notice with the next term, then the new contract
@@ -331,7 +333,8 @@ namespace Pellelor.Tests
             string renewal = Printed("ContractContinue");
             Assert.Contains("李营业员", renewal);
             Assert.Contains("2025-01-05", renewal);
-            Assert.Contains(new Contract().QueryList(Pellelor.Enums.PellelorContractType.Perform, false).Value.deserializeObject<List<ContractInfo>>(), x => x.No == "HT-TEST-002");
+            Assert.Contains(new Contract().QueryList(Pellelor.Enums.PellelorContractType.Perform, false).Value.deserializeObject<List<ContractInfo>>(), x => x.No == "HT-TEST-002" && x.Name == "李营业员");
+            Assert.DoesNotContain(new Contract().QueryList(Pellelor.Enums.PellelorContractType.Continue, false).Value.deserializeObject<List<ContractInfo>>(), x => x.Name == "李营业员");
 
             // 履约中: relieved, with the notice of relief
             Node(page, Pellelor.Enums.PellelorContractType.Perform);
@@ -419,6 +422,50 @@ namespace Pellelor.Tests
             }
             var saved = new SaleTarget().QueryList(Com.Date.Year, false).Value.deserializeObject<List<Pellelor.Db.Model.Db.SaleTarget>>();
             Assert.Equal(80000m, saved.Single(x => x.Amount > 0 && x.SaleTargetGroupId == rows[0].SaleTargetGroupId).Amount);
+        }
+
+        /// <summary>A team skill-target group of 一号门店's 一组 lists its staff; two months of 客单价 next year are typed into the grid, saved and read back.</summary>
+        [Fact]
+        public void SkillTargetGroupIsMadeAndTwoMonthsOfATargetAreSavedAndReadBack()
+        {
+            var page = Host(new TargetPage());
+            using (var answer = new Answerer()
+                .On<Pellelor.Business.Human.Target.EditTargetGroup>(d => { Call(d, "butNew_Click"); Ok(d); })
+                .On<Pellelor.Business.Human.Target.NewTargetGroup>(d =>
+                {
+                    Get<DevExpress.XtraEditors.RadioGroup>(d, "Type").SelectedIndex = 1;
+                    Get<Control>(d, "Title").Text = "门店技能组";
+                    var departments = Get<DevExpress.XtraTreeList.TreeList>(d, "DepartmentId");
+                    departments.SetNodeCheckState(departments.GetNodeList().First(n => n.ParentNode != null && Convert.ToInt32(n.ParentNode.GetValue("Id")) == 3 && Convert.ToInt32(n.GetValue("Id")) == 1), CheckState.Checked);
+                    Ok(d);
+                }))
+            {
+                Call(page, "bitEditGroup_ItemClick");
+                Assert.True(answer.Messages.Count == 0, answer.Text);
+            }
+            int year = Com.Date.Year + 1;
+            Set(page, "cmbYear", year);
+            var tree = Get<DevExpress.XtraTreeList.TreeList>(page, "trlList");
+            tree.FocusedNode = tree.GetNodeList().First(n => (string)n.GetValue("Title") == "门店技能组");
+            Pump(50);
+            var view = View(page);
+            Assert.Equal("李营业员", Focus<TargetInfo>(page, x => true).PersonnelName);
+            foreach (var cell in new[] { Tuple.Create("Jan_PerCustomer", "300"), Tuple.Create("Feb_PerCustomer", "320") })
+            {
+                view.FocusedColumn = view.Columns[cell.Item1];
+                view.ShowEditor();
+                Assert.True(view.ActiveEditor != null, cell.Item1 + " not editable");
+                view.ActiveEditor.Text = cell.Item2;
+                view.CloseEditor();
+            }
+            using (var answer = new Answerer())
+            {
+                Call(page, "bitSave_ItemClick");
+                Assert.True(answer.Messages.Count == 1, answer.Text);
+            }
+            Call(page, "cmbYear_SelectedIndexChanged");
+            var row = Focus<TargetInfo>(page, x => x.PersonnelName == "李营业员");
+            Assert.Equal(new[] { 300m, 320m, 0m }, new[] { row.Jan_PerCustomer, row.Feb_PerCustomer, row.Mar_PerCustomer });
         }
 
         [Fact]
