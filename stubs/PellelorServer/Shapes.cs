@@ -187,6 +187,17 @@ namespace PellelorServer
                             price["RetailPrice1"] = price["RetailPrice1"] ?? price["RetailPrice"];
                             return price;
                         }));
+                    case "Surplus":
+                    case "Shortage":
+                        // a count's lines as an overflow (counted over the book ShipmentQty) or a scrap (under it), at the cost price
+                        return new JArray(lines.OfType<JObject>().Select(l =>
+                        {
+                            var line = (JObject)l.DeepClone();
+                            line["Qty"] = N((name == "Surplus" ? 1 : -1) * (Num(l["Qty"]) - Num(l["ShipmentQty"])));
+                            line["CostPrice"] = Num(l["CostPrice"]) != 0 ? l["CostPrice"] : l["PurchasePrice"] ?? 0;
+                            line["Amount"] = N(Math.Round(Num(line["Qty"]) * Num(line["CostPrice"]), 2, MidpointRounding.AwayFromZero));
+                            return line;
+                        }).Where(l => Num(l["Qty"]) > 0));
                     case "Attribute":
                         return record["Attribute"] ?? new JObject { ["ProductId"] = head["ProductId"], ["ClassId"] = head["ProductClassId"] ?? 0, ["Adaptation"] = "", ["Features"] = "" };
                     case "Codes":

@@ -166,6 +166,14 @@ namespace PellelorServer
                     return Admit(body as JObject);
                 case "members":
                     return Members(body as JObject);
+                case "activate":
+                    return Activate(route, entity, body, args);
+                case "renew":
+                    return Renew(entity, args);
+                case "gallery":
+                    return Gallery(route.Option("do"), entity, args, body, files);
+                case "voucher":
+                    return Voucher(route, entity, args);
                 case "upload":
                     var saved = new JArray();
                     string folder = System.IO.Path.Combine("images", DateTime.Now.ToString("yyyyMMdd"));
@@ -212,7 +220,7 @@ namespace PellelorServer
             {
                 strict.Add(new[] { "", find[0] });
             }
-            // like=param: the typed text of a look-up, found in any text field (code, name, pinyin)
+            // like=param: the typed text of a look-up, found in any text field or the Code (code, name, pinyin)
             string like = route.Option("like") == null ? null : Arg(args, route.Option("like"));
             if (like != null)
             {
@@ -220,10 +228,12 @@ namespace PellelorServer
             }
             var rows = Rows(route, entity)
                 .Where(r => strict.All(w => w[0] == "" || Same(r[w[0]], Arg(args, w[1]) ?? "0")))
-                .Where(r => string.IsNullOrEmpty(like) || r.Properties().Any(p => p.Value.Type == JTokenType.String && ((string)p.Value).IndexOf(like.Trim(), StringComparison.OrdinalIgnoreCase) >= 0))
+                .Where(r => string.IsNullOrEmpty(like) || r.Properties().Any(p => (p.Value.Type == JTokenType.String || p.Name == "Code") && p.Value.ToString().IndexOf(like.Trim(), StringComparison.OrdinalIgnoreCase) >= 0))
                 .Where(r => string.IsNullOrEmpty(sought) || find[1].Split('+').Any(f => string.Equals(r[f]?.ToString(), sought, StringComparison.OrdinalIgnoreCase)))
                 .Where(r => args.All(a => strict.Any(w => w[1].Equals(a.Key, StringComparison.OrdinalIgnoreCase)) || Matches(r, a.Key, a.Value)))
                 .Where(r => state == null || HasState(r, int.Parse(state)))
+                .Where(r => route.Option("none") == null || Empty(r[route.Option("none")]))
+                .Where(r => route.Option("due") == null || Num(r[route.Option("due")]) > 0)
                 .ToList();
             rows = Group(route, rows);
             if (route.Options.ContainsKey("one"))
@@ -292,6 +302,11 @@ namespace PellelorServer
                 Head(record)["Id"] = 0;
             }
             SetFields(route, Head(record));
+            // code: a record that is no order gets an order code too (a reward)
+            if (route.Option("code") != null && Empty(Head(record)["Code"]))
+            {
+                Head(record)["Code"] = NextCode(CodePrefix(entity));
+            }
             JObject head = Insert(entity, record, state != null ? null : (int?)posted["Action"]);
             long id = (long)head[KeyOf(head, entity)];
             string code = (string)head["Code"] ?? "";
@@ -334,6 +349,19 @@ namespace PellelorServer
                 Save(full[0]);
                 ended = true;
             }
+            // settle=Entity:List: a made order takes each item's SettlementAmount off the Balance of that order (Id) of Entity
+            string[] settle = route.Option("settle")?.Split(':');
+            if (settle != null && HasState(head, 2 | 32))
+            {
+                foreach (JObject item in (record[settle[1]] as JArray ?? new JArray()).OfType<JObject>())
+                {
+                    if (Find(settle[0], (long?)item["Id"] ?? 0) is JObject paid)
+                    {
+                        Head(paid)["Balance"] = N(Num(Head(paid)["Balance"]) - Num(item["SettlementAmount"]));
+                    }
+                }
+                Save(settle[0]);
+            }
             route.Options.TryGetValue("reply", out string reply);
             switch (reply)
             {
@@ -368,7 +396,7 @@ namespace PellelorServer
             {
                 if (string.IsNullOrEmpty((string)head["Code"]))
                 {
-                    head["Code"] = NextCode(entity.Substring(0, 2).ToUpperInvariant() + new string(entity.Skip(2).Where(char.IsUpper).ToArray()));
+                    head["Code"] = NextCode(CodePrefix(entity));
                 }
                 if (head["Date"] == null || head["Date"].Type == JTokenType.Null)
                 {
@@ -448,14 +476,21 @@ namespace PellelorServer
             return Ok(id);
         }
 
-        /// <summary>set=Field:value,..: fields that the call gives the record (e.g. the contract type a dissolved contract takes)</summary>
+        /// <summary>set=Field:value,..: fields that the call gives the record (e.g. the contract type a dissolved contract takes);
+        /// as=Out:In,..: a posted field also kept under the name the other pages read (a supplier's Short as CompanyShort)</summary>
         private static void SetFields(Route route, JObject head)
         {
+            foreach (string[] pair in (route.Option("as") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Split(':')).Where(x => head[x[1]] != null))
+            {
+                head[pair[0]] = head[pair[1]];
+            }
             foreach (string[] pair in (route.Option("set") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Split(':')))
             {
                 head[pair[0]] = JToken.Parse(pair[1]);
             }
         }
+
+        private static string CodePrefix(string entity) => entity.Substring(0, 2).ToUpperInvariant() + new string(entity.Skip(2).Where(char.IsUpper).ToArray());
 
         private string NextCode(string prefix)
         {
@@ -525,7 +560,7 @@ namespace PellelorServer
         }
 
         /// <summary>one condition: empty values filter nothing; Begin*/End* bound the date; a field of
-        /// the same name (or name+Id, No for Code) is compared; an unknown text searches every field</summary>
+        /// the same name (name+Id for an id, Code for No or a code) is compared; an unknown text searches every field</summary>
         private static bool Matches(JObject row, string name, JToken value)
         {
             if (value == null || Paging.Contains(name, StringComparer.OrdinalIgnoreCase) || value is JObject)
@@ -552,9 +587,16 @@ namespace PellelorServer
                 }
                 return lower.StartsWith("end") ? own.Value < date.Date.AddDays(1) : own.Value >= date.Date;
             }
-            JToken field = row.GetValue(name, StringComparison.OrdinalIgnoreCase)
-                ?? row.GetValue(name + "Id", StringComparison.OrdinalIgnoreCase)
-                ?? (lower == "no" ? row["Code"] : null)
+            // an id is matched against the record's XId, not its text X (Category=1: CategoryId, not "普通会员"; a Depot its DepartmentId);
+            // a code against the code
+            JToken named = row.GetValue(name, StringComparison.OrdinalIgnoreCase);
+            JToken id = lower.EndsWith("code") ? null : row.GetValue(name + "Id", StringComparison.OrdinalIgnoreCase) ?? (lower == "depot" ? row["DepartmentId"] : null);
+            if (named != null && id != null && long.TryParse(text, out _) && !decimal.TryParse(named.ToString(), out _))
+            {
+                named = null;
+            }
+            JToken field = named ?? id
+                ?? (lower == "no" || lower.EndsWith("code") ? row["Code"] : null)
                 ?? (lower.EndsWith("id") && name.Length > 2 ? row.GetValue(name.Substring(0, name.Length - 2), StringComparison.OrdinalIgnoreCase) : null);
             if (field == null)
             {

@@ -5,9 +5,8 @@ namespace Pellelor.Db.Model.View
     /// <summary>
     /// 库存数量(全部)
     /// </summary>
-    public class DepotQtyFullListInfo : IEquatable<DepotQtyFullListInfo>
+    public class DepotQtyFullListInfo : DepotQtyListInfo, IEquatable<DepotQtyFullListInfo>
     {
-        public long ProductCodeId { get; set; }
         public int UpDealerId { get; set; }
 
         public override bool Equals(object obj)

@@ -5,11 +5,29 @@ namespace Pellelor.Db.Model.View
     /// <summary>
     /// 库存数量
     /// </summary>
-    public class DepotQtyListInfo : IEquatable<DepotQtyListInfo>
+    public class DepotQtyListInfo : IEquatable<DepotQtyListInfo>, Pellelor.Interface.IProductCode
     {
         public long ProductCodeId { get; set; }
         public int DepotQty { get; set; }
         public decimal CostPrice { get; set; } = 0.00M;
+        // the product of the stock row, as the product pickers show it and copy it onto an order line
+        public long ProductId { get; set; }
+        public long ProductSpecsId { get; set; }
+        public string ProductCode { get; set; } = "";
+        public string No { get; set; } = "";
+        public string Band { get; set; } = "";
+        public string Commodity { get; set; } = "";
+        public string Specs { get; set; } = "";
+        public string Model { get; set; } = "";
+        public string Measure { get; set; } = "";
+        public string MeasureRemark { get; set; } = "";
+        public string Production { get; set; } = "";
+        public string ProductClass { get; set; } = "";
+        public decimal PurchasePrice { get; set; }
+        public decimal TradePrice { get; set; }
+        public decimal RetailPrice { get; set; }
+        public decimal TradeAgio { get; set; } = 1.000M;
+        public decimal RetailAgio { get; set; } = 1.000M;
 
         public override bool Equals(object obj)
         {

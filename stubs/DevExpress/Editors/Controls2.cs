@@ -570,12 +570,19 @@ namespace DevExpress.XtraEditors
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            using (DevExpress.XtraEditors.ViewInfo.PictureEditViewInfo info = (DevExpress.XtraEditors.ViewInfo.PictureEditViewInfo)this.GetViewInfo())
+            try
             {
-                if (info.Image != null)
+                using (DevExpress.XtraEditors.ViewInfo.PictureEditViewInfo info = (DevExpress.XtraEditors.ViewInfo.PictureEditViewInfo)this.GetViewInfo())
                 {
-                    e.Graphics.DrawImage(info.Image, info.PictureScreenBounds, info.PictureSourceBounds, GraphicsUnit.Pixel);
+                    if (info.Image != null)
+                    {
+                        e.Graphics.DrawImage(info.Image, info.PictureScreenBounds, info.PictureSourceBounds, GraphicsUnit.Pixel);
+                    }
                 }
+            }
+            catch (ArgumentException)
+            {
+                // an image its owner has disposed (still set as the value) draws nothing
             }
             if (this.Properties.BorderStyle != BorderStyles.NoBorder)
             {

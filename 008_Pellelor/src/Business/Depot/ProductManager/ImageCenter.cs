@@ -81,6 +81,8 @@ namespace Pellelor.Business.Depot.ProductManager
         {
             this.CreateColumns();
             this.gridControl1.DataSource = infomation;
+            // The window handle exists before the folder query can answer, so its Invoke below never finds none.
+            this.CreateHandle();
             // The folder query runs off the UI thread with show set to false. The accordion is
             // then filled through Invoke, because controls may only be touched on the UI thread.
             Task.Run(() =>
