@@ -276,10 +276,12 @@ namespace Pellelor.Tests
             Assert.Equal("新会员", saved["MemoName"]);
             Assert.Equal(3L, saved["CreateDepartmentId"]);
 
-            // found again by its category node, activated from a date, then edited
-            Call(page, "CreateTree");
+            // found again by its category node (普通会员, the tree's first: left and clicked again), activated from a date, then edited
+            var tree = Get<DevExpress.XtraTreeList.TreeList>(page, "trlList");
+            var node = tree.FocusedNode;
+            tree.FocusedNode = node.ParentNode;
+            tree.FocusedNode = node;
             Pump();
-            Call(page, "QueryData", new PageCustomerCondition { All = true, PageCount = 10000, PageIndex = 1 });
             var row = Focus<CustomerRelationInfo>(page, x => x.Mobile == "13912345678");
             using (var answer = new Answerer().On<Pellelor.Business.Customer.Customer.ActiveForm>(d =>
             {
@@ -292,6 +294,7 @@ namespace Pellelor.Tests
             }
             Assert.Equal(Pellelor.Enums.PellelorCustomerState.Active, row.State);
             Assert.Contains("\"BeginDate\":\"2026-01-02", JsonConvert.SerializeObject(Customer("13912345678")));
+            Assert.Equal(3L, Customer("13912345678")["State"]);
             using (var answer = new Answerer().On<Pellelor.Business.Customer.Customer.NewCustomer>(d =>
             {
                 Get<Control>(d, "MemoName").Text = "老会员";

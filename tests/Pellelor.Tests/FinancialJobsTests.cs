@@ -327,6 +327,10 @@ namespace Pellelor.Tests
             Assert.Equal(2, (int)saved["State"]);
             var record = Opened(new FinancialManger().OpenGatheringOrder((long)saved["Id"], false));
             Assert.Equal(new[] { 300m, 150m }, record["OrderInfoList"].Select(x => (decimal)x["SettlementAmount"]));
+            // the settled order is offered no more, the other with what is left of it
+            var left = Rows(new Pellelor.Db.Data.Gathering().QuerySourceOrderInfo(1, Pellelor.Enums.PellelorOrganType.DownDealer, false));
+            Assert.DoesNotContain(left, x => (string)x["Code"] == first);
+            Assert.Equal(50m, (decimal)left.Single(x => (string)x["Code"] == second)["Balance"]);
 
             var opened = FindAndOpen(new GatheringOrderQueryPage(), (string)saved["Code"]);
             Assert.IsType<GatheringPage>(opened);

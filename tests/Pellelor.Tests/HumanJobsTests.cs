@@ -371,6 +371,7 @@ namespace Pellelor.Tests
             Call(page, "bitQuery_ItemClick");
             var row = Focus<PersonnelRewardInfo>(page, x => x.Subject == "月度销售冠军");
             Assert.Equal(300m, row.Amount);
+            Assert.False(string.IsNullOrEmpty(row.Code));
             using (var answer = new Answerer().On<Pellelor.Business.Human.Reward.Disposaled>(d =>
             {
                 Get<DevExpress.XtraEditors.RadioGroup>(d, "DisposalType").SelectedIndex = 1;
