@@ -24,6 +24,8 @@ namespace Pellelor.Db.Model.View
         public string ProductClass { get; set; } = "";
         public int DepotQty { get; set; }
         public decimal CostPrice { get; set; } = 0.00M;
+        public string ProductCode { get; set; } = "";
+        public decimal PurchasePrice { get; set; }
         public decimal TradePrice { get; set; } = 0.00M;
         public decimal TradeAgio { get; set; } = 1.000M;
         public decimal RetailPrice { get; set; } = 0.00M;
