@@ -226,6 +226,12 @@ namespace PellelorServer
                 .Where(r => state == null || HasState(r, int.Parse(state)))
                 .ToList();
             rows = Group(route, rows);
+            // and=Entity:Field: [rows, the records of Entity whose Field one of the rows has] (sold lines and the after-sale problems of their products)
+            string[] and = route.Option("and")?.Split(':');
+            if (and != null)
+            {
+                return Ok(new JArray(new JArray(rows), new JArray(Table(and[0]).OfType<JObject>().Where(p => rows.Any(r => Same(r[and[1]], p[and[1]]?.ToString()))))));
+            }
             if (route.Options.ContainsKey("one"))
             {
                 return Ok(rows.FirstOrDefault());
@@ -290,6 +296,14 @@ namespace PellelorServer
             {
                 Head(record)[sourceField] = Head(record)["Id"];
                 Head(record)["Id"] = 0;
+            }
+            // keep: a record posted with the id of a stored one keeps the stored fields it does not post (a member edited)
+            if (route.Options.ContainsKey("keep") && Find(entity, (long?)Head(record)["Id"] ?? 0) is JObject kept)
+            {
+                foreach (JProperty p in Head(kept).Properties().Where(p => Head(record)[p.Name] == null))
+                {
+                    Head(record)[p.Name] = p.Value.DeepClone();
+                }
             }
             SetFields(route, Head(record));
             JObject head = Insert(entity, record, state != null ? null : (int?)posted["Action"]);
@@ -448,12 +462,17 @@ namespace PellelorServer
             return Ok(id);
         }
 
-        /// <summary>set=Field:value,..: fields that the call gives the record (e.g. the contract type a dissolved contract takes)</summary>
+        /// <summary>set=Field:value,..: fields that the call gives the record (e.g. the contract type a dissolved contract takes); as=Out:In fills an empty Out</summary>
         private static void SetFields(Route route, JObject head)
         {
             foreach (string[] pair in (route.Option("set") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Split(':')))
             {
                 head[pair[0]] = JToken.Parse(pair[1]);
+            }
+            // as=Out:In: an empty Out takes In (the nickname of a member added at the counter: her memo name, else her mobile)
+            foreach (string[] pair in (route.Option("as") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Split(':')).Where(x => Empty(head[x[0]])))
+            {
+                head[pair[0]] = head[pair[1]];
             }
         }
 

@@ -258,6 +258,9 @@ namespace Pellelor.Tests
         public void CustomerIsAddedActivatedFoundAndEdited()
         {
             var page = Host(new CustomerPage());
+            Call(page, "CreateTree");
+            Pump();
+            Call(page, "QueryData", new PageCustomerCondition { All = true, PageCount = 10000, PageIndex = 1 });
             using (var answer = new Answerer().On<Pellelor.Business.Customer.Customer.NewCustomer>(d =>
             {
                 Get<Control>(d, "Mobile").Text = "13912345678";
@@ -272,13 +275,23 @@ namespace Pellelor.Tests
                 Call(page, "bitNew_ItemClick");
                 Assert.True(answer.Messages.Count == 0, string.Join(";", answer.Messages));
             }
+            // edited right after the add: the same customer, updated, not stored a second time
+            Focus<CustomerRelationInfo>(page, x => x.Mobile == "13912345678");
+            using (var answer = new Answerer().On<Pellelor.Business.Customer.Customer.NewCustomer>(d =>
+            {
+                Get<Control>(d, "MemoName").Text = "老会员";
+                Ok(d);
+            }))
+            {
+                Call(page, "bitEdit_ItemClick");
+                Assert.True(answer.Messages.Count == 0, string.Join(";", answer.Messages));
+            }
             var saved = Customer("13912345678");
-            Assert.Equal("新会员", saved["MemoName"]);
+            Assert.Equal("老会员", saved["MemoName"]);
+            Assert.Equal("新会员", saved["NickName"]);
             Assert.Equal(3L, saved["CreateDepartmentId"]);
 
-            // found again by its category node, activated from a date, then edited
-            Call(page, "CreateTree");
-            Pump();
+            // found again and activated from a date
             Call(page, "QueryData", new PageCustomerCondition { All = true, PageCount = 10000, PageIndex = 1 });
             var row = Focus<CustomerRelationInfo>(page, x => x.Mobile == "13912345678");
             using (var answer = new Answerer().On<Pellelor.Business.Customer.Customer.ActiveForm>(d =>
@@ -292,17 +305,6 @@ namespace Pellelor.Tests
             }
             Assert.Equal(Pellelor.Enums.PellelorCustomerState.Active, row.State);
             Assert.Contains("\"BeginDate\":\"2026-01-02", JsonConvert.SerializeObject(Customer("13912345678")));
-            using (var answer = new Answerer().On<Pellelor.Business.Customer.Customer.NewCustomer>(d =>
-            {
-                Get<Control>(d, "MemoName").Text = "老会员";
-                Ok(d);
-            }))
-            {
-                Call(page, "bitEdit_ItemClick");
-                Assert.True(answer.Messages.Count == 0, string.Join(";", answer.Messages));
-            }
-            Assert.Equal("老会员", row.MemoName);
-            Assert.Equal("老会员", Customer("13912345678")["MemoName"]);
         }
 
         [Fact]

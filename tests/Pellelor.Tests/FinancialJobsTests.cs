@@ -23,6 +23,7 @@ namespace Pellelor.Tests
     using Form = System.Windows.Forms.Form;
     using BaseEdit = DevExpress.XtraEditors.BaseEdit;
     using BarEditItem = DevExpress.XtraBars.BarEditItem;
+    using BarItem = DevExpress.XtraBars.BarItem;
 
     /// <summary>The financial module's jobs (issue 13), driven through its pages against the web-service stand-in.</summary>
     [Collection("financial")]
@@ -332,6 +333,9 @@ namespace Pellelor.Tests
             Assert.IsType<GatheringPage>(opened);
             Assert.Equal("450.00", Get<Control>(opened, "Amount").Text);
             Assert.Equal("库存现金", Get<Control>(opened, "SubjectId").Text);
+            // the settlements it was made with, and nothing to save or delete
+            Assert.Equal(new[] { 300m, 150m }, ((BindingList<OrderInfo>)Grid(opened)).Select(x => x.SettlementAmount));
+            Assert.False(Get<BarItem>(opened, "bitSave").Enabled || Get<BarItem>(opened, "bitMade").Enabled || Get<BarItem>(opened, "bitDelete").Enabled);
         }
 
         [Fact]
@@ -454,11 +458,14 @@ namespace Pellelor.Tests
             var tile = tiles.Groups[0].Items.OfType<PellelorTileItem>().Last();
             Call(tile, "RaiseClick", tiles);
             Assert.Equal("华兴", Get<Control>(page, "CompanyId").Text);
+            Assert.Equal("银行存款", ((BindingList<AccountVoucherOrderListInfo>)Grid(page))[1].FullSubject);
             string code = Get<BarEditItem>(page, "Code").EditValue?.ToString();
             string text = Print(page);
             Assert.Contains(code, text);
             Assert.Contains("往来单位：华兴", text);
             Assert.Contains("备注：付款单 FK0001 记账", text);
+            // its lines: summary, subject, debit, credit
+            foreach (var part in new[] { "付华兴货款", "库存现金", "银行存款", "450.00" }) Assert.Contains(part, text);
             using (var answer = new Answerer())
             {
                 Call(page, "bitMade_ItemClick");
@@ -583,6 +590,7 @@ namespace Pellelor.Tests
             Assert.IsType<Pellelor.Business.Supplier.PaymentPage>(opened);
             Assert.Equal("260.00", Get<Control>(opened, "Amount").Text);
             Assert.Equal("华兴", Get<Control>(opened, "CompanyId").Text);
+            Assert.False(Get<BarItem>(opened, "bitMade").Enabled);
         }
     }
 }

@@ -340,6 +340,10 @@ namespace Pellelor.Tests
                     var lines = GridRows(opened).Cast<RetailOrderListInfo>().ToList();
                     Assert.Equal(new[] { "牛仔裤", "纯棉T恤" }, lines.Select(x => x.Commodity).OrderBy(x => x));
                     Assert.Equal(3, lines.Sum(x => x.Qty));
+                    // read only: the sale's store, saler and customer; nothing to pay or lose on closing
+                    Assert.Equal(("一号门店", "李营业员", "散客"), (Edit(opened, "Store").Text, Edit(opened, "Saler").Text, Field<Control>(opened, "labMember").Text));
+                    Assert.False(Field<DevExpress.XtraBars.BarItem>(opened, "bitPay").Enabled || Field<DevExpress.XtraBars.BarItem>(opened, "bitNew").Enabled);
+                    Assert.False(((Pellelor.Interface.IDataPage)opened).HasData);
                 }
             }
         }
@@ -399,11 +403,11 @@ namespace Pellelor.Tests
         }
 
         /// <summary>
-        /// No 007 call lists a product's after-sale problems, so Support.AddProduct hands back an empty
-        /// list and the support page refuses the product with its own message (see the note).
+        /// A sold pair of jeans taken in for repair: the product dialog's reply holds the jeans' two after-sale problems, the
+        /// line takes the second, and the order saved inbound is found in 售后单查询 with that problem.
         /// </summary>
         [Fact]
-        public void SupportOrderRefusesASoldProductWithoutAProblemList()
+        public void SupportOrderOfASoldProductIsSavedWithOneOfItsProblems()
         {
             SellRetail();
             var page = new SupportPage();
@@ -412,9 +416,24 @@ namespace Pellelor.Tests
             {
                 Edit(page, "ActionDepartmentId").Value = Shop;
                 Click(page, "bitAdd_ItemClick");
-                Assert.Contains("该商品还没有售后问题列表，请拨打400电话联系技术人员处理!", modals.Messages);
+                var problems = (List<SystemSupportProblemInfo>)Field<DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit>(page, "_Source").DataSource;
+                Assert.Equal(new[] { "拉链损坏", "开线" }, problems.Select(x => x.Problem));
+                // the problem cell takes the lookup's value (the problem's Id)
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridView1").SetRowCellValue(0, "SupportProblem", problems[1].Id.ToString());
+                Field<Control>(page, "CustomerName").Text = "周女士";
+                Field<Control>(page, "CustomerMobile").Text = "13600000001";
+                Edit(page, "AgentId").Value = Clerk;
+                Field<Control>(page, "CustomerDescription").Text = "裤脚开线";
+                Field<Control>(page, "InitialDescription").Text = "缝合即可";
+                Field<DevExpress.XtraEditors.BaseEdit>(page, "PickUpDate").EditValue = DateTime.Today.AddDays(3);
+                Field<DevExpress.XtraEditors.RadioGroup>(page, "ProcessType").SelectedIndex = 0;
+                Click(page, "bitInbound_ItemClick");
+                Assert.True(modals.Messages.Count == 0, string.Join(";", modals.Messages));
                 Assert.Empty(GridRows(page));
             }
+            var id = (long)Rows(new SaleManager().QuerySupportOrder(All())).Last()["Id"];
+            var line = GridRows(FindAndOpen<SupportPage>(new SupportOrderQueryPage(), id)).Cast<SupportOrderListInfo>().Single();
+            Assert.Equal((2L, 4), (line.ProductCodeId, line.SystemSupportProblemId));
         }
 
         private static void Choose(object page, string editor, string text)
@@ -548,6 +567,8 @@ namespace Pellelor.Tests
                 Assert.Equal(3, line.Qty);
                 Click(page, "bitMade_ItemClick");
                 Assert.Empty(GridRows(page));
+                // the next order takes its own dealer and depot
+                Assert.True(Edit(page, "DownDealerId").Enabled && Edit(page, "SendDepartmentId").Enabled);
             }
             var trade = LastTrade(before);
             Assert.Equal((2, 0L, 3, 360m), ((int)trade["Order"]["State"], (long)trade["Order"]["SaleOrderId"], (int)trade["Order"]["Qty"], (decimal)trade["Order"]["Amount"]));
@@ -613,8 +634,7 @@ namespace Pellelor.Tests
         }
 
         /// <summary>
-        /// A support order as SupportPage would post it for one pair of sold jeans (the page itself cannot make one:
-        /// see SupportOrderRefusesASoldProductWithoutAProblemList); its id.
+        /// A support order as SupportPage would post it for one pair of sold jeans; its id.
         /// </summary>
         private static long PostSupportOrder()
         {

@@ -47,9 +47,16 @@ namespace Pellelor.Business.Financial
         public GatheringPage(bool createDefault)
         {
             InitializeComponent();
+            _ReadOnly = true;
+            gridView1.Columns["SettlementAmount"].OptionsColumn.AllowEdit = false;
             SetFields();
             SetDefault();
         }
+
+        /// <summary>
+        /// 查询页打开的原单：只可打印。
+        /// </summary>
+        readonly bool _ReadOnly;
 
         private void SetFields()
         {
@@ -78,9 +85,9 @@ namespace Pellelor.Business.Financial
         private void SetButtons()
         {
             var limit = Limit.Com.Limit.Gathering;
-            bitSave.Enabled = limit.Edit.Created;
-            bitMade.Enabled = limit.Edit.Made;
-            bitDelete.Enabled = _Order.Order.Id > 0 && limit.Edit.Deleted;
+            bitSave.Enabled = !_ReadOnly && limit.Edit.Created;
+            bitMade.Enabled = !_ReadOnly && limit.Edit.Made;
+            bitDelete.Enabled = !_ReadOnly && _Order.Order.Id > 0 && limit.Edit.Deleted;
             bitPrint.Enabled = limit.Print.AllowPrint;
         }
 
@@ -94,11 +101,25 @@ namespace Pellelor.Business.Financial
             {
                 return false;
             }
+            // 随单提交的各单本次结算额
+            var settled = sourceValue.deserializeObject<CreateUpdateGathering>()?.OrderInfoList ?? new List<OrderInfo>();
             SetDefault();
             value.Order.copyTo(_Order.Order);
             _Order.OldOrderList = value.OrderList.castTo<Db.Model.Db.GatheringList>();
             CompanyId.Text = value.Order.Company;
             CompanyId.Value = new OrganInfo { Id = value.Order.CompanyId, CompanyShort = value.Order.Company, OrganType = value.Order.CompanyType };
+            // 原单列出它结算的单据；草稿列出当前未结清的单据，带上它的本次结算额
+            if (_ReadOnly)
+            {
+                gridControl1.DataSource = new BindingList<OrderInfo>(settled);
+            }
+            else
+            {
+                foreach (var row in (BindingList<OrderInfo>)gridControl1.DataSource)
+                {
+                    row.SettlementAmount = settled.FirstOrDefault(x => x.Equals(row))?.SettlementAmount ?? 0;
+                }
+            }
             CompanyId.Enabled = false;
             DepartmentId.Text = value.Order.Department;
             DepartmentId.Value = new DepartmentSelectInfo { Id = value.Order.DepartmentId, Department = value.Order.Department };
@@ -139,7 +160,7 @@ namespace Pellelor.Business.Financial
         private void CompanyId_OnValueChanged(object sender, ButtonEditValueChangedEventArgs e)
         {
             var organ = CompanyId.Value as OrganInfo;
-            if (organ == null)
+            if (organ == null || _ReadOnly)
             {
                 return;
             }

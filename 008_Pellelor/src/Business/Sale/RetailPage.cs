@@ -50,7 +50,10 @@ namespace Pellelor.Business.Sale
             }
         }
 
-        bool IDataPage.HasData => gridView1.RowCount > 0;
+        /// <summary>
+        /// 已保存的零售单（查看原单）没有未保存的数据
+        /// </summary>
+        bool IDataPage.HasData => _Order?.Order.Id <= 0 && gridView1.RowCount > 0;
 
         private void Init()
         {
@@ -338,10 +341,14 @@ namespace Pellelor.Business.Sale
             {
                 return false;
             }
+            // 门店、营业员与会员的名称
+            var head = sourceValue.deserializeObject<OrderAndList<RetailOrderInfo, RetailOrderListInfo>>().Order;
             _Order = order;
             gridControl1.DataSource = _Order.OrderList;
             ShowTotal();
-            labMember.Text = string.IsNullOrEmpty(order.Order.CustomerId) ? "散客" : order.Order.CustomerId;
+            Store.Value = new DepartmentSelectInfo { Id = order.Order.DepartmentId, Department = head.Department };
+            Saler.Value = new PersonnelSelectInfo { Id = order.Order.SalerId, Name = head.Saler };
+            labMember.Text = string.IsNullOrEmpty(head.Customer) ? "散客" : head.Customer;
             return true;
         }
     }

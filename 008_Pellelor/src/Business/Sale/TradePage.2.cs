@@ -278,6 +278,10 @@ namespace Pellelor.Business.Sale
                 ReceiveDepartment.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton() });
             }
 
+            // DownDealer_OnValueChanged and SendDepartment_OnValueChanged disable the two once they
+            // are chosen; clearing the page (SetDefault) leaves them so, so each order opens them again.
+            DownDealer.Enabled = true;
+            SendDepartment.Enabled = true;
             DownDealer.ReadOnly = _Order.Order.SaleOrderId > 0;
             SendDepartment.ReadOnly = _Order.Order.SaleOrderId > 0;
             ReceiveDepartment.ReadOnly = _Order.Order.SaleOrderId > 0;

@@ -255,6 +255,9 @@ namespace Pellelor.Business.Customer.Customer
                 return;
             }
 
+            // The reply's "id" is the stored key: a new customer takes it, so an edit right after
+            // the add updates her instead of storing her again.
+            this._Customer.Id = Convert.ToInt64(response.Value.deserializeObject<Dictionary<string, string>>()["id"]);
             // Display texts are copied only after the backend accepts the save.
             this._Customer.Category = this.CategoryId.Text;
             this._Customer.CreateDepartment = this.DepartmentId.Text;

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Pellelor.Business.Common;
 using Pellelor.Db.Model.View;
+using Pellelor.Db.Utils;
 using Pellelor.GridView;
 
 namespace Pellelor.Business.Sale.Support
@@ -28,8 +29,14 @@ namespace Pellelor.Business.Sale.Support
                 new GridViewColumnStyle("Amount", "金额", true, false, false, false, 80),
                 new GridViewColumnStyle("SaleDateTime", "销售时间", true, false, false, false, 130)
             });
-            SetDataSource<ReturnRetailOrderListInfo>(null, () => new Pellelor.Db.Data.SupportOrder().QueryRetailOrderList("", departmentId));
+            // The reply is [the sold lines, the after-sale problems of their products].
+            var response = new Pellelor.Db.Data.SupportOrder().QueryRetailOrderList("", departmentId);
+            var reply = response.Succeed ? response.Value.deserializeObject<List<object>>() : null;
+            _Problems = reply?[1].deserializeObject<List<SystemSupportProblemInfo>>() ?? new List<SystemSupportProblemInfo>();
+            SetDataSource<ReturnRetailOrderListInfo>(reply?[0].deserializeObject<List<ReturnRetailOrderListInfo>>(), () => response);
         }
+
+        private readonly List<SystemSupportProblemInfo> _Problems;
 
         protected override bool GetReturn()
         {
@@ -37,8 +44,7 @@ namespace Pellelor.Business.Sale.Support
             {
                 return false;
             }
-            // No 007 call lists the after-sale problems of a product, so the list goes back empty.
-            Value = new List<object> { new List<SystemSupportProblemInfo>(), line };
+            Value = new List<object> { _Problems.FindAll(x => x.ProductCodeId == line.ProductCodeId), line };
             return true;
         }
     }
