@@ -410,7 +410,7 @@ namespace Pellelor.Tests
                 Get<DevExpress.XtraEditors.RadioGroup>(form, "radioGroup1").SelectedIndex = 2;
                 Get<DevExpress.XtraEditors.CheckEdit>(form, "oRetailAgio").Checked = true;
                 Get<DevExpress.XtraEditors.BaseEdit>(form, "RetailAgio").EditValue = 0.9m;
-                form.BeginInvoke(new Action(Get<DevExpress.XtraEditors.SimpleButton>(form, "butOk").PerformClick));
+                form.BeginInvoke(new Action(Get<Button>(form, "butOk").PerformClick));
                 return true;
             }))
             {
@@ -498,7 +498,7 @@ namespace Pellelor.Tests
                 else if (form is Pellelor.Business.Depot.ProductImport.EditProductClass) view.SetRowCellValue(0, view.Columns["ProductClassId"], 2);
                 else if (form is Pellelor.Business.Depot.ProductImport.EditTTM) view.SetRowCellValue(0, view.Columns["Year"], 2026);
                 else return false;
-                form.BeginInvoke(new Action(Get<DevExpress.XtraEditors.SimpleButton>(form, "butOk").PerformClick));
+                form.BeginInvoke(new Action(Get<Button>(form, "butOk").PerformClick));
                 return true;
             }))
             {
@@ -531,6 +531,26 @@ namespace Pellelor.Tests
             Get<Control>(list, "Keyword").Text = no;
             Call(list, "bitQuery_ItemClick");
             Assert.Equal("衬衫", ((IEnumerable<ProductInfomation>)Get<DevExpress.XtraGrid.GridControl>(list, "gridControl1").DataSource).Single().Commodity);
+
+            // a product's label printed from 库存明细 (OK, then 打印 in the preview) carries its bar code
+            Get<Control>(list, "Keyword").Text = "A1001";
+            Call(list, "bitQuery_ItemClick");
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            Com.Setting.ReportPath.ValidateDefault(Com.User.Company);
+            var jobs = System.IO.Directory.GetFiles(PrinterStandIn.PngPrinter.OutputFolder, "ProductCode-*.txt", System.IO.SearchOption.AllDirectories);
+            using (new Answerer(form =>
+            {
+                if (!answered.Add(form)) return false;
+                if (form is Pellelor.Form.PrintPreview) form.BeginInvoke(new Action(() => { Get<ToolStripButton>(form, "butPrint").PerformClick(); form.Close(); }));
+                else if (form is Pellelor.Business.Depot.ProductManager.ProductDetailInfo) form.BeginInvoke(new Action(Get<Button>(form, "butOk").PerformClick));
+                else return false;
+                return true;
+            }))
+            {
+                Call(list, "bitDetail_ItemClick");
+            }
+            var job = System.IO.Directory.GetFiles(PrinterStandIn.PngPrinter.OutputFolder, "ProductCode-*.txt", System.IO.SearchOption.AllDirectories).Except(jobs).Single();
+            Assert.Contains("6900000000011", System.IO.File.ReadAllText(job));
         }
     }
 }
