@@ -444,8 +444,9 @@ namespace Pellelor.Tests
             Pick(page, "AgentId", "张店长");
             Get<Control>(page, "Remark").Text = "付款单 FK0001 记账";
             var rows = (BindingList<AccountVoucherOrderListInfo>)Grid(page);
-            rows[0].SubjectId = 1; rows[0].FullSubject = "库存现金"; rows[0].Debit = 450m; rows[0].Remark = "付华兴货款";
-            rows[1].SubjectId = 2; rows[1].FullSubject = "银行存款"; rows[1].Credit = 400m; rows[1].Remark = "付华兴货款";
+            // a line keeps its subject by id; the draft reopened shows the subject's name
+            rows[0].SubjectId = 1; rows[0].Debit = 450m; rows[0].Remark = "付华兴货款";
+            rows[1].SubjectId = 2; rows[1].Credit = 400m; rows[1].Remark = "付华兴货款";
             var tiles = Get<PellelorTileControl>(page, "TileControl1");
             using (var answer = new Answerer())
             {
