@@ -7,7 +7,8 @@ namespace Pellelor.Const
         /// </summary>
         public static string HttpsHeader()
         {
-            return "https://windows.photo-service.example";
+            // The appSettings key "Images" of the program's .config points it elsewhere (no trailing slash either).
+            return System.Configuration.ConfigurationManager.AppSettings["Images"] ?? "https://windows.photo-service.example";
         }
     }
 }
