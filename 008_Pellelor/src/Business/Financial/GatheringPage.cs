@@ -1,390 +1,52 @@
-using DevExpress.XtraBars;
-using Pellelor.Business.Common;
-using Pellelor.Class;
-using Pellelor.Db.Data;
+using Newtonsoft.Json;
 using Pellelor.Db.Model.Input;
-using Pellelor.Db.Model.View;
 using Pellelor.Db.Utils;
 using Pellelor.Enums;
-using Pellelor.Extensions;
-using Pellelor.Interface;
-using Pellelor.PellelorEventArgs;
 using Pellelor.Web;
-using System;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Linq;
-using System.Windows.Forms;
 
 namespace Pellelor.Business.Financial
 {
     /// <summary>
-    /// 收款单（收自客户）：选择客户后列出其未结清的销售单据，填写各单本次收款、收款方式与金额，存为草稿或制单。
-    /// 财务菜单与销售菜单都打开此页（仿照供应商的付款单 PaymentPage）。
+    /// 收款单（收自客户）：付款单页选择客户后列出其未结清的销售单据，填写各单本次收款、收款方式与金额，存为草稿或制单。
+    /// 财务菜单与销售菜单都打开此页；它只给出往来单位、标题、权限与 007 调用。
     /// </summary>
-    public partial class GatheringPage : Controls.PellelorControls.Pages.TabPage, IDataPage, IOpenOrder
+    public class GatheringPage : Supplier.PaymentPage
     {
-        CreateUpdateGathering _Order;
-
-        bool IDataPage.HasData => _Order?.Order?.Id > 0 || CompanyId.Value != null;
-
-        /// <summary>
-        /// 收款方式的科目范围：GetSubject 对此值给出 库存现金、银行存款 两类。
-        /// </summary>
-        const PellelorSubjectType PaySubject = PellelorSubjectType.中国人民建设银行100202;
-
         public GatheringPage()
         {
-            InitializeComponent();
-            SetFields();
-            SetDefault();
-            TileControl1.CreateDb();
         }
 
         /// <summary>
         /// 查询页打开原单时用：不取草稿列表。
         /// </summary>
-        public GatheringPage(bool createDefault)
+        public GatheringPage(bool createDefault) : base(createDefault)
         {
-            InitializeComponent();
-            _ReadOnly = true;
-            gridView1.Columns["SettlementAmount"].OptionsColumn.AllowEdit = false;
-            SetFields();
-            SetDefault();
         }
+
+        protected override PellelorOrganType OrganType => PellelorOrganType.DownDealer;
+
+        protected override string Organ => "客户";
+
+        protected override string Kind => "收款";
+
+        protected override Limit.Base.PellelorLimitEditItem LimitItem => Limit.Com.Limit.Gathering;
+
+        protected override PellelorResponse QuerySourceOrderInfo(int organId) => new Db.Data.Gathering().QuerySourceOrderInfo(organId, OrganType, true);
+
+        protected override PellelorResponse QueryDraftList() => new Db.Data.Gathering().QueryDraftList(true);
+
+        protected override PellelorResponse OpenDraftOrder(long orderId) => new Db.Data.Gathering().OpenDraftOrder(orderId, true);
 
         /// <summary>
-        /// 查询页打开的原单：只可打印。
+        /// 页面按付款单的字段填好的单据，作收款单（明细行记 GatheringId）提交。
         /// </summary>
-        readonly bool _ReadOnly;
-
-        private void SetFields()
+        protected override PellelorResponse CreateUpdateOrder(CreateUpdatePayment order)
         {
-            CompanyId.SetField("Id", "CompanyShort");
-            DepartmentId.SetField("Id", "Department");
-            AgentId.SetField("Id", "Name");
-            SubjectId.SetField("Id", "Subject");
+            var gathering = JsonConvert.SerializeObject(order).deserializeObject<CreateUpdateGathering>();
+            gathering.OrderList.ForEach(x => x.GatheringId = order.Order.Id);
+            return new Db.Data.Gathering().CreateUpdateOrder(gathering, true);
         }
 
-        private void SetDefault()
-        {
-            _Order = new CreateUpdateGathering();
-            _Order.Order.Date = Limit.Com.Date;
-            _Order.Order.CompanyType = PellelorOrganType.DownDealer;
-            CompanyId.Clear();
-            DepartmentId.Clear();
-            AgentId.Clear();
-            SubjectId.Clear();
-            Amount.Text = "";
-            Remark.Text = "";
-            CompanyId.Enabled = true;
-            gridControl1.DataSource = new BindingList<OrderInfo>();
-            SetButtons();
-        }
-
-        private void SetButtons()
-        {
-            var limit = Limit.Com.Limit.Gathering;
-            bitSave.Enabled = !_ReadOnly && limit.Edit.Created;
-            bitMade.Enabled = !_ReadOnly && limit.Edit.Made;
-            bitDelete.Enabled = !_ReadOnly && _Order.Order.Id > 0 && limit.Edit.Deleted;
-            bitPrint.Enabled = limit.Print.AllowPrint;
-        }
-
-        /// <summary>
-        /// 收款单与其科目明细：Value 为 { Order, OrderList }。
-        /// </summary>
-        public bool OnCreateDataSource(object sourceValue)
-        {
-            var value = sourceValue.deserializeObject<OrderAndList<GatheringInfo, GatheringListInfo>>();
-            if (value?.Order == null || value.OrderList == null || !value.OrderList.Any())
-            {
-                return false;
-            }
-            // 随单提交的各单本次结算额
-            var settled = sourceValue.deserializeObject<CreateUpdateGathering>()?.OrderInfoList ?? new List<OrderInfo>();
-            SetDefault();
-            value.Order.copyTo(_Order.Order);
-            _Order.OldOrderList = value.OrderList.castTo<Db.Model.Db.GatheringList>();
-            CompanyId.Text = value.Order.Company;
-            CompanyId.Value = new OrganInfo { Id = value.Order.CompanyId, CompanyShort = value.Order.Company, OrganType = value.Order.CompanyType };
-            // 原单列出它结算的单据；草稿列出当前未结清的单据，带上它的本次结算额
-            if (_ReadOnly)
-            {
-                gridControl1.DataSource = new BindingList<OrderInfo>(settled);
-            }
-            else
-            {
-                foreach (var row in (BindingList<OrderInfo>)gridControl1.DataSource)
-                {
-                    row.SettlementAmount = settled.FirstOrDefault(x => x.Equals(row))?.SettlementAmount ?? 0;
-                }
-            }
-            CompanyId.Enabled = false;
-            DepartmentId.Text = value.Order.Department;
-            DepartmentId.Value = new DepartmentSelectInfo { Id = value.Order.DepartmentId, Department = value.Order.Department };
-            AgentId.Text = value.Order.Agent;
-            var line = value.OrderList.First();
-            SubjectId.Text = line.Subject;
-            SubjectId.Value = new SubjectSelectInfo { Id = line.SubjectId, Subject = line.Subject };
-            Amount.Text = value.OrderList.Sum(x => x.Amount ?? 0).ToString("0.00");
-            Remark.Text = value.Order.Remark;
-            SetButtons();
-            return true;
-        }
-
-        #region 选择
-
-        private void CompanyId_OnCreateFrom(object sender, ButtonEditFormEventArgs e)
-        {
-            if (e.Action == PellelorButtonEditAction.CreateForm)
-            {
-                e.Form = new SelectOrgan("选择客户", PellelorOrganType.DownDealer);
-            }
-            else if (e.Action == PellelorButtonEditAction.QueryInfo)
-            {
-                var response = new DbCommon().QueryOrganLike(e.Text, PellelorOrganType.DownDealer, true);
-                var value = response.Succeed ? response.Value.deserializeObject<List<OrganInfo>>() : null;
-                if (value == null || !value.Any())
-                    e.Cancel = true;
-                else if (value.Count > 1)
-                    e.Form = new SelectOrgan("选择客户", PellelorOrganType.DownDealer, value);
-                else
-                    e.Value = value[0];
-            }
-        }
-
-        /// <summary>
-        /// 选定客户后列出它可收款的销售单据。
-        /// </summary>
-        private void CompanyId_OnValueChanged(object sender, ButtonEditValueChangedEventArgs e)
-        {
-            var organ = CompanyId.Value as OrganInfo;
-            if (organ == null || _ReadOnly)
-            {
-                return;
-            }
-            var response = new Db.Data.Gathering().QuerySourceOrderInfo(organ.Id, PellelorOrganType.DownDealer, true);
-            if (!response.Succeed)
-            {
-                response.showMessage(this);
-                return;
-            }
-            gridControl1.DataSource = response.Value.deserializeObject<BindingList<OrderInfo>>() ?? new BindingList<OrderInfo>();
-        }
-
-        private void DepartmentId_OnCreateFrom(object sender, ButtonEditFormEventArgs e)
-        {
-            if (e.Action == PellelorButtonEditAction.CreateForm)
-            {
-                e.Form = new SelectDepartment("选择部门", PellelorDepartmentType.Depot);
-            }
-            else if (e.Action == PellelorButtonEditAction.QueryInfo)
-            {
-                var response = new DbCommon().QueryDepartmentsLike(e.Text, PellelorDepartmentType.Depot, true);
-                var value = response.Succeed ? response.Value.deserializeObject<List<DepartmentSelectInfo>>() : null;
-                if (value == null || !value.Any())
-                    e.Cancel = true;
-                else if (value.Count > 1)
-                    e.Form = new SelectDepartment("选择部门", PellelorDepartmentType.Depot, value);
-                else
-                    e.Value = value[0];
-            }
-        }
-
-        private void AgentId_OnCreateFrom(object sender, ButtonEditFormEventArgs e)
-        {
-            if (e.Action == PellelorButtonEditAction.CreateForm)
-            {
-                e.Form = new SelectPersonnel("经办人");
-            }
-            else if (e.Action == PellelorButtonEditAction.QueryInfo)
-            {
-                var response = new DbCommon().QueryLimitUsersLike(e.Text, default(PellelorDepartmentType), true);
-                var value = response.Succeed ? response.Value.deserializeObject<List<PersonnelSelectInfo>>() : null;
-                if (value == null || !value.Any())
-                    e.Cancel = true;
-                else if (value.Count > 1)
-                    e.Form = new SelectPersonnel("经办人", default(PellelorDepartmentType), value);
-                else
-                    e.Value = value[0];
-            }
-        }
-
-        private void SubjectId_OnCreateFrom(object sender, ButtonEditFormEventArgs e)
-        {
-            if (e.Action == PellelorButtonEditAction.CreateForm)
-            {
-                e.Form = new SelectSubject("收款方式", PaySubject);
-            }
-            else if (e.Action == PellelorButtonEditAction.QueryInfo)
-            {
-                var response = new DbCommon().QuerySubjectLike(e.Text, PellelorSubject.GetSubject(PaySubject), true);
-                var value = response.Succeed ? response.Value.deserializeObject<List<SubjectSelectInfo>>() : null;
-                if (value == null || !value.Any())
-                    e.Cancel = true;
-                else if (value.Count > 1)
-                    e.Form = new SelectSubject("收款方式", value, PaySubject);
-                else
-                    e.Value = value[0];
-            }
-        }
-
-        #endregion
-
-        #region 草稿
-
-        private void TileControl1_OnCreateDb(object sender, TileCreateDbEventArgs e)
-        {
-            var response = new Db.Data.Gathering().QueryDraftList(true);
-            if (!response.Succeed)
-            {
-                response.showMessage(this);
-                return;
-            }
-            e.DataSource = response.Value.deserializeObject<List<PaymentDraft>>();
-        }
-
-        private void TileControl1_OnCreateTileItem(object sender, TileItemCreateEventArgs e)
-        {
-            if (e.Value is PaymentDraft info)
-            {
-                e.OrderId = info.Id;
-                e.TopLeftText = info.Date?.ToString("yyyy-MM-dd");
-                e.TopRightText = info.Department;
-                e.CenterText = info.Company;
-                e.BottomRightText = info.Code;
-            }
-        }
-
-        private void TileControl1_OnItemClick(object sender, TileItemClickEventArgs e)
-        {
-            var item = sender as Controls.PellelorControls.Editors.PellelorTileItem;
-            if (item == null || item.OrderId == _Order.Order.Id)
-            {
-                return;
-            }
-            if (CompanyId.Value != null && !ShowQuestionMessage("打开单据将造成当前数据丢失，是否继续打开?"))
-            {
-                return;
-            }
-            var response = new Db.Data.Gathering().OpenDraftOrder(item.OrderId, true);
-            if (!response.Succeed)
-            {
-                response.showMessage(this);
-                return;
-            }
-            if (!OnCreateDataSource(response.Value))
-            {
-                ShowMessage("该单据已被他人处理或该单据已失效!", MessageBoxIcon.Information);
-                TileControl1.DeleteItem(item.OrderId);
-            }
-        }
-
-        #endregion
-
-        #region 工具栏
-
-        private void bitNew_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            if (CompanyId.Value != null && !ShowQuestionMessage("新建单据将造成当前数据丢失，是否继续?"))
-            {
-                return;
-            }
-            SetDefault();
-        }
-
-        private void bitSave_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            Save(PellelorOrderAction.Draft, PellelorOrderState.Draft, "是否确定将当前单据存为草稿？");
-        }
-
-        private void bitMade_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            Save(PellelorOrderAction.Made, PellelorOrderState.Made, "单据制单后数据将无法修改，是否确定制单?");
-        }
-
-        /// <summary>
-        /// 客户、收款方式与大于 0 的收款金额都要有，否则不保存。
-        /// 各销售单据的本次结算额（SettlementAmount）大于 0 的随单提交。
-        /// </summary>
-        private void Save(PellelorOrderAction action, PellelorOrderState state, string message)
-        {
-            gridView1.CloseEditor();
-            gridView1.UpdateCurrentRow();
-            var organ = CompanyId.Value as OrganInfo;
-            var subject = SubjectId.Value as SubjectSelectInfo;
-            decimal.TryParse(Amount.Text, out decimal amount);
-            if (organ == null)
-            {
-                ShowMessage("请选择客户");
-                return;
-            }
-            if (subject == null)
-            {
-                ShowMessage("请选择收款方式");
-                return;
-            }
-            if (amount <= 0)
-            {
-                ShowMessage("收款金额必须大于0");
-                return;
-            }
-            if (!ShowQuestionMessage(message))
-            {
-                return;
-            }
-            _Order.Action = action;
-            _Order.Order.State = state;
-            _Order.Order.CompanyId = organ.Id;
-            _Order.Order.CompanyType = PellelorOrganType.DownDealer;
-            _Order.Order.DepartmentId = Convert.ToInt32((DepartmentId.Value as DepartmentSelectInfo)?.Id ?? 0);
-            _Order.Order.AgentId = Convert.ToInt32((AgentId.Value as PersonnelSelectInfo)?.Id ?? 0);
-            _Order.Order.Agent = AgentId.Text;
-            _Order.Order.Amount = amount;
-            _Order.Order.Remark = Remark.Text;
-            var old = _Order.OldOrderList?.FirstOrDefault(x => x.SubjectId == subject.Id);
-            _Order.OrderList = new List<Db.Model.Db.GatheringList>
-            {
-                new Db.Model.Db.GatheringList { Id = old?.Id ?? 0, GatheringId = _Order.Order.Id, SubjectId = subject.Id, Amount = amount }
-            };
-            _Order.OrderInfoList = (gridControl1.DataSource as BindingList<OrderInfo>)?.Where(x => x.SettlementAmount > 0).ToList();
-            var response = new Db.Data.Gathering().CreateUpdateOrder(_Order, true);
-            if (!response.Succeed)
-            {
-                response.showMessage(this);
-                return;
-            }
-            if (_Order.Order.Id > 0)
-            {
-                TileControl1.DeleteItem(_Order.Order.Id);
-            }
-            TileControl1.CreateDb();
-            SetDefault();
-            ShowMessage(state == PellelorOrderState.Draft ? "草稿已保存" : "制单完成");
-        }
-
-        private void bitDelete_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            if (_Order.Order.Id <= 0 || !ShowQuestionMessage("是否确定删除当前单据?"))
-            {
-                return;
-            }
-            var response = new Db.Data.Gathering().DeleteOrder(new DeleteOrder { Id = _Order.Order.Id, TimeStamp = _Order.Order.TimeStamp }, true);
-            if (!response.Succeed)
-            {
-                response.showMessage(this);
-                return;
-            }
-            TileControl1.DeleteItem(_Order.Order.Id);
-            SetDefault();
-        }
-
-        private void bitPrint_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            PrintGrid(gridView1, "收款单 " + CompanyId.Text + " " + Amount.Text, Limit.Com.Setting.Printer.ReportPrinter);
-        }
-
-        #endregion
+        protected override PellelorResponse DeleteOrder(DeleteOrder order) => new Db.Data.Gathering().DeleteOrder(order, true);
     }
 }

@@ -20,7 +20,7 @@ namespace Pellelor.Business.Supplier
 {
     /// <summary>
     /// 付款单（付给供应商）：选择供应商后列出其未结清的进货单据，填写付款方式与金额，存为草稿或制单。
-    /// 供应商菜单与财务菜单都打开此页。
+    /// 供应商菜单与财务菜单都打开此页；收款单 GatheringPage 只给出它的往来单位、标题、权限与 007 调用。
     /// </summary>
     public partial class PaymentPage : Controls.PellelorControls.Pages.TabPage, IDataPage, IOpenOrder
     {
@@ -36,6 +36,7 @@ namespace Pellelor.Business.Supplier
         public PaymentPage()
         {
             InitializeComponent();
+            SetCaptions();
             SetFields();
             SetDefault();
             TileControl1.CreateDb();
@@ -47,6 +48,7 @@ namespace Pellelor.Business.Supplier
         public PaymentPage(bool createDefault)
         {
             InitializeComponent();
+            SetCaptions();
             _ReadOnly = true;
             gridView1.Columns["SettlementAmount"].OptionsColumn.AllowEdit = false;
             SetFields();
@@ -57,6 +59,41 @@ namespace Pellelor.Business.Supplier
         /// 查询页打开的原单：只可打印。
         /// </summary>
         readonly bool _ReadOnly;
+
+        /// <summary>
+        /// 往来单位、标题（付款/收款）、权限与 007 调用：付款单的，收款单 GatheringPage 换成它的。
+        /// </summary>
+        protected virtual PellelorOrganType OrganType => PellelorOrganType.UpDealer;
+
+        protected virtual string Organ => "供应商";
+
+        protected virtual string Kind => "付款";
+
+        protected virtual Limit.Base.PellelorLimitEditItem LimitItem => Limit.Com.Limit.Payment;
+
+        protected virtual PellelorResponse QuerySourceOrderInfo(int organId) => new Db.Data.Payment().QuerySourceOrderInfo(organId, OrganType, true);
+
+        protected virtual PellelorResponse QueryDraftList() => new Db.Data.Payment().QueryDraftList(true);
+
+        protected virtual PellelorResponse OpenDraftOrder(long orderId) => new Db.Data.Payment().OpenDraftOrder(orderId, true);
+
+        protected virtual PellelorResponse CreateUpdateOrder(CreateUpdatePayment order) => new Db.Data.Payment().CreateUpdateOrder(order, true);
+
+        protected virtual PellelorResponse DeleteOrder(DeleteOrder order) => new Db.Data.Payment().DeleteOrder(order, true);
+
+        private void SetCaptions()
+        {
+            labelControl1.Text = Organ + "*:";
+            CompanyId.Tag = Organ;
+            labelControl4.Text = Kind + "方式*:";
+            SubjectId.Tag = Kind + "方式";
+            labelControl5.Text = Kind + "金额*:";
+            Amount.Tag = Kind + "金额";
+            TileControl1.Text = Kind + "单草稿";
+            gridControl1.Tag = Kind + "单据";
+            gridView1.Columns["Balance"].Caption = "未" + Kind[0] + "金额";
+            gridView1.Columns["SettlementAmount"].Caption = "本次" + Kind;
+        }
 
         private void SetFields()
         {
@@ -70,7 +107,7 @@ namespace Pellelor.Business.Supplier
         {
             _Order = new CreateUpdatePayment();
             _Order.Order.Date = Limit.Com.Date;
-            _Order.Order.CompanyType = PellelorOrganType.UpDealer;
+            _Order.Order.CompanyType = OrganType;
             CompanyId.Clear();
             DepartmentId.Clear();
             AgentId.Clear();
@@ -84,7 +121,7 @@ namespace Pellelor.Business.Supplier
 
         private void SetButtons()
         {
-            var limit = Limit.Com.Limit.Payment;
+            var limit = LimitItem;
             bitSave.Enabled = !_ReadOnly && limit.Edit.Created;
             bitMade.Enabled = !_ReadOnly && limit.Edit.Made;
             bitDelete.Enabled = !_ReadOnly && _Order.Order.Id > 0 && limit.Edit.Deleted;
@@ -139,23 +176,23 @@ namespace Pellelor.Business.Supplier
         {
             if (e.Action == PellelorButtonEditAction.CreateForm)
             {
-                e.Form = new SelectOrgan("选择供应商", PellelorOrganType.UpDealer);
+                e.Form = new SelectOrgan("选择" + Organ, OrganType);
             }
             else if (e.Action == PellelorButtonEditAction.QueryInfo)
             {
-                var response = new DbCommon().QueryOrganLike(e.Text, PellelorOrganType.UpDealer, true);
+                var response = new DbCommon().QueryOrganLike(e.Text, OrganType, true);
                 var value = response.Succeed ? response.Value.deserializeObject<List<OrganInfo>>() : null;
                 if (value == null || !value.Any())
                     e.Cancel = true;
                 else if (value.Count > 1)
-                    e.Form = new SelectOrgan("选择供应商", PellelorOrganType.UpDealer, value);
+                    e.Form = new SelectOrgan("选择" + Organ, OrganType, value);
                 else
                     e.Value = value[0];
             }
         }
 
         /// <summary>
-        /// 选定供应商后列出它可付款的进货单据。
+        /// 选定往来单位后列出它可付款（收款）的进货（销售）单据。
         /// </summary>
         private void CompanyId_OnValueChanged(object sender, ButtonEditValueChangedEventArgs e)
         {
@@ -164,7 +201,7 @@ namespace Pellelor.Business.Supplier
             {
                 return;
             }
-            var response = new Db.Data.Payment().QuerySourceOrderInfo(organ.Id, PellelorOrganType.UpDealer, true);
+            var response = QuerySourceOrderInfo(organ.Id);
             if (!response.Succeed)
             {
                 response.showMessage(this);
@@ -215,7 +252,7 @@ namespace Pellelor.Business.Supplier
         {
             if (e.Action == PellelorButtonEditAction.CreateForm)
             {
-                e.Form = new SelectSubject("付款方式", PaySubject);
+                e.Form = new SelectSubject(Kind + "方式", PaySubject);
             }
             else if (e.Action == PellelorButtonEditAction.QueryInfo)
             {
@@ -224,7 +261,7 @@ namespace Pellelor.Business.Supplier
                 if (value == null || !value.Any())
                     e.Cancel = true;
                 else if (value.Count > 1)
-                    e.Form = new SelectSubject("付款方式", value, PaySubject);
+                    e.Form = new SelectSubject(Kind + "方式", value, PaySubject);
                 else
                     e.Value = value[0];
             }
@@ -236,7 +273,7 @@ namespace Pellelor.Business.Supplier
 
         private void TileControl1_OnCreateDb(object sender, TileCreateDbEventArgs e)
         {
-            var response = new Db.Data.Payment().QueryDraftList(true);
+            var response = QueryDraftList();
             if (!response.Succeed)
             {
                 response.showMessage(this);
@@ -268,7 +305,7 @@ namespace Pellelor.Business.Supplier
             {
                 return;
             }
-            var response = new Db.Data.Payment().OpenDraftOrder(item.OrderId, true);
+            var response = OpenDraftOrder(item.OrderId);
             if (!response.Succeed)
             {
                 response.showMessage(this);
@@ -317,17 +354,17 @@ namespace Pellelor.Business.Supplier
             decimal.TryParse(Amount.Text, out decimal amount);
             if (organ == null)
             {
-                ShowMessage("请选择供应商");
+                ShowMessage("请选择" + Organ);
                 return;
             }
             if (subject == null)
             {
-                ShowMessage("请选择付款方式");
+                ShowMessage("请选择" + Kind + "方式");
                 return;
             }
             if (amount <= 0)
             {
-                ShowMessage("付款金额必须大于0");
+                ShowMessage(Kind + "金额必须大于0");
                 return;
             }
             if (!ShowQuestionMessage(message))
@@ -337,7 +374,7 @@ namespace Pellelor.Business.Supplier
             _Order.Action = action;
             _Order.Order.State = state;
             _Order.Order.CompanyId = organ.Id;
-            _Order.Order.CompanyType = PellelorOrganType.UpDealer;
+            _Order.Order.CompanyType = OrganType;
             _Order.Order.DepartmentId = Convert.ToInt32((DepartmentId.Value as DepartmentSelectInfo)?.Id ?? 0);
             _Order.Order.AgentId = Convert.ToInt32((AgentId.Value as PersonnelSelectInfo)?.Id ?? 0);
             _Order.Order.Agent = AgentId.Text;
@@ -349,7 +386,7 @@ namespace Pellelor.Business.Supplier
                 new Db.Model.Db.PaymentList { Id = old?.Id ?? 0, PaymentId = _Order.Order.Id, SubjectId = subject.Id, Amount = amount }
             };
             _Order.OrderInfoList = (gridControl1.DataSource as BindingList<OrderInfo>)?.Where(x => x.SettlementAmount > 0).ToList();
-            var response = new Db.Data.Payment().CreateUpdateOrder(_Order, true);
+            var response = CreateUpdateOrder(_Order);
             if (!response.Succeed)
             {
                 response.showMessage(this);
@@ -370,7 +407,7 @@ namespace Pellelor.Business.Supplier
             {
                 return;
             }
-            var response = new Db.Data.Payment().DeleteOrder(new DeleteOrder { Id = _Order.Order.Id, TimeStamp = _Order.Order.TimeStamp }, true);
+            var response = DeleteOrder(new DeleteOrder { Id = _Order.Order.Id, TimeStamp = _Order.Order.TimeStamp });
             if (!response.Succeed)
             {
                 response.showMessage(this);
@@ -382,7 +419,7 @@ namespace Pellelor.Business.Supplier
 
         private void bitPrint_ItemClick(object sender, ItemClickEventArgs e)
         {
-            PrintGrid(gridView1, "付款单 " + CompanyId.Text + " " + Amount.Text, Limit.Com.Setting.Printer.ReportPrinter);
+            PrintGrid(gridView1, Kind + "单 " + CompanyId.Text + " " + Amount.Text, Limit.Com.Setting.Printer.ReportPrinter);
         }
 
         #endregion
