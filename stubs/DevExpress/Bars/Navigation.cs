@@ -253,9 +253,10 @@ namespace DevExpress.XtraBars.Navigation
             header.Font = new Font(Font, element.Style == ElementStyle.Group ? FontStyle.Bold : FontStyle.Regular);
             header.BackColor = element == selected ? SystemColors.Highlight : Color.Transparent;
             header.ForeColor = element == selected ? SystemColors.HighlightText : ForeColor;
-            header.Visible = visible && element.HeaderVisible;
+            bool headerShown = visible && element.HeaderVisible;
+            header.Visible = headerShown;
             int width = Math.Max(20, ClientSize.Width - indent);
-            if (header.Visible)
+            if (headerShown)
             {
                 header.SetBounds(indent, y, width, 30);
                 y += 30;
