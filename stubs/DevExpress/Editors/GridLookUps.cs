@@ -78,7 +78,8 @@ namespace DevExpress.XtraEditors
 
         private void ViewRowClick(object sender, DevExpress.XtraGrid.Views.Grid.RowClickEventArgs e)
         {
-            if (e.RowHandle >= 0) this.ClosePopup();
+            // Closed once the grid has finished its own handling of the click (closing disposes the grid).
+            if (e.RowHandle >= 0) this.BeginInvoke(new Action(this.ClosePopup));
         }
 
         private void ViewKeyDown(object sender, KeyEventArgs e)

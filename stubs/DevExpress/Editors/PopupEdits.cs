@@ -103,6 +103,8 @@ namespace DevExpress.XtraEditors
             };
             Form owner = this.FindForm();
             if (owner != null) form.Show(owner); else form.Show();
+            // Mono sizes the window for the client size without its tool-window caption: give the list its rows back.
+            form.Size += size - form.ClientSize;
             this.OnPopupShown();
             this.Properties.RaisePopup(this, EventArgs.Empty);
         }
@@ -234,7 +236,9 @@ namespace DevExpress.XtraEditors
         {
             this.list = new ListBox { IntegralHeight = false, BorderStyle = System.Windows.Forms.BorderStyle.None, Font = this.Font };
             foreach (object item in this.Properties.Items) this.list.Items.Add(this.Properties.GetItemText(item));
-            this.list.SelectedIndex = this.SelectedIndex;
+            // With no value yet the first item is highlighted, so Enter picks it.
+            int index = this.SelectedIndex;
+            this.list.SelectedIndex = index < 0 && this.Text.Length == 0 && this.list.Items.Count > 0 ? 0 : index;
             this.list.MouseClick += (s, e) => { if (this.list.IndexFromPoint(e.Location) >= 0) this.ClosePopup(); };
             this.list.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) { this.ClosePopup(); e.Handled = true; } };
             return this.list;
@@ -382,7 +386,8 @@ namespace DevExpress.XtraEditors
             this.rows = p.GetRows();
             this.list = new ListBox { IntegralHeight = false, BorderStyle = System.Windows.Forms.BorderStyle.None, Font = this.Font };
             foreach (object row in this.rows) this.list.Items.Add(RepositoryItemLookUpEditBase.GetFieldValue(row, p.DisplayMember)?.ToString() ?? "");
-            this.list.SelectedIndex = p.GetDataSourceRowIndex(p.ValueMember, this.EditValue);
+            int index = p.GetDataSourceRowIndex(p.ValueMember, this.EditValue);
+            this.list.SelectedIndex = index < 0 && this.EditValue == null && this.rows.Count > 0 ? 0 : index;
             this.list.MouseClick += (s, e) => { if (this.list.IndexFromPoint(e.Location) >= 0) this.ClosePopup(); };
             this.list.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) { this.ClosePopup(); e.Handled = true; } };
             return this.list;
