@@ -306,7 +306,8 @@ namespace DevExpress.XtraEditors
     /// <summary>A text editor over a hosted <see cref="TextBox"/>: typing sets EditValue.</summary>
     public class TextEdit : BaseEdit
     {
-        internal readonly TextBox Box;
+        /// <summary>The box typed into (a grid's in-place editor uses the grid's editing box).</summary>
+        internal TextBox Box;
         private bool settingText;
 
         public TextEdit()
@@ -366,6 +367,8 @@ namespace DevExpress.XtraEditors
 
         /// <summary>True: the text the user types becomes EditValue at once; false: when the editor is left or Enter is pressed.</summary>
         protected virtual bool CommitOnTyping { get { return true; } }
+
+        internal object ParseTyped(string text) { return this.ParseText(text); }
 
         /// <summary>The value of the typed text; a numeric mask gives a decimal.</summary>
         protected virtual object ParseText(string text)

@@ -2,6 +2,8 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraGrid.Views.Base
@@ -216,12 +218,23 @@ namespace DevExpress.XtraGrid.Views.Base
     internal sealed class GridCellEditor : DevExpress.XtraEditors.BaseEdit
     {
         private DevExpress.XtraEditors.Repository.RepositoryItem _item;
+        private object _value;
+        private string _shown;
+        private Type _editorType;
+        private DevExpress.XtraEditors.TextEdit _inPlace;
 
         internal Control Inner { get; private set; }
 
-        internal void Bind(Control inner, DevExpress.XtraEditors.Repository.RepositoryItem item)
+        /// <summary>Edits a cell whose value is shown as a text; the item's key events go to its in-place editor.</summary>
+        internal void Bind(Control inner, DevExpress.XtraEditors.Repository.RepositoryItem item, object value, string shown)
         {
+            if (_item != item || _editorType == null)
+            {
+                _editorType = EditorType(item?.GetType());
+            }
             _item = item;
+            _value = value;
+            _shown = shown;
             if (Inner == inner)
             {
                 return;
@@ -241,7 +254,7 @@ namespace DevExpress.XtraGrid.Views.Base
             OnKeyDown(e);
             if (!e.Handled)
             {
-                _item?.RaiseKeyDown(this, e);
+                _item?.RaiseKeyDown(InPlaceEditor(), e);
             }
         }
 
@@ -250,8 +263,43 @@ namespace DevExpress.XtraGrid.Views.Base
             OnKeyPress(e);
             if (!e.Handled)
             {
-                _item?.RaiseKeyPress(this, e);
+                _item?.RaiseKeyPress(InPlaceEditor(), e);
             }
+        }
+
+        /// <summary>
+        /// The editor of the item's kind (a TextEdit for a text item, a SpinEdit for a spin item...) over the
+        /// grid's editing box, holding the cell's value, or what was typed over it: the sender the item's handlers get.
+        /// </summary>
+        internal object InPlaceEditor()
+        {
+            TextBox box = Inner as TextBox;
+            if (_editorType == null || box == null)
+            {
+                return this;
+            }
+            if (_inPlace?.GetType() != _editorType)
+            {
+                _inPlace = (DevExpress.XtraEditors.TextEdit)Activator.CreateInstance(_editorType);
+            }
+            _inPlace.Box = box;
+            _inPlace.SetEditValue(box.Text == _shown ? _value : _inPlace.ParseTyped(box.Text), true);
+            return _inPlace;
+        }
+
+        /// <summary>The text editor whose Properties are of the item's type (or of its nearest base type).</summary>
+        private static Type EditorType(Type item)
+        {
+            for (; item != null; item = item.BaseType)
+            {
+                Type found = typeof(DevExpress.XtraEditors.TextEdit).Assembly.GetTypes().FirstOrDefault(t => !t.IsAbstract && typeof(DevExpress.XtraEditors.TextEdit).IsAssignableFrom(t)
+                    && t.GetProperty("Properties", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)?.PropertyType == item);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
         }
 
         /// <summary>The text being edited.</summary>

@@ -587,7 +587,8 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 _cellEditor = new GridCellEditor();
             }
-            _cellEditor.Bind(e.Control, FocusedColumn?.ColumnEdit);
+            object value = GetRowCellValue(FocusedRowHandle, FocusedColumn);
+            _cellEditor.Bind(e.Control, FocusedColumn?.ColumnEdit, value, DisplayText(FocusedColumn, value));
             ShownEditor?.Invoke(this, EventArgs.Empty);
         }
 
@@ -606,7 +607,7 @@ namespace DevExpress.XtraGrid.Views.Base
             bool editing = grid.IsCurrentCellInEditMode;
             if (editing)
             {
-                FocusedColumn?.ColumnEdit?.RaiseKeyDown((object)ActiveEditor ?? this, e);
+                FocusedColumn?.ColumnEdit?.RaiseKeyDown(ActiveEditor != null ? _cellEditor.InPlaceEditor() : this, e);
                 if (e.Handled)
                 {
                     return true;
