@@ -425,12 +425,24 @@ namespace Pellelor.Tests
             Assert.True(edit.Value != null, editor + ": nothing found for " + text);
         }
 
-        /// <summary>a quantity dialog (specs rows by model columns): the first spec's model set to qty, OK</summary>
+        /// <summary>a quantity dialog (specs rows by model columns): the qty (one digit) typed into the first spec's model cell, OK</summary>
         private static void SetQty(Form dialog, string model, int qty)
         {
-            Field<DevExpress.XtraGrid.Views.Grid.GridView>(dialog, "gridView1").CloseEditor();
-            var table = (System.Data.DataTable)Field<DevExpress.XtraGrid.GridControl>(dialog, "gridControl1").DataSource;
-            table.Rows[0][model] = qty;
+            var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(dialog, "gridView1");
+            try
+            {
+                view.FocusedColumn = view.Columns[model];
+                view.ShowEditor();
+                var box = view.GridControl.Controls.OfType<DataGridView>().Single().EditingControl;
+                Call(box, "OnKeyDown", new KeyEventArgs(Keys.D0 + qty));
+                box.Text = qty.ToString();
+                view.CloseEditor();
+            }
+            catch
+            {
+                dialog.Close();
+                throw;
+            }
             Field<Button>(dialog, "butOk").PerformClick();
         }
 
