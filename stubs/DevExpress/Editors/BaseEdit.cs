@@ -52,10 +52,21 @@ namespace DevExpress.XtraEditors
             source.PropertyChanged += (s, e) =>
             {
                 if (reading || binding.BindableComponent != owner || !owner.DataBindings.Cast<Binding>().Contains(binding)) return;
-                if (!string.IsNullOrEmpty(e.PropertyName) && e.PropertyName != binding.BindingMemberInfo.BindingField) return;
-                if (owner is Control control && control.ContainsFocus) return;
                 reading = true;
-                try { binding.ReadValue(); }
+                try
+                {
+                    // Also the bindings of plain Windows Forms controls on the same source (a label showing a
+                    // computed amount), which have no follower of their own; as in .NET, what they read is not written back.
+                    foreach (Binding b in (binding.BindingManagerBase?.Bindings.Cast<Binding>() ?? new[] { binding }).Where(b => b == binding || !(b.BindableComponent is BaseControl) && b.BindableComponent?.DataBindings.Cast<Binding>().Contains(b) == true).ToList())
+                    {
+                        if (!string.IsNullOrEmpty(e.PropertyName) && e.PropertyName != b.BindingMemberInfo.BindingField) continue;
+                        if (b.BindableComponent is Control control && control.ContainsFocus) continue;
+                        DataSourceUpdateMode mode = b.DataSourceUpdateMode;
+                        if (b != binding) b.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+                        try { b.ReadValue(); }
+                        finally { b.DataSourceUpdateMode = mode; }
+                    }
+                }
                 finally { reading = false; }
             };
         }
