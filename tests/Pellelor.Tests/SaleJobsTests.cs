@@ -229,6 +229,7 @@ namespace Pellelor.Tests
         private static void SellRetail()
         {
             var page = new RetailPage();
+            string change = null;
             using (var modals = new Modals()
                 .On<SelectSubject>(d => Pick(d, r => ((SubjectSelectInfo)r).Subject == "银行存款"))
                 .On<PaymentForm>(pay =>
@@ -239,6 +240,7 @@ namespace Pellelor.Tests
                         .Controls.OfType<Pellelor.Controls.PellelorControls.Editors.PellelorTextEdit>().First();
                     bank.Text = "100";
                     Field<Control>(pay, "Payment").Text = "177";
+                    change = Field<Control>(pay, "Change").Text;
                     Field<Button>(pay, "butOk").PerformClick();
                 }))
             using (Host(page))
@@ -255,6 +257,7 @@ namespace Pellelor.Tests
                 Click(page, "bitPay_ItemClick");
                 Assert.Empty(Field<CreateRetailOrder>(page, "_Order").OrderList);
             }
+            Assert.Equal("0.00", change);
         }
 
         [Fact]
