@@ -358,7 +358,8 @@ namespace DevExpress.XtraBars
                     : DockStyle == BarDockStyle.Bottom ? System.Windows.Forms.DockStyle.Bottom : System.Windows.Forms.DockStyle.Top;
                 strip.Visible = Visible;
                 target.Controls.Add(strip);
-                strip.BringToFront();
+                // On the form itself (no dock control for its side) a bar takes the outer edge, as the suite's dock controls do.
+                if (target is BarDockControl) strip.BringToFront(); else strip.SendToBack();
             }
             foreach (LinkPersistInfo info in LinksPersistInfo)
             {
@@ -377,7 +378,8 @@ namespace DevExpress.XtraBars
 
     public class BarDockControl : Panel
     {
-        public BarDockControl() { }
+        // Empty until a bar is put in it (one the designer leaves undocked stays so, over nothing).
+        public BarDockControl() { Size = Size.Empty; }
         public BarManager Manager { get; set; }
     }
 

@@ -7,6 +7,7 @@ using System.Data;
 using System.Drawing;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 
@@ -376,6 +377,12 @@ namespace DevExpress.XtraGrid.Views.Base
                 {
                     text = value.ToString();
                 }
+            }
+            else if (value is Enum)
+            {
+                // An enum value is shown by the [Description] of its member (the first one declared with the value), as the suite does.
+                FieldInfo member = value.GetType().GetFields(BindingFlags.Public | BindingFlags.Static).FirstOrDefault(f => f.GetValue(null).Equals(value));
+                text = (member?.GetCustomAttributes(typeof(DescriptionAttribute), false).FirstOrDefault() as DescriptionAttribute)?.Description ?? value.ToString();
             }
             else
             {
