@@ -297,7 +297,14 @@ namespace Pellelor.Tests
                 Field<Control>(dialog, "Pym").Text = "CSY";
                 Field<Control>(dialog, "Company").Text = "测试乙服装公司";
                 Field<DevExpress.XtraEditors.BaseEdit>(dialog, "TypeId").EditValue = 1;
-                Field<DevExpress.XtraEditors.BaseEdit>(dialog, "ClassId").EditValue = 1;
+                // 分类 as a user picks it: its look-up dropped down, a click on the row
+                var cls = Field<DevExpress.XtraEditors.PopupBaseEdit>(dialog, "ClassId");
+                cls.ShowPopup();
+                var rows = All(cls.PopupForm).OfType<DataGridView>().Single();
+                var cell = rows.GetCellDisplayRectangle(0, 0, false);
+                var click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+                foreach (var step in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" }) Call(rows, step, click);
+                Application.DoEvents();
                 Field<Control>(dialog, "Province").Text = "广东省";
                 Field<Control>(dialog, "City").Text = "广州市";
                 Field<Control>(dialog, "Area").Text = "天河区";
