@@ -229,6 +229,7 @@ namespace Pellelor.Tests
         private static void SellRetail()
         {
             var page = new RetailPage();
+            string change = null;
             using (var modals = new Modals()
                 .On<SelectSubject>(d => Pick(d, r => ((SubjectSelectInfo)r).Subject == "银行存款"))
                 .On<PaymentForm>(pay =>
@@ -239,6 +240,7 @@ namespace Pellelor.Tests
                         .Controls.OfType<Pellelor.Controls.PellelorControls.Editors.PellelorTextEdit>().First();
                     bank.Text = "100";
                     Field<Control>(pay, "Payment").Text = "177";
+                    change = Field<Control>(pay, "Change").Text;
                     Field<Button>(pay, "butOk").PerformClick();
                 }))
             using (Host(page))
@@ -255,6 +257,7 @@ namespace Pellelor.Tests
                 Click(page, "bitPay_ItemClick");
                 Assert.Empty(Field<CreateRetailOrder>(page, "_Order").OrderList);
             }
+            Assert.Equal("0.00", change);
         }
 
         [Fact]
@@ -444,12 +447,24 @@ namespace Pellelor.Tests
             Assert.True(edit.Value != null, editor + ": nothing found for " + text);
         }
 
-        /// <summary>a quantity dialog (specs rows by model columns): the first spec's model set to qty, OK</summary>
+        /// <summary>a quantity dialog (specs rows by model columns): the qty (one digit) typed into the first spec's model cell, OK</summary>
         private static void SetQty(Form dialog, string model, int qty)
         {
-            Field<DevExpress.XtraGrid.Views.Grid.GridView>(dialog, "gridView1").CloseEditor();
-            var table = (System.Data.DataTable)Field<DevExpress.XtraGrid.GridControl>(dialog, "gridControl1").DataSource;
-            table.Rows[0][model] = qty;
+            var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(dialog, "gridView1");
+            try
+            {
+                view.FocusedColumn = view.Columns[model];
+                view.ShowEditor();
+                var box = view.GridControl.Controls.OfType<DataGridView>().Single().EditingControl;
+                Call(box, "OnKeyDown", new KeyEventArgs(Keys.D0 + qty));
+                box.Text = qty.ToString();
+                view.CloseEditor();
+            }
+            catch
+            {
+                dialog.Close();
+                throw;
+            }
             Field<Button>(dialog, "butOk").PerformClick();
         }
 

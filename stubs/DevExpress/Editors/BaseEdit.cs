@@ -52,10 +52,21 @@ namespace DevExpress.XtraEditors
             source.PropertyChanged += (s, e) =>
             {
                 if (reading || binding.BindableComponent != owner || !owner.DataBindings.Cast<Binding>().Contains(binding)) return;
-                if (!string.IsNullOrEmpty(e.PropertyName) && e.PropertyName != binding.BindingMemberInfo.BindingField) return;
-                if (owner is Control control && control.ContainsFocus) return;
                 reading = true;
-                try { binding.ReadValue(); }
+                try
+                {
+                    // Also the bindings of plain Windows Forms controls on the same source (a label showing a
+                    // computed amount), which have no follower of their own; as in .NET, what they read is not written back.
+                    foreach (Binding b in (binding.BindingManagerBase?.Bindings.Cast<Binding>() ?? new[] { binding }).Where(b => b == binding || !(b.BindableComponent is BaseControl) && b.BindableComponent?.DataBindings.Cast<Binding>().Contains(b) == true).ToList())
+                    {
+                        if (!string.IsNullOrEmpty(e.PropertyName) && e.PropertyName != b.BindingMemberInfo.BindingField) continue;
+                        if (b.BindableComponent is Control control && control.ContainsFocus) continue;
+                        DataSourceUpdateMode mode = b.DataSourceUpdateMode;
+                        if (b != binding) b.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+                        try { b.ReadValue(); }
+                        finally { b.DataSourceUpdateMode = mode; }
+                    }
+                }
                 finally { reading = false; }
             };
         }
@@ -306,7 +317,8 @@ namespace DevExpress.XtraEditors
     /// <summary>A text editor over a hosted <see cref="TextBox"/>: typing sets EditValue.</summary>
     public class TextEdit : BaseEdit
     {
-        internal readonly TextBox Box;
+        /// <summary>The box typed into (a grid's in-place editor uses the grid's editing box).</summary>
+        internal TextBox Box;
         private bool settingText;
 
         public TextEdit()
@@ -366,6 +378,8 @@ namespace DevExpress.XtraEditors
 
         /// <summary>True: the text the user types becomes EditValue at once; false: when the editor is left or Enter is pressed.</summary>
         protected virtual bool CommitOnTyping { get { return true; } }
+
+        internal object ParseTyped(string text) { return this.ParseText(text); }
 
         /// <summary>The value of the typed text; a numeric mask gives a decimal.</summary>
         protected virtual object ParseText(string text)

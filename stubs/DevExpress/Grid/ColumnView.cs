@@ -7,6 +7,7 @@ using System.Data;
 using System.Drawing;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 
@@ -377,6 +378,12 @@ namespace DevExpress.XtraGrid.Views.Base
                     text = value.ToString();
                 }
             }
+            else if (value is Enum)
+            {
+                // An enum value is shown by the [Description] of its member (the first one declared with the value), as the suite does.
+                FieldInfo member = value.GetType().GetFields(BindingFlags.Public | BindingFlags.Static).FirstOrDefault(f => f.GetValue(null).Equals(value));
+                text = (member?.GetCustomAttributes(typeof(DescriptionAttribute), false).FirstOrDefault() as DescriptionAttribute)?.Description ?? value.ToString();
+            }
             else
             {
                 text = value.ToString();
@@ -587,7 +594,8 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 _cellEditor = new GridCellEditor();
             }
-            _cellEditor.Bind(e.Control, FocusedColumn?.ColumnEdit);
+            object value = GetRowCellValue(FocusedRowHandle, FocusedColumn);
+            _cellEditor.Bind(e.Control, FocusedColumn?.ColumnEdit, value, DisplayText(FocusedColumn, value));
             ShownEditor?.Invoke(this, EventArgs.Empty);
         }
 
@@ -606,7 +614,7 @@ namespace DevExpress.XtraGrid.Views.Base
             bool editing = grid.IsCurrentCellInEditMode;
             if (editing)
             {
-                FocusedColumn?.ColumnEdit?.RaiseKeyDown((object)ActiveEditor ?? this, e);
+                FocusedColumn?.ColumnEdit?.RaiseKeyDown(ActiveEditor != null ? _cellEditor.InPlaceEditor() : this, e);
                 if (e.Handled)
                 {
                     return true;
