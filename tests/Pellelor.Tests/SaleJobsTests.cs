@@ -115,7 +115,7 @@ namespace Pellelor.Tests
             int index = rows.FindLastIndex(r => which(r));
             Assert.True(index >= 0, "the query page did not find the order");
             Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridView1").FocusedRowHandle = index;
-            Click(page, "bitDetail_ItemClick");
+            Click(page, page is SaleQueryPage ? "bitOpen_ItemClick" : "bitDetail_ItemClick");
             return tabs.TabPages.Cast<Control>().SelectMany(t => t.Controls.OfType<T>()).Single();
         }
 

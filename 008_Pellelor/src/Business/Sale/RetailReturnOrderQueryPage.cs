@@ -26,7 +26,7 @@ namespace Pellelor.Business.Sale
 
         protected override PellelorResponse Query(OrderCondition condition) => new SaleManager().QueryRetailReturnOrder(condition);
 
-        protected override IList ReadRows(PellelorResponse response) => response.Value.deserializeObject<BindingList<RetailReturnOrderQueryInfo>>();
+        protected override IList ReadRows(string value) => value.deserializeObject<BindingList<RetailReturnOrderQueryInfo>>();
 
         protected override bool CanOpen => true;
 

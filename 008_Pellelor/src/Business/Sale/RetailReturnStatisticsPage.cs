@@ -26,6 +26,6 @@ namespace Pellelor.Business.Sale
 
         protected override PellelorResponse Query(OrderCondition condition) => new SaleManager().RetailReturnStatisticsByProduct(condition);
 
-        protected override IList ReadRows(PellelorResponse response) => response.Value.deserializeObject<BindingList<RetailReturnStatistics_Product_Info>>();
+        protected override IList ReadRows(string value) => value.deserializeObject<BindingList<RetailReturnStatistics_Product_Info>>();
     }
 }

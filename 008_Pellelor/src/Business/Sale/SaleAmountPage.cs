@@ -52,6 +52,9 @@ namespace Pellelor.Business.Sale
             return new SaleManager().QuerySaleAmount(query);
         }
 
-        protected override IList ReadRows(PellelorResponse response) => response.Value.deserializeObject<BindingList<SaleAmountInfo>>();
+        /// <summary>销售业绩的权限项没有打印与导出的权利：总可打印、导出</summary>
+        protected override Limit.Base.PellelorLimitQueryItem LimitItem => new Limit.Base.PellelorLimitQueryItem { Print = { AllowPrint = true, AllowExport = true } };
+
+        protected override IList ReadRows(string value) => value.deserializeObject<BindingList<SaleAmountInfo>>();
     }
 }

@@ -26,7 +26,7 @@ namespace Pellelor.Business.Sale
 
         protected override PellelorResponse Query(OrderCondition condition) => new SaleManager().QuerySaleOrder(condition);
 
-        protected override IList ReadRows(PellelorResponse response) => response.Value.deserializeObject<BindingList<SaleOrderQueryInfo>>();
+        protected override IList ReadRows(string value) => value.deserializeObject<BindingList<SaleOrderQueryInfo>>();
 
         protected override bool CanOpen => true;
 

@@ -26,6 +26,6 @@ namespace Pellelor.Business.Sale
 
         protected override PellelorResponse Query(OrderCondition condition) => new SaleManager().SupportOrderStatisticsByOrgan(condition);
 
-        protected override IList ReadRows(PellelorResponse response) => response.Value.deserializeObject<BindingList<SupportStatistics_Organ_Info>>();
+        protected override IList ReadRows(string value) => value.deserializeObject<BindingList<SupportStatistics_Organ_Info>>();
     }
 }

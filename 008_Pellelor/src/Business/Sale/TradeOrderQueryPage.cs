@@ -26,7 +26,7 @@ namespace Pellelor.Business.Sale
 
         protected override PellelorResponse Query(OrderCondition condition) => new SaleManager().QueryTradeOrder(condition);
 
-        protected override IList ReadRows(PellelorResponse response) => response.Value.deserializeObject<BindingList<TradeOrderInfo>>();
+        protected override IList ReadRows(string value) => value.deserializeObject<BindingList<TradeOrderInfo>>();
 
         protected override bool CanOpen => true;
 

@@ -12,24 +12,25 @@ namespace Pellelor.Business.Supplier
         private DevExpress.XtraBars.BarLargeButtonItem menPrint;
         private DevExpress.XtraBars.BarLargeButtonItem menOutExcel;
         private DevExpress.XtraBars.BarLargeButtonItem menOutPdf;
+        private DevExpress.XtraBars.BarLargeButtonItem bitView;
         private DevExpress.XtraBars.BarDockControl barDockControlTop;
         private DevExpress.XtraBars.BarDockControl barDockControlBottom;
         private DevExpress.XtraBars.BarDockControl barDockControlLeft;
         private DevExpress.XtraBars.BarDockControl barDockControlRight;
         private DevExpress.XtraEditors.PanelControl panelControl1;
         private DevExpress.XtraEditors.LabelControl labelControl1;
-        private Controls.PellelorControls.Editors.PellelorTextEdit No;
+        protected Controls.PellelorControls.Editors.PellelorTextEdit No;
         private DevExpress.XtraEditors.LabelControl labelControl2;
-        private Controls.PellelorControls.Editors.PellelorDateEdit BeginDate;
+        protected Controls.PellelorControls.Editors.PellelorDateEdit BeginDate;
         private DevExpress.XtraEditors.LabelControl labelControl3;
-        private Controls.PellelorControls.Editors.PellelorDateEdit EndDate;
+        protected Controls.PellelorControls.Editors.PellelorDateEdit EndDate;
         private DevExpress.XtraEditors.SimpleButton butToday;
         private DevExpress.XtraEditors.SimpleButton butMonth;
         private DevExpress.XtraEditors.LabelControl labelControl4;
         private Controls.PellelorControls.Editors.PellelorSearchLookUpEdit UpDealerId;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView2;
         private DevExpress.XtraEditors.LabelControl labelControl5;
-        private Controls.PellelorControls.Editors.PellelorSearchLookUpEdit DepartmentId;
+        protected Controls.PellelorControls.Editors.PellelorSearchLookUpEdit DepartmentId;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView3;
         private DevExpress.XtraEditors.SimpleButton butQuery;
         internal DevExpress.XtraGrid.GridControl gridControl1;
@@ -48,6 +49,7 @@ namespace Pellelor.Business.Supplier
             this.menPrint = new DevExpress.XtraBars.BarLargeButtonItem();
             this.menOutExcel = new DevExpress.XtraBars.BarLargeButtonItem();
             this.menOutPdf = new DevExpress.XtraBars.BarLargeButtonItem();
+            this.bitView = new DevExpress.XtraBars.BarLargeButtonItem();
             this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
@@ -94,9 +96,10 @@ namespace Pellelor.Business.Supplier
             this.bitPrint,
             this.menPrint,
             this.menOutExcel,
-            this.menOutPdf});
+            this.menOutPdf,
+            this.bitView});
             this.barManager1.MainMenu = this.bar2;
-            this.barManager1.MaxItemId = 6;
+            this.barManager1.MaxItemId = 7;
             // 
             // bar2
             // 
@@ -107,7 +110,8 @@ namespace Pellelor.Business.Supplier
             this.bar2.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
             new DevExpress.XtraBars.LinkPersistInfo(this.bitQuery),
             new DevExpress.XtraBars.LinkPersistInfo(this.bitOpen),
-            new DevExpress.XtraBars.LinkPersistInfo(this.bitPrint, true)});
+            new DevExpress.XtraBars.LinkPersistInfo(this.bitPrint, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.bitView)});
             this.bar2.OptionsBar.AllowQuickCustomization = false;
             this.bar2.OptionsBar.DrawDragBorder = false;
             this.bar2.OptionsBar.UseWholeRow = true;
@@ -170,6 +174,14 @@ namespace Pellelor.Business.Supplier
             this.menOutPdf.Id = 5;
             this.menOutPdf.Name = "menOutPdf";
             this.menOutPdf.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.menOutPdf_ItemClick);
+            // 
+            // bitView
+            // 
+            this.bitView.Caption = "列设置";
+            this.bitView.CaptionAlignment = DevExpress.XtraBars.BarItemCaptionAlignment.Bottom;
+            this.bitView.Id = 6;
+            this.bitView.Name = "bitView";
+            this.bitView.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bitView_ItemClick);
             // 
             // barDockControlTop
             // 

@@ -62,6 +62,15 @@ namespace Pellelor.Business.Supplier
 
         protected virtual string DepartmentCaption => "仓库";
 
+        /// <summary>部门的条件字段</summary>
+        protected virtual string DepartmentField => "DepartmentId";
+
+        /// <summary>能否查看原单（统计页不能）</summary>
+        protected virtual bool CanOpen => true;
+
+        /// <summary>是否有列设置按钮</summary>
+        protected virtual bool HasView => false;
+
         /// <summary>列配置与高级查询的单据类型</summary>
         protected virtual PellelorFormType FormType => PellelorFormType.None;
 
@@ -85,6 +94,15 @@ namespace Pellelor.Business.Supplier
         {
         }
 
+        /// <summary>打开所选行的原单</summary>
+        protected virtual void OpenRow(object row) => OpenOrder(RowId(row), Parent?.Parent as XtraTabControl);
+
+        /// <summary>建表格的列（单据类型的布局）</summary>
+        protected virtual void CreateColumns()
+        {
+            Columns = PellelorGridViewHelper.CreateColumns(gridView1, FormType);
+        }
+
         #endregion
 
         protected override void OnLoad(EventArgs e)
@@ -94,7 +112,9 @@ namespace Pellelor.Business.Supplier
             {
                 return;
             }
-            Columns = PellelorGridViewHelper.CreateColumns(gridView1, FormType);
+            CreateColumns();
+            bitOpen.Visibility = CanOpen ? DevExpress.XtraBars.BarItemVisibility.Always : DevExpress.XtraBars.BarItemVisibility.Never;
+            bitView.Visibility = HasView ? DevExpress.XtraBars.BarItemVisibility.Always : DevExpress.XtraBars.BarItemVisibility.Never;
             BeginDate.EditValue = Limit.Com.Date.Date;
             EndDate.EditValue = Limit.Com.Date.Date;
             GetSystemData();
@@ -176,7 +196,7 @@ namespace Pellelor.Business.Supplier
             }
             if (Convert.ToInt32(DepartmentId.EditValue) != 0)
             {
-                conditions.Add(new PellelorCondition { Operator = PellelorOperator.And, Actor = PellelorActor.Equal, FieldName = "DepartmentId", Value = DepartmentId.EditValue });
+                conditions.Add(new PellelorCondition { Operator = PellelorOperator.And, Actor = PellelorActor.Equal, FieldName = DepartmentField, Value = DepartmentId.EditValue });
             }
             QueryData(new OrderCondition() { Conditions = conditions });
         }
@@ -209,6 +229,29 @@ namespace Pellelor.Business.Supplier
         private void bitOpen_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             OpenFocused();
+        }
+
+        /// <summary>列设置：保存所选的列后按新布局建列</summary>
+        private void bitView_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            try
+            {
+                using (var view = new Form.ViewForm(FormType, Columns))
+                {
+                    if (view.ShowDialog() == DialogResult.OK)
+                    {
+                        CreateColumns();
+                    }
+                }
+            }
+            catch (ObjectDisposedException)
+            {
+            }
+            catch (Exception ex)
+            {
+                if (PellelorExceptionHelper.HandleException(ex))
+                    throw;
+            }
         }
 
         private void bitPrint_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -263,7 +306,7 @@ namespace Pellelor.Business.Supplier
             var row = gridView1.GetFocusedRow();
             if (row != null)
             {
-                OpenOrder(RowId(row), Parent?.Parent as XtraTabControl);
+                OpenRow(row);
             }
         }
 
