@@ -401,7 +401,7 @@ namespace Pellelor.Tests
             Assert.Equal(69m, (decimal)saved["Order"]["Payment"]);
             Assert.Equal(1, (int)saved["Order"]["Qty"]);
             Assert.True((long)saved["Order"]["RetailOrderId"] > 0);
-            Assert.Equal("纯棉T恤", (string)saved["List"].Single()["Commodity"]);
+            Assert.Equal("纯棉T恤", (string)saved["OrderList"].Single()["Commodity"]);
             Assert.Equal(69m, (decimal)saved["SubjectList"].Single()["Amount"]);
         }
 
