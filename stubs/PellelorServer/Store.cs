@@ -155,6 +155,10 @@ namespace PellelorServer
                     return Ok(owner == null ? 0 : Head(owner)[route.Options["field"]] ?? 0);
                 case "lists":
                     // several entities in one reply: [rows of the first, rows of the second, ...], each filtered by the call's parameters
+                    if (route.Option("when") != null && Arg(args, route.Option("when")) == null)
+                    {
+                        return Query(route, route.Entity.Split(',')[0], args, state);
+                    }
                     return Ok(new JArray(route.Entity.Split(',').Select(e => ((JObject)Query(route, e, args, state))["Value"])));
                 case "collate":
                     return Collate(route, body as JObject ?? new JObject());

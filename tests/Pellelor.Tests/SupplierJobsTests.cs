@@ -159,10 +159,25 @@ namespace Pellelor.Tests
             return tabs.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().SelectMany(p => p.Controls.OfType<T>()).LastOrDefault();
         }
 
-        private static PurchaseSellOrderProductListInfo PurchaseRow(long productId, long codeId, string no, string specs, string model, int qty, decimal price)
+        /// <summary>types the text into a grid cell as a user does (its editor opened, the text typed) and presses Enter</summary>
+        private static void TypeInto(DevExpress.XtraGrid.Views.Grid.GridView view, int row, string column, string text)
         {
-            var line = new PurchaseSellOrderListInfo { ProductId = productId, ProductCodeId = codeId, Specs = specs, Model = model, Qty = qty, PurchasePrice = price, PurchaseAgio = 1 };
-            return new PurchaseSellOrderProductListInfo { ProductId = productId, No = no, Qty = qty, OrderList = new List<PurchaseSellOrderListInfo> { line }, SpecsAndModel = specs + "[" + model + "]:" + qty };
+            view.FocusedRowHandle = row;
+            view.FocusedColumn = view.Columns[column];
+            view.ShowEditor();
+            Assert.True(view.ActiveEditor != null, column + " takes no typing");
+            view.ActiveEditor.EditValue = text;
+            Call(view.GridControl, "OnGridKey", Keys.Enter);
+        }
+
+        /// <summary>the size/colour dialog that a purchase order line opens: the quantity typed into its first cell (none: left empty), then its OK</summary>
+        private static bool Quantity(System.Windows.Forms.Form dialog, string qty)
+        {
+            if (!(dialog is Pellelor.Business.Supplier.PuchaseSellOrder.ChangedQty)) return false;
+            var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(dialog, "gridView1");
+            if (qty != null) TypeInto(view, 0, view.Columns[0].FieldName, qty);
+            Field<Button>(dialog, "butOk").PerformClick();
+            return true;
         }
 
         /// <summary>supplier, depot, agent, delivery and purchase type of a purchase order, typed and looked up</summary>
@@ -180,19 +195,20 @@ namespace Pellelor.Tests
         private static string MakePurchaseOrder()
         {
             var page = new PurchaseSellOrderPage();
+            var quantities = new Queue<string>(new[] { "3", "2" });
             using (var form = Host(page))
-            using (var answer = new Answer())
+            using (var answer = new Answer(d => Quantity(d, quantities.Dequeue())))
             {
                 FillPurchaseHead(page);
-                var rows = (BindingList<PurchaseSellOrderProductListInfo>)Field<GridControl>(page, "gridControl1").DataSource;
-                rows.Add(PurchaseRow(1, 1, "A1001", "白色", "L", 3, 30m));
-                rows.Add(PurchaseRow(2, 2, "A1002", "蓝色", "32", 2, 60m));
+                // each line: its code typed into 货号 and Enter, its quantity typed into the dialog that opens
+                TypeInto(Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridView1"), GridControl.NewItemRowHandle, "No", "A1001");
+                TypeInto(Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridView1"), GridControl.NewItemRowHandle, "No", "A1002");
                 Click(page, "bitSave");
                 var tiles = Field<PellelorTileControl>(page, "TileControl1");
                 var tile = tiles.Groups[0].Items.OfType<PellelorTileItem>().First();
                 Assert.Equal(0, ((IList)Field<GridControl>(page, "gridControl1").DataSource).Count);
                 Call(tile, "RaiseClick", tiles);
-                rows = (BindingList<PurchaseSellOrderProductListInfo>)Field<GridControl>(page, "gridControl1").DataSource;
+                var rows = (BindingList<PurchaseSellOrderProductListInfo>)Field<GridControl>(page, "gridControl1").DataSource;
                 Assert.Equal(new[] { 3, 2 }, rows.Select(r => r.Qty));
                 Assert.Equal(90m + 120m, rows.Sum(r => r.Amount));
                 Click(page, "bitMade");
@@ -273,13 +289,12 @@ namespace Pellelor.Tests
         {
             var page = new PurchaseSellOrderPage();
             using (var form = Host(page))
-            using (var answer = new Answer())
+            using (var answer = new Answer(d => Quantity(d, null)))
             {
                 FillPurchaseHead(page);
                 // a product chosen, but no size/colour line with a quantity
-                var row = PurchaseRow(1, 1, "A1001", "白色", "L", 0, 30m);
-                row.OrderList.Clear();
-                ((BindingList<PurchaseSellOrderProductListInfo>)Field<GridControl>(page, "gridControl1").DataSource).Add(row);
+                TypeInto(Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridView1"), GridControl.NewItemRowHandle, "No", "A1001");
+                Assert.Equal(1, ((IList<PurchaseSellOrderProductListInfo>)Field<GridControl>(page, "gridControl1").DataSource).Single().ProductId);
                 int before = new PurchaseManager().QueryPurchaseSellOrder(new OrderCondition(), false).Value.deserializeObject<List<PurchaseSellOrderInfo>>().Count;
                 Click(page, "bitMade");
                 Assert.Contains("请添加订货商品或填写订货数量！", answer.Texts);

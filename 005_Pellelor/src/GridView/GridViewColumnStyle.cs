@@ -33,7 +33,7 @@ namespace Pellelor.GridView
         {
         }
 
-        public GridViewColumnStyle(string name, string caption, bool visible = true, bool required = false, bool allowEdit = false, bool allowFocus = false,
+        public GridViewColumnStyle(string name, string caption, bool visible = true, bool required = false, bool allowEdit = true, bool allowFocus = true,
             int width = 100, int minWidth = 50, SummaryItemType summaryItemType = SummaryItemType.None, string summaryFormatString = "", FixedStyle fixedStyle = FixedStyle.None)
         {
             Name = name;

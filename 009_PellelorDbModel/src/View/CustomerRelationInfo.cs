@@ -118,17 +118,17 @@ namespace Pellelor.Db.Model.View
             }
         }
 
-        private string _nikename = "";
+        private string _nickname = "";
         /// <summary>
         /// 昵称
         /// </summary>
-        public string NikeName
+        public string NickName
         {
-            get => _nikename;
+            get => _nickname;
             set
             {
-                _nikename = value;
-                this.OnPropertyChanged(nameof(NikeName));
+                _nickname = value;
+                this.OnPropertyChanged(nameof(NickName));
             }
         }
 

@@ -212,8 +212,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
 namespace DevExpress.XtraGrid.Views.Base
 {
-    /// <summary>The DataGridView's editing control of a cell, seen as the view's ActiveEditor.</summary>
-    internal sealed class GridCellEditor : DevExpress.XtraEditors.BaseEdit
+    /// <summary>The DataGridView's editing control of a cell, seen as the view's ActiveEditor (a button edit, as the suite's cell editors are text or button edits).</summary>
+    internal sealed class GridCellEditor : DevExpress.XtraEditors.ButtonEdit
     {
         private DevExpress.XtraEditors.Repository.RepositoryItem _item;
 
@@ -265,6 +265,12 @@ namespace DevExpress.XtraGrid.Views.Base
                     Inner.Text = value == null ? "" : Convert.ToString(value);
                 }
             }
+        }
+
+        public override string Text
+        {
+            get { return Inner?.Text ?? ""; }
+            set { EditValue = value; }
         }
     }
 }

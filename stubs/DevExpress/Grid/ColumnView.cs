@@ -588,7 +588,19 @@ namespace DevExpress.XtraGrid.Views.Base
                 _cellEditor = new GridCellEditor();
             }
             _cellEditor.Bind(e.Control, FocusedColumn?.ColumnEdit);
+            e.Control.TextChanged -= NewItemRowTyped;
+            e.Control.TextChanged += NewItemRowTyped;
             ShownEditor?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>Typing into the new-item row makes its row object at once, as the suite does, so the row is the focused row while its editor is open.</summary>
+        private void NewItemRowTyped(object sender, EventArgs e)
+        {
+            DataGridView grid = Grid;
+            if (grid != null && grid.IsCurrentCellInEditMode && HandleAt(grid.CurrentCell.RowIndex) == GridControl.NewItemRowHandle && ((Control)sender).Text.Length > 0)
+            {
+                AddFromNewItemRow();
+            }
         }
 
         /// <summary>
@@ -663,7 +675,11 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public void ShowEditor()
         {
-            Grid?.BeginEdit(true);
+            // no focused row (an emptied list): no editor
+            if (FocusedRowHandle != GridControl.InvalidRowHandle)
+            {
+                Grid?.BeginEdit(true);
+            }
         }
 
         public void CloseEditor()
@@ -916,6 +932,11 @@ namespace DevExpress.XtraGrid.Views.Base
                 {
                     grid.CancelEdit();
                 }
+                // Mono keeps the address of a current cell whose row is removed (and fails on it later)
+                if (grid.CurrentCell != null && grid.CurrentCell.RowIndex >= count)
+                {
+                    grid.CurrentCell = null;
+                }
                 grid.RowCount = count;
             }
             finally
@@ -953,6 +974,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 {
                     grid.CancelEdit();
                 }
+                // Mono keeps the address of a current cell whose column is cleared (and fails on it later)
+                grid.CurrentCell = null;
                 grid.Columns.Clear();
                 grid.AutoSizeColumnsMode = ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
                 grid.ReadOnly = !ViewEditable;
@@ -1059,6 +1082,11 @@ namespace DevExpress.XtraGrid.Views.Base
             int handle = HandleAt(e.RowIndex);
             if (handle == GridControl.NewItemRowHandle)
             {
+                // nothing typed into the new-item row makes no row
+                if (value == null || value as string == "")
+                {
+                    return;
+                }
                 handle = AddFromNewItemRow();
             }
             _dirtyRow = handle;

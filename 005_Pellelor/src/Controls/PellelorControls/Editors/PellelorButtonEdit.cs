@@ -183,7 +183,8 @@ namespace Pellelor.Controls.PellelorControls.Editors
         protected override void OnClickButton(EditorButton button)
         {
             base.OnClickButton(button);
-            if (!ReadOnly && Enabled)
+            // A read-only box (typing off) still opens its picker from the button.
+            if (Enabled)
             {
                 Choose(PellelorButtonEditAction.CreateForm);
             }
@@ -202,7 +203,8 @@ namespace Pellelor.Controls.PellelorControls.Editors
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Enter && !ReadOnly && _Value == null && !string.IsNullOrWhiteSpace(Text))
+            // Without an OnCreateFrom handler, Enter goes on to the page's own KeyDown.
+            if (e.KeyCode == Keys.Enter && OnCreateFrom != null && !ReadOnly && _Value == null && !string.IsNullOrWhiteSpace(Text))
             {
                 if (!Choose(PellelorButtonEditAction.QueryInfo))
                 {
