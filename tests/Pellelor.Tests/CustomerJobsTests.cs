@@ -155,6 +155,17 @@ namespace Pellelor.Tests
 
         private static DevExpress.XtraGrid.Views.Grid.GridView View(object page, string name = "gridView1") => Get<DevExpress.XtraGrid.Views.Grid.GridView>(page, name);
 
+        /// <summary>types the text into a grid cell as a user does (its editor opened, the text typed) and presses Enter</summary>
+        private static void TypeInto(DevExpress.XtraGrid.Views.Grid.GridView view, int row, string column, string text)
+        {
+            view.FocusedRowHandle = row;
+            view.FocusedColumn = view.Columns[column];
+            view.ShowEditor();
+            Assert.True(view.ActiveEditor != null, column + " takes no typing");
+            view.ActiveEditor.EditValue = text;
+            Call(view.GridControl, "OnGridKey", Keys.Enter);
+        }
+
         /// <summary>Focuses the first grid row that satisfies the test and returns it.</summary>
         private static T Focus<T>(object page, Func<T, bool> which, string view = "gridView1")
         {
@@ -199,7 +210,7 @@ namespace Pellelor.Tests
             Assert.NotNull(edit.Value);
         }
 
-        /// <summary>Store, agent and the member found by the mobile typed in and Enter, as the order pages of members take them.</summary>
+        /// <summary>Store, agent and the member found by the mobile typed in and Enter (pressed in the box), as the order pages of members take them.</summary>
         private static List<string> Head(object page, string store, string mobile)
         {
             using (var answer = new Answerer())
@@ -208,7 +219,7 @@ namespace Pellelor.Tests
                 Pick(page, "AgentId", "李营业员");
                 var customer = Get<Control>(page, "CustomerId");
                 customer.Text = mobile;
-                Call(page, "CustomerId_KeyDown", customer, new KeyEventArgs(Keys.Return));
+                Call(customer, "OnKeyDown", new KeyEventArgs(Keys.Return));
                 return answer.Messages;
             }
         }
@@ -443,10 +454,7 @@ namespace Pellelor.Tests
                 .On<Pellelor.Business.Common.SelectPaymentMethod>(d => { Get<Control>(d, "Payment").Text = "90.00"; Ok(d); }))
             {
                 Call(page, "ControlChecked", null, EventArgs.Empty);
-                var grid = View(page);
-                grid.FocusedRowHandle = 0;
-                grid.FocusedColumn = grid.Columns["Discount"];
-                Call(page, "gridView1_ValidatingEditor", grid, new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs(10m));
+                TypeInto(View(page), 0, "Discount", "10");
                 Call(page, "Subject_ButtonClick");
                 Call(page, "bitMade_ItemClick");
                 Assert.Contains(answer.Messages, m => m.Contains("是否确定制单"));
@@ -578,7 +586,7 @@ namespace Pellelor.Tests
                 var lines = Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource as BindingList<StorageOrderListInfo>;
                 Assert.Equal(new[] { 2, 1 }, lines.Select(x => x.Qty));
                 customer.Text = mobile;
-                Call(page, "Customer_KeyDown", customer, new KeyEventArgs(Keys.Return));
+                Call(customer, "OnKeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Equal((337m, 33.7m), (lines.Sum(x => x.Amount), lines.Sum(x => x.Preferential)));
                 Get<DevExpress.XtraEditors.BaseEdit>(page, "txtSaler").EditValue = 2;
                 // less than the payment is refused
@@ -601,7 +609,7 @@ namespace Pellelor.Tests
             using (var answer = new Answerer())
             {
                 who.Text = mobile;
-                Call(take, "TxtCustomer_KeyDown", who, new KeyEventArgs(Keys.Return));
+                Call(who, "OnKeyDown", new KeyEventArgs(Keys.Return));
                 var shirt = Focus<CustomerStorageListInfo>(take, x => x.No == "A1001");
                 Assert.Equal((2, 62.1m), (shirt.Qty, shirt.CostPrice));
                 // no more goes out than the member stored
@@ -611,7 +619,7 @@ namespace Pellelor.Tests
                 Call(take, "bitMade_ItemClick");
                 Assert.Contains(answer.Messages, m => m.Contains("单据制单后将无法修改"));
                 who.Text = mobile;
-                Call(take, "TxtCustomer_KeyDown", who, new KeyEventArgs(Keys.Return));
+                Call(who, "OnKeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Equal((0, 1), (Focus<CustomerStorageListInfo>(take, x => x.No == "A1001").Qty, Focus<CustomerStorageListInfo>(take, x => x.No == "B2001").Qty));
             }
 

@@ -208,6 +208,17 @@ namespace Pellelor.Tests
 
         private static IList Grid(object page) => (IList)Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource;
 
+        /// <summary>types the text into a grid cell as a user does (its editor opened, the text typed) and presses Enter</summary>
+        private static void TypeInto(DevExpress.XtraGrid.Views.Grid.GridView view, int row, string column, string text)
+        {
+            view.FocusedRowHandle = row;
+            view.FocusedColumn = view.Columns[column];
+            view.ShowEditor();
+            Assert.True(view.ActiveEditor != null, column + " takes no typing");
+            view.ActiveEditor.EditValue = text;
+            Call(view.GridControl, "OnGridKey", Keys.Enter);
+        }
+
         /// <summary>sets a subject line of an order grid row</summary>
         private static void Line(object row, int subjectId, string subject, decimal amount)
         {
@@ -439,16 +450,23 @@ namespace Pellelor.Tests
             Pick(page, "DepartmentId", "D01");
             Pick(page, "AgentId", "张店长");
             Get<Control>(page, "Remark").Text = "付款单 FK0001 记账";
+            // two lines typed into the grid: summary, subject code and Enter, amount
+            var grid = View(page);
+            foreach (var line in new[] { new[] { "0", "1001", "Debit", "450" }, new[] { "1", "1002", "Credit", "400" } })
+            {
+                TypeInto(grid, int.Parse(line[0]), "Remark", "付华兴货款");
+                TypeInto(grid, int.Parse(line[0]), "FullSubject", line[1]);
+                TypeInto(grid, int.Parse(line[0]), line[2], line[3]);
+            }
             var rows = (BindingList<AccountVoucherOrderListInfo>)Grid(page);
-            rows[0].SubjectId = 1; rows[0].FullSubject = "库存现金"; rows[0].Debit = 450m; rows[0].Remark = "付华兴货款";
-            rows[1].SubjectId = 2; rows[1].FullSubject = "银行存款"; rows[1].Credit = 400m; rows[1].Remark = "付华兴货款";
+            Assert.Equal(("库存现金", 450m, "银行存款", 400m), (rows[0].FullSubject, rows[0].Debit, rows[1].FullSubject, rows[1].Credit));
             var tiles = Get<PellelorTileControl>(page, "TileControl1");
             using (var answer = new Answerer())
             {
                 // debit and credit must balance
                 Call(page, "bitSave_ItemClick");
                 Assert.True(answer.Messages.Count == 1 && answer.Messages[0].Contains("借贷双方金额须一致"), answer.ToString());
-                rows[1].Credit = 450m;
+                TypeInto(grid, 1, "Credit", "450");
                 Call(page, "bitSave_ItemClick");
             }
             var tile = tiles.Groups[0].Items.OfType<PellelorTileItem>().Last();

@@ -365,7 +365,8 @@ namespace Pellelor.Tests
         private static void ReturnOneShirt()
         {
             var page = new RetailReturnPage();
-            using (new Modals().On<Pellelor.Business.Sale.Support.AddProduct>(d => Pick(d, r => ((ReturnRetailOrderListInfo)r).Commodity == "纯棉T恤")))
+            using (new Modals().On<Pellelor.Business.Sale.Support.AddProduct>(d => Pick(d, r => ((ReturnRetailOrderListInfo)r).Commodity == "纯棉T恤"))
+                .On<SelectPaymentMethod>(d => { Field<Control>(d, "Payment").Text = "69"; Field<Button>(d, "butOk").PerformClick(); }))
             using (Host(page))
             {
                 Edit(page, "DepartmentId").Value = Shop;
@@ -375,7 +376,9 @@ namespace Pellelor.Tests
                 Assert.Equal(1, line.Qty);
                 Assert.Equal(2, line.SourceQty);
                 Assert.Equal(69m, line.Amount);
-                Edit(page, "SubjectId").Value = new List<RetailReturnSubjectListInfo> { new RetailReturnSubjectListInfo { SubjectId = 3, Subject = "现金", Amount = 69m } };
+                // the refund method: the button of the (read-only) 退款方式 box opens its picker, 69 in cash
+                AllControls(Edit(page, "SubjectId")).OfType<Button>().Single().PerformClick();
+                Assert.Equal("现金", Edit(page, "SubjectId").Text);
                 Click(page, "bitRefund_ItemClick");
                 Assert.Empty(GridRows(page));
             }

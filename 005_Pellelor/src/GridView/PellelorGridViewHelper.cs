@@ -51,7 +51,7 @@ namespace Pellelor.GridView
             {
                 var column = new GridColumn
                 {
-                    Name = "col" + style.Name,
+                    Name = style.Name,
                     FieldName = style.Name,
                     Caption = style.Caption,
                     Width = style.Width,

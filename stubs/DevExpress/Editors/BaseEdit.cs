@@ -566,7 +566,8 @@ namespace DevExpress.XtraEditors
                 TabStop = false
             };
             b.FlatAppearance.BorderSize = 0;
-            b.Click += (s, e) => { if (!this.Properties.ReadOnly && this.Enabled) click(); };
+            // as in the suite, a read-only editor's buttons still click (a drop-down stays shut: ShowPopup, Spin)
+            b.Click += (s, e) => { if (this.Enabled) click(); };
             this.buttonPanel.Controls.Add(b);
             return b;
         }
@@ -633,6 +634,7 @@ namespace DevExpress.XtraEditors
 
         private void Spin(int direction)
         {
+            if (this.Properties.ReadOnly) return;
             this.CommitText();
             this.SetEditValue(this.Properties.Clamp(this.Value + direction * this.Properties.Increment), false);
         }
