@@ -588,19 +588,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 _cellEditor = new GridCellEditor();
             }
             _cellEditor.Bind(e.Control, FocusedColumn?.ColumnEdit);
-            e.Control.TextChanged -= NewItemRowTyped;
-            e.Control.TextChanged += NewItemRowTyped;
             ShownEditor?.Invoke(this, EventArgs.Empty);
-        }
-
-        /// <summary>Typing into the new-item row makes its row object at once, as the suite does, so the row is the focused row while its editor is open.</summary>
-        private void NewItemRowTyped(object sender, EventArgs e)
-        {
-            DataGridView grid = Grid;
-            if (grid != null && grid.IsCurrentCellInEditMode && HandleAt(grid.CurrentCell.RowIndex) == GridControl.NewItemRowHandle && ((Control)sender).Text.Length > 0)
-            {
-                AddFromNewItemRow();
-            }
         }
 
         /// <summary>
@@ -618,6 +606,12 @@ namespace DevExpress.XtraGrid.Views.Base
             bool editing = grid.IsCurrentCellInEditMode;
             if (editing)
             {
+                // text typed into the new-item row: its row object is made first (the suite makes it at the
+                // first keystroke), so the editor's KeyDown finds it as the focused row
+                if (HandleAt(grid.CurrentCell.RowIndex) == GridControl.NewItemRowHandle && grid.EditingControl?.Text.Length > 0)
+                {
+                    AddFromNewItemRow();
+                }
                 FocusedColumn?.ColumnEdit?.RaiseKeyDown((object)ActiveEditor ?? this, e);
                 if (e.Handled)
                 {
@@ -974,8 +968,6 @@ namespace DevExpress.XtraGrid.Views.Base
                 {
                     grid.CancelEdit();
                 }
-                // Mono keeps the address of a current cell whose column is cleared (and fails on it later)
-                grid.CurrentCell = null;
                 grid.Columns.Clear();
                 grid.AutoSizeColumnsMode = ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
                 grid.ReadOnly = !ViewEditable;
