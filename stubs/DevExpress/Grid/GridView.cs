@@ -84,6 +84,16 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal override bool ColumnAutoWidth { get { return OptionsView.ColumnAutoWidth; } }
         internal override bool HasNewItemRow { get { return OptionsView.NewItemRowPosition != NewItemRowPosition.None && Grid != null; } }
 
+        internal override void MoveAfterEnter(bool wasEditing)
+        {
+            if (OptionsNavigation.EnterMoveNextColumn)
+            {
+                MoveNextColumn();
+                return;
+            }
+            base.MoveAfterEnter(wasEditing);
+        }
+
         internal override void ApplyOptions(DataGridView grid)
         {
             grid.RowHeadersVisible = OptionsView.ShowIndicator;
