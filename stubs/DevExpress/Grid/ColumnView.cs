@@ -588,7 +588,34 @@ namespace DevExpress.XtraGrid.Views.Base
                 _cellEditor = new GridCellEditor();
             }
             _cellEditor.Bind(e.Control, FocusedColumn?.ColumnEdit);
+            _shownText = e.Control.Text;
+            ShowCellButton();
             ShownEditor?.Invoke(this, EventArgs.Empty);
+        }
+
+        private string _shownText;
+        private Button _cellButton;
+
+        /// <summary>The edited cell of a button edit column shows its first button at its right; a click raises the column editor's ButtonClick.</summary>
+        private void ShowCellButton()
+        {
+            DataGridView grid = Grid;
+            var item = FocusedColumn?.ColumnEdit as DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit;
+            var button = item?.GetType() == typeof(DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit) ? item.Buttons.FirstOrDefault(b => b.Visible) : null;
+            if (_cellButton == null)
+            {
+                _cellButton = new Button { Text = "…", FlatStyle = FlatStyle.Flat, TabStop = false, Visible = false };
+                _cellButton.Click += (s, e) => (FocusedColumn?.ColumnEdit as DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)?.RaiseButtonPressed(
+                    (object)ActiveEditor ?? this, new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(((DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)FocusedColumn.ColumnEdit).Buttons.First(b => b.Visible)));
+                grid.Controls.Add(_cellButton);
+            }
+            _cellButton.Visible = button != null && grid.CurrentCell != null;
+            if (_cellButton.Visible)
+            {
+                Rectangle cell = grid.GetCellDisplayRectangle(grid.CurrentCell.ColumnIndex, grid.CurrentCell.RowIndex, false);
+                _cellButton.SetBounds(cell.Right - 20, cell.Top, 20, cell.Height);
+                _cellButton.BringToFront();
+            }
         }
 
         /// <summary>
@@ -1071,6 +1098,11 @@ namespace DevExpress.XtraGrid.Views.Base
             GridColumn c = ColumnAt(e.ColumnIndex);
             object value = _hasValidatedValue ? _validatedValue : e.Value;
             _hasValidatedValue = false;
+            // an editor left with the text it opened with posts nothing (as in the suite; Mono pushes every edit)
+            if (Convert.ToString(e.Value) == _shownText)
+            {
+                return;
+            }
             int handle = HandleAt(e.RowIndex);
             if (handle == GridControl.NewItemRowHandle)
             {
@@ -1133,6 +1165,11 @@ namespace DevExpress.XtraGrid.Views.Base
 
         private void Grid_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
+            _shownText = null;
+            if (_cellButton != null)
+            {
+                _cellButton.Visible = false;
+            }
             HiddenEditor?.Invoke(this, EventArgs.Empty);
         }
 
