@@ -1106,11 +1106,6 @@ namespace DevExpress.XtraGrid.Views.Base
             int handle = HandleAt(e.RowIndex);
             if (handle == GridControl.NewItemRowHandle)
             {
-                // nothing typed into the new-item row makes no row
-                if (value == null || value as string == "")
-                {
-                    return;
-                }
                 handle = AddFromNewItemRow();
             }
             _dirtyRow = handle;
