@@ -631,6 +631,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             var e = new KeyEventArgs(keyData);
             bool editing = grid.IsCurrentCellInEditMode;
+            Point at = grid.CurrentCellAddress;
             if (editing)
             {
                 // text typed into the new-item row: its row object is made first (the suite makes it at the
@@ -657,7 +658,11 @@ namespace DevExpress.XtraGrid.Views.Base
                     return true;
                 }
             }
-            MoveAfterEnter(editing);
+            // a handler that moved the focus itself has placed it already
+            if (grid.CurrentCellAddress == at)
+            {
+                MoveAfterEnter(editing);
+            }
             return true;
         }
 
@@ -696,8 +701,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public void ShowEditor()
         {
-            // no focused row (an emptied list): no editor
-            if (FocusedRowHandle != GridControl.InvalidRowHandle)
+            // no focused row (an emptied list), or the current cell is being moved (a focus handler during the move): no editor
+            if (FocusedRowHandle != GridControl.InvalidRowHandle && !_syncing)
             {
                 Grid?.BeginEdit(true);
             }
