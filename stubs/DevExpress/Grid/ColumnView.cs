@@ -596,7 +596,34 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             object value = GetRowCellValue(FocusedRowHandle, FocusedColumn);
             _cellEditor.Bind(e.Control, FocusedColumn?.ColumnEdit, value, DisplayText(FocusedColumn, value));
+            _shownText = e.Control.Text;
+            ShowCellButton();
             ShownEditor?.Invoke(this, EventArgs.Empty);
+        }
+
+        private string _shownText;
+        private Button _cellButton;
+
+        /// <summary>The edited cell of a button edit column shows its first button at its right; a click raises the column editor's ButtonClick.</summary>
+        private void ShowCellButton()
+        {
+            DataGridView grid = Grid;
+            var item = FocusedColumn?.ColumnEdit as DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit;
+            var button = item?.GetType() == typeof(DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit) ? item.Buttons.FirstOrDefault(b => b.Visible) : null;
+            if (_cellButton == null)
+            {
+                _cellButton = new Button { Text = "…", FlatStyle = FlatStyle.Flat, TabStop = false, Visible = false };
+                _cellButton.Click += (s, e) => (FocusedColumn?.ColumnEdit as DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)?.RaiseButtonPressed(
+                    (object)ActiveEditor ?? this, new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(((DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)FocusedColumn.ColumnEdit).Buttons.First(b => b.Visible)));
+                grid.Controls.Add(_cellButton);
+            }
+            _cellButton.Visible = button != null && grid.CurrentCell != null;
+            if (_cellButton.Visible)
+            {
+                Rectangle cell = grid.GetCellDisplayRectangle(grid.CurrentCell.ColumnIndex, grid.CurrentCell.RowIndex, false);
+                _cellButton.SetBounds(cell.Right - 20, cell.Top, 20, cell.Height);
+                _cellButton.BringToFront();
+            }
         }
 
         /// <summary>
@@ -612,8 +639,15 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             var e = new KeyEventArgs(keyData);
             bool editing = grid.IsCurrentCellInEditMode;
+            Point at = grid.CurrentCellAddress;
             if (editing)
             {
+                // text typed into the new-item row: its row object is made first (the suite makes it at the
+                // first keystroke), so the editor's KeyDown finds it as the focused row
+                if (HandleAt(grid.CurrentCell.RowIndex) == GridControl.NewItemRowHandle && grid.EditingControl?.Text.Length > 0)
+                {
+                    AddFromNewItemRow();
+                }
                 FocusedColumn?.ColumnEdit?.RaiseKeyDown(ActiveEditor != null ? _cellEditor.InPlaceEditor() : this, e);
                 if (e.Handled)
                 {
@@ -632,7 +666,11 @@ namespace DevExpress.XtraGrid.Views.Base
                     return true;
                 }
             }
-            MoveAfterEnter(editing);
+            // a handler that moved the focus itself has placed it already
+            if (grid.CurrentCellAddress == at)
+            {
+                MoveAfterEnter(editing);
+            }
             return true;
         }
 
@@ -671,7 +709,11 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public void ShowEditor()
         {
-            Grid?.BeginEdit(true);
+            // no focused row (an emptied list), or the current cell is being moved (a focus handler during the move): no editor
+            if (FocusedRowHandle != GridControl.InvalidRowHandle && !_syncing)
+            {
+                Grid?.BeginEdit(true);
+            }
         }
 
         public void CloseEditor()
@@ -924,6 +966,11 @@ namespace DevExpress.XtraGrid.Views.Base
                 {
                     grid.CancelEdit();
                 }
+                // Mono keeps the address of a current cell whose row is removed (and fails on it later)
+                if (grid.CurrentCell != null && grid.CurrentCell.RowIndex >= count)
+                {
+                    grid.CurrentCell = null;
+                }
                 grid.RowCount = count;
             }
             finally
@@ -1070,6 +1117,11 @@ namespace DevExpress.XtraGrid.Views.Base
             GridColumn c = ColumnAt(e.ColumnIndex);
             object value = _hasValidatedValue ? _validatedValue : e.Value;
             _hasValidatedValue = false;
+            // an editor left with the text it opened with posts nothing (as in the suite; Mono pushes every edit)
+            if (Convert.ToString(e.Value) == _shownText)
+            {
+                return;
+            }
             int handle = HandleAt(e.RowIndex);
             if (handle == GridControl.NewItemRowHandle)
             {
@@ -1127,6 +1179,11 @@ namespace DevExpress.XtraGrid.Views.Base
 
         private void Grid_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
+            _shownText = null;
+            if (_cellButton != null)
+            {
+                _cellButton.Visible = false;
+            }
             HiddenEditor?.Invoke(this, EventArgs.Empty);
         }
 
