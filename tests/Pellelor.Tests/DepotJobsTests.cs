@@ -560,7 +560,7 @@ namespace Pellelor.Tests
             Call(list, "bitQuery_ItemClick");
             Assert.Equal("衬衫", ((IEnumerable<ProductInfomation>)Get<DevExpress.XtraGrid.GridControl>(list, "gridControl1").DataSource).Single().Commodity);
 
-            // a product's label printed from 库存明细 (OK, then 打印 in the preview) carries its bar code
+            // a product's label printed from 库存明细 (2 copies, OK, then 打印 in the preview) carries its bar code, a page a copy
             Get<Control>(list, "Keyword").Text = "A1001";
             Call(list, "bitQuery_ItemClick");
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
@@ -570,7 +570,11 @@ namespace Pellelor.Tests
             {
                 if (!answered.Add(form)) return false;
                 if (form is Pellelor.Form.PrintPreview) form.BeginInvoke(new Action(() => { Get<ToolStripButton>(form, "butPrint").PerformClick(); form.Close(); }));
-                else if (form is Pellelor.Business.Depot.ProductManager.ProductDetailInfo) form.BeginInvoke(new Action(Get<Button>(form, "butOk").PerformClick));
+                else if (form is Pellelor.Business.Depot.ProductManager.ProductDetailInfo) form.BeginInvoke(new Action(() =>
+                {
+                    foreach (var row in (BindingList<DepotProductInfo>)Get<DevExpress.XtraGrid.GridControl>(form, "gridControl1").DataSource) row.Qty = 2;
+                    Get<Button>(form, "butOk").PerformClick();
+                }));
                 else return false;
                 return true;
             }))
@@ -579,6 +583,7 @@ namespace Pellelor.Tests
             }
             var job = System.IO.Directory.GetFiles(PrinterStandIn.PngPrinter.OutputFolder, "ProductCode-*.txt", System.IO.SearchOption.AllDirectories).Except(jobs).Single();
             Assert.Contains("6900000000011", System.IO.File.ReadAllText(job));
+            Assert.True(System.IO.File.Exists(job.Replace(".txt", "-2.png")) && !System.IO.File.Exists(job.Replace(".txt", "-3.png")));
         }
     }
 }

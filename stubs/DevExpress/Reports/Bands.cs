@@ -29,6 +29,8 @@ namespace DevExpress.XtraReports.UI
     /// <summary>Printed once per data row.</summary>
     public class DetailBand : Band
     {
+        /// <summary>The row's field that says how many times the row is printed (Repeat in the report file: a label's copies).</summary>
+        internal string RepeatBy { get; set; }
     }
 
     public class PageFooterBand : Band

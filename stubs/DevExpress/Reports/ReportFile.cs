@@ -24,6 +24,7 @@ namespace DevExpress.XtraReports.UI
     /// DataMember list (falling back to the data source); elsewhere, of the data source (the
     /// report's DataSource, or its Tag when DataSource is null). "OrderInfo.Code|Code" binds the
     /// first of the paths that the data has. Format is a composite format of the value ("{0:0.00}").
+    /// &lt;Detail Repeat="Qty"&gt; prints each row as many times as its field says (a label's copies).
     /// The files the client loads are in 008_Pellelor/rep/.
     /// </summary>
     internal static class ReportFile
@@ -49,6 +50,7 @@ namespace DevExpress.XtraReports.UI
                 band.Name = (string)e.Attribute("Name") ?? e.Name.LocalName;
                 band.Dpi = report.Dpi;
                 band.HeightF = (float?)e.Attribute("Height") ?? 0F;
+                if (band is DetailBand detail) detail.RepeatBy = (string)e.Attribute("Repeat");
                 foreach (XElement ce in e.Elements()) band.Controls.Add(NewControl(ce, report.Dpi, font));
                 report.Bands.Add(band);
             }

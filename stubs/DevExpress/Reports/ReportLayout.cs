@@ -38,7 +38,11 @@ namespace DevExpress.XtraReports.UI
             DetailBand detail = _report.Bands.Find<DetailBand>();
             if (detail != null)
             {
-                foreach (object row in Rows()) Place(detail, row);
+                foreach (object row in Rows())
+                {
+                    int copies = detail.RepeatBy == null || row == null ? 1 : Convert.ToInt32(Resolve(row, detail.RepeatBy, out _) ?? 1);
+                    for (int i = 0; i < copies; i++) Place(detail, row);
+                }
             }
             Place(_report.Bands.Find<ReportFooterBand>(), _data);
             EndPage();
