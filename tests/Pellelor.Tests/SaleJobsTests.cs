@@ -424,8 +424,14 @@ namespace Pellelor.Tests
                 Click(page, "bitAdd_ItemClick");
                 var problems = (List<SystemSupportProblemInfo>)Field<DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit>(page, "_Source").DataSource;
                 Assert.Equal(new[] { "拉链损坏", "开线" }, problems.Select(x => x.Problem));
-                // the problem cell takes the lookup's value (the problem's Id)
-                Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridView1").SetRowCellValue(0, "SupportProblem", problems[1].Id.ToString());
+                // the problem picked from the cell's drop-down (the second row): the cell takes its Id
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridView1");
+                view.FocusedRowHandle = 0;
+                view.FocusedColumn = view.Columns["SupportProblem"];
+                view.ShowEditor();
+                Field<Button>(view, "_cellButton").PerformClick();
+                Field<ContextMenuStrip>(view, "_lookUpRows").Items[1].PerformClick();
+                Assert.Equal(problems[1].Id.ToString(), view.GetRowCellValue(0, "SupportProblem")?.ToString());
                 Field<Control>(page, "CustomerName").Text = "周女士";
                 Field<Control>(page, "CustomerMobile").Text = "13600000001";
                 Edit(page, "AgentId").Value = Clerk;

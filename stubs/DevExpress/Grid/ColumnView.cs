@@ -613,17 +613,44 @@ namespace DevExpress.XtraGrid.Views.Base
             if (_cellButton == null)
             {
                 _cellButton = new Button { Text = "…", FlatStyle = FlatStyle.Flat, TabStop = false, Visible = false };
-                _cellButton.Click += (s, e) => (FocusedColumn?.ColumnEdit as DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)?.RaiseButtonPressed(
-                    (object)ActiveEditor ?? this, new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(((DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)FocusedColumn.ColumnEdit).Buttons.First(b => b.Visible)));
+                _cellButton.Click += (s, e) =>
+                {
+                    if (FocusedColumn?.ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit lookUp)
+                    {
+                        ShowLookUpRows(lookUp);
+                        return;
+                    }
+                    (FocusedColumn?.ColumnEdit as DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)?.RaiseButtonPressed(
+                        (object)ActiveEditor ?? this, new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(((DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)FocusedColumn.ColumnEdit).Buttons.First(b => b.Visible)));
+                };
                 grid.Controls.Add(_cellButton);
             }
-            _cellButton.Visible = button != null && grid.CurrentCell != null;
+            _cellButton.Visible = (button != null || FocusedColumn?.ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit) && grid.CurrentCell != null;
             if (_cellButton.Visible)
             {
                 Rectangle cell = grid.GetCellDisplayRectangle(grid.CurrentCell.ColumnIndex, grid.CurrentCell.RowIndex, false);
                 _cellButton.SetBounds(cell.Right - 20, cell.Top, 20, cell.Height);
                 _cellButton.BringToFront();
             }
+        }
+
+        private ContextMenuStrip _lookUpRows;
+
+        /// <summary>A look-up column's drop-down: its rows by DisplayMember; the one picked gives the cell its ValueMember.</summary>
+        private void ShowLookUpRows(DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit lookUp)
+        {
+            _lookUpRows?.Dispose();
+            _lookUpRows = new ContextMenuStrip();
+            foreach (object row in lookUp.DataSource as IEnumerable ?? new object[0])
+            {
+                object value = row.GetType().GetProperty(lookUp.ValueMember)?.GetValue(row);
+                _lookUpRows.Items.Add(Convert.ToString(row.GetType().GetProperty(lookUp.DisplayMember)?.GetValue(row)), null, (s, e) =>
+                {
+                    Grid.EndEdit();
+                    SetRowCellValue(FocusedRowHandle, FocusedColumn, value);
+                });
+            }
+            _lookUpRows.Show(_cellButton, 0, _cellButton.Height);
         }
 
         /// <summary>
