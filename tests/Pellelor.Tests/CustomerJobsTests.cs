@@ -15,6 +15,8 @@ using Pellelor.Extensions;
 using Pellelor.Limit;
 using Xunit;
 
+using static Pellelor.Tests.JobHelpers;
+
 namespace Pellelor.Tests
 {
     using Form = System.Windows.Forms.Form;
@@ -109,62 +111,10 @@ namespace Pellelor.Tests
             return page;
         }
 
-        private static void Pump(int ms = 200)
-        {
-            var end = DateTime.Now.AddMilliseconds(ms);
-            while (DateTime.Now < end)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
-        }
-
-        private static MemberInfo Member(Type type, string name)
-        {
-            for (var t = type; t != null; t = t.BaseType)
-            {
-                var m = t.GetMember(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly).FirstOrDefault();
-                if (m != null) return m;
-            }
-            throw new MissingMemberException(type.Name, name);
-        }
-
-        /// <summary>Runs a (private) method; a handler gets (null, null).</summary>
-        private static object Call(object target, string name, params object[] args)
-        {
-            var method = (MethodInfo)Member(target.GetType(), name);
-            if (args.Length == 0 && method.GetParameters().Length == 2) args = new object[] { null, null };
-            try
-            {
-                return method.Invoke(target, args);
-            }
-            catch (TargetInvocationException x)
-            {
-                throw new Exception(name + ": " + x.InnerException, x.InnerException);
-            }
-        }
-
-        private static T Get<T>(object target, string name)
-        {
-            var m = Member(target.GetType(), name);
-            return (T)(m is FieldInfo f ? f.GetValue(target) : ((PropertyInfo)m).GetValue(target));
-        }
-
         /// <summary>Clicks the dialog's OK button as the user does (its DialogResult first, then its handler).</summary>
         private static void Ok(Form dialog) => Get<Button>(dialog, "butOk").PerformClick();
 
         private static DevExpress.XtraGrid.Views.Grid.GridView View(object page, string name = "gridView1") => Get<DevExpress.XtraGrid.Views.Grid.GridView>(page, name);
-
-        /// <summary>types the text into a grid cell as a user does (its editor opened, the text typed) and presses Enter</summary>
-        private static void TypeInto(DevExpress.XtraGrid.Views.Grid.GridView view, int row, string column, string text)
-        {
-            view.FocusedRowHandle = row;
-            view.FocusedColumn = view.Columns[column];
-            view.ShowEditor();
-            Assert.True(view.ActiveEditor != null, column + " takes no typing");
-            view.ActiveEditor.EditValue = text;
-            Call(view.GridControl, "OnGridKey", Keys.Enter);
-        }
 
         /// <summary>Focuses the first grid row that satisfies the test and returns it.</summary>
         private static T Focus<T>(object page, Func<T, bool> which, string view = "gridView1")
@@ -201,15 +151,6 @@ namespace Pellelor.Tests
             return mobile;
         }
 
-        /// <summary>Picks a button editor's value through the page's own lookup of the typed text (Enter).</summary>
-        private static void Pick(object page, string editor, string text)
-        {
-            var edit = Get<Pellelor.Controls.PellelorControls.Editors.PellelorButtonEdit>(page, editor);
-            edit.Text = text;
-            Call(edit, "Choose", Pellelor.Enums.PellelorButtonEditAction.QueryInfo);
-            Assert.NotNull(edit.Value);
-        }
-
         /// <summary>Store, agent and the member found by the mobile typed in and Enter (pressed in the box), as the order pages of members take them.</summary>
         private static List<string> Head(object page, string store, string mobile)
         {
@@ -222,12 +163,6 @@ namespace Pellelor.Tests
                 Call(customer, "OnKeyDown", new KeyEventArgs(Keys.Return));
                 return answer.Messages;
             }
-        }
-
-        private static void Until(Func<bool> done, int ms = 5000)
-        {
-            var end = DateTime.Now.AddMilliseconds(ms);
-            while (!done() && DateTime.Now < end) Pump(50);
         }
 
         /// <summary>Finds the order by code in its query page, opens it (in the page's tab control), prints and exports the list; returns the opened page.</summary>

@@ -18,6 +18,8 @@ using Pellelor.Extensions;
 using Pellelor.Limit;
 using Xunit;
 
+using static Pellelor.Tests.JobHelpers;
+
 namespace Pellelor.Tests
 {
     using Form = System.Windows.Forms.Form;
@@ -85,32 +87,6 @@ namespace Pellelor.Tests
             return page;
         }
 
-        private static void Pump(int ms = 200)
-        {
-            var end = DateTime.Now.AddMilliseconds(ms);
-            while (DateTime.Now < end)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
-        }
-
-        private static void Until(Func<bool> done, int ms = 5000)
-        {
-            var end = DateTime.Now.AddMilliseconds(ms);
-            while (!done() && DateTime.Now < end) Pump(50);
-        }
-
-        private static MemberInfo Member(Type type, string name)
-        {
-            for (var t = type; t != null; t = t.BaseType)
-            {
-                var m = t.GetMember(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly).FirstOrDefault();
-                if (m != null) return m;
-            }
-            throw new MissingMemberException(type.Name, name);
-        }
-
         /// <summary>Runs a (private) method; a toolbar handler gets (null, null).</summary>
         private static object Call(object target, string name, params object[] args)
         {
@@ -127,26 +103,11 @@ namespace Pellelor.Tests
             }
         }
 
-        private static T Get<T>(object target, string name)
-        {
-            var m = Member(target.GetType(), name);
-            return (T)(m is FieldInfo f ? f.GetValue(target) : ((PropertyInfo)m).GetValue(target));
-        }
-
         /// <summary>The text of an editor: a control's Text, a bar item's EditValue.</summary>
         private static string Text(object page, string name)
         {
             var editor = Get<object>(page, name);
             return editor is Control c ? c.Text : (editor as DevExpress.XtraBars.BarEditItem)?.EditValue?.ToString();
-        }
-
-        /// <summary>Picks a button editor's value through the page's own lookup of the typed text (Enter).</summary>
-        private static void Pick(object page, string editor, string text)
-        {
-            var edit = Get<Pellelor.Controls.PellelorControls.Editors.PellelorButtonEdit>(page, editor);
-            edit.Text = text;
-            Call(edit, "Choose", Pellelor.Enums.PellelorButtonEditAction.QueryInfo);
-            Assert.NotNull(edit.Value);
         }
 
         /// <summary>Sets the agent editor to 王库管, a row of the personnel list that its selection dialog shows.</summary>

@@ -18,6 +18,8 @@ using Pellelor.Extensions;
 using Pellelor.Limit;
 using Xunit;
 
+using static Pellelor.Tests.JobHelpers;
+
 namespace Pellelor.Tests
 {
     using Form = System.Windows.Forms.Form;
@@ -124,37 +126,6 @@ namespace Pellelor.Tests
             return page;
         }
 
-        private static void Pump(int ms = 200)
-        {
-            var end = DateTime.Now.AddMilliseconds(ms);
-            while (DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
-        }
-
-        private static MemberInfo Member(Type type, string name)
-        {
-            for (var t = type; t != null; t = t.BaseType)
-            {
-                var m = t.GetMember(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly).FirstOrDefault();
-                if (m != null) return m;
-            }
-            throw new MissingMemberException(type.Name, name);
-        }
-
-        /// <summary>Runs a (private) method; a handler gets (null, null).</summary>
-        private static object Call(object target, string name, params object[] args)
-        {
-            var method = (MethodInfo)Member(target.GetType(), name);
-            if (args.Length == 0 && method.GetParameters().Length == 2) args = new object[] { null, null };
-            try { return method.Invoke(target, args); }
-            catch (TargetInvocationException x) { throw new Exception(name + ": " + x.InnerException, x.InnerException); }
-        }
-
-        private static T Get<T>(object target, string name)
-        {
-            var m = Member(target.GetType(), name);
-            return (T)(m is FieldInfo f ? f.GetValue(target) : ((PropertyInfo)m).GetValue(target));
-        }
-
         private static DevExpress.XtraGrid.Views.Grid.GridView View(object page, string name = "gridView1") => Get<DevExpress.XtraGrid.Views.Grid.GridView>(page, name);
 
         /// <summary>Picks a button editor's value through the page's own lookup of the typed text (Enter).</summary>
@@ -208,17 +179,6 @@ namespace Pellelor.Tests
         #endregion
 
         private static IList Grid(object page) => (IList)Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource;
-
-        /// <summary>types the text into a grid cell as a user does (its editor opened, the text typed) and presses Enter</summary>
-        private static void TypeInto(DevExpress.XtraGrid.Views.Grid.GridView view, int row, string column, string text)
-        {
-            view.FocusedRowHandle = row;
-            view.FocusedColumn = view.Columns[column];
-            view.ShowEditor();
-            Assert.True(view.ActiveEditor != null, column + " takes no typing");
-            view.ActiveEditor.EditValue = text;
-            Call(view.GridControl, "OnGridKey", Keys.Enter);
-        }
 
         /// <summary>sets a subject line of an order grid row</summary>
         private static void Line(object row, int subjectId, string subject, decimal amount)

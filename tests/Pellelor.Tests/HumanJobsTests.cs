@@ -13,6 +13,8 @@ using Pellelor.Extensions;
 using Pellelor.Limit;
 using Xunit;
 
+using static Pellelor.Tests.JobHelpers;
+
 namespace Pellelor.Tests
 {
     using Form = System.Windows.Forms.Form;
@@ -125,47 +127,6 @@ namespace Pellelor.Tests
             return page;
         }
 
-        private static void Pump(int ms = 200)
-        {
-            var end = DateTime.Now.AddMilliseconds(ms);
-            while (DateTime.Now < end)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
-        }
-
-        private static MemberInfo Member(Type type, string name)
-        {
-            for (var t = type; t != null; t = t.BaseType)
-            {
-                var m = t.GetMember(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly).FirstOrDefault();
-                if (m != null) return m;
-            }
-            throw new MissingMemberException(type.Name, name);
-        }
-
-        /// <summary>Runs a (private) method; a handler gets (null, null).</summary>
-        private static object Call(object target, string name, params object[] args)
-        {
-            var method = (MethodInfo)Member(target.GetType(), name);
-            if (args.Length == 0 && method.GetParameters().Length == 2) args = new object[] { null, null };
-            try
-            {
-                return method.Invoke(target, args);
-            }
-            catch (TargetInvocationException x)
-            {
-                throw new Exception(name + ": " + x.InnerException, x.InnerException);
-            }
-        }
-
-        private static T Get<T>(object target, string name)
-        {
-            var m = Member(target.GetType(), name);
-            return (T)(m is FieldInfo f ? f.GetValue(target) : ((PropertyInfo)m).GetValue(target));
-        }
-
         private static void Set(object target, string editor, object value) => Get<DevExpress.XtraEditors.BaseEdit>(target, editor).EditValue = value;
 
         /// <summary>Clicks the dialog's OK button as the user does (its DialogResult first, then its handler).</summary>
@@ -194,15 +155,6 @@ namespace Pellelor.Tests
             var tree = Get<DevExpress.XtraTreeList.TreeList>(page, "trlList");
             tree.FocusedNode = tree.GetNodeList().First(n => Equals(Convert.ToInt32(n.GetValue("Id")), Convert.ToInt32(id)));
             Pump(50);
-        }
-
-        /// <summary>Picks a button editor's value through the page's own lookup of the typed text (Enter).</summary>
-        private static void Pick(object page, string editor, string text)
-        {
-            var edit = Get<Pellelor.Controls.PellelorControls.Editors.PellelorButtonEdit>(page, editor);
-            edit.Text = text;
-            Call(edit, "Choose", Pellelor.Enums.PellelorButtonEditAction.QueryInfo);
-            Assert.NotNull(edit.Value);
         }
 
         /// <summary>The text drawn by the print jobs of one report file since the test began.</summary>

@@ -17,6 +17,8 @@ using Pellelor.Limit;
 using Pellelor.MenuPages;
 using Xunit;
 
+using static Pellelor.Tests.JobHelpers;
+
 namespace Pellelor.Tests
 {
     /// <summary>The jobs of the supplier module (issue 9), through the pages' own code.</summary>
@@ -157,17 +159,6 @@ namespace Pellelor.Tests
         private static T Opened<T>(DevExpress.XtraTab.XtraTabControl tabs) where T : Control
         {
             return tabs.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().SelectMany(p => p.Controls.OfType<T>()).LastOrDefault();
-        }
-
-        /// <summary>types the text into a grid cell as a user does (its editor opened, the text typed) and presses Enter</summary>
-        private static void TypeInto(DevExpress.XtraGrid.Views.Grid.GridView view, int row, string column, string text)
-        {
-            view.FocusedRowHandle = row;
-            view.FocusedColumn = view.Columns[column];
-            view.ShowEditor();
-            Assert.True(view.ActiveEditor != null, column + " takes no typing");
-            view.ActiveEditor.EditValue = text;
-            Call(view.GridControl, "OnGridKey", Keys.Enter);
         }
 
         /// <summary>the size/colour dialog that a purchase order line opens: the quantity typed into its first cell (none: left empty), then its OK</summary>
