@@ -1,6 +1,8 @@
 // Stand-in for the shop's web service: the staff routes that change more than one record
-// (an offer entry filed and admitted, a contract signed for a staff member, the members of a permission group).
+// (an offer entry filed and admitted, a contract signed for a staff member, the members of a permission group),
+// and the contracts read with whether their staff member has quit.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json.Linq;
 
@@ -25,7 +27,8 @@ namespace PellelorServer
             };
             Table("OfferEntry").Add(entry);
             Save("OfferEntry");
-            return Ok(entry);
+            // the entry as the list shows it: with the name of its department
+            return Ok(Named((JObject)entry.DeepClone(), null));
         }
 
         /// <summary>admit: audits the offer entry (OfferId) and takes its user on as staff of DepartmentId from EntryDate</summary>
@@ -84,6 +87,23 @@ namespace PellelorServer
             contract["CreateDateTime"] = DateTime.Now;
             SetFields(route, contract);
             return Ok(new JObject { ["id"] = Insert("Contract", contract, null)["Id"].ToString() });
+        }
+
+        /// <summary>contracts: the contracts of contractType, each IsQuited when its staff member (WorkId) has a QuitDate;
+        /// 未签订 (ContractType 1) lists none of those who quit</summary>
+        private JToken Contracts(Route route, List<KeyValuePair<string, JToken>> args)
+        {
+            var rows = new JArray();
+            foreach (JObject row in ((JObject)Query(route, "Contract", args, null))["Value"].OfType<JObject>())
+            {
+                JObject person = Table("Personnel").OfType<JObject>().Select(Head).FirstOrDefault(p => Same(p["WorkId"], row["WorkId"]?.ToString()));
+                row["IsQuited"] = person != null && !Empty(person["QuitDate"]);
+                if (!((bool)row["IsQuited"] && (int?)row["ContractType"] == 1))
+                {
+                    rows.Add(row);
+                }
+            }
+            return Ok(rows);
         }
 
         /// <summary>members: the posted PersonnelId list joins permission group GroupId</summary>

@@ -170,10 +170,12 @@ namespace PellelorServer
                     return Admit(body as JObject);
                 case "sign":
                     return Sign(route, body as JObject ?? new JObject());
+                case "contracts":
+                    return Contracts(route, args);
                 case "targets":
                     return Targets(IdOf(args), int.TryParse(Arg(args, "year"), out int year) ? year : DateTime.Now.Year);
                 case "settargets":
-                    return SetTargets(body as JObject);
+                    return SetTargets(entity, route.Option("key"), body as JObject);
                 case "groupdepartments":
                     return Ok(new JArray(GroupDepartments(IdOf(args))));
                 case "groupstaff":
@@ -242,14 +244,17 @@ namespace PellelorServer
             }
             var rows = Rows(route, entity)
                 .Where(r => strict.All(w => w[0] == "" || Same(r[w[0]], Arg(args, w[1]) ?? "0")))
-                .Where(r => string.IsNullOrEmpty(like) || r.Properties().Any(p => (p.Value.Type == JTokenType.String || p.Name == "Code") && p.Value.ToString().IndexOf(like.Trim(), StringComparison.OrdinalIgnoreCase) >= 0))
+                .Where(r => string.IsNullOrEmpty(like) || r.Properties().Any(p => (p.Value.Type == JTokenType.String || p.Name == "Code") && p.Value.ToString().IndexOf(like.Trim(), StringComparison.OrdinalIgnoreCase) >= 0)
+                    // a 工号 kept as a number (WorkId 4 of an edited staff member) is found by its typed 0004 too
+                    || Same(r["WorkId"], like.Trim()))
                 .Where(r => string.IsNullOrEmpty(sought) || find[1].Split('+').Any(f => string.Equals(r[f]?.ToString(), sought, StringComparison.OrdinalIgnoreCase)))
                 .Where(r => args.All(a => strict.Any(w => w[1].Equals(a.Key, StringComparison.OrdinalIgnoreCase)) || Matches(r, a.Key, a.Value)))
                 .Where(r => state == null || HasState(r, int.Parse(state)))
                 .Where(r => route.Option("none") == null || Empty(r[route.Option("none")]))
                 .Where(r => route.Option("due") == null || Num(r[route.Option("due")]) > 0)
                 .ToList();
-            rows = Group(route, rows);
+            // opening=: the grouped rows with their opening and closing stock (Psi.cs)
+            rows = route.Option("opening") == null ? Group(route, rows) : Opening(route, entity, args, state, rows);
             // and=Entity:Field: [rows, the records of Entity whose Field one of the rows has] (sold lines and the after-sale problems of their products)
             string[] and = route.Option("and")?.Split(':');
             if (and != null)

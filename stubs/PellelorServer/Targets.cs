@@ -53,14 +53,17 @@ namespace PellelorServer
             })));
         }
 
-        /// <summary>settargets: the posted List of targets, each kept in place of the one of its staff member and month</summary>
-        private JToken SetTargets(JObject posted)
+        /// <summary>settargets: the posted List of targets, each kept in place of the one of its staff member and month
+        /// (key=F1+F2: and of the same F1, F2, as a sale target of its group and department)</summary>
+        private JToken SetTargets(string entity, string key, JObject posted)
         {
-            JArray table = Table("Target");
+            JArray table = Table(entity);
+            var keys = (key ?? "").Split(new[] { '+' }, StringSplitOptions.RemoveEmptyEntries);
             foreach (JObject target in (posted?["List"] as JArray ?? new JArray()).OfType<JObject>())
             {
                 TryDate(target["Month"], out DateTime month);
-                JObject old = table.OfType<JObject>().FirstOrDefault(t => Num(t["PersonnelId"]) == Num(target["PersonnelId"]) && TryDate(t["Month"], out DateTime d) && d.Year == month.Year && d.Month == month.Month);
+                JObject old = table.OfType<JObject>().FirstOrDefault(t => Num(t["PersonnelId"]) == Num(target["PersonnelId"]) && keys.All(k => Num(t[k]) == Num(target[k]))
+                    && TryDate(t["Month"], out DateTime d) && d.Year == month.Year && d.Month == month.Month);
                 var record = (JObject)target.DeepClone();
                 record["Id"] = old?["Id"] ?? table.OfType<JObject>().Select(t => (long?)t["Id"] ?? 0).DefaultIfEmpty(0).Max() + 1;
                 record["CreateDateTime"] = old?["CreateDateTime"] ?? DateTime.Now;
@@ -73,7 +76,7 @@ namespace PellelorServer
                     table.Add(record);
                 }
             }
-            Save("Target");
+            Save(entity);
             return Ok(true);
         }
     }
