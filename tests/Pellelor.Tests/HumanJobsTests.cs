@@ -187,7 +187,7 @@ namespace Pellelor.Tests
             {
                 Call(offers, "bitQuery_ItemClick");
                 Call(offers, "bitScan_ItemClick");
-                Focus<OfferEntryInfo>(offers, x => x.RealName == "赵新人");
+                Assert.Equal("一号门店", Focus<OfferEntryInfo>(offers, x => x.RealName == "赵新人").Department);
                 Call(offers, "bitAudit_ItemClick");
                 Assert.True(answer.Messages.Count == 0, answer.Text);
             }
@@ -236,6 +236,10 @@ namespace Pellelor.Tests
             }
             Assert.Equal(new DateTime(2024, 9, 30), row.QuitDate);
             Assert.Equal(new DateTime(2024, 9, 30), new Pellelor.Db.Data.Personnel().QueryMaterial(member.Id, false).Value.deserializeObject<Pellelor.Db.Model.Db.Personnel>().QuitDate);
+            // 合同管理 未签订 no longer lists who quit
+            var contracts = Host(new ContractPage());
+            Node(contracts, Pellelor.Enums.PellelorContractType.Sign);
+            Assert.DoesNotContain(Enumerable.Range(0, View(contracts).RowCount).Select(i => View(contracts).GetRow(i)).OfType<ContractInfo>(), x => x.Name == "钱新人");
         }
 
         [Fact]
@@ -308,12 +312,16 @@ namespace Pellelor.Tests
         [Fact]
         public void RewardIsEnteredAndDisposedWithItsExpenseOrder()
         {
+            // 李营业员's record edited, a new mobile (its WorkId then kept as a number): still found by the 工号 typed
+            var material = new Pellelor.Db.Data.Personnel().QueryMaterial(2, false).Value.deserializeObject<Pellelor.Db.Model.Db.Personnel>();
+            material.Mobile = "13912345678";
+            Assert.True(new Pellelor.Db.Data.Personnel().Update(new Pellelor.Db.Model.Input.UpdatePersonnel { Personnel = material }, false).Succeed);
             var page = Host(new RewardPage());
             Set(page, "Month", Com.Date.Date);
             Node(page, 3);
             using (var answer = new Answerer().On<Pellelor.Business.Human.Reward.NewReward>(d =>
             {
-                Pick(d, "PersonnelId", "李营业员");
+                Pick(d, "PersonnelId", "0002");
                 Set(d, "RewardType", (int)Pellelor.Enums.PellelorRewardType.Bonus);
                 Get<Control>(d, "Subject").Text = "月度销售冠军";
                 Set(d, "Amount", 300m);
@@ -326,6 +334,7 @@ namespace Pellelor.Tests
             Call(page, "bitQuery_ItemClick");
             var row = Focus<PersonnelRewardInfo>(page, x => x.Subject == "月度销售冠军");
             Assert.Equal(300m, row.Amount);
+            Assert.Equal(new object[] { 2, "一号门店" }, new object[] { row.WorkId, row.Department });
             Assert.False(string.IsNullOrEmpty(row.Code));
             using (var answer = new Answerer().On<Pellelor.Business.Human.Reward.Disposaled>(d =>
             {
@@ -371,9 +380,13 @@ namespace Pellelor.Tests
             using (var answer = new Answerer())
             {
                 Call(page, "bitSave_ItemClick");
-                Assert.Contains(answer.Messages, m => m.Contains("保存成功"));
+                // queried again and saved again: the same twelve rows
+                Call(page, "bitQuery_ItemClick");
+                Call(page, "bitSave_ItemClick");
+                Assert.Equal(2, answer.Messages.Count(m => m.Contains("保存成功")));
             }
             var saved = new SaleTarget().QueryList(Com.Date.Year, false).Value.deserializeObject<List<Pellelor.Db.Model.Db.SaleTarget>>();
+            Assert.Equal(12, saved.Count(x => x.SaleTargetGroupId == rows[0].SaleTargetGroupId));
             Assert.Equal(80000m, saved.Single(x => x.Amount > 0 && x.SaleTargetGroupId == rows[0].SaleTargetGroupId).Amount);
         }
 
@@ -548,6 +561,12 @@ namespace Pellelor.Tests
                     Assert.True(answer.Messages.Count == 0, type.Name + ": " + answer.Text);
                 }
                 Assert.NotNull(Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource);
+                if (page is Pellelor.Business.Statistics.PsiStatisticsPage)
+                {
+                    // A1001: 100 of its own and 20 from the seed's requisition of 2024 before the month, no move within it
+                    var psi = Focus<PsiInfo>(page, x => x.No == "A1001");
+                    Assert.Equal(new object[] { 120, 3600m, 120, 3600m }, new object[] { psi.Qcsl, psi.Qcje, psi.Qmsl, psi.Qmje });
+                }
             }
         }
     }
