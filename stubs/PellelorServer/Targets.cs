@@ -2,6 +2,7 @@
 // departments (and class groups) it was made with; its staff are the staff of those departments and
 // the staff whose TargetGroupId is the group. The targets are kept one record per staff member and
 // month, and read back as one row per staff member with a field per month and target (Jan_PerCustomer).
+// The sale targets (销售目标) are kept the same way, one record per group, department, staff member and month.
 using System;
 using System.Collections.Generic;
 using System.Linq;
