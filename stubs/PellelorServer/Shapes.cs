@@ -292,7 +292,8 @@ namespace PellelorServer
                             }
                         }
                         renames.ForEach(a => row[a[0]] = row[a[1]]);
-                        sets.ForEach(a => row[a[0]] = JToken.Parse(a[1]));
+                        // set=Entity.Field:Value: on the rows of that entity only (a source list of two kinds of order)
+                        sets.Where(a => !a[0].Contains(".") || a[0].StartsWith(one + ".")).ToList().ForEach(a => row[a[0].Substring(a[0].IndexOf('.') + 1)] = JToken.Parse(a[1]));
                         result.Add(row);
                     }
                 }

@@ -250,6 +250,21 @@ namespace PellelorServer
                 .Where(r => route.Option("due") == null || Num(r[route.Option("due")]) > 0)
                 .ToList();
             rows = Group(route, rows);
+            // dealer=param: each row at the trade price of the dealer the parameter names: its special agio for the product
+            // (TradeSpecial), else the dealer's own Agio, else 1; TradeAgio that agio, Price the trade price at it
+            string dealer = route.Option("dealer") == null ? null : Arg(args, route.Option("dealer"));
+            if (dealer != null)
+            {
+                var specials = Table("TradeSpecial").OfType<JObject>().Where(r => Same(r["DownDealerId"], dealer)).SelectMany(r => (Lines(r) ?? new JArray()).OfType<JObject>()).ToList();
+                decimal own = Num(Record("DownDealer", dealer)?["Agio"]);
+                foreach (JObject row in rows)
+                {
+                    decimal agio = Num(specials.FirstOrDefault(x => Same(x["ProductId"], row["ProductId"]?.ToString()))?["Agio"]);
+                    agio = agio != 0 ? agio : own != 0 ? own : 1;
+                    row["TradeAgio"] = N(agio);
+                    row["Price"] = N(Math.Round(Num(row["TradePrice"]) * agio, 2, MidpointRounding.AwayFromZero));
+                }
+            }
             // and=Entity:Field: [rows, the records of Entity whose Field one of the rows has] (sold lines and the after-sale problems of their products)
             string[] and = route.Option("and")?.Split(':');
             if (and != null)
@@ -294,6 +309,9 @@ namespace PellelorServer
                     one["ProductId"] = Table(entity).OfType<JObject>().Select(r => (long?)Head(r)["ProductId"] ?? 0).DefaultIfEmpty(0).Max() + 1;
                     one["ProductCodeId"] = Skus().Keys.DefaultIfEmpty(0).Max() + 1;
                     one["Code"] = one["Code"] ?? one["ProductCode"];
+                    // its class by name and its retail price, as a product filed otherwise carries them
+                    one["ProductClass"] = one["ProductClass"] ?? Record("ProductClass", one["ProductClassId"])?["Caption"];
+                    one["RetailPrice"] = one["RetailPrice"] ?? one["RetailPrice1"];
                     Insert(entity, one, null);
                 }
                 return Ok(true);
@@ -330,6 +348,26 @@ namespace PellelorServer
                 }
             }
             SetFields(route, Head(record));
+            // tree: a subject (科目) under its parent ParentId: FullSubject = the parent's FullSubject + "-" + its Subject (its
+            // Subject alone at the top), IsCustom unless posted as a system one, its Code kept as text as the seed keeps codes
+            if (route.Options.ContainsKey("tree"))
+            {
+                JObject subject = Head(record);
+                JObject parent = Record(entity, subject["ParentId"]);
+                subject["FullSubject"] = (parent == null ? "" : parent["FullSubject"] + "-") + subject["Subject"];
+                subject["IsCustom"] = !((bool?)subject["IsSystem"] ?? false);
+                subject["Code"] = subject["Code"]?.ToString();
+            }
+            // amount=Out:Price: each line's Out is its Qty at its Price, the head's Out their sum (a delivery's cost)
+            string[] amount = route.Option("amount")?.Split(':');
+            if (amount != null)
+            {
+                foreach (JObject line in (Lines(record) ?? new JArray()).OfType<JObject>())
+                {
+                    line[amount[0]] = N(Math.Round(Num(line["Qty"]) * Num(line[amount[1]]), 2, MidpointRounding.AwayFromZero));
+                }
+                Head(record)[amount[0]] = N((Lines(record) ?? new JArray()).Sum(l => Num(l[amount[0]])));
+            }
             // code: a record that is no order gets an order code too (a reward)
             if (route.Option("code") != null && Empty(Head(record)["Code"]))
             {
@@ -360,6 +398,13 @@ namespace PellelorServer
             // source=Entity:IdField:ActionField: with ActionField End (2) the source order (IdField of the head) is ended
             string[] source = route.Option("source")?.Split(':');
             bool ended = HasState(head, 32);
+            // sources=Field:N=Entity: a head whose Field is N has its source order in Entity, which source= and full= then name
+            string[] other = route.Option("sources")?.Split(':', '=');
+            string sourceEntity = other != null && Same(head[other[0]], other[1]) ? other[2] : null;
+            if (source != null && sourceEntity != null)
+            {
+                source[0] = sourceEntity;
+            }
             if (source != null && (int?)posted[source[2]] == 2 && Find(source[0], (long?)head[source[1]] ?? 0) is JObject from)
             {
                 Head(from)["State"] = 32;
@@ -369,6 +414,10 @@ namespace PellelorServer
             // full=Entity:IdField: the source order named by IdField is ended (isend "true") once the
             // orders of this entity made from it hold its quantity
             string[] full = route.Option("full")?.Split(':');
+            if (full != null && sourceEntity != null)
+            {
+                full[0] = sourceEntity;
+            }
             long sourceId = full == null ? 0 : (long?)head[full[1]] ?? 0;
             if (full != null && Find(full[0], sourceId) is JObject whole
                 && Table(entity).OfType<JObject>().Where(r => ((long?)Head(r)[full[1]] ?? 0) == sourceId).Sum(r => Num(Head(r)["Qty"])) >= Num(Head(whole)["Qty"]))

@@ -354,13 +354,15 @@ namespace Pellelor.Tests
             var scan = Get<Control>(page, "ProductCode");
             using (var answer = new Answerer())
             {
-                for (int i = 0; i < 2; i++)
+                // by 货号 and by bar code, each at the dealer's trade price (its agio 0.9)
+                foreach (string scanned in new[] { "A1002", "6900000000028", "A1001" })
                 {
-                    scan.Text = "6900000000028";
+                    scan.Text = scanned;
                     Call(page, "ProductCode_KeyDown", scan, new KeyEventArgs(Keys.Enter));
                 }
-                var line = ((IEnumerable<TradeReturnOrderListInfo>)Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource).Single();
-                Assert.True(line.Qty == 2, string.Join(";", answer.Messages));
+                var lines = ((IEnumerable<TradeReturnOrderListInfo>)Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource).ToList();
+                Assert.True(lines.Count == 2 && lines[0].Qty == 2, string.Join(";", answer.Messages));
+                Assert.Equal(new[] { 81m, 40.5m }, lines.Select(x => x.Price));
                 Call(page, "bitRefund_ItemClick");
             }
 
