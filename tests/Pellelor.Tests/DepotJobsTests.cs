@@ -238,7 +238,7 @@ namespace Pellelor.Tests
                 Call(page, "bitMade_ItemClick");
             }
 
-            Assert.Contains(Rows(new DepotManager().QueryOverflowOrder(new OrderCondition(), false)), x => (string)x["Code"] == code);
+            Assert.Contains(Rows(new DepotManager().QueryOverflowOrder(new OrderCondition(), false)), x => (string)x["Code"] == code && Convert.ToDecimal(x["CostAmount"]) == 80m);
             Assert.Equal(before + 1, (int)Stock(2, "B2001").Single()["DepotQty"]);
             Assert.IsType<OverflowOrderPage>(FindAndOpen(new OverflowOrderQueryPage(), code));
         }
@@ -382,6 +382,7 @@ namespace Pellelor.Tests
             Pick(page, "ReceiveDepotId", "D03");
             Pick(page, "DeliveryType", Pellelor.Business.Common.SelectPurchaseType.DataSource.First().Pym);
             Agent(page);
+            int sent = (int)Stock(2, "A1001").Single()["DepotQty"];
             var scan = Get<Control>(page, "ProductCode");
             scan.Text = "6900000000011";
             Call(page, "ProductCode_KeyDown", scan, new KeyEventArgs(Keys.Enter));
@@ -422,6 +423,19 @@ namespace Pellelor.Tests
             Assert.Equal(4, line.Qty);
             Assert.Equal(0.9m, line.RetailAgio);
             Assert.Equal(Pellelor.Enums.PellelorRetailPriceType.RetailPrice3, line.RetailPriceIndex);
+            Assert.Equal(120m, line.CostAmount);
+
+            // received at 入库 from its tile: the stock moves from the depot to the store
+            int store = (int)Stock(3, "A1001").Single()["DepotQty"];
+            var inPage = Host(new RequisitionInPage());
+            using (var answer = new Answerer())
+            {
+                Tile(inPage, code);
+                Agent(inPage);
+                Call(inPage, "bitIn_ItemClick");
+                Assert.True(store + 4 == (int)Stock(3, "A1001").Single()["DepotQty"], string.Join(";", answer.Messages));
+            }
+            Assert.Equal(sent - 4, (int)Stock(2, "A1001").Single()["DepotQty"]);
         }
     
 
@@ -521,7 +535,8 @@ namespace Pellelor.Tests
             var list = Host(new ProductManagerPage());
             Get<Control>(list, "Keyword").Text = no;
             Call(list, "bitQuery_ItemClick");
-            Assert.Equal("衬衫", ((IEnumerable<ProductInfomation>)Get<DevExpress.XtraGrid.GridControl>(list, "gridControl1").DataSource).Single().Commodity);
+            var imported = ((IEnumerable<ProductInfomation>)Get<DevExpress.XtraGrid.GridControl>(list, "gridControl1").DataSource).Single();
+            Assert.Equal(("衬衫", "上衣"), (imported.Commodity, imported.ProductClass));
 
             // a product's label printed from 库存明细 (2 copies, OK, then 打印 in the preview) carries its bar code, a page a copy
             Get<Control>(list, "Keyword").Text = "A1001";

@@ -383,6 +383,7 @@ namespace Pellelor.Tests
             }
             var child = ((BindingList<SubjectInfo>)Grid(page)).Single();
             Assert.Equal(("工商银行", "100201", 2), (child.Subject, child.Code, child.ParentId));
+            Assert.Equal(("银行存款-工商银行", true), (child.FullSubject, child.IsCustom));
             Call(page, "bitUp_ItemClick");
             Assert.True(((BindingList<SubjectInfo>)Grid(page)).Single(x => x.Code == "1002").HasChild);
         }

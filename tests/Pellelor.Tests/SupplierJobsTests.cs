@@ -507,7 +507,9 @@ namespace Pellelor.Tests
             using (var answer = new Answer())
             {
                 var tiles = Field<PellelorTileControl>(page, "TileControl1");
-                Call(tiles.Groups[0].Items.OfType<PellelorTileItem>().Single(x => x.OrderId == returnId), "RaiseClick", tiles);
+                var tile = tiles.Groups[0].Items.OfType<PellelorTileItem>().Single(x => x.OrderId == returnId);
+                Assert.Equal("华兴", tile.Text);
+                Call(tile, "RaiseClick", tiles);
                 Field<PellelorButtonEdit>(page, "AgentId").Value = Agent();
                 Click(page, "bitOut");
                 Assert.True(answer.Texts.All(x => !x.StartsWith("当前")), string.Join("|", answer.Texts));
