@@ -159,6 +159,14 @@ namespace PellelorServer
                         source["SourceOrderId"] = head["Id"];
                         source["SourceOrderType"] = int.Parse(route.Option("type") ?? type ?? "0");
                         source["SourceOrderPayment"] = head["Payment"] ?? 0;
+                        // what the source order paid (a deposit) is the new order's advance, not a payment made again
+                        if (head["Payment"] != null)
+                        {
+                            source["Advance"] = head["Payment"];
+                            source["Payment"] = 0;
+                            source["SubjectId"] = 0;
+                            source.Remove("Subject");
+                        }
                         source["Id"] = 0;
                         source["Code"] = "";
                         // as=Out:In also names the source order's id by the field the new order keeps it in

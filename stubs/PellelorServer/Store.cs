@@ -159,7 +159,13 @@ namespace PellelorServer
                     {
                         return Query(route, route.Entity.Split(',')[0], args, state);
                     }
-                    return Ok(new JArray(route.Entity.Split(',').Select(e => ((JObject)Query(route, e, args, state))["Value"])));
+                    var listed = new JArray(route.Entity.Split(',').Select(e => ((JObject)Query(route, e, args, state))["Value"]));
+                    // a code looked up (find=) that no record has: the failure the pages read as 数据不存在
+                    if (route.Option("find") != null && !listed.First().Any())
+                    {
+                        return Tip("2001", "数据不存在或已被删除");
+                    }
+                    return Ok(listed);
                 case "collate":
                     return Collate(route, body as JObject ?? new JObject());
                 case "check":
@@ -298,6 +304,22 @@ namespace PellelorServer
                 }
                 return Ok(true);
             }
+            // split=Field: one order per value of the lines' Field (a replenishment: a purchase order per supplier),
+            // its head taking that Field and the Qty and Amount of its lines
+            if (route.Option("split") != null && Lines(posted) is JArray all)
+            {
+                var skus = Skus();
+                var ids = new JArray();
+                foreach (var group in all.OfType<JObject>().GroupBy(l => l[route.Option("split")]?.ToString()))
+                {
+                    var one = new JObject { ["Order"] = Head(posted).DeepClone(), ["OrderList"] = new JArray(group.Select(l => l.DeepClone())) };
+                    Head(one)[route.Option("split")] = group.First()[route.Option("split")];
+                    Head(one)["Qty"] = N(group.Sum(l => Num(l["Qty"])));
+                    Head(one)["Amount"] = N(group.Sum(l => Num(Line(l, skus)["Amount"])));
+                    ids.Add(Insert(entity, one, (int?)posted["Action"])["Id"]);
+                }
+                return Ok(ids);
+            }
             JObject record = (JObject)posted.DeepClone();
             string key = route.Option("key");
             JObject same = key == null ? null : Table(entity).OfType<JObject>().FirstOrDefault(r => Same(Head(r)[key], (string)posted[key]));
@@ -389,6 +411,20 @@ namespace PellelorServer
                     }
                 }
                 Save(settle[0]);
+            }
+            // price=F1+F2..: once made, each line gives those of its fields that are not 0 to its product code (a price adjustment)
+            if (route.Option("price") != null && HasState(head, 2 | 32))
+            {
+                foreach (JObject line in (Lines(record) ?? new JArray()).OfType<JObject>())
+                {
+                    JObject sku = Table("Product").OfType<JObject>().SelectMany(r => new[] { Head(r) }.Concat(r.Properties().Select(p => p.Value).OfType<JArray>().SelectMany(a => a.OfType<JObject>())))
+                        .LastOrDefault(c => Same(c["ProductCodeId"], line["ProductCodeId"]?.ToString()));
+                    foreach (string field in route.Option("price").Split('+').Where(f => sku != null && Num(line[f]) != 0))
+                    {
+                        sku[field] = line[field];
+                    }
+                }
+                Save("Product");
             }
             route.Options.TryGetValue("reply", out string reply);
             switch (reply)

@@ -337,6 +337,8 @@ namespace Pellelor.Tests
             var line = ((IEnumerable<AdjustPriceOrderListInfo>)Get<DevExpress.XtraGrid.GridControl>(opened, "gridControl1").DataSource).Single();
             Assert.Equal(88m, line.RetailPrice2);
             Assert.Equal(Pellelor.Enums.PellelorRetailPriceType.RetailPrice2, line.RetailPriceIndex);
+            // the made order's price is the product's price in the depot's stock rows
+            Assert.Equal(88m, (decimal)Stock(2, "A1002").Single()["RetailPrice2"]);
         }
     
 

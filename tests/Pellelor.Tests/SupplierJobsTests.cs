@@ -290,6 +290,9 @@ namespace Pellelor.Tests
                 Click(page, "bitMade");
                 Assert.Contains("请添加订货商品或填写订货数量！", answer.Texts);
                 Assert.Equal(before, new PurchaseManager().QueryPurchaseSellOrder(new OrderCondition(), false).Value.deserializeObject<List<PurchaseSellOrderInfo>>().Count);
+                // an item number that no product has
+                TypeInto(Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridView1"), GridControl.NewItemRowHandle, "No", "ZZ99");
+                Assert.Contains("没有查询到相关数据!", answer.Texts);
             }
         }
 
@@ -361,6 +364,11 @@ namespace Pellelor.Tests
                 Assert.True(rows != null && rows.Count > 0, string.Join("|", answer.Texts));
                 Assert.All(rows, x => Assert.Equal("A1001", x.No));
                 Assert.True(rows.Sum(x => x.Qty) >= 100);
+                // a stock-in of 5 pieces shows in the page's next query
+                var stockIn = new CreateSotckOrder { Order = new Pellelor.Db.Model.Db.StockOrder { UpDealerId = 1, DepartmentId = 2, Qty = 5, State = Pellelor.Enums.PellelorOrderState.Made }, OrderList = new List<Pellelor.Db.Model.Db.StockOrderList> { new Pellelor.Db.Model.Db.StockOrderList { ProductCodeId = 1, Qty = 5 } } };
+                Assert.True(new StockOrder().CreateStockOrder(stockIn, false).Succeed);
+                Call(page, "butFind_Click", null, EventArgs.Empty);
+                Assert.Equal(rows.Sum(x => x.Qty) + 5, ((IList<DepotInfo>)Field<GridControl>(page, "gridControl1").DataSource).Sum(x => x.Qty));
             }
         }
 
@@ -395,6 +403,9 @@ namespace Pellelor.Tests
             order.Order.Date = DateTime.Now;
             order.Order.Qty = 5;
             order.Order.Amount = 210m;
+            // a deposit of 100 paid to the supplier when ordering
+            order.Order.Payment = 100m;
+            order.Order.SubjectId = 2;
             order.OrderList.Add(new Pellelor.Db.Model.Db.PurchaseSellOrderList { ProductCodeId = 1, Qty = 3, PurchasePrice = 30m, PurchaseAgio = 1 });
             order.OrderList.Add(new Pellelor.Db.Model.Db.PurchaseSellOrderList { ProductCodeId = 2, Qty = 2, PurchasePrice = 60m, PurchaseAgio = 1 });
             var reply = new PurchaseSellOrder().CreatePurchaseSellOrder(order, false);
@@ -447,19 +458,24 @@ namespace Pellelor.Tests
                 Assert.Equal(60m, prices.Single(x => x.ProductId == 1).RetailPrice1);
                 Assert.Equal(54m, prices.Single(x => x.ProductId == 1).RetailPrice2);
                 Assert.Equal(72m, prices.Single(x => x.ProductId == 2).TradePrice);
+                // the deposit is the advance: nothing paid yet on the stock-in
+                var order = Field<CreateSotckOrder>(page, "_CreateStockOrder").Order;
+                Assert.Equal(new[] { 0m, 100m }, new[] { order.Payment, order.Advance });
                 Click(page, "bitMade");
                 Assert.Empty(tiles.Groups[0].Items.OfType<PellelorTileItem>().Where(x => x.OrderId == purchaseId));
             }
             var stocked = new PurchaseManager().QueryStockOrder(new OrderCondition(), false).Value.deserializeObject<List<StockOrderQueryInfo>>();
-            var one = stocked.Single();
+            var one = stocked.Last();
             Assert.Equal(5, one.Qty);
             Assert.Equal(210m, one.Amount);
+            Assert.Equal(110m, one.Balance);
             // found in the stock-in query page (today's) and opened with Enter
             var query = new StockOrderQueryPage();
             var tabs = HostInTab(query);
             using (tabs.FindForm())
             using (var answer = new Answer())
             {
+                Field<Control>(query, "No").Text = one.Code;
                 Call(query, "butQuery_Click", null, EventArgs.Empty);
                 Assert.True(((IList)Field<GridControl>(query, "gridControl1").DataSource)?.Count == 1, string.Join("|", answer.Texts));
                 Call(query, "gridView1_KeyDown", null, new KeyEventArgs(Keys.Return));
@@ -579,13 +595,32 @@ namespace Pellelor.Tests
                 Assert.All(rows, x => Assert.Equal(4, x.Qty));
                 Click(page, "bitBatchDelete");
                 Assert.Equal(1, rows.Single().UpDealerId);
+                // the other supplier's product generated again: the lines of two suppliers
+                productClass.EditValue = 3;
+                Call(page, "butCreate_Click", null, EventArgs.Empty);
                 Click(page, "bitMade");
                 Assert.True(answer.Texts.Count(x => x.Contains("不能为空") || x.Contains("请")) == 0, string.Join("|", answer.Texts));
             }
-            // what the page generated: the line left after the batch delete, with the batch-edited quantity
+            // what the page generated: one purchase order per supplier, the first with the batch-edited quantity
             var orders = new PurchaseManager().QueryPurchaseSellOrder(new OrderCondition(), false).Value.deserializeObject<List<PurchaseSellOrderInfo>>();
-            var lines = new PurchaseManager().OpenPurchaseSellOrderList(orders.Last().Id, false).Value.deserializeObject<List<ReplenishListInfo>>();
+            var made = orders.Skip(orders.Count - 2).ToList();
+            Assert.Equal(new[] { 1, 2 }, made.Select(x => x.UpDealerId));
+            Assert.Equal(new[] { 4, 1 }, made.Select(x => x.Qty));
+            Assert.Equal(new[] { 240m, 80m }, made.Select(x => x.Amount));
+            var lines = new PurchaseManager().OpenPurchaseSellOrderList(made[0].Id, false).Value.deserializeObject<List<ReplenishListInfo>>();
             Assert.Equal(4, lines.Single(x => x.UpDealerId == 1).Qty);
+            // its stock-in (进货单) is made from its tile
+            var stock = new StockOrderPage();
+            using (Host(stock))
+            using (var answer = new Answer())
+            {
+                var tiles = Field<PellelorTileControl>(stock, "TileControl1");
+                Call(tiles.Groups[0].Items.OfType<PellelorTileItem>().Single(x => x.OrderId == made[0].Id), "RaiseClick", tiles);
+                Choose(stock, "PurchaseType", "BC");
+                Field<PellelorButtonEdit>(stock, "AgentId").Value = Agent();
+                Click(stock, "bitMade");
+                Assert.DoesNotContain(tiles.Groups[0].Items.OfType<PellelorTileItem>(), x => x.OrderId == made[0].Id);
+            }
         }
 
         [Fact]
