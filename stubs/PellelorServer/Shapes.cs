@@ -291,8 +291,14 @@ namespace PellelorServer
                                 row[f] = pulled?[f] ?? "";
                             }
                         }
-                        renames.ForEach(a => row[a[0]] = row[a[1]]);
-                        sets.ForEach(a => row[a[0]] = JToken.Parse(a[1]));
+                        // Entity.Out: on the rows of that entity only; -In: the negated number (entity "A+B": B's decreases)
+                        renames.Where(a => !a[0].Contains(".") || a[0].StartsWith(one + ".")).ToList().ForEach(a => row[a[0].Substring(a[0].IndexOf('.') + 1)] = a[1].StartsWith("-") ? N(-Num(row[a[1].Substring(1)])) : row[a[1]]);
+                        sets.Where(a => !a[0].Contains(".") || a[0].StartsWith(one + ".")).ToList().ForEach(a => row[a[0].Substring(a[0].IndexOf('.') + 1)] = JToken.Parse(a[1]));
+                        // total=Out:A*B: Out is the sum of A times B over the record's lines (a retail order's amount at the full retail price)
+                        foreach (string[] t in skus == null ? (route.Option("total") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Split(':', '*')) : new string[0][])
+                        {
+                            row[t[0]] = N((Lines(record) ?? new JArray()).OfType<JObject>().Sum(l => Num(l[t[1]]) * Num(l[t[2]])));
+                        }
                         result.Add(row);
                     }
                 }

@@ -250,6 +250,19 @@ namespace PellelorServer
                 .Where(r => route.Option("due") == null || Num(r[route.Option("due")]) > 0)
                 .ToList();
             rows = Group(route, rows);
+            // agio=Out:param: Out is the agio of the dealer (id param, of organType) for the row's product: that of its TradeSpecial line, else the dealer's own
+            string[] agio = route.Option("agio")?.Split(':');
+            if (agio != null)
+            {
+                string dealer = Arg(args, agio[1]);
+                JObject own = Record(Organs.TryGetValue((long)Num(Arg(args, "organType")), out string organ) ? organ : "DownDealer", dealer);
+                var specials = Table("TradeSpecial").OfType<JObject>().Where(t => Same(Head(t)["DownDealerId"], dealer)).SelectMany(t => (Lines(t) ?? new JArray()).OfType<JObject>()).ToList();
+                foreach (JObject row in rows)
+                {
+                    JToken special = specials.FirstOrDefault(s => Same(s["ProductId"], row["ProductId"]?.ToString()))?["Agio"];
+                    row[agio[0]] = Num(special) != 0 ? special : Num(own?["Agio"]) != 0 ? own["Agio"] : 1;
+                }
+            }
             // and=Entity:Field: [rows, the records of Entity whose Field one of the rows has] (sold lines and the after-sale problems of their products)
             string[] and = route.Option("and")?.Split(':');
             if (and != null)
@@ -274,7 +287,7 @@ namespace PellelorServer
         {
             if (body is JArray many)
             {
-                return Ok(new JArray(many.OfType<JObject>().Select(item => (long)Insert(entity, (JObject)item.DeepClone(), null)["Id"])));
+                return Ok(new JArray(many.OfType<JObject>().Select(item => { var one = (JObject)item.DeepClone(); SetFields(route, one); return (long)Insert(entity, one, null)["Id"]; })));
             }
             if (!(body is JObject posted))
             {
@@ -335,8 +348,17 @@ namespace PellelorServer
             {
                 Head(record)["Code"] = NextCode(CodePrefix(entity));
             }
+            bool fresh = ((long?)Head(record)[KeyOf(Head(record), entity)] ?? 0) == 0;
             JObject head = Insert(entity, record, state != null ? null : (int?)posted["Action"]);
             long id = (long)head[KeyOf(head, entity)];
+            // tally=Entity:IdField:Field:[-]Source: a new made order adds (takes off) its Source to (from) the Field of the record
+            // IdField names (a member's Deposit or Score by her deposit and score orders)
+            string[] tally = route.Option("tally")?.Split(':');
+            if (tally != null && fresh && HasState(head, 2 | 32) && Find(tally[0], (long)Num(head[tally[1]])) is JObject owner)
+            {
+                Head(owner)[tally[2]] = N(Num(Head(owner)[tally[2]]) + (tally[3].StartsWith("-") ? -1 : 1) * Num(head[tally[3].TrimStart('-')]));
+                Save(tally[0]);
+            }
             string code = (string)head["Code"] ?? "";
             if (oldCodes != null)
             {
@@ -515,6 +537,11 @@ namespace PellelorServer
             foreach (string[] pair in (route.Option("as") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Split(':')).Where(x => Empty(head[x[0]])))
             {
                 head[pair[0]] = head[pair[1]];
+            }
+            // default=Field:value,..: a field the record lacks takes that value (a new member's card: State 2, not yet active)
+            foreach (string[] pair in (route.Option("default") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Split(':')).Where(x => Empty(head[x[0]])))
+            {
+                head[pair[0]] = JToken.Parse(pair[1]);
             }
         }
 

@@ -244,6 +244,8 @@ namespace Pellelor.Tests
             tree.FocusedNode = node;
             Pump();
             var row = Focus<CustomerRelationInfo>(page, x => x.Mobile == "13912345678");
+            // a new member's card is not yet active: the page offers 激活
+            Assert.True(Get<DevExpress.XtraBars.BarItem>(page, "bitActive").Enabled);
             using (var answer = new Answerer().On<Pellelor.Business.Customer.Customer.ActiveForm>(d =>
             {
                 Get<DevExpress.XtraEditors.BaseEdit>(d, "ActiveDate").EditValue = new DateTime(2026, 1, 2);
@@ -349,6 +351,7 @@ namespace Pellelor.Tests
             Assert.Equal(3L, saved["CreateDepartmentId"]);
             Assert.Equal(2L, saved["CreatePersonnelId"]);
             Assert.Equal(200L, saved["Score"]);
+            Assert.Equal(("导入2", 2L), ((string)saved["NickName"], (long)saved["State"]));
         }
 
         private static BindingList<ImportCustomerInfo> Lines(Form dialog) => (BindingList<ImportCustomerInfo>)Get<DevExpress.XtraGrid.GridControl>(dialog, "gridControl1").DataSource;
@@ -405,6 +408,7 @@ namespace Pellelor.Tests
             Assert.Equal(100.0, Convert.ToDouble(saved["Amount"]));
             Assert.Equal(10.0, Convert.ToDouble(saved["Preferential"]));
             Assert.Equal(90.0, Convert.ToDouble(saved["Payment"]));
+            Assert.Equal(100.0, Convert.ToDouble(Customer(mobile)["Deposit"]));
             Assert.Equal(0, View(page).RowCount);
 
             var opened = FindAndOpen(new DepositOrderQueryPage(), code);
@@ -419,7 +423,8 @@ namespace Pellelor.Tests
             var page = Host(new DepositRecreasePage());
             Assert.Contains(Head(page, "StoreId", Member(9002, 0, 0)), m => m.Contains("余额为零"));
             Assert.Null(Get<Pellelor.Controls.PellelorControls.Editors.PellelorButtonEdit>(page, "CustomerId").Value);
-            Head(page, "StoreId", Member(9003, 80, 0));
+            string mobile = Member(9003, 80, 0);
+            Head(page, "StoreId", mobile);
             string code = Code(page);
             using (var answer = new Answerer()
                 .On<Pellelor.Business.Customer.Deposit.CustomAmount>(d => { Get<Control>(d, "Amount").Text = "30"; Ok(d); })
@@ -434,6 +439,7 @@ namespace Pellelor.Tests
             var saved = Rows(new CustomerManager().QueryDepositRecreaseOrder(new OrderCondition(), false)).Single(x => (string)x["Code"] == code);
             Assert.Equal(30.0, Convert.ToDouble(saved["Amount"]));
             Assert.Equal(30.0, Convert.ToDouble(saved["Payment"]));
+            Assert.Equal(50.0, Convert.ToDouble(Customer(mobile)["Deposit"]));
 
             var opened = FindAndOpen(new DepositRecreaseOrderQueryPage(), code);
             Assert.IsType<DepositRecreasePage>(opened);
@@ -443,17 +449,17 @@ namespace Pellelor.Tests
         [Fact]
         public void ScoreOrderAndScoreDecreaseAreMadeAndFound()
         {
-            string mobile = Member(9004, 0, 300);
+            string mobile = Member(9004, 0, 0);
             var add = Host(new ScorePage());
             Head(add, "DepartmentId", mobile);
             string code = Code(add);
-            Get<DevExpress.XtraEditors.BaseEdit>(add, "Score").EditValue = 50m;
+            Get<DevExpress.XtraEditors.BaseEdit>(add, "Score").EditValue = 300m;
             using (var answer = new Answerer())
             {
                 Call(add, "bitMade_ItemClick");
             }
             var saved = Rows(new CustomerManager().QueryScoreOrder(new OrderCondition(), false)).Single(x => (string)x["Code"] == code);
-            Assert.Equal(50.0, Convert.ToDouble(saved["Score"]));
+            Assert.Equal(300.0, Convert.ToDouble(saved["Score"]));
             Assert.IsType<ScorePage>(FindAndOpen(new ScoreOrderQueryPage(), code));
 
             var cut = Host(new ScoreRecreaseOrderPage());
@@ -470,6 +476,7 @@ namespace Pellelor.Tests
             }
             saved = Rows(new CustomerManager().QueryScoreRecreaseOrder(new OrderCondition(), false)).Single(x => (string)x["Code"] == code);
             Assert.Equal(120.0, Convert.ToDouble(saved["Score"]));
+            Assert.Equal(180.0, Convert.ToDouble(Customer(mobile)["Score"]));
             Assert.IsType<ScoreRecreaseOrderPage>(FindAndOpen(new ScoreRecreaseOrderQueryPage(), code));
         }
 
@@ -513,7 +520,7 @@ namespace Pellelor.Tests
         {
             string mobile = Member(9005, 0, 0, 0.9m);
             var page = Host(new StorageOrderPage());
-            Pick(page, "txtDepartment", "D02");
+            Pick(page, "txtDepartment", "D03");
             string code = Code(page);
             var product = Get<Control>(page, "txtProductCode");
             var customer = Get<Control>(page, "txtCustomer");
@@ -544,7 +551,7 @@ namespace Pellelor.Tests
             Assert.Equal(0, View(page).RowCount);
 
             var take = Host(new StorageOutOrderPage());
-            Pick(take, "txtDepartment", "D02");
+            Pick(take, "txtDepartment", "D03");
             string outCode = Code(take);
             Pick(take, "AgentId", "李营业员");
             var who = Get<Control>(take, "txtCustomer");
@@ -585,6 +592,9 @@ namespace Pellelor.Tests
             var made = Pellelor.Helper.PellelorHttpHelper.HttpsPost(Pellelor.Db.Utils.PostUrl.DepositOrder_CreateOrder(), Com.Token,
                 new { Order = new { CustomerId = "9006", DepartmentId = 3, Amount = 100m, Payment = 100m }, OrderList = new[] { new { Amount = 100m } } }, false, Pellelor.Enums.ContentType.Json);
             Assert.True(made.Succeed, made.Message);
+            made = Pellelor.Helper.PellelorHttpHelper.HttpsPost(Pellelor.Db.Utils.PostUrl.DepositRecreaseOrder_CreateOrder(), Com.Token,
+                new { Order = new { CustomerId = "9006", DepartmentId = 3, Amount = 30m, Payment = 30m }, OrderList = new { Deposit = 30m } }, false, Pellelor.Enums.ContentType.Json);
+            Assert.True(made.Succeed, made.Message);
             var page = Host(new CustomerCapitalPage());
             using (var answer = new Answerer())
             {
@@ -592,8 +602,9 @@ namespace Pellelor.Tests
                 Assert.Contains(answer.Messages, m => m.Contains("请输入要查询的客户信息"));
                 Get<Control>(page, "Customer").Text = mobile;
                 Call(page, "butFind_Click");
-                var row = ((BindingList<DepositListInfo>)Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource).Single();
-                Assert.Equal(("会员9006", mobile, "一号门店", 100m, 100m), (row.NikeName, row.Mobile, row.Department, row.OrderAmount, row.Deposit));
+                var rows = (BindingList<DepositListInfo>)Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource;
+                Assert.Equal(("会员9006", mobile, "一号门店"), (rows[0].NikeName, rows[0].Mobile, rows[0].Department));
+                Assert.Equal(new[] { (Pellelor.Enums.PellelorDepositType.DepositAdd, 100m, 100m), (Pellelor.Enums.PellelorDepositType.DepositReduce, 30m, -30m) }, rows.Select(x => (x.DepositType, x.OrderAmount, x.Deposit)));
                 string printed = System.IO.Path.Combine(PrinterStandIn.PngPrinter.OutputFolder, "CustomerJobs");
                 int pages = System.IO.Directory.Exists(printed) ? System.IO.Directory.GetFiles(printed, "*.png").Length : 0;
                 Call(page, "bitPrint_ItemClick");
@@ -652,7 +663,8 @@ namespace Pellelor.Tests
             var rows = new Func<BindingList<TradeSpecialPage.TradeSpecialRow>>(() => (BindingList<TradeSpecialPage.TradeSpecialRow>)Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource);
             using (var answer = new Answerer())
             {
-                foreach (var scan in new[] { "6900000000011", "6900000000035", "6900000000011" })
+                // found by 货号 or by bar code
+                foreach (var scan in new[] { "A1001", "6900000000035", "6900000000011" })
                 {
                     code.Text = scan;
                     Call(page, "ProductCode_KeyDown", code, new KeyEventArgs(Keys.Return));
@@ -678,6 +690,20 @@ namespace Pellelor.Tests
                 Call(page, "menOutExcel_ItemClick");
                 Assert.True(answer.Messages.Count(m => m.Contains("保存成功")) == 2, string.Join(";", answer.Messages));
             }
+            // a 批发单 of the dealer prices the special's product at its agio, the shoes at the dealer's own 0.9
+            var trade = Host(new Pellelor.Business.Sale.TradePage());
+            Pick(trade, "DownDealerId", "C001");
+            Get<Pellelor.Controls.PellelorControls.Editors.PellelorButtonEdit>(trade, "SendDepartmentId").Value = new DepartmentSelectInfo { Id = 2, Department = "中心仓库" };
+            using (new Answerer())
+            {
+                foreach (var scan in new[] { "A1001", "B2001" })
+                {
+                    Get<Control>(trade, "ProductCode").Text = scan;
+                    Call(trade, "ProductCode_KeyDown", Get<Control>(trade, "ProductCode"), new KeyEventArgs(Keys.Return));
+                }
+            }
+            var lines = (BindingList<TradeOrderListInfo>)Get<DevExpress.XtraGrid.GridControl>(trade, "gridControl1").DataSource;
+            Assert.Equal(new[] { ("A1001", 0.8m, 36m), ("B2001", 0.9m, 108m) }, lines.Select(x => (x.No, x.TradeAgio, x.Amount)));
         }
     }
 }
