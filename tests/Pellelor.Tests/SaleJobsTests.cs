@@ -340,6 +340,9 @@ namespace Pellelor.Tests
                 using (form)
                 {
                     var opened = QueryAndOpen<RetaiOriginalPage>(page, tabs, r => ((RetailOrderQueryInfo)r).Amount == 277m);
+                    // the sale's average price and agio: 277 for 3, sold at the full retail price
+                    var row = GridRows(page).Cast<RetailOrderQueryInfo>().Last(r => r.Amount == 277m);
+                    Assert.Equal((92.3333m, 1m), (row.AverageRetailPrice, row.AverageRetailAgio));
                     var lines = GridRows(opened).Cast<RetailOrderListInfo>().ToList();
                     Assert.Equal(new[] { "牛仔裤", "纯棉T恤" }, lines.Select(x => x.Commodity).OrderBy(x => x));
                     Assert.Equal(3, lines.Sum(x => x.Qty));
@@ -510,9 +513,10 @@ namespace Pellelor.Tests
         public void SaleOrderIsMadeWithTheQuantityChangedInItsDialog()
         {
             var saved = (JArray)Reply(new SaleManager().OpenSaleOrder(MakeSaleOrder()));
-            Assert.Equal((2, 4, 180m), ((int)saved[0]["State"], (int)saved[0]["Qty"], (decimal)saved[0]["Amount"]));
+            // the dealer's own agio 0.9 on each line
+            Assert.Equal((2, 4, 162m), ((int)saved[0]["State"], (int)saved[0]["Qty"], (decimal)saved[0]["Amount"]));
             Assert.Equal("东方商贸", (string)saved[0]["FITMobile"]);
-            Assert.Equal((1L, 4, 45m), ((long)saved[2].Single()["ProductCodeId"], (int)saved[2].Single()["Qty"], (decimal)saved[2].Single()["AgioPrice"]));
+            Assert.Equal((1L, 4, 40.5m), ((long)saved[2].Single()["ProductCodeId"], (int)saved[2].Single()["Qty"], (decimal)saved[2].Single()["AgioPrice"]));
         }
 
         private static Pellelor.Controls.PellelorControls.Editors.PellelorTileItem Tile(TradePage page, long orderId) =>
@@ -560,7 +564,7 @@ namespace Pellelor.Tests
                 Assert.Empty(GridRows(page));
             }
             var trade = LastTrade(before);
-            Assert.Equal((2, saleId, 3, 135m), ((int)trade["Order"]["State"], (long)trade["Order"]["SaleOrderId"], (int)trade["Order"]["Qty"], (decimal)trade["Order"]["Amount"]));
+            Assert.Equal((2, saleId, 3, 121.5m), ((int)trade["Order"]["State"], (long)trade["Order"]["SaleOrderId"], (int)trade["Order"]["Qty"], (decimal)trade["Order"]["Amount"]));
             Assert.Equal((3, 4), ((int)trade["OrderList"].Single()["Qty"], (int)trade["OrderList"].Single()["OrderQty"]));
             Assert.Equal(8, (int)((JArray)Reply(new SaleManager().OpenSaleOrder(saleId)))[0]["State"]);
         }
@@ -595,7 +599,8 @@ namespace Pellelor.Tests
                 Assert.True(Edit(page, "DownDealerId").Enabled && Edit(page, "SendDepartmentId").Enabled);
             }
             var trade = LastTrade(before);
-            Assert.Equal((2, 0L, 3, 360m), ((int)trade["Order"]["State"], (long)trade["Order"]["SaleOrderId"], (int)trade["Order"]["Qty"], (decimal)trade["Order"]["Amount"]));
+            // at the dealer's own agio 0.9
+            Assert.Equal((2, 0L, 3, 324m), ((int)trade["Order"]["State"], (long)trade["Order"]["SaleOrderId"], (int)trade["Order"]["Qty"], (decimal)trade["Order"]["Amount"]));
             Assert.Equal("休闲鞋", (string)trade["OrderList"].Single()["Commodity"]);
         }
     
@@ -654,7 +659,7 @@ namespace Pellelor.Tests
             var tradeId = (long)LastTrade(before)["Order"]["Id"];
             var trade = FindAndOpen<TradePage>(new TradeOrderQueryPage(), tradeId);
             var line = GridRows(trade).Cast<TradeOrderListInfo>().Single();
-            Assert.Equal(("纯棉T恤", 1, 4, 45m), (line.Commodity, line.Qty, line.OrderQty, line.AgioAmount));
+            Assert.Equal(("纯棉T恤", 1, 4, 40.5m), (line.Commodity, line.Qty, line.OrderQty, line.AgioAmount));
         }
 
         /// <summary>
