@@ -494,6 +494,11 @@ namespace PellelorServer
                     head[p.Name] = p.Value.DeepClone();
                 }
                 SetFields(route, head);
+                // an order posted whole brings its lines: they replace the stored ones (a settlement's typed prices)
+                if (Head(posted) != posted && posted["OrderList"] is JArray postedLines)
+                {
+                    record["OrderList"] = postedLines.DeepClone();
+                }
                 // a posted Action (PellelorOrderAction Draft 0, Made 1, End 2) moves the order to that state
                 if (posted["Action"] != null && posted["Action"].Type == JTokenType.Integer && Head(posted) != posted)
                 {

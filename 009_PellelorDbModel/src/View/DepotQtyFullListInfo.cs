@@ -8,6 +8,7 @@ namespace Pellelor.Db.Model.View
     public class DepotQtyFullListInfo : DepotQtyListInfo, IEquatable<DepotQtyFullListInfo>
     {
         public int UpDealerId { get; set; }
+        public string UpDealer { get; set; } = "";
 
         public override bool Equals(object obj)
         {

@@ -13,6 +13,12 @@ namespace Pellelor.Db.Model.View
 
         public int ProductClassId { get => _productclassid; set { _productclassid = value; OnPropertyChanged("ProductClassId"); } }
         public decimal Agio { get => _agio; set { _agio = value; OnPropertyChanged("Agio"); } }
+        public string No { get; set; } = "";
+        public string Band { get; set; } = "";
+        public string Commodity { get; set; } = "";
+        public string Specs { get; set; } = "";
+        public string Model { get; set; } = "";
+        public string Measure { get; set; } = "";
 
         private decimal _amount;
 

@@ -177,6 +177,7 @@ namespace Pellelor.Business.Supplier
             }
             _Order.Order.Remark = Remark.Text;
             _Order.OrderList = list.castTo<Db.Model.Db.PurchaseReturnSettlementOrderList>().ToList();
+            _Order.Order.Amount = list.Sum(x => x.Amount);
             _Order.Action = PellelorOrderAction.Made;
             var response = new PurchaseReturnSettlementOrder().OrderOutStock(_Order, true);
             if (!response.Succeed)

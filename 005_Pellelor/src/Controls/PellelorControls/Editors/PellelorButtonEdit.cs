@@ -68,7 +68,8 @@ namespace Pellelor.Controls.PellelorControls.Editors
 
         protected object _Value;
         /// <summary>
-        /// Setting an object shows its text field and takes its id field as Id; null clears both.
+        /// Setting an object shows its text field (an object without text keeps the text the page set) and takes
+        /// its id field as Id; null clears both.
         /// </summary>
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -81,7 +82,11 @@ namespace Pellelor.Controls.PellelorControls.Editors
                 _SettingValue = true;
                 try
                 {
-                    Text = value == null ? "" : TextOf(value);
+                    var text = value == null ? "" : TextOf(value);
+                    if (value == null || text != "")
+                    {
+                        Text = text;
+                    }
                 }
                 finally
                 {
@@ -89,6 +94,22 @@ namespace Pellelor.Controls.PellelorControls.Editors
                 }
                 Id = value == null ? 0 : IdOf(value);
                 OnValueChanged?.Invoke(this, new ButtonEditValueChangedEventArgs { Value = value });
+            }
+        }
+
+        /// <summary>
+        /// An empty EditValue (a form's reset) also drops the chosen value and its id.
+        /// </summary>
+        public override object EditValue
+        {
+            get { return base.EditValue; }
+            set
+            {
+                base.EditValue = value;
+                if (!_SettingValue && (value == null || "".Equals(value)) && (_Value != null || !Equals(_Id, 0)))
+                {
+                    Value = null;
+                }
             }
         }
 
