@@ -342,7 +342,7 @@ namespace PellelorServer
             {
                 Codes(entity, record, before, oldCodes, route.Option("codes"));
             }
-            // also=Entity: a draft of Entity made from this order (SourceOrderId; lines priced at their CostPrice)
+            // also=Entity: a draft of Entity made from this order (SourceOrderId; lines priced at their CostPrice, else their product's purchase price)
             if (route.Option("also") != null)
             {
                 var draft = (JObject)record.DeepClone();
@@ -351,8 +351,13 @@ namespace PellelorServer
                 draftHead["Id"] = 0;
                 draftHead["Code"] = "";
                 draftHead["State"] = 1;
+                var costs = Skus();
                 foreach (JObject line in (Lines(draft) ?? new JArray()).OfType<JObject>().Where(l => Num(l["Price"]) == 0))
                 {
+                    if (Num(line["CostPrice"]) == 0 && costs.TryGetValue((long?)line["ProductCodeId"] ?? 0, out JObject sku))
+                    {
+                        line["CostPrice"] = sku["PurchasePrice"];
+                    }
                     line["Price"] = line["CostPrice"] ?? 0;
                 }
                 Insert(route.Option("also"), draft, null);

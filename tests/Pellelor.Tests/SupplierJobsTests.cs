@@ -490,6 +490,8 @@ namespace Pellelor.Tests
                 rows.Add(new PurchaseReturnOrderListInfo { ProductCodeId = 1, No = "A1001", Specs = "白色", Qty = 3, CostPrice = 30m, DepotQty = 100 });
                 Click(page, "bitMade");
                 Assert.Empty(rows);
+                // the reset frees supplier and depot for the next return in the same tab
+                Assert.True(Field<PellelorButtonEdit>(page, "UpDealerId").Enabled && Field<PellelorButtonEdit>(page, "ReturnDepotId").Enabled);
             }
             Assert.Equal(3, LineQty(FindAndOpen<PurchaseReturnOrderPage>(new PurchaseReturnOrderQueryPage())));
             var found = new PurchaseManager().QueryPurchaseReturnOrder(new OrderCondition(), false).Value.deserializeObject<List<PurchaseReturnOrderInfo>>().Single();
@@ -498,10 +500,19 @@ namespace Pellelor.Tests
             return found.Id;
         }
 
+        /// <summary>the stand-in's stock of a product code in a depot</summary>
+        private static int DepotStock(long depotId, long productCodeId)
+        {
+            var condition = new DepotCondition();
+            condition.Conditions.Add(new Pellelor.Class.PellelorCondition { FieldName = "DepartmentId", Value = depotId });
+            return new DbCommon().QueryDepotQtyList(condition, false).Value.deserializeObject<List<DepotQtyListInfo>>().Single(x => x.ProductCodeId == productCodeId).DepotQty;
+        }
+
         [Fact]
         public void PurchaseReturnIsStockedOutAndSettled()
         {
             long returnId = MakePurchaseReturn();
+            int before = DepotStock(2, 1);
             var page = new PurchaseReturnOutOrderPage();
             using (Host(page))
             using (var answer = new Answer())
@@ -515,7 +526,8 @@ namespace Pellelor.Tests
                 Assert.DoesNotContain(tiles.Groups[0].Items.OfType<PellelorTileItem>(), x => x.OrderId == returnId);
             }
             var outs = new PurchaseManager().QueryPurchaseReturnOutOrder(new OrderCondition(), false).Value.deserializeObject<List<PurchaseReturnOutOrderInfo>>();
-            Assert.Equal(3, outs.Single().Qty);
+            Assert.Equal((3, "华兴", "中心仓库"), (outs.Single().Qty, outs.Single().UpDealer, outs.Single().Department));
+            Assert.Equal(before - 3, DepotStock(2, 1));
             var ended = new PurchaseManager().QueryPurchaseReturnOrder(new OrderCondition(), false).Value.deserializeObject<List<PurchaseReturnOrderInfo>>();
             Assert.Equal(Pellelor.Enums.PellelorOrderState.End, ended.Single(x => x.Id == returnId).State);
 
@@ -528,14 +540,16 @@ namespace Pellelor.Tests
                 Call(tile, "RaiseClick", tiles);
                 var lines = (IList<PurchaseReturnSettlementOrderListInfo>)Field<GridControl>(settle, "gridControl1").DataSource;
                 Assert.Equal(3, lines.Sum(x => x.Qty));
+                TypeInto(Field<DevExpress.XtraGrid.Views.Grid.GridView>(settle, "gridView1"), 0, "Price", "28");
                 Click(settle, "bitSettle");
                 Assert.Contains("结算完成", answer.Texts);
             }
             var settled = new PurchaseManager().QueryPurchaseReturnSettlementOrder(new OrderCondition(), false).Value.deserializeObject<List<PurchaseReturnSettlementOrderQueryInfo>>();
-            Assert.Equal(Pellelor.Enums.PellelorOrderState.Made, settled.Single().State);
+            Assert.Equal((Pellelor.Enums.PellelorOrderState.Made, 84m, "华兴", "中心仓库"), (settled.Single().State, settled.Single().Amount, settled.Single().Updealer, settled.Single().Department));
             // both found again in their query pages and opened with their line
             Assert.Equal(3, LineQty(FindAndOpen<PurchaseReturnOutOrderPage>(new PurchaseReturnOutOrderQueryPage())));
-            Assert.Equal(3, LineQty(FindAndOpen<PurchaseReturnSettlementOrderPage>(new PurchaseReturnSettlementOrderQueryPage())));
+            var opened = FindAndOpen<PurchaseReturnSettlementOrderPage>(new PurchaseReturnSettlementOrderQueryPage());
+            Assert.Equal((3, 28m), (LineQty(opened), ((IList<PurchaseReturnSettlementOrderListInfo>)Field<GridControl>(opened, "gridControl1").DataSource).Single().Price));
         }
 
         [Fact]
