@@ -553,6 +553,21 @@ namespace Pellelor.Tests
         }
 
         [Fact]
+        public void PurchaseOrderStatisticsByOrganShowARowPerSupplier()
+        {
+            MakePurchaseOrder();
+            var page = new PurchaseOrderstatisticsOrganPage();
+            using (Host(page))
+            using (var answer = new Answer())
+            {
+                Call(page, "butQuery_Click", null, EventArgs.Empty);
+                var row = ((IList<PurchaseSellStatistics_Organ_Info>)Field<GridControl>(page, "gridControl1").DataSource).Single();
+                Assert.Equal(("华兴", 5, 210m), (row.Updealer, row.Qty, row.Amount));
+                Assert.Equal(1, Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridView1").RowCount);
+            }
+        }
+
+        [Fact]
         public void ReplenishOrderTakesABatchEditAndABatchDeleteBeforeItIsMade()
         {
             var page = new ReplenishOrderPage();
