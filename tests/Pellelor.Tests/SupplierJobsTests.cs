@@ -583,6 +583,15 @@ namespace Pellelor.Tests
                     Field<DevExpress.XtraEditors.RadioGroup>(d, "radioGroup1").SelectedIndex = 0;
                     Field<DevExpress.XtraEditors.BaseEdit>(d, "Dealer").EditValue = 2;
                 }
+                else if (d is Pellelor.Business.Common.AddProduct<DepotQtyFullListInfo>)
+                {
+                    // 添加商品: the class 鞋 clicked in the tree, its rows ticked
+                    var tree = Field<DevExpress.XtraTreeList.TreeList>(d, "trlList");
+                    tree.FocusedNode = tree.GetNodeList().Single(n => (string)n.GetValue("Caption") == "鞋");
+                    Field<DevExpress.XtraGrid.Views.Grid.GridView>(d, "gridView1").SelectAll();
+                    d.BeginInvoke(new Action(Field<DevExpress.XtraEditors.SimpleButton>(d, "butOk").PerformClick));
+                    return true;
+                }
                 else return false;
                 Field<Button>(d, "butOk").PerformClick();
                 return true;
@@ -595,6 +604,9 @@ namespace Pellelor.Tests
                 Field<DevExpress.XtraEditors.BaseEdit>(page, "BeginCreateDate").EditValue = DateTime.Today.AddYears(-3);
                 Field<DevExpress.XtraEditors.BaseEdit>(page, "EndCreateDate").EditValue = DateTime.Today;
                 Field<Control>(page, "SaleQty").Text = "0";
+                Call(page, "bitAdd_ItemClick", null, null);
+                Until(() => ((IList)Field<GridControl>(page, "gridControl1").DataSource).Count > 0);
+                Assert.Equal("美雅", ((IList<ReplenishListInfo>)Field<GridControl>(page, "gridControl1").DataSource).Single().UpDealer);
                 var productClass = Field<DevExpress.XtraEditors.BaseEdit>(page, "ProductClass");
                 foreach (int cls in new[] { 1, 3 })
                 {

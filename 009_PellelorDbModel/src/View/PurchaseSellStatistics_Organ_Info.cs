@@ -1,3 +1,4 @@
+using Pellelor.Attributes;
 using Pellelor.Extensions;
 using System;
 
@@ -9,6 +10,7 @@ namespace Pellelor.Db.Model.View
     public class PurchaseSellStatistics_Organ_Info
     {
         public int UpdealerId { get; set; }
+        [PellelorColumn(Caption = "编号")]
         public string Code { get; set; } = "";
         public string Updealer { get; set; } = "";
         public string Contact { get; set; } = "";
