@@ -527,6 +527,7 @@ namespace Pellelor.Tests
                 // the same product scanned twice is one line of 2; the member's 0.9 takes 10% off
                 var lines = Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource as BindingList<StorageOrderListInfo>;
                 Assert.Equal(new[] { 2, 1 }, lines.Select(x => x.Qty));
+                Assert.Equal(new[] { "A1001 纯棉T恤 白色", "B2001 休闲鞋 黑色" }, lines.Select(x => x.No + " " + x.Commodity + " " + x.Specs));
                 customer.Text = mobile;
                 Call(customer, "OnKeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Equal((337m, 33.7m), (lines.Sum(x => x.Amount), lines.Sum(x => x.Preferential)));
@@ -560,6 +561,9 @@ namespace Pellelor.Tests
                 Assert.True(outLines.Count == 1 && outLines[0].Qty == 2, string.Join(";", answer.Messages));
                 Call(take, "bitMade_ItemClick");
                 Assert.Contains(answer.Messages, m => m.Contains("单据制单后将无法修改"));
+                // the made order's reset empties the depot too: the next order in the tab picks it again
+                Assert.Null(Get<Pellelor.Controls.PellelorControls.Editors.PellelorButtonEdit>(take, "txtDepartment").Value);
+                Pick(take, "txtDepartment", "D02");
                 who.Text = mobile;
                 Call(who, "OnKeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Equal((0, 1), (Focus<CustomerStorageListInfo>(take, x => x.No == "A1001").Qty, Focus<CustomerStorageListInfo>(take, x => x.No == "B2001").Qty));
