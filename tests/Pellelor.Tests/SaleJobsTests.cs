@@ -388,6 +388,8 @@ namespace Pellelor.Tests
                 Assert.Equal("现金", Edit(page, "SubjectId").Text);
                 Click(page, "bitRefund_ItemClick");
                 Assert.Empty(GridRows(page));
+                // the reset frees 销售仓库 and drops the refund method for the next return in the tab
+                Assert.True(Edit(page, "DepartmentId").Enabled && Edit(page, "SubjectId").Value == null);
             }
         }
 

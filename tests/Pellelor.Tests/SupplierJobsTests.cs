@@ -266,6 +266,7 @@ namespace Pellelor.Tests
                 Assert.Contains("导出完成", answer.Texts);
             });
             Assert.Equal(5, LineQty(opened));
+            Assert.Equal("自提", Field<PellelorButtonEdit>(opened, "SystemDeliveryTypeId").Text);
             // the sheet: title, column captions, then the order's row
             using (var file = System.IO.File.OpenRead(xls))
             {
@@ -552,19 +553,27 @@ namespace Pellelor.Tests
             Assert.Equal((3, 28m), (LineQty(opened), ((IList<PurchaseReturnSettlementOrderListInfo>)Field<GridControl>(opened, "gridControl1").DataSource).Single().Price));
         }
 
-        [Fact]
-        public void PurchaseOrderStatisticsByOrganShowARowPerSupplier()
+        /// <summary>the rows 进货订单统计（按单位） shows after its own query</summary>
+        private static List<PurchaseSellStatistics_Organ_Info> StatisticsByOrgan()
         {
-            MakePurchaseOrder();
             var page = new PurchaseOrderstatisticsOrganPage();
             using (Host(page))
             using (var answer = new Answer())
             {
                 Call(page, "butQuery_Click", null, EventArgs.Empty);
-                var row = ((IList<PurchaseSellStatistics_Organ_Info>)Field<GridControl>(page, "gridControl1").DataSource).Single();
-                Assert.Equal(("华兴", 5, 210m), (row.Updealer, row.Qty, row.Amount));
-                Assert.Equal(1, Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridView1").RowCount);
+                var rows = ((IList<PurchaseSellStatistics_Organ_Info>)Field<GridControl>(page, "gridControl1").DataSource)?.ToList() ?? new List<PurchaseSellStatistics_Organ_Info>();
+                Assert.Equal(rows.Count, Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridView1").RowCount);
+                return rows;
             }
+        }
+
+        [Fact]
+        public void PurchaseOrderStatisticsByOrganShowARowPerSupplier()
+        {
+            var before = StatisticsByOrgan().SingleOrDefault(r => r.Updealer == "华兴") ?? new PurchaseSellStatistics_Organ_Info();
+            MakePurchaseOrder();
+            var row = StatisticsByOrgan().Single(r => r.Updealer == "华兴");
+            Assert.Equal((5, 210m), (row.Qty - before.Qty, row.Amount - before.Amount));
         }
 
         [Fact]
