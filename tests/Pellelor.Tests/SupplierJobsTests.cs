@@ -540,7 +540,7 @@ namespace Pellelor.Tests
                 var tile = tiles.Groups[0].Items.OfType<PellelorTileItem>().Single();
                 Call(tile, "RaiseClick", tiles);
                 var lines = (IList<PurchaseReturnSettlementOrderListInfo>)Field<GridControl>(settle, "gridControl1").DataSource;
-                Assert.Equal(3, lines.Sum(x => x.Qty));
+                Assert.Equal((3, 30m), (lines.Sum(x => x.Qty), lines.Single().CostPrice));
                 TypeInto(Field<DevExpress.XtraGrid.Views.Grid.GridView>(settle, "gridView1"), 0, "Price", "28");
                 Click(settle, "bitSettle");
                 Assert.Contains("结算完成", answer.Texts);
