@@ -419,7 +419,7 @@ namespace PellelorServer
             {
                 Codes(entity, record, before, oldCodes, route.Option("codes"));
             }
-            // also=Entity: a draft of Entity made from this order (SourceOrderId; lines priced at their CostPrice)
+            // also=Entity: a draft of Entity made from this order (SourceOrderId; lines priced at their CostPrice, else their product's purchase price)
             if (route.Option("also") != null)
             {
                 var draft = (JObject)record.DeepClone();
@@ -428,8 +428,13 @@ namespace PellelorServer
                 draftHead["Id"] = 0;
                 draftHead["Code"] = "";
                 draftHead["State"] = 1;
+                var costs = Skus();
                 foreach (JObject line in (Lines(draft) ?? new JArray()).OfType<JObject>().Where(l => Num(l["Price"]) == 0))
                 {
+                    if (Num(line["CostPrice"]) == 0 && costs.TryGetValue((long?)line["ProductCodeId"] ?? 0, out JObject sku))
+                    {
+                        line["CostPrice"] = sku["PurchasePrice"];
+                    }
                     line["Price"] = line["CostPrice"] ?? 0;
                 }
                 Insert(route.Option("also"), draft, null);
@@ -596,6 +601,11 @@ namespace PellelorServer
                     head[p.Name] = p.Value.DeepClone();
                 }
                 SetFields(route, head);
+                // an order posted whole brings its lines: they replace the stored ones (a settlement's typed prices)
+                if (Head(posted) != posted && posted["OrderList"] is JArray postedLines)
+                {
+                    record["OrderList"] = postedLines.DeepClone();
+                }
                 // a posted Action (PellelorOrderAction Draft 0, Made 1, End 2) moves the order to that state
                 if (posted["Action"] != null && posted["Action"].Type == JTokenType.Integer && Head(posted) != posted)
                 {

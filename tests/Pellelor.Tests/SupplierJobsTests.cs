@@ -266,6 +266,7 @@ namespace Pellelor.Tests
                 Assert.Contains("导出完成", answer.Texts);
             });
             Assert.Equal(5, LineQty(opened));
+            Assert.Equal("自提", Field<PellelorButtonEdit>(opened, "SystemDeliveryTypeId").Text);
             // the sheet: title, column captions, then the order's row
             using (var file = System.IO.File.OpenRead(xls))
             {
@@ -506,6 +507,8 @@ namespace Pellelor.Tests
                 rows.Add(new PurchaseReturnOrderListInfo { ProductCodeId = 1, No = "A1001", Specs = "白色", Qty = 3, CostPrice = 30m, DepotQty = 100 });
                 Click(page, "bitMade");
                 Assert.Empty(rows);
+                // the reset frees supplier and depot for the next return in the same tab
+                Assert.True(Field<PellelorButtonEdit>(page, "UpDealerId").Enabled && Field<PellelorButtonEdit>(page, "ReturnDepotId").Enabled);
             }
             Assert.Equal(3, LineQty(FindAndOpen<PurchaseReturnOrderPage>(new PurchaseReturnOrderQueryPage())));
             var found = new PurchaseManager().QueryPurchaseReturnOrder(new OrderCondition(), false).Value.deserializeObject<List<PurchaseReturnOrderInfo>>().Single();
@@ -514,10 +517,19 @@ namespace Pellelor.Tests
             return found.Id;
         }
 
+        /// <summary>the stand-in's stock of a product code in a depot</summary>
+        private static int DepotStock(long depotId, long productCodeId)
+        {
+            var condition = new DepotCondition();
+            condition.Conditions.Add(new Pellelor.Class.PellelorCondition { FieldName = "DepartmentId", Value = depotId });
+            return new DbCommon().QueryDepotQtyList(condition, false).Value.deserializeObject<List<DepotQtyListInfo>>().Single(x => x.ProductCodeId == productCodeId).DepotQty;
+        }
+
         [Fact]
         public void PurchaseReturnIsStockedOutAndSettled()
         {
             long returnId = MakePurchaseReturn();
+            int before = DepotStock(2, 1);
             var page = new PurchaseReturnOutOrderPage();
             using (Host(page))
             using (var answer = new Answer())
@@ -533,7 +545,8 @@ namespace Pellelor.Tests
                 Assert.DoesNotContain(tiles.Groups[0].Items.OfType<PellelorTileItem>(), x => x.OrderId == returnId);
             }
             var outs = new PurchaseManager().QueryPurchaseReturnOutOrder(new OrderCondition(), false).Value.deserializeObject<List<PurchaseReturnOutOrderInfo>>();
-            Assert.Equal(3, outs.Single().Qty);
+            Assert.Equal((3, "华兴", "中心仓库"), (outs.Single().Qty, outs.Single().UpDealer, outs.Single().Department));
+            Assert.Equal(before - 3, DepotStock(2, 1));
             var ended = new PurchaseManager().QueryPurchaseReturnOrder(new OrderCondition(), false).Value.deserializeObject<List<PurchaseReturnOrderInfo>>();
             Assert.Equal(Pellelor.Enums.PellelorOrderState.End, ended.Single(x => x.Id == returnId).State);
 
@@ -545,15 +558,40 @@ namespace Pellelor.Tests
                 var tile = tiles.Groups[0].Items.OfType<PellelorTileItem>().Single();
                 Call(tile, "RaiseClick", tiles);
                 var lines = (IList<PurchaseReturnSettlementOrderListInfo>)Field<GridControl>(settle, "gridControl1").DataSource;
-                Assert.Equal(3, lines.Sum(x => x.Qty));
+                Assert.Equal((3, 30m), (lines.Sum(x => x.Qty), lines.Single().CostPrice));
+                TypeInto(Field<DevExpress.XtraGrid.Views.Grid.GridView>(settle, "gridView1"), 0, "Price", "28");
                 Click(settle, "bitSettle");
                 Assert.Contains("结算完成", answer.Texts);
             }
             var settled = new PurchaseManager().QueryPurchaseReturnSettlementOrder(new OrderCondition(), false).Value.deserializeObject<List<PurchaseReturnSettlementOrderQueryInfo>>();
-            Assert.Equal(Pellelor.Enums.PellelorOrderState.Made, settled.Single().State);
+            Assert.Equal((Pellelor.Enums.PellelorOrderState.Made, 84m, "华兴", "中心仓库"), (settled.Single().State, settled.Single().Amount, settled.Single().Updealer, settled.Single().Department));
             // both found again in their query pages and opened with their line
             Assert.Equal(3, LineQty(FindAndOpen<PurchaseReturnOutOrderPage>(new PurchaseReturnOutOrderQueryPage())));
-            Assert.Equal(3, LineQty(FindAndOpen<PurchaseReturnSettlementOrderPage>(new PurchaseReturnSettlementOrderQueryPage())));
+            var opened = FindAndOpen<PurchaseReturnSettlementOrderPage>(new PurchaseReturnSettlementOrderQueryPage());
+            Assert.Equal((3, 28m), (LineQty(opened), ((IList<PurchaseReturnSettlementOrderListInfo>)Field<GridControl>(opened, "gridControl1").DataSource).Single().Price));
+        }
+
+        /// <summary>the rows 进货订单统计（按单位） shows after its own query</summary>
+        private static List<PurchaseSellStatistics_Organ_Info> StatisticsByOrgan()
+        {
+            var page = new PurchaseOrderstatisticsOrganPage();
+            using (Host(page))
+            using (var answer = new Answer())
+            {
+                Call(page, "butQuery_Click", null, EventArgs.Empty);
+                var rows = ((IList<PurchaseSellStatistics_Organ_Info>)Field<GridControl>(page, "gridControl1").DataSource)?.ToList() ?? new List<PurchaseSellStatistics_Organ_Info>();
+                Assert.Equal(rows.Count, Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridView1").RowCount);
+                return rows;
+            }
+        }
+
+        [Fact]
+        public void PurchaseOrderStatisticsByOrganShowARowPerSupplier()
+        {
+            var before = StatisticsByOrgan().SingleOrDefault(r => r.Updealer == "华兴") ?? new PurchaseSellStatistics_Organ_Info();
+            MakePurchaseOrder();
+            var row = StatisticsByOrgan().Single(r => r.Updealer == "华兴");
+            Assert.Equal((5, 210m), (row.Qty - before.Qty, row.Amount - before.Amount));
         }
 
         [Fact]
@@ -572,6 +610,15 @@ namespace Pellelor.Tests
                     Field<DevExpress.XtraEditors.RadioGroup>(d, "radioGroup1").SelectedIndex = 0;
                     Field<DevExpress.XtraEditors.BaseEdit>(d, "Dealer").EditValue = 2;
                 }
+                else if (d is Pellelor.Business.Common.AddProduct<DepotQtyFullListInfo>)
+                {
+                    // 添加商品: the class 鞋 clicked in the tree, its rows ticked
+                    var tree = Field<DevExpress.XtraTreeList.TreeList>(d, "trlList");
+                    tree.FocusedNode = tree.GetNodeList().Single(n => (string)n.GetValue("Caption") == "鞋");
+                    Field<DevExpress.XtraGrid.Views.Grid.GridView>(d, "gridView1").SelectAll();
+                    d.BeginInvoke(new Action(Field<DevExpress.XtraEditors.SimpleButton>(d, "butOk").PerformClick));
+                    return true;
+                }
                 else return false;
                 Field<Button>(d, "butOk").PerformClick();
                 return true;
@@ -584,6 +631,9 @@ namespace Pellelor.Tests
                 Field<DevExpress.XtraEditors.BaseEdit>(page, "BeginCreateDate").EditValue = DateTime.Today.AddYears(-3);
                 Field<DevExpress.XtraEditors.BaseEdit>(page, "EndCreateDate").EditValue = DateTime.Today;
                 Field<Control>(page, "SaleQty").Text = "0";
+                Call(page, "bitAdd_ItemClick", null, null);
+                Until(() => ((IList)Field<GridControl>(page, "gridControl1").DataSource).Count > 0);
+                Assert.Equal("美雅", ((IList<ReplenishListInfo>)Field<GridControl>(page, "gridControl1").DataSource).Single().UpDealer);
                 var productClass = Field<DevExpress.XtraEditors.BaseEdit>(page, "ProductClass");
                 foreach (int cls in new[] { 1, 3 })
                 {
