@@ -570,7 +570,7 @@ namespace Pellelor.Tests
                 Assert.Contains(answer.Messages, m => m.Contains("单据制单后将无法修改"));
                 // the made order's reset empties the depot too: the next order in the tab picks it again
                 Assert.Null(Get<Pellelor.Controls.PellelorControls.Editors.PellelorButtonEdit>(take, "txtDepartment").Value);
-                Pick(take, "txtDepartment", "D02");
+                Pick(take, "txtDepartment", "D03");
                 who.Text = mobile;
                 Call(who, "OnKeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Equal((0, 1), (Focus<CustomerStorageListInfo>(take, x => x.No == "A1001").Qty, Focus<CustomerStorageListInfo>(take, x => x.No == "B2001").Qty));
