@@ -36,6 +36,11 @@ namespace Pellelor.Business.Depot
         /// </summary>
         private PellelorReceiveMobileHelper mobile;
 
+        /// <summary>
+        /// 查询页打开的原单：只读
+        /// </summary>
+        private readonly bool readOnly;
+
         public InventoryOrderPage()
         {
             InitializeComponent();
@@ -46,6 +51,14 @@ namespace Pellelor.Business.Depot
             SetDefault();
         }
 
+        /// <summary>
+        /// 查询页打开原单（PellelorOpenOrderHelper 传入 false）：只读，工具栏与手机盘点不启用
+        /// </summary>
+        public InventoryOrderPage(bool createDefault) : this()
+        {
+            readOnly = !createDefault;
+        }
+
         private BindingList<InventoryOrderListInfo> Lines
         {
             get { return gridControl1.DataSource as BindingList<InventoryOrderListInfo>; }
@@ -54,6 +67,10 @@ namespace Pellelor.Business.Depot
         protected override void OnFirstLoad()
         {
             base.OnFirstLoad();
+            if (readOnly)
+            {
+                return;
+            }
             var limit = Limit.Com.Limit.InventoryOrder;
             bitSave.Enabled = limit.Edit.Created;
             bitEnd.Enabled = limit.Edit.Created;

@@ -654,7 +654,7 @@ namespace Pellelor.Business.Sale.Retail
                     Code = code,
                     Company = Pellelor.Limit.Com.User.Company,
                     Deposit = (this._Order.SubjectList.Find(x => x.SubjectId == 0x6f) != null) ? this._Order.SubjectList.Find(x => x.SubjectId == 0x6f).Amount : ((decimal) 0M),
-                    Payment = this._Order.TotalPayment - this._Order.Change,
+                    Payment = this._Order.TotalPayment,
                     Preferential = this._Order.Order.Preferential,
                     PrintDateTime = DateTime.Now,
                     Remark = this._Order.Order.Remark,
