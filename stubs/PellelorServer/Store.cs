@@ -390,6 +390,7 @@ namespace PellelorServer
                 }
                 Save(settle[0]);
             }
+            Receipt(route, posted);
             route.Options.TryGetValue("reply", out string reply);
             switch (reply)
             {
@@ -403,6 +404,16 @@ namespace PellelorServer
                     return Ok((oldCodes != null ? record[route.Option("codes")] as JArray : null) ?? Lines(record) ?? new JArray());
                 default:
                     return Ok(new JObject { ["id"] = id.ToString(), ["code"] = code, ["isend"] = ended ? "true" : "false" });
+            }
+        }
+
+        /// <summary>receipt=Entity:Field:List: the posted Field (the receipt or payment of the order's deposit) with its List lines, a made order of Entity</summary>
+        private void Receipt(Route route, JObject posted)
+        {
+            string[] receipt = route.Option("receipt")?.Split(':');
+            if (receipt != null && posted[receipt[1]] is JObject deposit)
+            {
+                Insert(receipt[0], new JObject { ["Order"] = deposit.DeepClone(), ["OrderList"] = posted[receipt[2]]?.DeepClone() ?? new JArray() }, 1);
             }
         }
 
@@ -499,6 +510,7 @@ namespace PellelorServer
                 {
                     head["State"] = (int)posted["Action"] == 0 ? 1 : (int)posted["Action"] == 1 ? 2 : 32;
                 }
+                Receipt(route, posted);
             }
             Save(entity);
             return Ok(id);

@@ -89,7 +89,7 @@ namespace Pellelor.Business.Common
             // Convert.ToDateTime.
             Date.EditValue = DateTime.Now.ToString("yyyy-MM-dd");
 
-            GetCode();
+            Shown += (s, e) => GetCode();
         }
 
         private void AgentId_OnCreateFrom(object sender, ButtonEditFormEventArgs e)
@@ -151,6 +151,7 @@ namespace Pellelor.Business.Common
             // AgentId.Value holds the PersonnelSelectInfo that was picked or matched in
             // AgentId_OnCreateFrom.
             _Gather.AgentId = (AgentId.Value as PersonnelSelectInfo).Id;
+            _Gather.Code = Code.Text;
             _Gather.Date =Convert.ToDateTime(Date.EditValue);
 
             Value = _Gather;

@@ -38,7 +38,7 @@ namespace Pellelor.Business.Common
             _Payment.DepartmentId = departmentId;
             _Payment.Amount = amount;
             AgentId.SetField("Id", "Name");
-            GetCode();
+            Shown += (s, e) => GetCode();
         }
 
         private void GetCode()

@@ -1554,7 +1554,6 @@ namespace Pellelor.Business.Sale
                     order.copyTo(_Order.Order);
                     CustomerId.Text = order.FITMobile;
                     SendDepartmentId.Text = order.SendDepartment;
-                    ReceiveDepartmentId.Text = order.ReceiveDepartment;
                     AgentId.Text = order.Agent;
                     SystemDeliveryTypeId.Text = order.DeliveryTypeId.getDescription();
                     SaleType.Text = order.SaleType.getDescription();
@@ -1570,6 +1569,7 @@ namespace Pellelor.Business.Sale
                         OrganRegisterId = order.SideRegisterId,
                         OrganType = order.Type
                     };
+                    ReceiveDepartmentId.Text = order.ReceiveDepartment;
 
                     source?.Clear();
                     gridControl1.DataSource = products;
