@@ -216,11 +216,11 @@ namespace Pellelor.Business.Customer
         }
 
         /// <summary>
-        /// 选定门店后取该门店的下一个单据号
+        /// 新单选定门店后取该门店的下一个单据号
         /// </summary>
         private void StoreId_OnIdChanged(object sender, ButtonEditIdChangedEventArgs e)
         {
-            if (e.Value != null)
+            if (e.Value != null && _Order.Order.Id <= 0)
             {
                 GetCode();
             }
