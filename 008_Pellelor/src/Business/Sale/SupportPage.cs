@@ -232,7 +232,7 @@ namespace Pellelor.Business.Sale
             InitialDescription.DataBindings.Add("Text", _Order.Order, "InitialDescription", false, DataSourceUpdateMode.OnPropertyChanged);
             PickUpDate.DataBindings.Add("EditValue", _Order.Order, "PickUpDate", true, DataSourceUpdateMode.OnPropertyChanged);
             Remark.DataBindings.Add("Text", _Order.Order, "Remark", false, DataSourceUpdateMode.OnPropertyChanged);
-            InWarranty.DataBindings.Add("SelectedIndex", _Order.Order, "InWarranty", false, DataSourceUpdateMode.OnPropertyChanged);
+            InWarranty.DataBindings.Add("EditValue", _Order.Order, "InWarranty", true, DataSourceUpdateMode.OnPropertyChanged);
             ProcessType.DataBindings.Add("EditValue", _Order.Trail, "ProcessType", false, DataSourceUpdateMode.OnPropertyChanged);
             Trail.DataBindings.Add("Text", _Order.Trail, "Remark", false, DataSourceUpdateMode.OnPropertyChanged);
         }
@@ -738,7 +738,7 @@ namespace Pellelor.Business.Sale
                         return;
                     }
                 }
-                _Order.Order.InWarranty = Convert.ToBoolean(InWarranty.SelectedIndex);
+                _Order.Order.InWarranty = !Convert.ToBoolean(InWarranty.SelectedIndex);
 
                 // Indexes follow the radio items in the designer: 0 is Overhaul, 1 is Exchange,
                 // any other is Refund.
