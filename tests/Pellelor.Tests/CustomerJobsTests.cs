@@ -411,6 +411,9 @@ namespace Pellelor.Tests
             Assert.IsType<DepositPage>(opened);
             Assert.Equal(1, View(opened).RowCount);
             Assert.Equal("会员9001", Get<Control>(opened, "CustomerId").Text);
+            // the opened order keeps its own code (no new code fetched for it)
+            Pump(1000);
+            Assert.Equal(code, Get<DevExpress.XtraBars.BarEditItem>(opened, "Code").EditValue?.ToString());
         }
 
         [Fact]

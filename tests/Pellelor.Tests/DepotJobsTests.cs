@@ -304,7 +304,18 @@ namespace Pellelor.Tests
             var draft = ((IEnumerable<InventoryOrderDraft>)local.Value).OrderBy(x => x.Id).Last();
             var opened = (object[])new Pellelor.Db.Data.InventoryOrder().OpenOrder(draft.Id, false).Value;
             Assert.Equal(48, ((List<InventoryOrderListInfo>)opened[1]).Single(x => x.ProductCode == "6900000000028").Qty);
-            Assert.NotEmpty(Rows(new DepotManager().QueryInventoryOrder(new OrderCondition(), false)));
+
+            // the draft opened again and the count made; found in 盘点单查询 and opened read-only with its counted line
+            Call(page, "OpenDraft", draft.Id);
+            using (new Answerer())
+            {
+                Call(page, "bitEnd_ItemClick");
+            }
+            string code = (string)Rows(new DepotManager().QueryInventoryOrder(new OrderCondition(), false)).Last()["Code"];
+            var count = FindAndOpen(new InventoryOrderQueryPage(), code);
+            Assert.IsType<InventoryOrderPage>(count);
+            Assert.Equal(48, ((BindingList<InventoryOrderListInfo>)Get<DevExpress.XtraGrid.GridControl>(count, "gridControl1").DataSource).Single(x => x.ProductCode == "6900000000028").Qty);
+            Assert.False(Get<DevExpress.XtraBars.BarItem>(count, "bitEnd").Enabled);
         }
     
 

@@ -225,7 +225,7 @@ namespace Pellelor.Tests
         private static readonly DepartmentSelectInfo Depot = new DepartmentSelectInfo { Id = 2, Department = "中心仓库", Address = "仓储路2号", Telephone = "010-00000002" };
         private static readonly PersonnelSelectInfo Clerk = new PersonnelSelectInfo { Id = 2, Name = "李营业员", WorkId = 2 };
 
-        /// <summary>a retail sale at the shop: the T-shirt twice and the jeans once, paid 100 by bank and the rest in cash</summary>
+        /// <summary>a retail sale at the shop: the T-shirt twice and the jeans once, paid 100 by bank and 180 in cash (3 change)</summary>
         private static void SellRetail()
         {
             var page = new RetailPage();
@@ -235,11 +235,11 @@ namespace Pellelor.Tests
                 .On<PaymentForm>(pay =>
                 {
                     Call(pay, "butAdd_Click", null, EventArgs.Empty);
-                    // as a user: into the new bank row, 100; into the cash box, the rest; OK
+                    // as a user: into the new bank row, 100; into the cash box, 180; OK
                     var bank = Field<Control>(pay, "pellelorListItemControl2").Controls.OfType<DevExpress.XtraEditors.PanelControl>().Single()
                         .Controls.OfType<Pellelor.Controls.PellelorControls.Editors.PellelorTextEdit>().First();
                     bank.Text = "100";
-                    Field<Control>(pay, "Payment").Text = "177";
+                    Field<Control>(pay, "Payment").Text = "180";
                     change = Field<Control>(pay, "Change").Text;
                     Field<Button>(pay, "butOk").PerformClick();
                 }))
@@ -257,7 +257,7 @@ namespace Pellelor.Tests
                 Click(page, "bitPay_ItemClick");
                 Assert.Empty(Field<CreateRetailOrder>(page, "_Order").OrderList);
             }
-            Assert.Equal("0.00", change);
+            Assert.Equal("3.00", change);
         }
 
         [Fact]
@@ -439,13 +439,17 @@ namespace Pellelor.Tests
                 Field<Control>(page, "InitialDescription").Text = "缝合即可";
                 Field<DevExpress.XtraEditors.BaseEdit>(page, "PickUpDate").EditValue = DateTime.Today.AddDays(3);
                 Field<DevExpress.XtraEditors.RadioGroup>(page, "ProcessType").SelectedIndex = 0;
+                AllControls(Field<Control>(page, "InWarranty")).OfType<RadioButton>().Single(b => b.Text == "质保期内").PerformClick();
                 Click(page, "bitInbound_ItemClick");
                 Assert.True(modals.Messages.Count == 0, string.Join(";", modals.Messages));
                 Assert.Empty(GridRows(page));
             }
-            var id = (long)Rows(new SaleManager().QuerySupportOrder(All())).Last()["Id"];
-            var line = GridRows(FindAndOpen<SupportPage>(new SupportOrderQueryPage(), id)).Cast<SupportOrderListInfo>().Single();
+            var saved = Rows(new SaleManager().QuerySupportOrder(All())).Last();
+            Assert.True((bool)saved["InWarranty"]);
+            var opened = FindAndOpen<SupportPage>(new SupportOrderQueryPage(), (long)saved["Id"]);
+            var line = GridRows(opened).Cast<SupportOrderListInfo>().Single();
             Assert.Equal((2L, 4), (line.ProductCodeId, line.SystemSupportProblemId));
+            Assert.Equal(true, Field<DevExpress.XtraEditors.RadioGroup>(opened, "InWarranty").EditValue);
         }
 
         private static void Choose(object page, string editor, string text)
@@ -477,14 +481,20 @@ namespace Pellelor.Tests
             Field<Button>(dialog, "butOk").PerformClick();
         }
 
-        /// <summary>a sale order made for the dealer 东方 from 中心仓库: 5 T-shirts in the quantity dialog of the scan, 4 in the dialog of a second scan; its id</summary>
-        private static long MakeSaleOrder()
+        /// <summary>a sale order made for the dealer 东方 from 中心仓库: 5 T-shirts in the quantity dialog of the scan, 4 in the dialog of a second scan
+        /// (with a deposit: paid by bank, its 收款单 dialog answered by receipt); its id</summary>
+        private static long MakeSaleOrder(decimal deposit = 0, Action<Pellelor.Business.Common.Gathering> receipt = null)
         {
             var page = new SaleOrderPage();
             var qtys = new Queue<int>(new[] { 5, 4 });
-            using (new Modals().On<Pellelor.Business.Sale.SaleOrder.ChangedSaleQty>(d => SetQty(d, "L", qtys.Dequeue())))
+            using (new Modals().On<Pellelor.Business.Sale.SaleOrder.ChangedSaleQty>(d => SetQty(d, "L", qtys.Dequeue())).On(receipt ?? (d => d.Close())))
             using (Host(page))
             {
+                if (deposit > 0)
+                {
+                    Choose(page, "SubjectId", "1002");
+                    Field<DevExpress.XtraEditors.BaseEdit>(page, "Payment").EditValue = deposit;
+                }
                 Edit(page, "SendDepartmentId").Value = Depot;
                 Choose(page, "CustomerId", "C001");
                 Choose(page, "ReceiveDepartmentId", "D03");
@@ -513,6 +523,23 @@ namespace Pellelor.Tests
             Assert.Equal((2, 4, 180m), ((int)saved[0]["State"], (int)saved[0]["Qty"], (decimal)saved[0]["Amount"]));
             Assert.Equal("东方商贸", (string)saved[0]["FITMobile"]);
             Assert.Equal((1L, 4, 45m), ((long)saved[2].Single()["ProductCodeId"], (int)saved[2].Single()["Qty"], (decimal)saved[2].Single()["AgioPrice"]));
+        }
+
+        /// <summary>a sale order's deposit: its 收款单 dialog shows the receipt's code once open, and the receipt is stored with it</summary>
+        [Fact]
+        public void SaleOrderDepositReceiptIsStoredWithTheCodeItsDialogShows()
+        {
+            string shown = null;
+            MakeSaleOrder(50m, d =>
+            {
+                JobHelpers.Until(() => Field<Control>(d, "Code").Text != "");
+                shown = Field<Control>(d, "Code").Text;
+                Edit(d, "AgentId").Value = new PersonnelSelectInfo { Id = 1, Name = "张店长", WorkId = 1 };
+                Field<Button>(d, "butOk").PerformClick();
+            });
+            Assert.False(string.IsNullOrEmpty(shown));
+            var receipt = Rows(new FinancialManger().QueryGatheringOrder(All())).Single(r => (string)r["Code"] == shown);
+            Assert.Equal(50m, (decimal)receipt["Amount"]);
         }
 
         private static Pellelor.Controls.PellelorControls.Editors.PellelorTileItem Tile(TradePage page, long orderId) =>
@@ -614,7 +641,7 @@ namespace Pellelor.Tests
             }
             Assert.True(job != null, "no retail ticket printed");
             string text = System.IO.File.ReadAllText(job);
-            foreach (var part in new[] { "门店：一号门店", "营业员：李营业员", "纯棉T恤", "牛仔裤", "应收：277.00", "现金：177.00" })
+            foreach (var part in new[] { "门店：一号门店", "营业员：李营业员", "纯棉T恤", "牛仔裤", "应收：277.00", "实付金额：277.00", "现金：180.00", "找零：3.00" })
             {
                 Assert.Contains(part, text);
             }
@@ -639,6 +666,7 @@ namespace Pellelor.Tests
         {
             var saleId = MakeSaleOrder();
             var sale = FindAndOpen<SaleOrderPage>(new SaleOrderQueryPage(), saleId);
+            Assert.Equal(("东方", "一号门店"), (Edit(sale, "CustomerId").Text, Edit(sale, "ReceiveDepartmentId").Text));
             var product = GridRows(sale).Cast<SaleOrderProductListInfo>().Single();
             Assert.Equal(("A1001", 4, 180m), (product.No, product.Qty, product.Amount));
             var before = Rows(new SaleManager().QueryTradeOrder(All())).Count;
