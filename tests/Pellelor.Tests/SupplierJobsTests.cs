@@ -182,13 +182,13 @@ namespace Pellelor.Tests
         }
 
         /// <summary>the purchase order job: two lines saved as a draft, opened again from its tile,
-        /// made; returns the code the stand-in stored</summary>
-        private static string MakePurchaseOrder()
+        /// made (with a deposit: paid by bank, its 付款 dialog answered by pay); returns the code the stand-in stored</summary>
+        private static string MakePurchaseOrder(decimal deposit = 0, Func<System.Windows.Forms.Form, bool> pay = null)
         {
             var page = new PurchaseSellOrderPage();
             var quantities = new Queue<string>(new[] { "3", "2" });
             using (var form = Host(page))
-            using (var answer = new Answer(d => Quantity(d, quantities.Dequeue())))
+            using (var answer = new Answer(d => (pay != null && pay(d)) || Quantity(d, quantities.Dequeue())))
             {
                 FillPurchaseHead(page);
                 // each line: its code typed into 货号 and Enter, its quantity typed into the dialog that opens
@@ -202,6 +202,11 @@ namespace Pellelor.Tests
                 var rows = (BindingList<PurchaseSellOrderProductListInfo>)Field<GridControl>(page, "gridControl1").DataSource;
                 Assert.Equal(new[] { 3, 2 }, rows.Select(r => r.Qty));
                 Assert.Equal(90m + 120m, rows.Sum(r => r.Amount));
+                if (deposit > 0)
+                {
+                    Choose(page, "SubjectId", "1002");
+                    Field<DevExpress.XtraEditors.BaseEdit>(page, "Payment").EditValue = deposit;
+                }
                 Click(page, "bitMade");
                 Assert.DoesNotContain(tile, tiles.Groups[0].Items);
                 var draft = new PurchaseSellOrder().OpenDraftOrder(tile.OrderId, false).Value.deserializeObject<object[]>();
@@ -273,6 +278,25 @@ namespace Pellelor.Tests
                 Assert.Equal("进货订单查询列表", sheet.GetRow(0).GetCell(0).StringCellValue);
                 Assert.Contains(sheet.GetRow(2).Cells, c => c.ToString() == code);
             }
+        }
+
+        /// <summary>a purchase order's deposit: its 付款 dialog shows the payment's code once open, and the payment is stored with it</summary>
+        [Fact]
+        public void PurchaseOrderDepositPaymentIsStoredWithTheCodeItsDialogShows()
+        {
+            string shown = null;
+            MakePurchaseOrder(30m, d =>
+            {
+                if (!(d is Pellelor.Business.Common.Payment)) return false;
+                Until(() => Field<Control>(d, "Code").Text != "");
+                shown = Field<Control>(d, "Code").Text;
+                Field<PellelorButtonEdit>(d, "AgentId").Value = new PersonnelSelectInfo { Id = 1, Name = "张店长", WorkId = 1 };
+                Field<Button>(d, "butOk").PerformClick();
+                return true;
+            });
+            Assert.False(string.IsNullOrEmpty(shown));
+            var paid = new FinancialManger().QueryPaymentOrder(new OrderCondition(), false).Value.deserializeObject<List<PaymentInfo>>().Single(x => x.Code == shown);
+            Assert.Equal(30m, paid.Amount);
         }
 
         [Fact]
