@@ -88,6 +88,10 @@ namespace PellelorServer
                 sku["ProductCode"] = sku["ProductCode"] ?? sku["Code"];
                 sku["ProductSpecsId"] = sku["ProductSpecsId"] ?? sku["ProductCodeId"];
                 sku["PurchaseAgio"] = sku["PurchaseAgio"] ?? 1;
+                // its first retail price is the product's RetailPrice, its agios none unless a 调价单 gave it one (a 配送单's amounts)
+                sku["RetailPrice1"] = sku["RetailPrice1"] ?? sku["RetailPrice"];
+                sku["TradeAgio"] = sku["TradeAgio"] ?? 1;
+                sku["RetailAgio"] = sku["RetailAgio"] ?? 1;
             }
             return skus;
         }

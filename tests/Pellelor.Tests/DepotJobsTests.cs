@@ -386,11 +386,13 @@ namespace Pellelor.Tests
             Agent(page);
             int sent = (int)Stock(2, "A1001").Single()["DepotQty"];
             var scan = Get<Control>(page, "ProductCode");
-            scan.Text = "6900000000011";
+            scan.Text = "A1001";
             Call(page, "ProductCode_KeyDown", scan, new KeyEventArgs(Keys.Enter));
             var grid = Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1");
             var lines = (BindingList<DeliveryOrderListInfo>)grid.DataSource;
             Assert.Equal(1, Assert.Single(lines).Qty);
+            // 零售金额 at the product's retail price 1 (69), 批发金额 at its trade price (45), no agio
+            Assert.Equal((69m, 45m), (lines[0].RetailAmount, lines[0].TradeAmount));
             var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridView1");
             view.FocusedRowHandle = 0;
             view.SelectAll();
@@ -426,6 +428,7 @@ namespace Pellelor.Tests
             Assert.Equal(0.9m, line.RetailAgio);
             Assert.Equal(Pellelor.Enums.PellelorRetailPriceType.RetailPrice3, line.RetailPriceIndex);
             Assert.Equal(120m, line.CostAmount);
+            Assert.Equal(180m, line.TradeAmount);
 
             // received at 入库 from its tile: the stock moves from the depot to the store
             int store = (int)Stock(3, "A1001").Single()["DepotQty"];

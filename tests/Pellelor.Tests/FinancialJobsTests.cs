@@ -386,6 +386,23 @@ namespace Pellelor.Tests
             Assert.Equal(("银行存款-工商银行", true), (child.FullSubject, child.IsCustom));
             Call(page, "bitUp_ItemClick");
             Assert.True(((BindingList<SubjectInfo>)Grid(page)).Single(x => x.Code == "1002").HasChild);
+            // a voucher typed with it by its code, saved as a draft, reopened from its tile and printed
+            var voucher = Host(new AccountVoucherPage());
+            Pick(voucher, "DepartmentId", "D01");
+            Pick(voucher, "AgentId", "张店长");
+            foreach (var line in new[] { new[] { "0", "100201", "Debit" }, new[] { "1", "1001", "Credit" } })
+            {
+                TypeInto(View(voucher), int.Parse(line[0]), "FullSubject", line[1]);
+                TypeInto(View(voucher), int.Parse(line[0]), line[2], "80");
+            }
+            using (var answer = new Answerer())
+            {
+                Call(voucher, "bitSave_ItemClick");
+            }
+            var tiles = Get<PellelorTileControl>(voucher, "TileControl1");
+            Call(tiles.Groups[0].Items.OfType<PellelorTileItem>().Last(), "RaiseClick", tiles);
+            Assert.Equal("工商银行-银行存款", ((BindingList<AccountVoucherOrderListInfo>)Grid(voucher))[0].FullSubject);
+            Assert.Contains("工商银行-银行存款", Print(voucher));
         }
 
         [Fact]
