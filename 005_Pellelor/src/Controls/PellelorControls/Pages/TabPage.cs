@@ -272,7 +272,7 @@ namespace Pellelor.Controls.PellelorControls.Pages
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.Name = "TabPage";
-            this.Size = new System.Drawing.Size(800, 500);
+            this.Size = new System.Drawing.Size(800, 600);
             this.ResumeLayout(false);
         }
     }
