@@ -596,6 +596,9 @@ namespace Pellelor.Tests
                 new { Order = new { CustomerId = "9006", DepartmentId = 3, Amount = 30m, Payment = 30m }, OrderList = new { Deposit = 30m } }, false, Pellelor.Enums.ContentType.Json);
             Assert.True(made.Succeed, made.Message);
             var page = Host(new CustomerCapitalPage());
+            // 查询 lies inside the page, where the user can click it
+            var find = Get<Control>(page, "butFind");
+            Assert.True(page.RectangleToScreen(page.ClientRectangle).Contains(find.RectangleToScreen(find.ClientRectangle)), find.Bounds.ToString());
             using (var answer = new Answerer())
             {
                 Call(page, "butFind_Click");
