@@ -672,7 +672,11 @@ namespace Pellelor.Tests
         public void TradeAndSaleQueryPagesFindTheOrdersAndOpenTheirLines()
         {
             var saleId = MakeSaleOrder();
-            var sale = FindAndOpen<SaleOrderPage>(new SaleOrderQueryPage(), saleId);
+            var query = new SaleOrderQueryPage();
+            var sale = FindAndOpen<SaleOrderPage>(query, saleId);
+            // the list row names its 单位 (the dealer) and 部门 (the sending depot)
+            var listed = GridRows(query).Cast<SaleOrderQueryInfo>().Single(r => r.Id == saleId);
+            Assert.Equal(("东方", "中心仓库"), (listed.Company, listed.Department));
             Assert.Equal(("东方", "一号门店"), (Edit(sale, "CustomerId").Text, Edit(sale, "ReceiveDepartmentId").Text));
             var product = GridRows(sale).Cast<SaleOrderProductListInfo>().Single();
             Assert.Equal(("A1001", 4, 180m), (product.No, product.Qty, product.Amount));
