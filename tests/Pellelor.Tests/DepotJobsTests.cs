@@ -533,7 +533,15 @@ namespace Pellelor.Tests
                 if (form is Pellelor.Form.PrintPreview) form.BeginInvoke(new Action(() => { Get<ToolStripButton>(form, "butPrint").PerformClick(); form.Close(); }));
                 else if (form is Pellelor.Business.Depot.ProductManager.ProductDetailInfo) form.BeginInvoke(new Action(() =>
                 {
-                    foreach (var row in (BindingList<DepotProductInfo>)Get<DevExpress.XtraGrid.GridControl>(form, "gridControl1").DataSource) row.Qty = 2;
+                    // 2 typed into the first row's 打印份数 cell, Ctrl+Enter gives every row 2
+                    var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1");
+                    view.FocusedColumn = view.Columns["Qty"];
+                    view.ShowEditor();
+                    var box = view.GridControl.Controls.OfType<DataGridView>().Single().EditingControl;
+                    Call(box, "OnKeyDown", new KeyEventArgs(Keys.D2));
+                    box.Text = "2";
+                    Call(box, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.Enter));
+                    view.CloseEditor();
                     Get<Button>(form, "butOk").PerformClick();
                 }));
                 else return false;

@@ -147,6 +147,7 @@ namespace DevExpress.XtraEditors
         /// <summary>Sets the value; <paramref name="byUser"/> leaves the shown text as the user typed it.</summary>
         protected internal bool SetEditValue(object value, bool byUser)
         {
+            value = this.ConvertEditValue(value);
             if (object.Equals(this.editValue, value))
             {
                 if (!byUser) this.UpdateDisplay();
@@ -170,6 +171,12 @@ namespace DevExpress.XtraEditors
         protected virtual void OnEditValueChanged()
         {
             this.properties.RaiseEditValueChanged(this, EventArgs.Empty);
+        }
+
+        /// <summary>The value as the editor holds it (a spin editor holds a decimal).</summary>
+        protected virtual object ConvertEditValue(object value)
+        {
+            return value;
         }
 
         /// <summary>Shows the current value (the text editors put the display text in their box).</summary>
@@ -627,6 +634,13 @@ namespace DevExpress.XtraEditors
         }
 
         public event EventHandler ValueChanged;
+
+        /// <summary>A number given to the editor (a cell's int, a double) is held as a decimal.</summary>
+        protected override object ConvertEditValue(object value)
+        {
+            TypeCode code = value == null ? TypeCode.Empty : Type.GetTypeCode(value.GetType());
+            return code >= TypeCode.SByte && code <= TypeCode.Double ? Convert.ToDecimal(value, CultureInfo.InvariantCulture) : value;
+        }
 
         protected override void OnEditValueChanged()
         {

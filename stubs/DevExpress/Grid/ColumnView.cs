@@ -935,6 +935,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 _watched.ListChanged -= Watched_ListChanged;
             }
             _snapshot = null;
+            _dirtyRow = GridControl.InvalidRowHandle;
             _unbound.Clear();
             _checkedRows.Clear();
             _findText = null;
@@ -950,6 +951,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             int prev = _focusedRowHandle;
             _focusedRowHandle = GridControl.InvalidRowHandle;
+            int shown = Grid?.RowCount ?? -1;
             if (Grid != null)
             {
                 EnsureLayout();
@@ -964,6 +966,11 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 _focusedRowHandle = prev;
                 SetFocus(GridControl.InvalidRowHandle, false);
+            }
+            // new rows are a new row count to the view's handlers, also when there are as many as before
+            if (Grid != null && Grid.RowCount == shown)
+            {
+                RowCountChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
@@ -1242,18 +1249,19 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        /// <summary>The user left a row whose cells changed: ValidateRow decides whether the row may be left.</summary>
+        /// <summary>The user left a row whose cells changed: ValidateRow decides whether the row may be left; a row left is posted (RowUpdated).</summary>
         private bool ValidateLeftRow(int rowHandle)
         {
-            if (ValidateRow == null || _dirtyRow != rowHandle || !IsValidRowHandle(rowHandle))
+            if (_dirtyRow != rowHandle || !IsValidRowHandle(rowHandle))
             {
                 return true;
             }
             var args = new ValidateRowEventArgs(rowHandle, GetRow(rowHandle));
-            ValidateRow(this, args);
+            ValidateRow?.Invoke(this, args);
             if (args.Valid)
             {
                 _dirtyRow = GridControl.InvalidRowHandle;
+                RowUpdated?.Invoke(this, new RowObjectEventArgs(rowHandle, args.Row));
                 return true;
             }
             var ex = new InvalidRowExceptionEventArgs(args.ErrorText, rowHandle, args.Row);
