@@ -332,8 +332,8 @@ namespace Pellelor.Tests
             Assert.Equal(2, rows.Count);
             Assert.Equal(50.5m, rows[0].Deposit);
             using (var answer = new Answerer()
-                .On<Pellelor.Business.Customer.CustomerImport.ReplaceCategory>(d => { Lines(d).ToList().ForEach(x => x.Category = "1"); Ok(d); })
-                .On<Pellelor.Business.Customer.CustomerImport.ReplaceDepartment>(d => { Lines(d).ToList().ForEach(x => x.CreateDepartmentId = 3); Ok(d); })
+                .On<Pellelor.Business.Customer.CustomerImport.ReplaceCategory>(d => { PickAll(d, "Category", "普通会员"); Ok(d); })
+                .On<Pellelor.Business.Customer.CustomerImport.ReplaceDepartment>(d => { PickAll(d, "CreateDepartmentId", "一号门店"); Ok(d); })
                 .On<Pellelor.Business.Customer.CustomerImport.ReplaceCreateUser>(d => { Lines(d).ToList().ForEach(x => x.CreatePersonnelId = 2); Ok(d); }))
             {
                 Call(page, "bitReplaceLevel_ItemClick");
@@ -353,6 +353,21 @@ namespace Pellelor.Tests
 
         private static BindingList<ImportCustomerInfo> Lines(Form dialog) => (BindingList<ImportCustomerInfo>)Get<DevExpress.XtraGrid.GridControl>(dialog, "gridControl1").DataSource;
 
+        /// <summary>ticks the box of a tree's node (by its Id) as a user does: a click on the box left of its text</summary>
+        private static void Tick(DevExpress.XtraTreeList.TreeList tree, int id)
+        {
+            var node = Get<TreeNode>(tree.FindNodeByFieldValue("Id", id), "TreeNode");
+            node.EnsureVisible();
+            Call(node.TreeView, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, node.Bounds.Left - 12, node.Bounds.Top + node.Bounds.Height / 2, 0));
+            Assert.True(node.Checked, "no box to tick");
+        }
+
+        /// <summary>each line of a replace dialog picks the text from its cell's list</summary>
+        private static void PickAll(Form dialog, string column, string text)
+        {
+            for (int i = 0; i < Lines(dialog).Count; i++) PickInCell(Get<DevExpress.XtraGrid.Views.Grid.GridView>(dialog, "gridView1"), i, column, text);
+        }
+
         [Fact]
         public void DownLevelDealerIsAddedWithItsPurchaseChannel()
         {
@@ -370,7 +385,7 @@ namespace Pellelor.Tests
                 Get<Control>(d, "Area").Text = "西湖区";
                 Get<Control>(d, "Contact").Text = "钱经理";
                 Get<Control>(d, "Mobile").Text = "13712340000";
-                Get<DevExpress.XtraTreeList.TreeList>(d, "Department").FindNodeByFieldValue("Id", 3).Checked = true;
+                Tick(Get<DevExpress.XtraTreeList.TreeList>(d, "Department"), 3);
                 Ok(d);
             }))
             {
@@ -490,7 +505,7 @@ namespace Pellelor.Tests
                 Get<DevExpress.XtraEditors.BaseEdit>(d, "AmountAt").EditValue = 200m;
                 Get<DevExpress.XtraEditors.RadioGroup>(d, "UsedMemberShip").SelectedIndex = 0;
                 Get<DevExpress.XtraEditors.CheckEdit>(d, "chkAllProductClass").Checked = true;
-                Get<DevExpress.XtraTreeList.TreeList>(d, "trlDepot").FindNodeByFieldValue("Id", 3).Checked = true;
+                Tick(Get<DevExpress.XtraTreeList.TreeList>(d, "trlDepot"), 3);
                 Ok(d);
             }))
             {

@@ -483,7 +483,7 @@ namespace Pellelor.Tests
                 var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1");
                 var rows = ((IEnumerable)Get<DevExpress.XtraGrid.GridControl>(form, "gridControl1").DataSource).Cast<object>().ToList();
                 if (form is Pellelor.Business.Common.SelectListDialog) view.FocusedRowHandle = rows.Count - 1;
-                else if (form is Pellelor.Business.Depot.ProductImport.ReplaceUpDealer) view.SetRowCellValue(0, view.Columns["UpDealerId"], 1);
+                else if (form is Pellelor.Business.Depot.ProductImport.ReplaceUpDealer) PickInCell(view, 0, "UpDealerId", "华兴");
                 else if (form is Pellelor.Business.Depot.ProductImport.EditProductClass) view.SetRowCellValue(0, view.Columns["ProductClassId"], 2);
                 else if (form is Pellelor.Business.Depot.ProductImport.EditTTM) view.SetRowCellValue(0, view.Columns["Year"], 2026);
                 else return false;

@@ -75,5 +75,17 @@ namespace Pellelor.Tests
             view.ActiveEditor.EditValue = text;
             Call(view.GridControl, "OnGridKey", Keys.Enter);
         }
+
+        /// <summary>picks the row shown as the text from a look-up cell's drop-down (its editor opened, the cell's button clicked)</summary>
+        internal static void PickInCell(DevExpress.XtraGrid.Views.Grid.GridView view, int row, string column, string text)
+        {
+            view.FocusedRowHandle = row;
+            view.FocusedColumn = view.Columns[column];
+            view.ShowEditor();
+            var button = Get<Button>(view, "_cellButton");
+            Assert.True(button.Visible, column + " offers no list");
+            button.PerformClick();
+            Get<ContextMenuStrip>(view, "_lookUpRows").Items.Cast<ToolStripItem>().Single(x => x.Text == text).PerformClick();
+        }
     }
 }

@@ -615,7 +615,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 _cellButton = new Button { Text = "…", FlatStyle = FlatStyle.Flat, TabStop = false, Visible = false };
                 _cellButton.Click += (s, e) =>
                 {
-                    if (FocusedColumn?.ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit lookUp)
+                    if (FocusedColumn?.ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase lookUp)
                     {
                         ShowLookUpRows(lookUp);
                         return;
@@ -625,7 +625,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 };
                 grid.Controls.Add(_cellButton);
             }
-            _cellButton.Visible = (button != null || FocusedColumn?.ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit) && grid.CurrentCell != null;
+            _cellButton.Visible = (button != null || FocusedColumn?.ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase) && grid.CurrentCell != null;
             if (_cellButton.Visible)
             {
                 Rectangle cell = grid.GetCellDisplayRectangle(grid.CurrentCell.ColumnIndex, grid.CurrentCell.RowIndex, false);
@@ -636,15 +636,15 @@ namespace DevExpress.XtraGrid.Views.Base
 
         private ContextMenuStrip _lookUpRows;
 
-        /// <summary>A look-up column's drop-down: its rows by DisplayMember; the one picked gives the cell its ValueMember.</summary>
-        private void ShowLookUpRows(DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit lookUp)
+        /// <summary>A look-up column's drop-down (a look-up, grid or search look-up): its rows by DisplayMember; the one picked gives the cell its ValueMember.</summary>
+        private void ShowLookUpRows(DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase lookUp)
         {
             _lookUpRows?.Dispose();
             _lookUpRows = new ContextMenuStrip();
-            foreach (object row in lookUp.DataSource as IEnumerable ?? new object[0])
+            foreach (object row in lookUp.GetRows())
             {
-                object value = row.GetType().GetProperty(lookUp.ValueMember)?.GetValue(row);
-                _lookUpRows.Items.Add(Convert.ToString(row.GetType().GetProperty(lookUp.DisplayMember)?.GetValue(row)), null, (s, e) =>
+                object value = DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase.GetFieldValue(row, lookUp.ValueMember);
+                _lookUpRows.Items.Add(Convert.ToString(DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase.GetFieldValue(row, lookUp.DisplayMember)), null, (s, e) =>
                 {
                     Grid.EndEdit();
                     SetRowCellValue(FocusedRowHandle, FocusedColumn, value);

@@ -69,7 +69,7 @@ namespace DevExpress.XtraTreeList
             Controls.Add(_tree);
             Columns = new TreeListColumnCollection(this);
             Nodes = new TreeListNodes(this, null);
-            OptionsView.Changed += (s, e) => _tree.CheckBoxes = OptionsView.ShowCheckBoxes;
+            OptionsView.Changed += (s, e) => _tree.CheckBoxes = OptionsView.ShowCheckBoxes || OptionsView.CheckBoxStyle == DefaultNodeCheckBoxStyle.Check;
             _tree.BeforeSelect += Tree_BeforeSelect;
             _tree.AfterSelect += Tree_AfterSelect;
             _tree.AfterCheck += Tree_AfterCheck;
@@ -463,6 +463,7 @@ namespace DevExpress.XtraTreeList
     public class TreeListOptionsView
     {
         private bool _showCheckBoxes;
+        private DefaultNodeCheckBoxStyle _checkBoxStyle;
 
         internal event EventHandler Changed;
 
@@ -472,7 +473,12 @@ namespace DevExpress.XtraTreeList
             set { _showCheckBoxes = value; Changed?.Invoke(this, EventArgs.Empty); }
         }
 
-        public DefaultNodeCheckBoxStyle CheckBoxStyle { get; set; }
+        /// <summary>Check: the nodes show check boxes (as ShowCheckBoxes does).</summary>
+        public DefaultNodeCheckBoxStyle CheckBoxStyle
+        {
+            get { return _checkBoxStyle; }
+            set { _checkBoxStyle = value; Changed?.Invoke(this, EventArgs.Empty); }
+        }
         public DrawFocusRectStyle FocusRectStyle { get; set; }
         public bool ShowColumns { get; set; } = true;
         public bool ShowHorzLines { get; set; } = true;
