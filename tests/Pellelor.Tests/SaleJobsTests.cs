@@ -555,7 +555,10 @@ namespace Pellelor.Tests
                 // made, not ended: the sale order stays on its tile; opened again, it is invalidated
                 Call(Tile(page, saleId), "RaiseClick", tiles);
                 Assert.Single(GridRows(page));
-                Click(page, "bitInvalid_ItemClick");
+                // 取消订单 clicked where the tool strip shows it, at once
+                var invalid = Field<List<ToolStripItem>>(Field<DevExpress.XtraBars.BarItem>(page, "bitInvalid"), "shown").Single();
+                Assert.Same(invalid, invalid.Owner.GetItemAt(invalid.Bounds.X + invalid.Bounds.Width / 2, invalid.Bounds.Y + invalid.Bounds.Height / 2));
+                invalid.PerformClick();
                 Assert.Null(Tile(page, saleId));
                 Assert.Empty(GridRows(page));
             }

@@ -504,7 +504,14 @@ namespace DevExpress.XtraBars
                     tsi.ImageScaling = ToolStripItemImageScaling.None;
             }
             tsi.Enabled = Enabled;
-            tsi.Available = Visibility != BarItemVisibility.Never;
+            bool available = Visibility != BarItemVisibility.Never;
+            if (tsi.Available != available)
+            {
+                tsi.Available = available;
+                // Mono does not lay the strip out again when an item is shown after the strip is up
+                tsi.Owner?.PerformLayout();
+                tsi.Owner?.Invalidate();
+            }
         }
 
         internal void Refresh()
