@@ -188,6 +188,8 @@ namespace PellelorServer
                     return Gallery(route.Option("do"), entity, args, body, files);
                 case "voucher":
                     return Voucher(route, entity, args);
+                case "usable":
+                    return Usable(entity, args);
                 case "upload":
                     var saved = new JArray();
                     string folder = System.IO.Path.Combine("images", DateTime.Now.ToString("yyyyMMdd"));

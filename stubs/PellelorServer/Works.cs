@@ -1,6 +1,6 @@
 // Stand-in for the shop's web service: routes whose work goes past the posted record (a member
 // activated or renewed for the years of its category, the image centre's files and folders, the
-// voucher of an order).
+// voucher of an order, the vouchers a sale may take).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -130,6 +130,33 @@ namespace PellelorServer
                 },
                 ["OrderList"] = new JArray(lines)
             });
+        }
+
+        /// <summary>usable: the vouchers a sale at the posted depot (DepotId) may take today: not all given out (Used below
+        /// Circulation), for all categories or one of the posted product classes, and for any customer or, where only members may
+        /// use one, for the posted member (CustomerId) of one of its categories; each as the payment form reads it</summary>
+        private JToken Usable(string entity, List<KeyValuePair<string, JToken>> args)
+        {
+            string[] classes = (Arg(args, "ProductClass") ?? "").Split(',');
+            JObject member = Record("CustomerRelation", Arg(args, "CustomerId"));
+            var usable = Table(entity).OfType<JObject>().Select(Head)
+                .Where(v => (v["Department"]?.ToString() ?? "").Split(',').Contains(Arg(args, "DepotId")))
+                .Where(v => TryDate(v["BeginDateTime"] ?? "", out DateTime begin) && begin <= DateTime.Now && TryDate(v["EndDateTime"] ?? "", out DateTime end) && DateTime.Today <= end)
+                .Where(v => Num(v["Used"]) < Num(v["Circulation"]))
+                .Where(v => (string)v["ProductClassAbstract"] == "全品类" || (v["ProductClass"]?.ToString() ?? "").Split(',').Intersect(classes).Any())
+                .Where(v => (bool?)v["UsedMemberShip"] != true || (member != null && (Empty(v["CustomerCategory"]) || v["CustomerCategory"].ToString().Split(',').Contains(member["CategoryId"]?.ToString()))));
+            return Ok(new JArray(usable.Select(v => new JObject
+            {
+                ["VoucherId"] = v["Id"],
+                ["Type"] = v["Type"],
+                ["Donation"] = v["Donation"],
+                ["AmountAt"] = v["AmountAt"],
+                ["NumAt"] = v["NumAt"],
+                ["OriginalPrice"] = v["OriginalPrice"],
+                ["ProductClassId"] = (string)v["ProductClassAbstract"] == "全品类" ? "" : v["ProductClass"],
+                ["ProductClass"] = v["ProductClassAbstract"],
+                ["PickCount"] = v["CanPickCount"]
+            })));
         }
     }
 }
