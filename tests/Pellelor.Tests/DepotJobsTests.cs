@@ -515,7 +515,7 @@ namespace Pellelor.Tests
                 var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1");
                 var rows = ((IEnumerable)Get<DevExpress.XtraGrid.GridControl>(form, "gridControl1").DataSource).Cast<object>().ToList();
                 if (form is Pellelor.Business.Common.SelectListDialog) view.FocusedRowHandle = rows.Count - 1;
-                else if (form is Pellelor.Business.Depot.ProductImport.ReplaceUpDealer) view.SetRowCellValue(0, view.Columns["UpDealerId"], 1);
+                else if (form is Pellelor.Business.Depot.ProductImport.ReplaceUpDealer) PickInCell(view, 0, "UpDealerId", "华兴");
                 else if (form is Pellelor.Business.Depot.ProductImport.EditProductClass) view.SetRowCellValue(0, view.Columns["ProductClassId"], 2);
                 else if (form is Pellelor.Business.Depot.ProductImport.EditTTM) view.SetRowCellValue(0, view.Columns["Year"], 2026);
                 else return false;
@@ -566,7 +566,15 @@ namespace Pellelor.Tests
                 if (form is Pellelor.Form.PrintPreview) form.BeginInvoke(new Action(() => { Get<ToolStripButton>(form, "butPrint").PerformClick(); form.Close(); }));
                 else if (form is Pellelor.Business.Depot.ProductManager.ProductDetailInfo) form.BeginInvoke(new Action(() =>
                 {
-                    foreach (var row in (BindingList<DepotProductInfo>)Get<DevExpress.XtraGrid.GridControl>(form, "gridControl1").DataSource) row.Qty = 2;
+                    // 2 typed into the first row's 打印份数 cell, Ctrl+Enter gives every row 2
+                    var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1");
+                    view.FocusedColumn = view.Columns["Qty"];
+                    view.ShowEditor();
+                    var box = view.GridControl.Controls.OfType<DataGridView>().Single().EditingControl;
+                    Call(box, "OnKeyDown", new KeyEventArgs(Keys.D2));
+                    box.Text = "2";
+                    Call(box, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.Enter));
+                    view.CloseEditor();
                     Get<Button>(form, "butOk").PerformClick();
                 }));
                 else return false;
