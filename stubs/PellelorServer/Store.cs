@@ -406,13 +406,9 @@ namespace PellelorServer
             bool fresh = ((long?)Head(record)[KeyOf(Head(record), entity)] ?? 0) == 0;
             JObject head = Insert(entity, record, state != null ? null : (int?)posted["Action"]);
             long id = (long)head[KeyOf(head, entity)];
-            // tally=Entity:IdField:Field:[-]Source: a new made order adds (takes off) its Source to (from) the Field of the record
-            // IdField names (a member's Deposit or Score by her deposit and score orders)
-            string[] tally = route.Option("tally")?.Split(':');
-            if (tally != null && fresh && HasState(head, 2 | 32) && Find(tally[0], (long)Num(head[tally[1]])) is JObject owner)
+            if (fresh)
             {
-                Head(owner)[tally[2]] = N(Num(Head(owner)[tally[2]]) + (tally[3].StartsWith("-") ? -1 : 1) * Num(head[tally[3].TrimStart('-')]));
-                Save(tally[0]);
+                Tally(route, head);
             }
             string code = (string)head["Code"] ?? "";
             if (oldCodes != null)
@@ -606,6 +602,7 @@ namespace PellelorServer
             else if (body is JObject posted)
             {
                 JObject head = Head(record);
+                bool made = HasState(head, 2 | 32);
                 // a posted record that carries its own Id is the head: only its plain fields are merged
                 foreach (JProperty p in posted["Id"] != null ? posted.Properties().Where(p => p.Value is JValue) : Head(posted).Properties())
                 {
@@ -622,10 +619,27 @@ namespace PellelorServer
                 {
                     head["State"] = (int)posted["Action"] == 0 ? 1 : (int)posted["Action"] == 1 ? 2 : 32;
                 }
+                // a draft made by this update tallies as a new made order does (a return settlement off its supplier's Balance)
+                if (!made)
+                {
+                    Tally(route, head);
+                }
                 Receipt(route, posted);
             }
             Save(entity);
             return Ok(id);
+        }
+
+        /// <summary>tally=Entity:IdField:Field:[-]Source: a made order adds (takes off) its Source to (from) the Field of the record
+        /// IdField names (a member's Deposit or Score by her deposit and score orders)</summary>
+        private void Tally(Route route, JObject head)
+        {
+            string[] tally = route.Option("tally")?.Split(':');
+            if (tally != null && HasState(head, 2 | 32) && Find(tally[0], (long)Num(head[tally[1]])) is JObject owner)
+            {
+                Head(owner)[tally[2]] = N(Num(Head(owner)[tally[2]]) + (tally[3].StartsWith("-") ? -1 : 1) * Num(head[tally[3].TrimStart('-')]));
+                Save(tally[0]);
+            }
         }
 
         /// <summary>set=Field:value,..: fields that the call gives the record (e.g. the contract type a dissolved contract takes); as=Out:In fills an empty Out</summary>

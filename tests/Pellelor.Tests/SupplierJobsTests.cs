@@ -574,6 +574,9 @@ namespace Pellelor.Tests
             var ended = new PurchaseManager().QueryPurchaseReturnOrder(new OrderCondition(), false).Value.deserializeObject<List<PurchaseReturnOrderInfo>>();
             Assert.Equal(Pellelor.Enums.PellelorOrderState.End, ended.Single(x => x.Id == returnId).State);
 
+            // the supplier's balance (what the shop owes 华兴) falls by the settled amount
+            Func<decimal> owed = () => Convert.ToDecimal(new DbCommon().QueryOrganBalance(1, Pellelor.Enums.PellelorOrganType.UpDealer, false).Value);
+            decimal owedBefore = owed();
             var settle = new PurchaseReturnSettlementOrderPage();
             using (Host(settle))
             using (var answer = new Answer())
@@ -589,6 +592,7 @@ namespace Pellelor.Tests
             }
             var settled = new PurchaseManager().QueryPurchaseReturnSettlementOrder(new OrderCondition(), false).Value.deserializeObject<List<PurchaseReturnSettlementOrderQueryInfo>>();
             Assert.Equal((Pellelor.Enums.PellelorOrderState.Made, 84m, "华兴", "中心仓库"), (settled.Single().State, settled.Single().Amount, settled.Single().Updealer, settled.Single().Department));
+            Assert.Equal(owedBefore - 84m, owed());
             // both found again in their query pages and opened with their line
             Assert.Equal(3, LineQty(FindAndOpen<PurchaseReturnOutOrderPage>(new PurchaseReturnOutOrderQueryPage())));
             var opened = FindAndOpen<PurchaseReturnSettlementOrderPage>(new PurchaseReturnSettlementOrderQueryPage());
