@@ -376,6 +376,8 @@ namespace Pellelor.Tests
                 var lines = ((IEnumerable<TradeReturnOrderListInfo>)Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource).ToList();
                 Assert.True(lines.Count == 2 && lines[0].Qty == 2, string.Join(";", answer.Messages));
                 Assert.Equal(new[] { 81m, 40.5m }, lines.Select(x => x.Price));
+                // the order's amount (单据金额) is the lines' quantities at those prices
+                Assert.Equal(2 * 81m + 40.5m, decimal.Parse(Text(page, "Amount")));
                 Call(page, "bitRefund_ItemClick");
             }
 

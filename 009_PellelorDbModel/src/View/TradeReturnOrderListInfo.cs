@@ -15,7 +15,6 @@ namespace Pellelor.Db.Model.View
         private string _model = "";
         private decimal _tradeprice = 0.00M;
         private decimal _tradeagio = 0.00M;
-        private decimal _amount = 0.00M;
 
         public string ProductCode { get => _productcode; set { _productcode = value; OnPropertyChanged("ProductCode"); } }
         public string No { get => _no; set { _no = value; OnPropertyChanged("No"); } }
@@ -25,6 +24,10 @@ namespace Pellelor.Db.Model.View
         public string Model { get => _model; set { _model = value; OnPropertyChanged("Model"); } }
         public decimal TradePrice { get => _tradeprice; set { _tradeprice = value; OnPropertyChanged("TradePrice"); } }
         public decimal TradeAgio { get => _tradeagio; set { _tradeagio = value; OnPropertyChanged("TradeAgio"); } }
-        public decimal Amount { get => _amount; set { _amount = value; OnPropertyChanged("Amount"); } }
+        /// <summary>
+        /// The line's return amount: Qty at the return price (Price), to the cent, e.g. 2 x 40.50 = 81.00.
+        /// </summary>
+        public decimal Amount => decimal.Round(Qty * Price, 2, System.MidpointRounding.AwayFromZero);
+        public override int Qty { get => base.Qty; set { base.Qty = value; OnPropertyChanged("Amount"); } }
     }
 }
