@@ -28,6 +28,7 @@ namespace Pellelor.Business.Common
             ((System.ComponentModel.ISupportInitialize)(this.Code.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.Company.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.Amount.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.AgentId.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.Date.Properties)).BeginInit();
             this.SuspendLayout();
             // 
@@ -92,6 +93,8 @@ namespace Pellelor.Business.Common
             // 
             this.AgentId.Location = new System.Drawing.Point(120, 140);
             this.AgentId.Name = "AgentId";
+            this.AgentId.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
             this.AgentId.Size = new System.Drawing.Size(260, 24);
             this.AgentId.TabIndex = 3;
             this.AgentId.OnCreateFrom += new Pellelor.Controls.PellelorControls.Editors.PellelorButtonEdit.CreateFormHandler(this.AgentId_OnCreateFrom);
@@ -127,6 +130,7 @@ namespace Pellelor.Business.Common
             ((System.ComponentModel.ISupportInitialize)(this.Code.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.Company.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.Amount.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.AgentId.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.Date.Properties)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
