@@ -472,6 +472,8 @@ namespace Pellelor.Tests
                 var rows = (IList<StockOrderProductListInfo>)Field<GridControl>(page, "gridControl1").DataSource;
                 Assert.Equal(2, rows.Count);
                 Assert.Equal(5, rows.Sum(x => x.PurchaseQty));
+                // 应付金额 (what the printout reads) is the order's amount as soon as the tile opens it
+                Assert.Equal(210m, decimal.Parse(Field<Control>(page, "PayableAmount").Text));
                 Choose(page, "PurchaseType", "XP");
                 Field<PellelorButtonEdit>(page, "AgentId").Value = Agent();
                 Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridView1").SelectAll();

@@ -149,6 +149,8 @@ namespace Pellelor.Business.Supplier
                         // rows are not left in that list.
                         datasource?.Clear();
                         this.gridControl1.DataSource = productList;
+                        // 应付金额 is the order amount less its discount, as for an order opened from its query.
+                        this.PayableAmount.EditValue = this._CreateStockOrder.Order.Amount - this._CreateStockOrder.Order.Preferential;
                         return;
                     }
                     this.ShowMessage("该单据已经被他人处理！");
