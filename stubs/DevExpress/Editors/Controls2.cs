@@ -296,6 +296,14 @@ namespace DevExpress.XtraEditors
                 if (this.syncing) return;
                 this.SetEditValue(this.StateToValue(this.box.CheckState), true);
             };
+            // a grayed empty value shows the suite's indeterminate glyph (a filled square), not a grey tick that reads as ticked
+            this.box.Paint += (s, e) =>
+            {
+                if (this.box.CheckState != CheckState.Indeterminate || this.Properties.NullStyle != StyleIndeterminate.Grayed) return;
+                int top = (this.box.Height - 13) / 2;
+                e.Graphics.FillRectangle(SystemBrushes.Window, 2, top + 2, 9, 9);
+                e.Graphics.FillRectangle(SystemBrushes.ControlDark, 4, top + 4, 5, 5);
+            };
             base.EditValue = false;
             this.Size = new Size(75, 20);
         }
