@@ -745,12 +745,13 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public void CloseEditor()
         {
-            Grid?.EndEdit();
+            // inside ValidatingEditor the editor is already being closed (ending it again would validate it again)
+            if (!_validatingEditor) Grid?.EndEdit();
         }
 
         public bool UpdateCurrentRow()
         {
-            bool ok = Grid == null || Grid.EndEdit();
+            bool ok = Grid == null || _validatingEditor || Grid.EndEdit();
             if (IsValidRowHandle(FocusedRowHandle))
             {
                 RowUpdated?.Invoke(this, new RowObjectEventArgs(FocusedRowHandle, GetFocusedRow()));
@@ -1124,6 +1125,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         private object _validatedValue;
         private bool _hasValidatedValue;
+        private bool _validatingEditor;
 
         private void Grid_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
@@ -1134,7 +1136,9 @@ namespace DevExpress.XtraGrid.Views.Base
                 return;
             }
             var args = new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs(e.FormattedValue);
-            ValidatingEditor(this, args);
+            _validatingEditor = true;
+            try { ValidatingEditor(this, args); }
+            finally { _validatingEditor = false; }
             if (!args.Valid)
             {
                 e.Cancel = true;
