@@ -288,16 +288,20 @@ namespace Pellelor.Tests
             string shown = null;
             MakePurchaseOrder(30m, d =>
             {
+                // the finance staff picker that the 经办人 box's button opens: its first row (张店长)
+                if (d is Pellelor.Business.Common.SelectPersonnel) { Field<Button>(d, "butOk").PerformClick(); return true; }
                 if (!(d is Pellelor.Business.Common.Payment)) return false;
                 Until(() => Field<Control>(d, "Code").Text != "");
                 shown = Field<Control>(d, "Code").Text;
-                Field<PellelorButtonEdit>(d, "AgentId").Value = new PersonnelSelectInfo { Id = 1, Name = "张店长", WorkId = 1 };
+                var agent = Field<PellelorButtonEdit>(d, "AgentId");
+                All(agent).OfType<Button>().Single().PerformClick();
                 Field<Button>(d, "butOk").PerformClick();
                 return true;
             });
             Assert.False(string.IsNullOrEmpty(shown));
             var paid = new FinancialManger().QueryPaymentOrder(new OrderCondition(), false).Value.deserializeObject<List<PaymentInfo>>().Single(x => x.Code == shown);
             Assert.Equal(30m, paid.Amount);
+            Assert.Equal(1, paid.AgentId);
         }
 
         [Fact]
