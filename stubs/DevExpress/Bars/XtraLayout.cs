@@ -274,7 +274,9 @@ namespace DevExpress.XtraLayout
                 int width = item.MaxSize.Width > 0 && item.SizeConstraintsType == SizeConstraintsType.Custom ? item.Size.Width : (int)((at.X + item.Size.Width) * sx) - x;
                 if (item.MaxSize.Width > 0 && item.SizeConstraintsType == SizeConstraintsType.Custom && at.X + item.Size.Width >= root.Size.Width)
                     x = ClientSize.Width - width;
-                int height = item.Size.Height + (at.Y + item.Size.Height >= bottom ? Math.Max(0, extraHeight) : 0);
+                // an item reaching the bottom takes the height the control gains or lacks, down to its MinSize (so a grid keeps its scroll bar in sight)
+                int height = item.Size.Height + (at.Y + item.Size.Height >= bottom ? extraHeight : 0);
+                height = Math.Max(height, Math.Min(item.Size.Height, item.MinSize.Height > 0 ? item.MinSize.Height : 20));
                 Rectangle bounds = new Rectangle(x, at.Y, Math.Max(0, width), Math.Max(0, height));
 
                 LayoutControlGroup inner = item as LayoutControlGroup;
