@@ -625,10 +625,11 @@ namespace DevExpress.XtraGrid.Views.Base
                 };
                 grid.Controls.Add(_cellButton);
             }
-            _cellButton.Visible = (button != null || FocusedColumn?.ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase) && grid.CurrentCell != null;
+            Rectangle cell = grid.CurrentCell == null ? Rectangle.Empty : grid.GetCellDisplayRectangle(grid.CurrentCell.ColumnIndex, grid.CurrentCell.RowIndex, false);
+            // a cell scrolled out of sight has no width: its button hides with it
+            _cellButton.Visible = (button != null || FocusedColumn?.ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase) && cell.Width >= 20;
             if (_cellButton.Visible)
             {
-                Rectangle cell = grid.GetCellDisplayRectangle(grid.CurrentCell.ColumnIndex, grid.CurrentCell.RowIndex, false);
                 _cellButton.SetBounds(cell.Right - 20, cell.Top, 20, cell.Height);
                 _cellButton.BringToFront();
             }
@@ -898,6 +899,7 @@ namespace DevExpress.XtraGrid.Views.Base
             g.MouseDown += Grid_MouseDown;
             g.MouseWheel += Grid_MouseWheel;
             g.GotFocus += Grid_GotFocus;
+            g.Scroll += Grid_Scroll;
             _layoutDirty = true;
             OnDataSourceChanged();
         }
@@ -923,6 +925,7 @@ namespace DevExpress.XtraGrid.Views.Base
             g.MouseDown -= Grid_MouseDown;
             g.MouseWheel -= Grid_MouseWheel;
             g.GotFocus -= Grid_GotFocus;
+            g.Scroll -= Grid_Scroll;
             g.RowCount = 0;
             g.Columns.Clear();
         }
@@ -1312,6 +1315,22 @@ namespace DevExpress.XtraGrid.Views.Base
         private void Grid_MouseDown(object sender, MouseEventArgs e) { RaiseMouseDown(e); }
         private void Grid_MouseWheel(object sender, MouseEventArgs e) { RaiseMouseWheel(e); }
         private void Grid_GotFocus(object sender, EventArgs e) { RaiseGotFocus(e); }
+
+        /// <summary>The grid scrolled: the edited cell's button follows its cell; an edit whose cell went out of sight is closed.</summary>
+        private void Grid_Scroll(object sender, ScrollEventArgs e)
+        {
+            DataGridViewCell cell = Grid?.CurrentCell;
+            if (cell == null || !Grid.IsCurrentCellInEditMode)
+            {
+                return;
+            }
+            if (Grid.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false).Width == 0)
+            {
+                CloseEditor();
+                return;
+            }
+            ShowCellButton();
+        }
 
         protected override void Dispose(bool disposing)
         {
