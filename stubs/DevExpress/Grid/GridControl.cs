@@ -1,6 +1,7 @@
 // Stand-in for the UI suite (DevExpress.*): only what the project's files use.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Base;
@@ -119,6 +120,31 @@ namespace DevExpress.XtraGrid
                     return true;
                 }
                 return base.ProcessCmdKey(ref msg, keyData);
+            }
+
+            /// <summary>Mono shows the columns from the one under the horizontal scroll value, and its largest value can fall
+            /// inside a wide column, leaving the last columns out of reach: let the value reach the column from which the rest fit.</summary>
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                base.OnPaint(e);
+                ScrollBar bar = HorizontalScrollBar;
+                int left = 0, rest = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Sum(c => c.Width);
+                foreach (DataGridViewColumn c in Columns)
+                {
+                    if (rest <= bar.LargeChange)
+                    {
+                        break;
+                    }
+                    if (c.Visible)
+                    {
+                        left += c.Width;
+                        rest -= c.Width;
+                    }
+                }
+                if (bar.Visible && left + bar.LargeChange - 1 > bar.Maximum)
+                {
+                    bar.Maximum = left + bar.LargeChange - 1;
+                }
             }
 
             public HostGrid()
