@@ -463,10 +463,14 @@ namespace Pellelor.Tests
             }
             var saved = Rows(new CustomerManager().QueryScoreOrder(new OrderCondition(), false)).Single(x => (string)x["Code"] == code);
             Assert.Equal(300.0, Convert.ToDouble(saved["Score"]));
+            Assert.False(((Pellelor.Interface.IDataPage)add).HasData);
             Assert.IsType<ScorePage>(FindAndOpen(new ScoreOrderQueryPage(), code));
 
             var cut = Host(new ScoreRecreaseOrderPage());
             Head(cut, "DepartmentId", mobile);
+            // the member's history lists the made order: its points and the store that made it
+            var history = View(cut, "gridView4");
+            Assert.Equal((1, (object)300m, (object)"一号门店"), (history.RowCount, history.GetRowCellValue(0, "Scores"), history.GetRowCellValue(0, "CreateDepartment")));
             code = Code(cut);
             using (var answer = new Answerer())
             {

@@ -41,7 +41,7 @@ namespace Pellelor.Business.Customer
         /// </summary>
         private decimal _ScoreBalance;
 
-        bool IDataPage.HasData => true;
+        bool IDataPage.HasData => _Order?.Order?.CustomerId != "";
 
         #region 定义
         /// <summary>
