@@ -56,7 +56,8 @@ namespace PellelorServer
                 foreach (string[] join in found)
                 {
                     string output = stem.Substring(0, stem.Length - join[1].Length) + join[0];
-                    if ((Empty(row[output]) || (row[output].Type == JTokenType.Integer && (long)row[output] == 0)) && Record(join[2], p.Value) is JObject record)
+                    // (or when it holds the id itself: a look-up cell kept with its value, e.g. a support line's problem "4")
+                    if ((Empty(row[output]) || (row[output].Type == JTokenType.Integer && (long)row[output] == 0) || row[output].ToString() == p.Value.ToString()) && Record(join[2], p.Value) is JObject record)
                     {
                         row[output] = record[join[3]];
                     }

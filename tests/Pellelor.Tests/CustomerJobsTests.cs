@@ -717,7 +717,7 @@ namespace Pellelor.Tests
                 }
             }
             var lines = (BindingList<TradeOrderListInfo>)Get<DevExpress.XtraGrid.GridControl>(trade, "gridControl1").DataSource;
-            Assert.Equal(new[] { ("A1001", 0.8m, 36m), ("B2001", 0.9m, 108m) }, lines.Select(x => (x.No, x.TradeAgio, x.Amount)));
+            Assert.Equal(new[] { ("A1001", "6900000000011", 0.8m, 36m), ("B2001", "6900000000035", 0.9m, 108m) }, lines.Select(x => (x.No, x.ProductCode, x.TradeAgio, x.Amount)));
         }
     }
 }

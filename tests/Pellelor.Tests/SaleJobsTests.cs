@@ -429,6 +429,7 @@ namespace Pellelor.Tests
                 Click(page, "bitAdd_ItemClick");
                 var problems = (List<SystemSupportProblemInfo>)Field<DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit>(page, "_Source").DataSource;
                 Assert.Equal(new[] { "拉链损坏", "开线" }, problems.Select(x => x.Problem));
+                Assert.Equal("6900000000028", GridRows(page).Cast<SupportOrderListInfo>().Single().ProductCode);
                 // the problem picked from the cell's drop-down (the second row): the cell takes its Id
                 var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridView1");
                 view.FocusedRowHandle = 0;
@@ -453,8 +454,9 @@ namespace Pellelor.Tests
             Assert.True((bool)saved["InWarranty"]);
             var opened = FindAndOpen<SupportPage>(new SupportOrderQueryPage(), (long)saved["Id"]);
             var line = GridRows(opened).Cast<SupportOrderListInfo>().Single();
-            Assert.Equal((2L, 4), (line.ProductCodeId, line.SystemSupportProblemId));
+            Assert.Equal((2L, 4, "开线"), (line.ProductCodeId, line.SystemSupportProblemId, line.SupportProblem));
             Assert.Equal(true, Field<DevExpress.XtraEditors.RadioGroup>(opened, "InWarranty").EditValue);
+            Assert.Equal(0, Field<DevExpress.XtraEditors.RadioGroup>(opened, "ProcessType").SelectedIndex);
         }
 
         private static void Choose(object page, string editor, string text)

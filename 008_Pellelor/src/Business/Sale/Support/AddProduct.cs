@@ -33,10 +33,16 @@ namespace Pellelor.Business.Sale.Support
             var response = new Pellelor.Db.Data.SupportOrder().QueryRetailOrderList("", departmentId);
             var reply = response.Succeed ? response.Value.deserializeObject<List<object>>() : null;
             _Problems = reply?[1].deserializeObject<List<SystemSupportProblemInfo>>() ?? new List<SystemSupportProblemInfo>();
-            SetDataSource<ReturnRetailOrderListInfo>(reply?[0].deserializeObject<List<ReturnRetailOrderListInfo>>(), () => response);
+            SetDataSource<SoldLine>(reply?[0].deserializeObject<List<SoldLine>>(), () => response);
         }
 
         private readonly List<SystemSupportProblemInfo> _Problems;
+
+        /// <summary>a sold line with the barcode (条码) the list shows</summary>
+        private class SoldLine : ReturnRetailOrderListInfo
+        {
+            public string ProductCode { get; set; } = "";
+        }
 
         protected override bool GetReturn()
         {
