@@ -545,6 +545,8 @@ namespace Pellelor.Tests
                 customer.Text = mobile;
                 Call(customer, "OnKeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Equal((337m, 33.7m), (lines.Sum(x => x.Amount), lines.Sum(x => x.Preferential)));
+                // the page's 账单金额 / 优惠金额 / 应收金额 follow the lines and the member's agio
+                Assert.Equal(("337.00", "33.70", "303.30"), (Get<Control>(page, "TotalAmount").Text, Get<Control>(page, "Preferential").Text, Get<Control>(page, "TotalPayment").Text));
                 Get<DevExpress.XtraEditors.BaseEdit>(page, "txtSaler").EditValue = 2;
                 // less than the payment is refused
                 var pay = new Pellelor.Business.Customer.StorageOrder.PayForm(Get<CreateStorageOrder>(page, "_Order"), null, null);

@@ -59,10 +59,39 @@ namespace Pellelor.Controls.PellelorControls.Editors
             }
         }
 
+        /// <summary>
+        /// Mono draws no line taller than the label (a 20pt amount in a label 29 high shows nothing): the label is at
+        /// least as high as a line of its font
+        /// </summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            base.SetBoundsCore(x, y, width, Math.Max(height, Font.Height + Padding.Vertical + 2), specified);
+        }
+
+        protected override void OnFontChanged(EventArgs e)
+        {
+            base.OnFontChanged(e);
+            Height = Height;
+        }
+
         public PellelorLabel()
         {
             AutoSize = false;
             TextAlign = ContentAlignment.MiddleLeft;
+            // Mono's binding does not follow the source's PropertyChanged: the label reads its bound
+            // member again when the source names it (a page's computed amounts), writing nothing back
+            DataBindings.CollectionChanged += (s, e) =>
+            {
+                if (!(e.Element is Binding binding) || !(binding.DataSource is INotifyPropertyChanged source)) return;
+                source.PropertyChanged += (o, a) =>
+                {
+                    if (DataBindings[binding.PropertyName] != binding || !(string.IsNullOrEmpty(a.PropertyName) || a.PropertyName == binding.BindingMemberInfo.BindingField)) return;
+                    DataSourceUpdateMode mode = binding.DataSourceUpdateMode;
+                    binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+                    try { binding.ReadValue(); }
+                    finally { binding.DataSourceUpdateMode = mode; }
+                };
+            };
         }
     }
 }
