@@ -478,10 +478,14 @@ namespace Pellelor.Tests
             }
             var saved = Rows(new CustomerManager().QueryScoreOrder(new OrderCondition(), false)).Single(x => (string)x["Code"] == code);
             Assert.Equal(300.0, Convert.ToDouble(saved["Score"]));
+            Assert.False(((Pellelor.Interface.IDataPage)add).HasData);
             Assert.IsType<ScorePage>(FindAndOpen(new ScoreOrderQueryPage(), code));
 
             var cut = Host(new ScoreRecreaseOrderPage());
             Head(cut, "DepartmentId", mobile);
+            // the member's history lists the made order: its points and the store that made it
+            var history = View(cut, "gridView4");
+            Assert.Equal((1, (object)300m, (object)"一号门店"), (history.RowCount, history.GetRowCellValue(0, "Scores"), history.GetRowCellValue(0, "CreateDepartment")));
             code = Code(cut);
             using (var answer = new Answerer())
             {
@@ -556,6 +560,8 @@ namespace Pellelor.Tests
                 customer.Text = mobile;
                 Call(customer, "OnKeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Equal((337m, 33.7m), (lines.Sum(x => x.Amount), lines.Sum(x => x.Preferential)));
+                // the page's 账单金额 / 优惠金额 / 应收金额 follow the lines and the member's agio
+                Assert.Equal(("337.00", "33.70", "303.30"), (Get<Control>(page, "TotalAmount").Text, Get<Control>(page, "Preferential").Text, Get<Control>(page, "TotalPayment").Text));
                 Get<DevExpress.XtraEditors.BaseEdit>(page, "txtSaler").EditValue = 2;
                 // less than the payment is refused
                 var pay = new Pellelor.Business.Customer.StorageOrder.PayForm(Get<CreateStorageOrder>(page, "_Order"), null, null);
@@ -728,7 +734,7 @@ namespace Pellelor.Tests
                 }
             }
             var lines = (BindingList<TradeOrderListInfo>)Get<DevExpress.XtraGrid.GridControl>(trade, "gridControl1").DataSource;
-            Assert.Equal(new[] { ("A1001", 0.8m, 36m), ("B2001", 0.9m, 108m) }, lines.Select(x => (x.No, x.TradeAgio, x.Amount)));
+            Assert.Equal(new[] { ("A1001", "6900000000011", 0.8m, 36m), ("B2001", "6900000000035", 0.9m, 108m) }, lines.Select(x => (x.No, x.ProductCode, x.TradeAgio, x.Amount)));
         }
     }
 }
