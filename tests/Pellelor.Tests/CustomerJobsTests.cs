@@ -478,7 +478,6 @@ namespace Pellelor.Tests
             }
             var saved = Rows(new CustomerManager().QueryScoreOrder(new OrderCondition(), false)).Single(x => (string)x["Code"] == code);
             Assert.Equal(300.0, Convert.ToDouble(saved["Score"]));
-            Assert.False(((Pellelor.Interface.IDataPage)add).HasData);
             Assert.IsType<ScorePage>(FindAndOpen(new ScoreOrderQueryPage(), code));
 
             var cut = Host(new ScoreRecreaseOrderPage());

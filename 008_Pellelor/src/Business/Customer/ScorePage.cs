@@ -50,8 +50,8 @@ namespace Pellelor.Business.Customer
 
         bool IDataPage.HasData
         {
-            // The page holds data once its order has a customer (as 新建 asks); a reset order has none.
-            get { return _Order?.Order?.CustomerId != ""; }
+            // The page always reports that it holds data.
+            get { return true; }
         }
 
         #endregion

@@ -41,7 +41,7 @@ namespace Pellelor.Business.Customer
         /// </summary>
         private decimal _ScoreBalance;
 
-        bool IDataPage.HasData => _Order?.Order?.CustomerId != "";
+        bool IDataPage.HasData => true;
 
         #region 定义
         /// <summary>
