@@ -304,8 +304,9 @@ namespace PellelorServer
                                 row[f] = pulled?[f] ?? "";
                             }
                         }
-                        // Entity.Out / set=Entity.Field:Value: on the rows of that entity only (a source list of two kinds of order); -In: the negated number (entity "A+B": B's decreases)
-                        renames.Where(a => !a[0].Contains(".") || a[0].StartsWith(one + ".")).ToList().ForEach(a => row[a[0].Substring(a[0].IndexOf('.') + 1)] = a[1].StartsWith("-") ? N(-Num(row[a[1].Substring(1)])) : row[a[1]]);
+                        // Entity.Out / set=Entity.Field:Value: on the rows of that entity only (a source list of two kinds of order); -In: the negated number (entity "A+B": B's decreases);
+                        // a number copied as N gives it (a whole 300.0 as 300, so that int fields read it)
+                        renames.Where(a => !a[0].Contains(".") || a[0].StartsWith(one + ".")).ToList().ForEach(a => row[a[0].Substring(a[0].IndexOf('.') + 1)] = a[1].StartsWith("-") ? N(-Num(row[a[1].Substring(1)])) : row[a[1]]?.Type == JTokenType.Float ? N(Num(row[a[1]])) : row[a[1]]);
                         sets.Where(a => !a[0].Contains(".") || a[0].StartsWith(one + ".")).ToList().ForEach(a => row[a[0].Substring(a[0].IndexOf('.') + 1)] = JToken.Parse(a[1]));
                         // total=Out:A*B: Out is the sum of A times B over the record's lines (a retail order's amount at the full retail price)
                         foreach (string[] t in skus == null ? (route.Option("total") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Split(':', '*')) : new string[0][])

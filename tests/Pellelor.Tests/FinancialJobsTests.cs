@@ -241,6 +241,7 @@ namespace Pellelor.Tests
                 Assert.Equal(0, (int)Grid(page)[0].GetType().GetProperty("SubjectId").GetValue(Grid(page)[0]));
                 Call(tile, "RaiseClick", tiles);
                 Assert.Equal("银行存款", Get<Control>(page, "SubjectId").Text);
+                Assert.Equal("1001", Grid(page)[0].GetType().GetProperty("SubjectCode").GetValue(Grid(page)[0]));
                 Get<BarItem>(page, "bitMade").PerformClick();
                 Assert.DoesNotContain(tile, tiles.Groups[0].Items.OfType<PellelorTileItem>());
                 return JArray.Parse(JsonConvert.SerializeObject(open(tile.OrderId).Value));

@@ -455,6 +455,7 @@ namespace Pellelor.Tests
             var opened = FindAndOpen<SupportPage>(new SupportOrderQueryPage(), (long)saved["Id"]);
             var line = GridRows(opened).Cast<SupportOrderListInfo>().Single();
             Assert.Equal((2L, 4, "开线"), (line.ProductCodeId, line.SystemSupportProblemId, line.SupportProblem));
+            Assert.Equal(Shop.Department, Field<Control>(opened, "ActionDepartmentId").Text);
             Assert.Equal(true, Field<DevExpress.XtraEditors.RadioGroup>(opened, "InWarranty").EditValue);
             Assert.Equal(0, Field<DevExpress.XtraEditors.RadioGroup>(opened, "ProcessType").SelectedIndex);
         }

@@ -7,7 +7,7 @@ namespace Pellelor.Db.Model.View
     /// </summary>
     public class ScoreInfo
     {
-        public decimal Scores { get; set; }
+        public int Scores { get; set; }
         public string Remark { get; set; } = "";
         public string CreateDepartment { get; set; } = "";
         public DateTime? CreateDateTime { get; set; }

@@ -732,8 +732,9 @@ namespace Pellelor.Business.Customer {
                             }
 
                             if (temp != null) {
-                                TxtCustomer.Text = temp.NickName;
+                                // The box shows the member's name: the value (whose text field is Mobile) goes in first.
                                 TxtCustomer.Value = temp;
+                                TxtCustomer.Text = temp.NickName;
                                 var card = new MemberCardInfo();
                                 temp.copyTo(card);
 
