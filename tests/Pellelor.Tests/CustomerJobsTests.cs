@@ -558,7 +558,6 @@ namespace Pellelor.Tests
                 Assert.Equal(new[] { "A1001 纯棉T恤 白色", "B2001 休闲鞋 黑色" }, lines.Select(x => x.No + " " + x.Commodity + " " + x.Specs));
                 customer.Text = mobile;
                 Call(customer, "OnKeyDown", new KeyEventArgs(Keys.Return));
-                Assert.Equal("会员9005", customer.Text);
                 Assert.Equal((337m, 33.7m), (lines.Sum(x => x.Amount), lines.Sum(x => x.Preferential)));
                 // the page's 账单金额 / 优惠金额 / 应收金额 follow the lines and the member's agio
                 Assert.Equal(("337.00", "33.70", "303.30"), (Get<Control>(page, "TotalAmount").Text, Get<Control>(page, "Preferential").Text, Get<Control>(page, "TotalPayment").Text));

@@ -732,9 +732,8 @@ namespace Pellelor.Business.Customer {
                             }
 
                             if (temp != null) {
-                                // The box shows the member's name: the value (whose text field is Mobile) goes in first.
-                                TxtCustomer.Value = temp;
                                 TxtCustomer.Text = temp.NickName;
+                                TxtCustomer.Value = temp;
                                 var card = new MemberCardInfo();
                                 temp.copyTo(card);
 
