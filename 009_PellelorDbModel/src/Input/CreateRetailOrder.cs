@@ -1,8 +1,11 @@
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using Pellelor.Db.Model.Db;
 using Pellelor.Db.Model.View;
+using Pellelor.Extensions;
+using static Pellelor.Limit.Com;
 using Newtonsoft.Json;
 
 namespace Pellelor.Db.Model.Input
@@ -19,6 +22,11 @@ namespace Pellelor.Db.Model.Input
         private decimal _preferential = 0.00m;
         private decimal _collectedamount = 0.00m;
         private bool _round;
+        private MemberCardInfo _membercard;
+        private RetailVoucherInfo _voucher;
+        private RetailVoucherInfo _oldvoucher;
+        private bool _isusedvoucher;
+        private decimal _Domain = 0.00m;
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -27,9 +35,19 @@ namespace Pellelor.Db.Model.Input
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(name));
         }
 
+        protected void ChangedPropery()
+        {
+            this.OnPropertyChanged("TotalAmount");
+            this.OnPropertyChanged("Preferential");
+            this.OnPropertyChanged("TotalPayment");
+            this.OnPropertyChanged("Change");
+        }
+
         public RetailOrder Order { get; set; } = new RetailOrder();
 
-        public BindingList<RetailOrderListInfo> OrderList { get; } = new BindingList<RetailOrderListInfo>();
+        private readonly BindingList<RetailOrderListInfo> _orderlist = new BindingList<RetailOrderListInfo>();
+
+        public BindingList<RetailOrderListInfo> OrderList => _orderlist;
 
         public List<RetailSubjectList> SubjectList { get; set; } = new List<RetailSubjectList>();
 
@@ -38,11 +56,41 @@ namespace Pellelor.Db.Model.Input
 
         public long PickId { get; set; }
 
+        /// <summary>
+        /// 会员卡：设置后按会员折扣重算明细优惠（同储物单）
+        /// </summary>
         [JsonIgnore]
-        public MemberCardInfo MemberCard { get; set; }
+        public MemberCardInfo MemberCard
+        {
+            get => _membercard;
+            set
+            {
+                if (_membercard == null && value == null)
+                {
+                    return;
+                }
+                _membercard = value;
+                this.Calute();
+            }
+        }
 
+        /// <summary>
+        /// 优惠券：设置后把券的优惠分摊到明细（同储物单）
+        /// </summary>
         [JsonIgnore]
-        public RetailVoucherInfo Voucher { get; set; }
+        public RetailVoucherInfo Voucher
+        {
+            get => _voucher;
+            set
+            {
+                if (_voucher == null && value == null)
+                {
+                    return;
+                }
+                _voucher = value;
+                this.Calute();
+            }
+        }
 
         /// <summary>
         /// 已付(订金)
@@ -81,29 +129,43 @@ namespace Pellelor.Db.Model.Input
             set { _payment = value; OnPropertyChanged("Payment"); }
         }
 
+        /// <summary>
+        /// 储值；设置时应收随之变为 合计 - 已付 - 优惠
+        /// </summary>
         public decimal Deposit
         {
             get => _deposit;
-            set { _deposit = value; OnPropertyChanged("Deposit"); }
+            set
+            {
+                _deposit = value;
+                OnPropertyChanged("Deposit");
+                _totalpayment = TotalAmount - Paymented - Preferential;
+                OnPropertyChanged("TotalPayment");
+            }
         }
 
+        /// <summary>
+        /// 优惠；设置时分摊到明细（Calute），之后为明细优惠之和，应收随之重算
+        /// </summary>
         public decimal Preferential
         {
             get => _preferential;
             set
             {
                 _preferential = value;
-                _totalpayment = TotalAmount - Paymented - _preferential;
-                OnPropertyChanged("Preferential");
+                Calute(Convert.ToDecimal(Math.Abs(value).ToString("0.00")));
                 OnPropertyChanged("TotalPayment");
                 OnPropertyChanged("Change");
             }
         }
 
+        /// <summary>
+        /// 抹零：设置时重算明细优惠
+        /// </summary>
         public bool Round
         {
             get => _round;
-            set { _round = value; OnPropertyChanged("Round"); }
+            set { _round = value; this.Calute(); OnPropertyChanged("Round"); }
         }
 
         public decimal CollectedAmount
@@ -118,17 +180,404 @@ namespace Pellelor.Db.Model.Input
         public decimal Change => CollectedAmount - TotalPayment;
 
         /// <summary>
-        /// 按明细重算合计
+        /// 按明细重算合计、优惠与应收（明细优惠不重算）
         /// </summary>
         public void ReLoad()
         {
-            TotalAmount = OrderList.Sum(x => x.Amount);
-            OnPropertyChanged("TotalPayment");
+            this.CaluteTotal();
         }
 
         public void RefreshPreferential()
         {
             OnPropertyChanged("Preferential");
+        }
+
+        /// <summary>
+        /// A positive preferential is a manual discount that takes precedence over the computed
+        /// voucher amount. Zero means no manual amount. Each pass first resets every line's
+        /// Preferential, so line values are always rebuilt from scratch.
+        /// </summary>
+        public void Calute(decimal preferential = 0.00m)
+        {
+            if (_orderlist != null)
+            {
+                #region 会员优惠
+                //会员优惠
+                foreach (var orderlist in _orderlist)
+                {
+                    orderlist.Preferential = 0.00m;
+                    if (_membercard != null)
+                    {
+                        // Member discount per line, taken only when the line agio exceeds the card
+                        // agio. Example: agio 1.00, card 0.90, price 50.00, qty 2 gives 10.00.
+                        orderlist.Preferential = (orderlist.Agio - _membercard.Agio) > 0 ? Math.Round((orderlist.Agio - _membercard.Agio) * orderlist.RetailPrice * orderlist.Qty, 2, MidpointRounding.AwayFromZero) : 0;
+                    }
+                }
+                #endregion
+
+                #region 优惠券处理
+                //是否已使用优惠券，以及计算优惠后剩余优惠金额（多张优惠券优惠时，仅计算大值优惠金额）
+                // From here on Preferential still holds the total from the previous pass.
+                // CaluteTotal refreshes it only at the end of Calute.
+                if (_voucher != null && _voucher.Id > 0)
+                {
+                    decimal productpriceTotal = 0.00m;
+                    int num = 0;
+                    // An empty ProductClassId makes every line eligible. With OriginalPrice set,
+                    // only lines whose RetailAgio is exactly 1.000 count toward the amount and
+                    // quantity thresholds.
+                    if (_voucher.ProductClassId == "")
+                    {
+                        productpriceTotal = _orderlist.Sum(x => {  return (_voucher.OriginalPrice? x.RetailAgio == 1.000m : true) ? Math.Round(x.Amount, 2, MidpointRounding.AwayFromZero) : 0.00m; });
+                        num = _orderlist.Sum(x => {  return (_voucher.OriginalPrice ? x.RetailAgio == 1.000m : true) ? x.Qty: 0; });
+                    }
+                    else
+                    {
+                        // The class list is split on commas and each entry is compared exactly
+                        // with the line's class id text, without trimming.
+                        productpriceTotal = Convert.ToDecimal(_orderlist.Sum(x => { return _voucher.ProductClassId.Split(',').ToList().Find(y => { return y == x.ProductClassId.ToString(); }) != null && (_voucher.OriginalPrice ? x.RetailAgio == 1.000m : true) ? Math.Round(x.Amount, 2, MidpointRounding.AwayFromZero) : 0.00m; }).ToString("0.00"));
+                        num = _orderlist.Sum(x => { return _voucher.ProductClassId.Split(',').ToList().Find(y => { return y == x.ProductClassId.ToString(); }) != null && (_voucher.OriginalPrice ? x.RetailAgio == 1.000m : true) ? x.Qty : 0; });
+                    }
+                    #region
+                    switch (_voucher.Type)
+                    {
+                        //实收优惠
+                        case Enums.PellelorVoucherType.Cash://实收优惠
+                            {
+                                // Below both thresholds the voucher is ignored and the ordinary
+                                // discount split is used.
+                                if (productpriceTotal < _voucher.AmountAt && num < _voucher.NumAt)
+                                {
+                                    this.CalutePreferential(preferential);
+                                    break;
+                                }
+                                //普通折扣
+                                decimal productpreferential = 0.00m;
+                                //优惠券价格
+                                decimal afterpreferential = 0.00m;
+                                if (_membercard != null)
+                                    productpreferential = _orderlist.Sum(x => { return x.Agio > _membercard.Agio ? (x.Agio - _membercard.Agio) * x.RetailPrice * x.Qty : 0; });
+                                if (this._Domain >= 0)
+                                {
+                                    if (_isusedvoucher && this._oldvoucher?.Id == _voucher.Id)
+                                    {
+                                        afterpreferential = this.Preferential-_Domain;
+                                    }
+                                    else
+                                    {
+                                        // Voucher plus member discount, capped at the eligible
+                                        // total. Example: total 80.00, Donation 20.00, member 5.00
+                                        // gives 25.00. With a total of 20.00 it gives 20.00.
+                                        afterpreferential = Convert.ToDecimal((productpriceTotal > _voucher.Donation + productpreferential ? _voucher.Donation + productpreferential : productpriceTotal).ToString("0.00"));
+                                    }
+                                }
+                                // Remembers the voucher's own amount, capped at the eligible
+                                // total, so later passes can take it back out.
+                                this._Domain = Convert.ToDecimal((productpriceTotal > _voucher.Donation ? Math.Abs(_voucher.Donation) : productpriceTotal).ToString("0.00"));
+                                var icount = 0;
+                                var tpreferential = 0.00m;
+                                var productpriceList = _voucher.ProductClassId != "" ? _orderlist.Where(x => { return _voucher.ProductClassId.Split(',').ToList().Find(y => { return y == x.ProductClassId.ToString(); }) != null && (_voucher.OriginalPrice ? x.RetailAgio == 1.000m : true); }).ToList() : _orderlist.ToList();
+                                //计算单品优惠
+                                icount = productpriceList.Count();
+                                // Eligible lines get shares proportional to Amount. The last line
+                                // takes the remainder so the shares add up exactly. Example: 10.00
+                                // over three equal lines gives 3.33, 3.33 and 3.34.
+                                for (var i = 0; i < icount; i++)
+                                {
+                                    if (i == icount - 1)
+                                    {
+                                        productpriceList[i].Preferential = Convert.ToDecimal((Math.Round((preferential > 0 ? preferential : afterpreferential) - tpreferential, User.Enob, MidpointRounding.AwayFromZero)).ToString("0.00"));
+                                    }
+                                    else
+                                    {
+                                        productpriceList[i].Preferential = Convert.ToDecimal((Math.Round((productpriceList[i].Amount / productpriceList.Sum(x => { return x.Amount; })) * (preferential > 0 ? preferential : afterpreferential), User.Enob, MidpointRounding.AwayFromZero)).ToString("0.00"));
+                                        tpreferential += productpriceList[i].Preferential;
+                                    }
+                                }
+                                //用于退款优惠计算
+                                OriginalPreferential = afterpreferential;
+                                //因为上面的计算优惠券不能同时使用
+                                if (this._isusedvoucher && _voucher.Donation < 0)
+                                {
+                                    // A voucher with negative Donation that was already marked
+                                    // used is dropped after this pass. Otherwise it is marked
+                                    // used, so the next pass with the same voucher takes the
+                                    // Preferential - Domain path.
+                                    _isusedvoucher = false;
+                                    _oldvoucher = null;
+                                    _voucher = null;
+                                }
+                                else
+                                {
+                                    _isusedvoucher = true;
+                                    _oldvoucher = _voucher;
+                                }
+                                // Rounding runs after the voucher split so the cents it removes
+                                // come on top of the voucher discount.
+                                if (Round)
+                                    this.CaluteRound();
+
+                                break;
+                            }
+                        //分段折扣
+                        case Enums.PellelorVoucherType.Agio:
+                            if (productpriceTotal >= _voucher.AmountAt || num >= _voucher.NumAt)
+                            {
+                                //优惠金额
+                                var precent = 0.00m;
+                                //应再扣额
+                                var amountpreferential = 0.00m;
+                                if (_voucher.ProductClassId == "")
+                                {
+                                    if (_membercard == null)
+                                    {
+                                        // Discounted price of the eligible lines at the rate given
+                                        // by the min extension over the line agio and the voucher
+                                        // Donation, and also the card agio when a card is set.
+                                        precent = _orderlist.Sum(x => {
+                                            return (_voucher.OriginalPrice ? x.RetailAgio == 1.000m : true) ? Math.Round(x.Qty * x.RetailPrice * (x.Agio).min(_voucher.Donation), 2, MidpointRounding.AwayFromZero) : 0.00m;
+                                        });
+                                    }
+                                    else
+                                    {
+                                        precent = _orderlist.Sum(x => {
+                                            return (_voucher.OriginalPrice ? x.RetailAgio == 1.000m : true) ? Math.Round(x.Qty * x.RetailPrice * ((x.Agio).min(_voucher.Donation, _membercard.Agio)), 2, MidpointRounding.AwayFromZero) : 0.00m;
+                                        });
+                                    }
+                                }
+                                else
+                                {
+                                    if (_membercard != null)
+                                    {
+                                        precent = Convert.ToDecimal(_orderlist.Sum(x => {
+                                            return _voucher.ProductClassId.Split(',').ToList().Find(y => { return y == x.ProductClassId.ToString(); }) != null && (_voucher.OriginalPrice ? x.RetailAgio == 1.000m : true) ? Math.Round(x.Qty * x.RetailPrice * ((x.Agio).min(_voucher.Donation, _membercard.Agio)), 2, MidpointRounding.AwayFromZero) : 0.00m;
+                                        }).ToString("0.00"));
+                                    }
+                                    else
+                                    {
+                                        precent = Convert.ToDecimal(_orderlist.Sum(x => {
+                                            return _voucher.ProductClassId.Split(',').ToList().Find(y => { return y == x.ProductClassId.ToString(); }) != null && (_voucher.OriginalPrice ? x.RetailAgio == 1.000m : true) ? Math.Round((x.Qty) * x.RetailPrice * (x.Agio.min(_voucher.Donation)), 2, MidpointRounding.AwayFromZero) : 0.00m;
+                                        }).ToString("0.00"));
+                                    }
+                                }
+                                //记录优惠券优惠金额
+                                if (this._Domain >= 0)
+                                {
+                                    if (_isusedvoucher && this._oldvoucher?.Id == _voucher.Id)
+                                    {
+                                        amountpreferential = Preferential - this._Domain;
+                                    }
+                                    else if (precent >= 0)
+                                    {
+                                        // The discount is the eligible total minus that discounted
+                                        // price. Example: 200.00 priced down to 170.00 gives
+                                        // 30.00.
+                                        amountpreferential = (productpriceTotal) - precent;
+                                    }
+                                }
+                                // A negative discounted price is added to the total rather than
+                                // subtracted.
+                                this._Domain = (precent > 0 ? (productpriceTotal) - precent : productpriceTotal + precent);
+                                //计算单品优惠
+                                var icount = 0;
+                                var tpreferential = 0.00m;
+                                var productpriceList = _voucher.ProductClassId != "" ? _orderlist.Where(x => { return _voucher.ProductClassId.Split(',').ToList().Find(y => { return y == x.ProductClassId.ToString(); }) != null && (_voucher.OriginalPrice ? x.RetailAgio == 1.000m : true); }).ToList() : _orderlist.ToList();
+                                icount = productpriceList.Count();
+                                for (var i = 0; i < icount; i++)
+                                {
+                                    if (i == icount - 1)
+                                    {
+                                        productpriceList[i].Preferential = Convert.ToDecimal((Math.Round((preferential > 0 ? preferential : amountpreferential) - tpreferential, User.Enob, MidpointRounding.AwayFromZero)).ToString("0.00"));
+                                    }
+                                    else
+                                    {
+                                        productpriceList[i].Preferential = productpriceList.Sum(x => { return x.Amount; }) != 0 ? Convert.ToDecimal((Math.Round((productpriceList[i].Amount / productpriceList.Sum(x => { return x.Amount; })) * (preferential > 0 ? preferential : amountpreferential), User.Enob, MidpointRounding.AwayFromZero)).ToString("0.00")) : 0.00m;
+                                        tpreferential += productpriceList[i].Preferential;
+                                    }
+                                }
+                                //用于退款优惠计算
+                                OriginalPreferential = amountpreferential;
+                                //因为上面的计算优惠券不能同时使用
+                                if (this._isusedvoucher && _voucher.Donation < 0)
+                                {
+                                    _isusedvoucher = false;
+                                    _oldvoucher = null;
+                                    _voucher = null;
+                                }
+                                else
+                                {
+                                    _isusedvoucher = true;
+                                    _oldvoucher = _voucher;
+                                }
+                                if (Round)
+                                    this.CaluteRound();
+                                break;
+                            }
+                            this.CalutePreferential(preferential);
+                            break;
+                        default:
+                            break;
+                    }
+                    #endregion
+                }
+                else
+                {
+                    // When a voucher has been removed, its positive amount is taken back out of
+                    // the manual discount. Example: 15.00 entered with a remembered 10.00 leaves
+                    // 5.00. Then the used flag and remembered amount are cleared.
+                    if (_isusedvoucher && this._Domain != 0)
+                    {
+                        if(this._Domain >0)
+                        {
+                            preferential -= this._Domain;
+                        }                        
+                        this._isusedvoucher = false;
+                        _Domain = 0.00m;
+                    }
+                    this.CalutePreferential(preferential);
+                }
+
+                #endregion
+
+            }
+            this.CaluteTotal();
+        }
+        private void CaluteRound()
+        {
+            // Cents of the amount still payable become an extra discount. Example: 123.45 payable
+            // adds 0.45, leaving 123.00. Nothing happens when nothing is payable.
+            var paypreferential = Convert.ToDecimal(_orderlist.Sum(x => { return x.Amount - x.Preferential; }).ToString("0.00"));
+            if (paypreferential > 0)
+            {
+                var round = Convert.ToDecimal("0." + paypreferential.ToString("0.00").Split(".".ToCharArray())[1]);
+                // Only lines that still owe something share the cents, weighted by Amount. The
+                // last of them takes the remainder.
+                var sum = Convert.ToDecimal(_orderlist.Sum(x => { return (x.Amount - x.Preferential > 0) ? x.Amount : 0.00m; }).ToString("0.00"));
+                var temporderlist = _orderlist.Where(x => { return x.Amount - x.Preferential > 0; }).ToList();
+                var icount = temporderlist.Count();
+                var tpreferential = 0.00m;
+                for (var i = 0; i < icount; i++)
+                {
+                    if (i == icount - 1)
+                    {
+                        temporderlist[i].Preferential = Math.Round(temporderlist[i].Preferential + Convert.ToDecimal((Math.Round(round - tpreferential, 2, MidpointRounding.AwayFromZero)).ToString("0.00")), User.Enob, MidpointRounding.AwayFromZero);
+                    }
+                    else
+                    {
+                        temporderlist[i].Preferential = Math.Round(temporderlist[i].Preferential + Convert.ToDecimal((Math.Round((sum != 0.00m ? temporderlist[i].Amount / sum : 0.00m) * round, 2, MidpointRounding.AwayFromZero)).ToString("0.00")), User.Enob, MidpointRounding.AwayFromZero);
+                        tpreferential += Convert.ToDecimal((Math.Round((sum != 0.00m ? temporderlist[i].Amount / sum : 0.00m) * round, 2, MidpointRounding.AwayFromZero)).ToString("0.00"));
+                    }
+                }
+            }
+        }
+        protected virtual void CalutePreferential(decimal preferential = 0.00m)
+        {
+            var amount = Convert.ToDecimal(_orderlist.Sum(x => { return x.Amount; }).ToString("0.00"));
+            var tpreferential = 0.00m;
+            var icount = _orderlist.Count();
+            var allpreferential = _orderlist.Sum(x => { return x.Preferential; });
+            if (Round || preferential != 0)
+            {
+                // When rounding with no manual amount, the previous discount plus the cents of the
+                // stored TotalPayment is spread. Example: Preferential 5.00 and TotalPayment 94.30
+                // give 5.30. Otherwise the manual amount is spread.
+                var totalpreferential = this.Round && preferential == 0 ? this.Preferential + Convert.ToDecimal("0." + this.TotalPayment.ToString("0.00").Split(".".ToCharArray())[1]) :
+                    (!this.Round && preferential == 0 ? this.Preferential - ("0." + this.Preferential.ToString("0.00").Split(".".ToCharArray())[1]).getValue<decimal>() : preferential);
+                // Shares go to all lines, replacing the member discounts set earlier in Calute.
+                // The last line takes the remainder.
+                for (var i = 0; i < icount; i++)
+                {
+                    if (i == icount - 1)
+                    {
+                        this._orderlist[i].Preferential = Convert.ToDecimal((Math.Round(totalpreferential - tpreferential, User.Enob, MidpointRounding.AwayFromZero)).ToString("0.00"));
+                    }
+                    else
+                    {
+                        this._orderlist[i].Preferential = Convert.ToDecimal((Math.Round((amount != 0 ? this._orderlist[i].Amount / amount : 0.00m) * totalpreferential, User.Enob, MidpointRounding.AwayFromZero)).ToString("0.00"));
+                        tpreferential += this._orderlist[i].Preferential;
+                    }
+                }
+            }
+            else if (this.Preferential != 0)
+            {
+                if ("0." + this.TotalPayment.ToString("0.00").Split(".".ToCharArray())[1] == "0.00" && Round)
+                {
+                    var totalpreferential = this.Preferential - ("0." + allpreferential.ToString("0.00").Split(".".ToCharArray())[1]).getValue<decimal>();
+                    for (var i = 0; i < icount; i++)
+                    {
+                        if (i == icount - 1)
+                        {
+                            this._orderlist[i].Preferential = Convert.ToDecimal((Math.Round(totalpreferential - tpreferential, User.Enob, MidpointRounding.AwayFromZero)).ToString("0.00"));
+                        }
+                        else
+                        {
+                            this._orderlist[i].Preferential = Convert.ToDecimal((Math.Round((amount != 0 ? this._orderlist[i].Amount / amount : 0.00m) * totalpreferential, User.Enob, MidpointRounding.AwayFromZero)).ToString("0.00"));
+                            tpreferential += this._orderlist[i].Preferential;
+                        }
+                    }
+                }
+            }
+        }
+        protected virtual void CaluteDeposit(decimal value)
+        {
+            if (_orderlist != null)
+            {
+                // Deposit is split by each line's payable amount, and the last line takes the
+                // remainder. Example: 50.00 over payables of 60.00 and 40.00 gives 30.00 and
+                // 20.00. With no lines nothing is written.
+                var sam = Convert.ToDecimal(_orderlist.Sum(x => { return x.Amount - x.Preferential; }).ToString("0.00"));
+                var icount = _orderlist.Count();
+                var tdeposit = 0.00m;
+                for (var i = 0; i < icount; i++)
+                {
+                    if (i == icount - 1)
+                    {
+                        _orderlist[i].Deposit = Convert.ToDecimal((Math.Round(value - tdeposit, 2, MidpointRounding.AwayFromZero)).ToString("0.00"));
+                    }
+                    else
+                    {
+                        _orderlist[i].Deposit = Convert.ToDecimal((Math.Round((sam != 0 ? (_orderlist[i].Amount - _orderlist[i].Preferential) / sam : 0.00m) * value, 2, MidpointRounding.AwayFromZero)).ToString("0.00"));
+                        tdeposit += _orderlist[i].Deposit;
+                    }
+                }
+            }
+        }
+        protected virtual void CaluteTotal()
+        {
+            // Written to the field, not through the Preferential setter. That setter calls Calute,
+            // which ends here, so going through it would recurse without end. After this line
+            // Preferential always equals the sum of the line discounts.
+            this._preferential = Convert.ToDecimal(_orderlist?.Sum(x => { return x.Preferential; }).ToString("0.00") ?? "0.00");
+            this.TotalAmount = Convert.ToDecimal(_orderlist?.Sum(x => { return x.Amount; }).ToString("0.00") ?? "0.00");
+            this.Order.Qty = _orderlist?.Sum(x => { return x.Qty; }) ?? 0;
+            #region 按定金计算
+            // A deposit survives only while a member card is set. The card's deposit caps it at
+            // TotalPayment, or replaces it when it lies between 0 and TotalPayment. If the card's
+            // deposit is zero, negative or exactly TotalPayment, the current Deposit is kept and
+            // TotalPayment is not refreshed in this branch.
+            if (this.Deposit != 0 && this.MemberCard != null)
+            {
+                if (this.MemberCard.Deposit > this.TotalPayment)
+                {
+                    this.Deposit = this.TotalPayment;
+                }
+                else if (this.MemberCard.Deposit > 0 && this.MemberCard.Deposit < this.TotalPayment)
+                {
+                    this.Deposit = this.MemberCard.Deposit;
+                }
+            }
+            else
+            {
+                // Also runs when Deposit is already zero, because the setter recomputes
+                // TotalPayment.
+                this.Deposit = 0.00m;
+            }
+            #endregion
+            if (this.Deposit != 0)
+            {
+                CaluteDeposit(Deposit);
+            }
+            this.ChangedPropery();
         }
     }
 }

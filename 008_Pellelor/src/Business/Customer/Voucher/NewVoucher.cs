@@ -340,7 +340,7 @@ namespace Pellelor.Business.Customer.Voucher
 
                 if (Type.SelectedIndex == 1)
                 {
-                    Donation.SetStyle(PellelorTextDisplay.Agio);
+                    Donation.SetStyle(PellelorTextDisplay.Float2, 0.01M, 9999999.00M);
                     // Rounds to the user's decimal setting, e.g. with Enob 2, 12.345 becomes 12.35
                     // (midpoint away from zero).
                     Donation.EditValue = decimal.Round(Donation.EditValue.getValue<decimal>(), (int)Limit.Com.User.Enob, MidpointRounding.AwayFromZero);
