@@ -509,8 +509,12 @@ namespace Pellelor.Tests
                 Get<DevExpress.XtraEditors.RadioGroup>(d, "Type").SelectedIndex = 1;
                 Get<DevExpress.XtraEditors.BaseEdit>(d, "BeginDateTime").EditValue = DateTime.Today;
                 Get<DevExpress.XtraEditors.BaseEdit>(d, "EndDateTime").EditValue = DateTime.Today.AddDays(30);
-                Get<DevExpress.XtraEditors.BaseEdit>(d, "Donation").EditValue = 20m;
+                // typed as a user does: the box's text taken when it is left
+                var donation = Get<DevExpress.XtraEditors.BaseEdit>(d, "Donation");
+                Get<TextBox>(donation, "Box").Text = "20";
+                Call(donation, "CommitText");
                 Get<DevExpress.XtraEditors.BaseEdit>(d, "Circulation").EditValue = 100;
+                Get<DevExpress.XtraEditors.BaseEdit>(d, "CanPickCount").EditValue = 2;
                 Get<DevExpress.XtraEditors.BaseEdit>(d, "NumAt").EditValue = 1;
                 Get<DevExpress.XtraEditors.BaseEdit>(d, "AmountAt").EditValue = 200m;
                 Get<DevExpress.XtraEditors.RadioGroup>(d, "UsedMemberShip").SelectedIndex = 0;
@@ -531,6 +535,38 @@ namespace Pellelor.Tests
             Assert.DoesNotContain(Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource as IEnumerable<VoucherListInfo>, x => x.Id == row.Id);
             tree.FocusedNode = tree.Nodes[0].Nodes[1];
             Focus<VoucherListInfo>(page, x => x.Id == row.Id);
+
+            // used at a member's retail sale in the shop (T-shirt twice, jeans: 277): its card picked at the payment, one voucher
+            string mobile = Member(9007, 0, 0);
+            var sale = Host(new Pellelor.Business.Sale.RetailPage());
+            Pick(sale, "Store", "D03");
+            Pick(sale, "Saler", "李营业员");
+            foreach (var (editor, text) in new[] { ("Mobile", mobile), ("ProductCode", "6900000000011"), ("ProductCode", "6900000000028"), ("ProductCode", "6900000000011") })
+            {
+                Get<Control>(sale, editor).Text = text;
+                Call(sale, editor + "_KeyDown", Get<Control>(sale, editor), new KeyEventArgs(Keys.Return));
+            }
+            using (var answer = new Answerer()
+                .On<Pellelor.Business.Sale.Retail.SetVoucherCount>(Ok)
+                .On<Pellelor.Business.Sale.Retail.PaymentForm>(pay => pay.BeginInvoke(new Action(() =>
+                {
+                    // from the form's own loop, so that the count dialog the card opens is answered too
+                    var card = Get<Control>(pay, "pellelorListItemControl1").Controls.OfType<Pellelor.Controls.PellelorControls.Editors.PellelorVoucherCardControl>().Single(c => ((VoucherSelectInfo)c.Tag).VoucherId == row.Id);
+                    Call(card, "OnClick", EventArgs.Empty);
+                    Get<Control>(pay, "Payment").Text = "300";
+                    Ok(pay);
+                    pay.Close();
+                }))))
+            {
+                Call(sale, "bitPay_ItemClick");
+                // (the ticket is not printed here: no report template)
+                Assert.DoesNotContain(answer.Messages, m => m.Contains("不一致"));
+            }
+            var sold = Rows(new SaleManager().QueryRetailOrder(new OrderCondition { Conditions = new List<Pellelor.Class.PellelorCondition>() })).Last();
+            var opened = Newtonsoft.Json.Linq.JToken.Parse(JsonConvert.SerializeObject(new SaleManager().OpenRetailOrder(Convert.ToInt64(sold["Id"])).Value));
+            Assert.Equal((row.Id, 1, 277m, 20m, 257m), ((long)opened["Order"]["VoucherId"], (int)opened["Order"]["VoucherCount"], (decimal)opened["Order"]["Amount"], (decimal)opened["Order"]["Preferential"], (decimal)opened["Order"]["Payment"]));
+            Assert.Equal(20m, opened["OrderList"].Sum(x => (decimal)x["Preferential"]));
+            Assert.Equal(1, new Pellelor.Db.Data.Voucher().OpenById(row.Id).Value.deserializeObject<Pellelor.Db.Model.Db.Voucher>().Used);
         }
 
         [Fact]
