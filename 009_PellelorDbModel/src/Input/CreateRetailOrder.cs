@@ -221,23 +221,10 @@ namespace Pellelor.Db.Model.Input
                 // CaluteTotal refreshes it only at the end of Calute.
                 if (_voucher != null && _voucher.Id > 0)
                 {
-                    decimal productpriceTotal = 0.00m;
-                    int num = 0;
-                    // An empty ProductClassId makes every line eligible. With OriginalPrice set,
-                    // only lines whose RetailAgio is exactly 1.000 count toward the amount and
-                    // quantity thresholds.
-                    if (_voucher.ProductClassId == "")
-                    {
-                        productpriceTotal = _orderlist.Sum(x => {  return (_voucher.OriginalPrice? x.RetailAgio == 1.000m : true) ? Math.Round(x.Amount, 2, MidpointRounding.AwayFromZero) : 0.00m; });
-                        num = _orderlist.Sum(x => {  return (_voucher.OriginalPrice ? x.RetailAgio == 1.000m : true) ? x.Qty: 0; });
-                    }
-                    else
-                    {
-                        // The class list is split on commas and each entry is compared exactly
-                        // with the line's class id text, without trimming.
-                        productpriceTotal = Convert.ToDecimal(_orderlist.Sum(x => { return _voucher.ProductClassId.Split(',').ToList().Find(y => { return y == x.ProductClassId.ToString(); }) != null && (_voucher.OriginalPrice ? x.RetailAgio == 1.000m : true) ? Math.Round(x.Amount, 2, MidpointRounding.AwayFromZero) : 0.00m; }).ToString("0.00"));
-                        num = _orderlist.Sum(x => { return _voucher.ProductClassId.Split(',').ToList().Find(y => { return y == x.ProductClassId.ToString(); }) != null && (_voucher.OriginalPrice ? x.RetailAgio == 1.000m : true) ? x.Qty : 0; });
-                    }
+                    decimal productpriceTotal = _orderlist.Where(Eligible).Sum(x => Math.Round(x.Amount, 2, MidpointRounding.AwayFromZero));
+                    int num = _orderlist.Where(Eligible).Sum(x => x.Qty);
+                    // the lines that share the voucher's amount: those of its classes, or every line where it names none
+                    var productpriceList = _voucher.ProductClassId != "" ? _orderlist.Where(Eligible).ToList() : _orderlist.ToList();
                     #region
                     switch (_voucher.Type)
                     {
@@ -274,26 +261,8 @@ namespace Pellelor.Db.Model.Input
                                 // Remembers the voucher's own amount, capped at the eligible
                                 // total, so later passes can take it back out.
                                 this._Domain = Convert.ToDecimal((productpriceTotal > _voucher.Donation ? Math.Abs(_voucher.Donation) : productpriceTotal).ToString("0.00"));
-                                var icount = 0;
-                                var tpreferential = 0.00m;
-                                var productpriceList = _voucher.ProductClassId != "" ? _orderlist.Where(x => { return _voucher.ProductClassId.Split(',').ToList().Find(y => { return y == x.ProductClassId.ToString(); }) != null && (_voucher.OriginalPrice ? x.RetailAgio == 1.000m : true); }).ToList() : _orderlist.ToList();
                                 //计算单品优惠
-                                icount = productpriceList.Count();
-                                // Eligible lines get shares proportional to Amount. The last line
-                                // takes the remainder so the shares add up exactly. Example: 10.00
-                                // over three equal lines gives 3.33, 3.33 and 3.34.
-                                for (var i = 0; i < icount; i++)
-                                {
-                                    if (i == icount - 1)
-                                    {
-                                        productpriceList[i].Preferential = Convert.ToDecimal((Math.Round((preferential > 0 ? preferential : afterpreferential) - tpreferential, User.Enob, MidpointRounding.AwayFromZero)).ToString("0.00"));
-                                    }
-                                    else
-                                    {
-                                        productpriceList[i].Preferential = Convert.ToDecimal((Math.Round((productpriceList[i].Amount / productpriceList.Sum(x => { return x.Amount; })) * (preferential > 0 ? preferential : afterpreferential), User.Enob, MidpointRounding.AwayFromZero)).ToString("0.00"));
-                                        tpreferential += productpriceList[i].Preferential;
-                                    }
-                                }
+                                Spread(productpriceList, productpriceList.Sum(x => x.Amount), preferential > 0 ? preferential : afterpreferential);
                                 //用于退款优惠计算
                                 OriginalPreferential = afterpreferential;
                                 //因为上面的计算优惠券不能同时使用
@@ -327,39 +296,9 @@ namespace Pellelor.Db.Model.Input
                                 var precent = 0.00m;
                                 //应再扣额
                                 var amountpreferential = 0.00m;
-                                if (_voucher.ProductClassId == "")
-                                {
-                                    if (_membercard == null)
-                                    {
-                                        // Discounted price of the eligible lines at the rate given
-                                        // by the min extension over the line agio and the voucher
-                                        // Donation, and also the card agio when a card is set.
-                                        precent = _orderlist.Sum(x => {
-                                            return (_voucher.OriginalPrice ? x.RetailAgio == 1.000m : true) ? Math.Round(x.Qty * x.RetailPrice * (x.Agio).min(_voucher.Donation), 2, MidpointRounding.AwayFromZero) : 0.00m;
-                                        });
-                                    }
-                                    else
-                                    {
-                                        precent = _orderlist.Sum(x => {
-                                            return (_voucher.OriginalPrice ? x.RetailAgio == 1.000m : true) ? Math.Round(x.Qty * x.RetailPrice * ((x.Agio).min(_voucher.Donation, _membercard.Agio)), 2, MidpointRounding.AwayFromZero) : 0.00m;
-                                        });
-                                    }
-                                }
-                                else
-                                {
-                                    if (_membercard != null)
-                                    {
-                                        precent = Convert.ToDecimal(_orderlist.Sum(x => {
-                                            return _voucher.ProductClassId.Split(',').ToList().Find(y => { return y == x.ProductClassId.ToString(); }) != null && (_voucher.OriginalPrice ? x.RetailAgio == 1.000m : true) ? Math.Round(x.Qty * x.RetailPrice * ((x.Agio).min(_voucher.Donation, _membercard.Agio)), 2, MidpointRounding.AwayFromZero) : 0.00m;
-                                        }).ToString("0.00"));
-                                    }
-                                    else
-                                    {
-                                        precent = Convert.ToDecimal(_orderlist.Sum(x => {
-                                            return _voucher.ProductClassId.Split(',').ToList().Find(y => { return y == x.ProductClassId.ToString(); }) != null && (_voucher.OriginalPrice ? x.RetailAgio == 1.000m : true) ? Math.Round((x.Qty) * x.RetailPrice * (x.Agio.min(_voucher.Donation)), 2, MidpointRounding.AwayFromZero) : 0.00m;
-                                        }).ToString("0.00"));
-                                    }
-                                }
+                                // Discounted price of the eligible lines at the rate given by the min extension over the
+                                // line agio and the voucher Donation, and also the card agio when a card is set.
+                                precent = _orderlist.Where(Eligible).Sum(x => Math.Round(x.Qty * x.RetailPrice * (_membercard == null ? x.Agio.min(_voucher.Donation) : x.Agio.min(_voucher.Donation, _membercard.Agio)), 2, MidpointRounding.AwayFromZero));
                                 //记录优惠券优惠金额
                                 if (this._Domain >= 0)
                                 {
@@ -379,22 +318,7 @@ namespace Pellelor.Db.Model.Input
                                 // subtracted.
                                 this._Domain = (precent > 0 ? (productpriceTotal) - precent : productpriceTotal + precent);
                                 //计算单品优惠
-                                var icount = 0;
-                                var tpreferential = 0.00m;
-                                var productpriceList = _voucher.ProductClassId != "" ? _orderlist.Where(x => { return _voucher.ProductClassId.Split(',').ToList().Find(y => { return y == x.ProductClassId.ToString(); }) != null && (_voucher.OriginalPrice ? x.RetailAgio == 1.000m : true); }).ToList() : _orderlist.ToList();
-                                icount = productpriceList.Count();
-                                for (var i = 0; i < icount; i++)
-                                {
-                                    if (i == icount - 1)
-                                    {
-                                        productpriceList[i].Preferential = Convert.ToDecimal((Math.Round((preferential > 0 ? preferential : amountpreferential) - tpreferential, User.Enob, MidpointRounding.AwayFromZero)).ToString("0.00"));
-                                    }
-                                    else
-                                    {
-                                        productpriceList[i].Preferential = productpriceList.Sum(x => { return x.Amount; }) != 0 ? Convert.ToDecimal((Math.Round((productpriceList[i].Amount / productpriceList.Sum(x => { return x.Amount; })) * (preferential > 0 ? preferential : amountpreferential), User.Enob, MidpointRounding.AwayFromZero)).ToString("0.00")) : 0.00m;
-                                        tpreferential += productpriceList[i].Preferential;
-                                    }
-                                }
+                                Spread(productpriceList, productpriceList.Sum(x => x.Amount), preferential > 0 ? preferential : amountpreferential);
                                 //用于退款优惠计算
                                 OriginalPreferential = amountpreferential;
                                 //因为上面的计算优惠券不能同时使用
@@ -442,6 +366,29 @@ namespace Pellelor.Db.Model.Input
             }
             this.CaluteTotal();
         }
+        /// <summary>
+        /// A line the voucher applies to: one of its classes (the comma-separated ids, compared exactly; all where it
+        /// names none) and, with OriginalPrice, only at the full retail agio 1.000.
+        /// </summary>
+        private bool Eligible(RetailOrderListInfo line)
+        {
+            return (_voucher.ProductClassId == "" || _voucher.ProductClassId.Split(',').Contains(line.ProductClassId.ToString())) && (!_voucher.OriginalPrice || line.RetailAgio == 1.000m);
+        }
+
+        /// <summary>
+        /// Shares total out over the lines' Preferential in proportion to Amount (of sum); the last line takes the
+        /// remainder so the shares add up exactly. Example: 10.00 over three equal lines gives 3.33, 3.33 and 3.34.
+        /// </summary>
+        private static void Spread(IList<RetailOrderListInfo> lines, decimal sum, decimal total)
+        {
+            var spread = 0.00m;
+            for (var i = 0; i < lines.Count; i++)
+            {
+                lines[i].Preferential = Convert.ToDecimal(Math.Round(i == lines.Count - 1 ? total - spread : (sum != 0 ? lines[i].Amount / sum : 0.00m) * total, User.Enob, MidpointRounding.AwayFromZero).ToString("0.00"));
+                spread += lines[i].Preferential;
+            }
+        }
+
         private void CaluteRound()
         {
             // Cents of the amount still payable become an extra discount. Example: 123.45 payable
@@ -473,8 +420,6 @@ namespace Pellelor.Db.Model.Input
         protected virtual void CalutePreferential(decimal preferential = 0.00m)
         {
             var amount = Convert.ToDecimal(_orderlist.Sum(x => { return x.Amount; }).ToString("0.00"));
-            var tpreferential = 0.00m;
-            var icount = _orderlist.Count();
             var allpreferential = _orderlist.Sum(x => { return x.Preferential; });
             if (Round || preferential != 0)
             {
@@ -485,36 +430,14 @@ namespace Pellelor.Db.Model.Input
                     (!this.Round && preferential == 0 ? this.Preferential - ("0." + this.Preferential.ToString("0.00").Split(".".ToCharArray())[1]).getValue<decimal>() : preferential);
                 // Shares go to all lines, replacing the member discounts set earlier in Calute.
                 // The last line takes the remainder.
-                for (var i = 0; i < icount; i++)
-                {
-                    if (i == icount - 1)
-                    {
-                        this._orderlist[i].Preferential = Convert.ToDecimal((Math.Round(totalpreferential - tpreferential, User.Enob, MidpointRounding.AwayFromZero)).ToString("0.00"));
-                    }
-                    else
-                    {
-                        this._orderlist[i].Preferential = Convert.ToDecimal((Math.Round((amount != 0 ? this._orderlist[i].Amount / amount : 0.00m) * totalpreferential, User.Enob, MidpointRounding.AwayFromZero)).ToString("0.00"));
-                        tpreferential += this._orderlist[i].Preferential;
-                    }
-                }
+                Spread(_orderlist, amount, totalpreferential);
             }
             else if (this.Preferential != 0)
             {
                 if ("0." + this.TotalPayment.ToString("0.00").Split(".".ToCharArray())[1] == "0.00" && Round)
                 {
                     var totalpreferential = this.Preferential - ("0." + allpreferential.ToString("0.00").Split(".".ToCharArray())[1]).getValue<decimal>();
-                    for (var i = 0; i < icount; i++)
-                    {
-                        if (i == icount - 1)
-                        {
-                            this._orderlist[i].Preferential = Convert.ToDecimal((Math.Round(totalpreferential - tpreferential, User.Enob, MidpointRounding.AwayFromZero)).ToString("0.00"));
-                        }
-                        else
-                        {
-                            this._orderlist[i].Preferential = Convert.ToDecimal((Math.Round((amount != 0 ? this._orderlist[i].Amount / amount : 0.00m) * totalpreferential, User.Enob, MidpointRounding.AwayFromZero)).ToString("0.00"));
-                            tpreferential += this._orderlist[i].Preferential;
-                        }
-                    }
+                    Spread(_orderlist, amount, totalpreferential);
                 }
             }
         }
