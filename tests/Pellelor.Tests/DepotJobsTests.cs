@@ -183,6 +183,11 @@ namespace Pellelor.Tests
             }
             var tabs = (XtraTabControl)query.Parent.Parent;
             Assert.Equal(2, tabs.TabPages.Count);
+            // the opened order's lines scroll (the grid and its scroll bars take the user's input) and take no edit
+            var lines = Get<DevExpress.XtraGrid.GridControl>(tabs.TabPages[1].Controls[0], "gridControl1").Controls.OfType<DataGridView>().Single();
+            Assert.True(lines.Enabled && lines.Controls.OfType<ScrollBar>().All(x => x.Enabled));
+            lines.CurrentCell = lines[lines.ColumnCount - 1, 0];
+            Assert.False(lines.BeginEdit(false));
             return tabs.TabPages[1].Controls[0];
         }
 
@@ -568,11 +573,12 @@ namespace Pellelor.Tests
                 if (form is Pellelor.Form.PrintPreview) form.BeginInvoke(new Action(() => { Get<ToolStripButton>(form, "butPrint").PerformClick(); form.Close(); }));
                 else if (form is Pellelor.Business.Depot.ProductManager.ProductDetailInfo) form.BeginInvoke(new Action(() =>
                 {
-                    // 2 typed into the first row's 打印份数 cell, Ctrl+Enter gives every row 2
+                    // the first row's 打印份数 cell cleared and 2 typed into it, Ctrl+Enter gives every row 2
                     var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1");
                     view.FocusedColumn = view.Columns["Qty"];
                     view.ShowEditor();
                     var box = view.GridControl.Controls.OfType<DataGridView>().Single().EditingControl;
+                    box.Text = "";
                     Call(box, "OnKeyDown", new KeyEventArgs(Keys.D2));
                     box.Text = "2";
                     Call(box, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.Enter));

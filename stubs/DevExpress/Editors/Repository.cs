@@ -313,7 +313,7 @@ namespace DevExpress.XtraEditors.Repository
         public decimal MinValue { get; set; }
         public decimal MaxValue { get; set; }
         public bool IsFloatValue { get; set; } = true;
-        public DefaultBoolean AllowNullInput { get; set; }
+        public DefaultBoolean AllowNullInput { get; set; } = DefaultBoolean.Default;
 
         /// <summary>The value kept inside MinValue..MaxValue (no limits when both are 0).</summary>
         internal decimal Clamp(decimal value)

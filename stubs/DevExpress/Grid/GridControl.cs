@@ -113,9 +113,44 @@ namespace DevExpress.XtraGrid
         {
             internal GridControl Owner;
 
+            /// <summary>Set when the grid is disabled while its owner stays enabled (an order opened read-only disables the
+            /// grid's child controls): the rows stay enabled so that they scroll (scroll bars, wheel), and take no clicks, keys or edits.</summary>
+            private bool _readOnlyView;
+
+            protected override void OnEnabledChanged(EventArgs e)
+            {
+                if (!Enabled && Owner != null && Owner.Enabled)
+                {
+                    _readOnlyView = true;
+                    foreach (Control c in Controls)
+                    {
+                        c.Enabled = true;
+                    }
+                    Enabled = true;
+                    return;
+                }
+                base.OnEnabledChanged(e);
+            }
+
+            protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+            {
+                e.Cancel |= _readOnlyView;
+                base.OnCellBeginEdit(e);
+            }
+
+            protected override void WndProc(ref Message m)
+            {
+                // keys (0x0100..0x0109) and mouse buttons (0x0201..0x0209, not the wheel) of a read-only view
+                if (_readOnlyView && (m.Msg >= 0x0100 && m.Msg <= 0x0109 || m.Msg >= 0x0201 && m.Msg <= 0x0209))
+                {
+                    return;
+                }
+                base.WndProc(ref m);
+            }
+
             protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
             {
-                if (Owner != null && Owner.OnGridKey(keyData))
+                if (Owner != null && !_readOnlyView && Owner.OnGridKey(keyData))
                 {
                     return true;
                 }
