@@ -622,6 +622,8 @@ namespace Pellelor.Business.Customer {
             // CancelPayment.
             using (var form = new StorageOrder.PayForm(_Order, salerinfo, TxtDepartment.Value as DepartmentSelectInfo) { Tag = this }) {
                 if (form.ShowDialog() == DialogResult.OK) {
+                    // 结账时打印票据（除非关闭了打印），票据取自 PayForm 刚写入的缓存
+                    if (!Limit.Com.Setting.ReportPath.StorageTicket.IsEnabledPrint) PrintStorageOrder(new PellelorSerializeHelper().JsonDeserialize<PellelorCache>(Com.User.CachePath, PellelorEncryptType.Json加密).StorageOrder);
                     SetDefault();
                     txtDepartment_OnValueChanged(TxtDepartment, new ButtonEditValueChangedEventArgs());
                 }

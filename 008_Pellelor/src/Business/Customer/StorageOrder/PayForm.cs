@@ -90,6 +90,7 @@ namespace Pellelor.Business.Customer.StorageOrder
             ticket.OrderInfo.Remark = _Order.Order.Remark;
             ticket.OrderInfo.Preferential = _Order.Preferential;
             ticket.OrderInfo.TotalPayment = payment;
+            ticket.OrderInfo.Payment = payment;
             ticket.OrderInfo.Cash = collected;
             ticket.OrderInfo.Change = collected - payment;
             ticket.SourceList = _Order.OrderList.Select(x =>
