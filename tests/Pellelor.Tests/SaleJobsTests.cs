@@ -225,8 +225,9 @@ namespace Pellelor.Tests
         private static readonly DepartmentSelectInfo Depot = new DepartmentSelectInfo { Id = 2, Department = "中心仓库", Address = "仓储路2号", Telephone = "010-00000002" };
         private static readonly PersonnelSelectInfo Clerk = new PersonnelSelectInfo { Id = 2, Name = "李营业员", WorkId = 2 };
 
-        /// <summary>a retail sale at the shop: the T-shirt twice and the jeans once, paid 100 by bank and 180 in cash (3 change)</summary>
-        private static void SellRetail()
+        /// <summary>a retail sale at the shop (or at the page's own store, the user's 总店): the T-shirt twice and the jeans once,
+        /// paid 100 by bank and 180 in cash (3 change)</summary>
+        private static void SellRetail(bool atDefaultStore = false)
         {
             var page = new RetailPage();
             string change = null;
@@ -245,7 +246,7 @@ namespace Pellelor.Tests
                 }))
             using (Host(page))
             {
-                Edit(page, "Store").Value = Shop;
+                if (!atDefaultStore) Edit(page, "Store").Value = Shop;
                 Edit(page, "Saler").Value = Clerk;
                 Enter(page, "ProductCode", "6900000000011");
                 Enter(page, "ProductCode", "6900000000028");
@@ -401,7 +402,13 @@ namespace Pellelor.Tests
         {
             SellRetail();
             var before = Rows(new SaleManager().QueryRetailReturnOrder(All())).Count;
+            Func<string[]> tickets = () => System.IO.Directory.Exists(PrinterStandIn.PngPrinter.OutputFolder) ? System.IO.Directory.GetFiles(PrinterStandIn.PngPrinter.OutputFolder, "RetailReturnTicket-*.txt", System.IO.SearchOption.AllDirectories) : new string[0];
+            var printed = tickets();
             ReturnOneShirt();
+            // its ticket, dated and with the refund
+            string ticket = System.IO.File.ReadAllText(tickets().Except(printed).Single());
+            Assert.Contains("日期：" + DateTime.Now.ToString("yyyy-MM-dd"), ticket);
+            Assert.Contains("实付金额：-69.00", ticket);
             var list = Rows(new SaleManager().QueryRetailReturnOrder(All()));
             Assert.Equal(before + 1, list.Count);
             var saved = Reply(new SaleManager().OpenRetailReturnOrder((long)list.Last()["Id"]));
@@ -642,19 +649,20 @@ namespace Pellelor.Tests
         [Fact]
         public void RetailTicketIsPrintedWithTheSoldLinesAndPayments()
         {
-            var started = DateTime.Now;
-            SellRetail();
+            System.IO.Directory.CreateDirectory(PrinterStandIn.PngPrinter.OutputFolder);
+            var earlier = System.IO.Directory.GetFiles(PrinterStandIn.PngPrinter.OutputFolder, "RetailTicket-*.txt", System.IO.SearchOption.AllDirectories);
+            SellRetail(true);
             // printed on a thread of its own (PaymentForm.PrintRetailOrder)
             string job = null;
-            System.IO.Directory.CreateDirectory(PrinterStandIn.PngPrinter.OutputFolder);
             for (int i = 0; i < 100 && job == null; i++)
             {
                 System.Threading.Thread.Sleep(100);
-                job = System.IO.Directory.GetFiles(PrinterStandIn.PngPrinter.OutputFolder, "RetailTicket-*.txt", System.IO.SearchOption.AllDirectories).FirstOrDefault(f => System.IO.File.GetLastWriteTime(f) >= started.AddSeconds(-1));
+                job = System.IO.Directory.GetFiles(PrinterStandIn.PngPrinter.OutputFolder, "RetailTicket-*.txt", System.IO.SearchOption.AllDirectories).Except(earlier).FirstOrDefault();
             }
             Assert.True(job != null, "no retail ticket printed");
             string text = System.IO.File.ReadAllText(job);
-            foreach (var part in new[] { "门店：一号门店", "营业员：李营业员", "纯棉T恤", "牛仔裤", "应收：277.00", "实付金额：277.00", "现金：180.00", "找零：3.00" })
+            // the page's default store prints with its address and telephone
+            foreach (var part in new[] { "门店：总店", "地址：人民路1号", "电话：010-00000001", "营业员：李营业员", "纯棉T恤", "牛仔裤", "应收：277.00", "实付金额：277.00", "现金：180.00", "找零：3.00" })
             {
                 Assert.Contains(part, text);
             }

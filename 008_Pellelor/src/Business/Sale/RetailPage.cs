@@ -32,7 +32,9 @@ namespace Pellelor.Business.Sale
             Init();
             if (Com.User.DepartmentId > 0)
             {
-                Store.Value = new DepartmentSelectInfo { Id = Com.User.DepartmentId, Department = Com.User.Department };
+                // 默认门店取门店列表中的那一行（与选择框相同），地址、电话随之打印在小票上
+                Store.Value = new DbCommon().QueryDepartments(PellelorDepartmentType.Store, false).Value.deserializeObject<List<DepartmentSelectInfo>>()?.Find(x => x.Id == Com.User.DepartmentId)
+                    ?? new DepartmentSelectInfo { Id = Com.User.DepartmentId, Department = Com.User.Department };
             }
             SetDefault();
         }
