@@ -217,6 +217,7 @@ namespace Pellelor.Controls.PellelorControls.Pages
                 return;
             }
             var columns = view.VisibleColumns.ToList();
+            var totalWidth = (float)Math.Max(1, columns.Sum(x => x.Width));
             var row = 0;
             using (var document = new PrintDocument())
             using (var font = new Font("微软雅黑", 9F))
@@ -226,23 +227,29 @@ namespace Pellelor.Controls.PellelorControls.Pages
                 document.PrintPage += (s, e) =>
                 {
                     var bounds = e.MarginBounds;
-                    var cellWidth = (float)bounds.Width / Math.Max(1, columns.Count);
-                    var lineHeight = font.GetHeight(e.Graphics) + 4;
                     float y = bounds.Top;
                     e.Graphics.DrawString(title, titleFont, Brushes.Black, bounds.Left, y);
                     y += titleFont.GetHeight(e.Graphics) + 8;
-                    for (int c = 0; c < columns.Count; c++)
+                    // 各列按表格的列宽分得页宽，格与格之间留出间隔
+                    var lefts = columns.Select((x, c) => bounds.Left + bounds.Width * columns.Take(c).Sum(a => a.Width) / totalWidth).ToList();
+                    var widths = columns.Select(x => bounds.Width * x.Width / totalWidth - 6).ToList();
+                    // 画一行：放不下的内容在格内折行，行高取最高的一格；本页余下的高度放不下时不画
+                    Func<Func<int, string>, bool> line = text =>
                     {
-                        e.Graphics.DrawString(columns[c].Caption, font, Brushes.Black, new RectangleF(bounds.Left + c * cellWidth, y, cellWidth, lineHeight));
-                    }
-                    y += lineHeight;
-                    e.Graphics.DrawLine(Pens.Black, bounds.Left, y, bounds.Right, y);
-                    for (; row < view.RowCount && y + lineHeight <= bounds.Bottom; row++, y += lineHeight)
-                    {
+                        var height = Enumerable.Range(0, columns.Count).Max(c => e.Graphics.MeasureString(text(c), font, (int)widths[c]).Height) + 4;
+                        if (y + height > bounds.Bottom) return false;
                         for (int c = 0; c < columns.Count; c++)
                         {
-                            e.Graphics.DrawString(view.GetRowCellDisplayText(row, columns[c]), font, Brushes.Black, new RectangleF(bounds.Left + c * cellWidth, y, cellWidth, lineHeight));
+                            e.Graphics.DrawString(text(c), font, Brushes.Black, new RectangleF(lefts[c], y, widths[c], height));
                         }
+                        y += height;
+                        return true;
+                    };
+                    line(c => columns[c].Caption);
+                    e.Graphics.DrawLine(Pens.Black, bounds.Left, y, bounds.Right, y);
+                    while (row < view.RowCount && line(c => view.GetRowCellDisplayText(row, columns[c])))
+                    {
+                        row++;
                     }
                     e.HasMorePages = row < view.RowCount;
                 };
