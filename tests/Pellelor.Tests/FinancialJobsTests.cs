@@ -465,6 +465,8 @@ namespace Pellelor.Tests
             Assert.Contains(code, text);
             Assert.Contains("往来单位：华兴", text);
             Assert.Contains("备注：付款单 FK0001 记账", text);
+            // no 经手人 line: the page passes none
+            Assert.DoesNotContain("经手人", text);
             // its lines: summary, subject, debit, credit
             foreach (var part in new[] { "付华兴货款", "库存现金", "银行存款", "450.00" }) Assert.Contains(part, text);
             using (var answer = new Answerer())
