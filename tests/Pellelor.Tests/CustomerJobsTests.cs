@@ -207,6 +207,8 @@ namespace Pellelor.Tests
             Call(page, "CreateTree");
             Pump();
             Call(page, "QueryData", new PageCustomerCondition { All = true, PageCount = 10000, PageIndex = 1 });
+            // the list shows columns of the member rows it binds (no column without a field to fill it)
+            Assert.All(View(page).Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Where(c => c.Visible), c => Assert.NotNull(typeof(CustomerRelationInfo).GetProperty(c.FieldName)));
             using (var answer = new Answerer().On<Pellelor.Business.Customer.Customer.NewCustomer>(d =>
             {
                 Get<Control>(d, "Mobile").Text = "13912345678";
@@ -583,17 +585,17 @@ namespace Pellelor.Tests
             var customer = Get<Control>(page, "txtCustomer");
             using (var answer = new Answerer().On<Pellelor.Business.Customer.StorageOrder.PayForm>(d => { Get<Control>(d, "Collected").Text = "310"; Ok(d); }))
             {
-                foreach (var scan in new[] { "6900000000011", "6900000000011", "6900000000035" })
+                customer.Text = mobile;
+                Call(customer, "OnKeyDown", new KeyEventArgs(Keys.Return));
+                foreach (var scan in new[] { "6900000000011", "6900000000035", "6900000000011" })
                 {
                     product.Text = scan;
                     Call(page, "TxtProductCode_KeyDown", product, new KeyEventArgs(Keys.Return));
                 }
-                // the same product scanned twice is one line of 2; the member's 0.9 takes 10% off
+                // the same product scanned again (after the member) is one line of 2; the member's 0.9 takes 10% off
                 var lines = Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource as BindingList<StorageOrderListInfo>;
                 Assert.Equal(new[] { 2, 1 }, lines.Select(x => x.Qty));
                 Assert.Equal(new[] { "A1001 纯棉T恤 白色", "B2001 休闲鞋 黑色" }, lines.Select(x => x.No + " " + x.Commodity + " " + x.Specs));
-                customer.Text = mobile;
-                Call(customer, "OnKeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Equal((337m, 33.7m), (lines.Sum(x => x.Amount), lines.Sum(x => x.Preferential)));
                 // the page's 账单金额 / 优惠金额 / 应收金额 follow the lines and the member's agio
                 Assert.Equal(("337.00", "33.70", "303.30"), (Get<Control>(page, "TotalAmount").Text, Get<Control>(page, "Preferential").Text, Get<Control>(page, "TotalPayment").Text));

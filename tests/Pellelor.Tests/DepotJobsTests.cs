@@ -330,6 +330,8 @@ namespace Pellelor.Tests
             Agent(page);
             var lines = AddProducts(page, "bitAdd_ItemClick", "服装").Cast<AdjustPriceOrderListInfo>().ToList();
             Assert.Equal("牛仔裤", lines.Single().Commodity);
+            // the stock row's retail price 1 (139), as 修改执行零售价 shows it
+            Assert.Equal((139m, 139m), (lines[0].RetailPrice1, lines[0].RetailPrice));
             using (new Answerer(form =>
             {
                 if (!(form is Pellelor.Business.Depot.AdjustPrice.RetailPriceChoose)) return false;
@@ -432,6 +434,8 @@ namespace Pellelor.Tests
                     Call(page, "ProductCode_KeyDown", scan, new KeyEventArgs(Keys.Enter));
                 }
                 Assert.Equal(4, lines.Single().Qty);
+                // 成本金额 while the order is made: cost price 30 × 4
+                Assert.Equal(120m, lines.Single().CostAmount);
                 Call(page, "bitMade_ItemClick");
             }
 

@@ -446,6 +446,11 @@ namespace Pellelor.Tests
                 Field<DevExpress.XtraEditors.BaseEdit>(page, "PickUpDate").EditValue = DateTime.Today.AddDays(3);
                 Field<DevExpress.XtraEditors.RadioGroup>(page, "ProcessType").SelectedIndex = 0;
                 AllControls(Field<Control>(page, "InWarranty")).OfType<RadioButton>().Single(b => b.Text == "质保期内").PerformClick();
+                // the printed sheet reads the warranty as chosen
+                string printed = null;
+                modals.On<Pellelor.Form.PrintPreview>(p => { printed = ((TorsaZo.Input.SupportOrder)Field<DevExpress.XtraReports.UI.XtraReport>(p, "_report").Tag).OrderInfo.InWarranty; p.Close(); });
+                Click(page, "bitPrint_ItemClick");
+                Assert.Equal("质保期内", printed);
                 Click(page, "bitInbound_ItemClick");
                 Assert.True(modals.Messages.Count == 0, string.Join(";", modals.Messages));
                 Assert.Empty(GridRows(page));
@@ -490,8 +495,8 @@ namespace Pellelor.Tests
         }
 
         /// <summary>a sale order made for the dealer 东方 from 中心仓库: 5 T-shirts in the quantity dialog of the scan, 4 in the dialog of a second scan
-        /// (with a deposit: paid by bank, its 收款单 dialog answered by receipt); its id</summary>
-        private static long MakeSaleOrder(decimal deposit = 0, Action<Pellelor.Business.Common.Gathering> receipt = null)
+        /// (with a deposit: paid by bank, its 收款单 dialog answered by receipt; as a draft: saved, then made from its tile); its id</summary>
+        private static long MakeSaleOrder(decimal deposit = 0, Action<Pellelor.Business.Common.Gathering> receipt = null, bool draft = false)
         {
             var page = new SaleOrderPage();
             var qtys = new Queue<int>(new[] { 5, 4 });
@@ -518,6 +523,13 @@ namespace Pellelor.Tests
                 Enter(page, "ProductCode", "A1001");
                 Assert.Equal((4, 180m), (row.Qty, row.Amount));
                 Assert.Same(row, GridRows(page).Single());
+                if (draft)
+                {
+                    Click(page, "bitSave_ItemClick");
+                    Assert.Empty(GridRows(page));
+                    var tiles = Field<Pellelor.Controls.PellelorControls.Editors.PellelorTileControl>(page, "TileControl1");
+                    Call(tiles.Groups[0].Items.OfType<Pellelor.Controls.PellelorControls.Editors.PellelorTileItem>().First(), "RaiseClick", tiles);
+                }
                 Click(page, "bitMade_ItemClick");
                 Assert.Empty(GridRows(page));
             }
@@ -532,6 +544,14 @@ namespace Pellelor.Tests
             Assert.Equal((2, 4, 162m), ((int)saved[0]["State"], (int)saved[0]["Qty"], (decimal)saved[0]["Amount"]));
             Assert.Equal("东方商贸", (string)saved[0]["FITMobile"]);
             Assert.Equal((1L, 4, 40.5m), ((long)saved[2].Single()["ProductCodeId"], (int)saved[2].Single()["Qty"], (decimal)saved[2].Single()["AgioPrice"]));
+        }
+
+        /// <summary>a sale order saved as a draft and made from its tile: made with the draft's 收货仓库 (一号门店) and 销售类型 (新品)</summary>
+        [Fact]
+        public void SaleOrderDraftIsMadeFromItsTileAsItWasSaved()
+        {
+            var saved = (JArray)Reply(new SaleManager().OpenSaleOrder(MakeSaleOrder(draft: true)));
+            Assert.Equal((2, 3, 1), ((int)saved[0]["State"], (int)saved[0]["ReceiveDepartmentId"], (int)saved[0]["SaleType"]));
         }
 
         /// <summary>a sale order's deposit: its 收款单 dialog shows the receipt's code once open, and the receipt is stored with it</summary>

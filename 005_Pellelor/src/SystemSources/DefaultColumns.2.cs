@@ -52,7 +52,7 @@ namespace Pellelor.SystemSources
             { PellelorFormType.Depot, "DepotInfo" },
             { PellelorFormType.UpDealer, "UpDealerInfo" },
             { PellelorFormType.DownDealer, "DownDealerInfo" },
-            { PellelorFormType.Customer, "CustomerInfo" },
+            { PellelorFormType.Customer, "CustomerRelationInfo" },
             { PellelorFormType.Voucher, "VoucherListInfo" },
             { PellelorFormType.RequsitionOrderQuery, "RequisitionOrderQueryInfo" },
             { PellelorFormType.RequsitionOutOrderQuery, "RequisitionOutOrderQueryInfo" },
@@ -84,6 +84,7 @@ namespace Pellelor.SystemSources
             { PellelorFormType.SupportStatistics_Organ_Info, "SupportStatistics_Organ_Info" },
             { PellelorFormType.PersonnelReward, "PersonnelRewardInfo" },
             { PellelorFormType.StorageOrder, "StorageOrderListInfo" },
+            { PellelorFormType.DepositOrderQuery, "DepositOrderQueryInfo" },
         };
 
         /// <summary>

@@ -14,16 +14,15 @@ namespace Pellelor.Db.Model.Db
         private PellelorRetailPriceType _retailpriceindex;
         /// <summary>
         /// The agio keeps three decimal places by default, like CustomerCategory.Agio, while the
-        /// cost price and cost amount keep two.
+        /// cost price keeps two; the cost amount is cost price × quantity, to two places.
         /// </summary>
         private decimal _retailagio = 0.000M;
         private decimal _costprice = 0.00M;
-        private decimal _costamount = 0.00M;
         public long DeliveryOrderId { get => _deliveryorderid; set { _deliveryorderid = value; OnPropertyChanged("DeliveryOrderId"); } }
         public int ShipmentQty { get => _shipmentqty; set { _shipmentqty = value; OnPropertyChanged("ShipmentQty"); } }
         public PellelorRetailPriceType RetailPriceIndex { get => _retailpriceindex; set { _retailpriceindex = value; OnPropertyChanged("RetailPriceIndex"); } }
         public decimal RetailAgio { get => _retailagio; set { _retailagio = value; OnPropertyChanged("RetailAgio"); } }
         public decimal CostPrice { get => _costprice; set { _costprice = value; OnPropertyChanged("CostPrice"); } }
-        public decimal CostAmount { get => _costamount; set { _costamount = value; OnPropertyChanged("CostAmount"); } }
+        public decimal CostAmount { get => decimal.Round(_costprice * Qty, 2, System.MidpointRounding.AwayFromZero); }
     }
 }

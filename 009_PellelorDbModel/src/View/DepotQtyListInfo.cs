@@ -1,4 +1,5 @@
 using System;
+using Pellelor.Enums;
 using Pellelor.Interface;
 
 namespace Pellelor.Db.Model.View
@@ -29,6 +30,10 @@ namespace Pellelor.Db.Model.View
         public decimal TradePrice { get; set; } = 0.00M;
         public decimal TradeAgio { get; set; } = 1.000M;
         public decimal RetailPrice { get; set; } = 0.00M;
+        public PellelorRetailPriceType RetailPriceIndex { get; set; }
+        public decimal RetailPrice1 { get; set; } = 0.00M;
+        public decimal RetailPrice2 { get; set; } = 0.00M;
+        public decimal RetailPrice3 { get; set; } = 0.00M;
         public decimal RetailAgio { get; set; } = 1.000M;
 
         public override bool Equals(object obj)

@@ -438,13 +438,13 @@ namespace Pellelor.Business.Customer {
                     }
 
                     // Scanning a product already in the list adds one to its quantity instead of
-                    // adding a second row. TotalAmount is refreshed by hand because the row count
+                    // adding a second row. The order is recalculated by hand because the row count
                     // does not change.
                     if (_Order.OrderList.Any()) {
                         var temp = _Order.OrderList.ToList().Find(x => x.ProductCodeId == orderlistinfo.ProductCodeId);
                         if (temp != null) {
                             temp.Qty++;
-                            TotalAmount.EditValue = _Order.OrderList.Sum(x => x.Amount);
+                            _Order.Calute();
                         }
                         else {
                             orderlistinfo.Qty = 1;

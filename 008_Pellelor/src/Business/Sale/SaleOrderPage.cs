@@ -900,8 +900,8 @@ namespace Pellelor.Business.Sale
             };
             // The value-changed handlers are called explicitly to apply their side effects to the
             // loaded order. Order matters here. The send-warehouse handler clears the customer
-            // text, and the customer handler clears the receive-warehouse text, so both texts are
-            // set again afterwards.
+            // text, and the customer handler clears the receive warehouse (text and id), so both
+            // are set again afterwards.
             SendDepartmentId_OnValueChanged(SendDepartmentId, new ButtonEditValueChangedEventArgs
             {
                 Value = SendDepartmentId.Value
@@ -924,6 +924,8 @@ namespace Pellelor.Business.Sale
                 Value = CustomerId.Value
             });
             ReceiveDepartmentId.Text = order.ReceiveDepartment;
+            ReceiveDepartmentId.Id = order.ReceiveDepartmentId;
+            SaleType.Text = order.SaleType.getDescription();
             // Orders with a PurchaseSellOrderId open without an agent, so one must be picked again
             // before saving.
             _Order.Order.AgentId = _Order.Order.PurchaseSellOrderId > 0 ? 0 : order.AgentId;

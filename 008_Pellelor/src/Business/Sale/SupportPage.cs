@@ -1207,7 +1207,7 @@ namespace Pellelor.Business.Sale
                     CustomerDescription = CustomerDescription.Text,
                     Department = CreateDepartmentId.Text,
                     InitialDescription= InitialDescription.Text,
-                    InWarranty = Convert.ToBoolean(InWarranty.SelectedIndex)?"质保期内":"质保期外",
+                    InWarranty = !Convert.ToBoolean(InWarranty.SelectedIndex)?"质保期内":"质保期外",
                     PickUpDate = (DateTime)PickUpDate.EditValue,
                     ProcessType = ProcessType.SelectedIndex == 0
                     ? PellelorSupportProcessType.Repaired.getDescription()
