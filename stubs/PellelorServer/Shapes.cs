@@ -313,6 +313,11 @@ namespace PellelorServer
                         {
                             row[t[0]] = N((Lines(record) ?? new JArray()).OfType<JObject>().Sum(l => Num(l[t[1]]) * Num(l[t[2]])));
                         }
+                        // paid=Out:N+N: Out is the sum of the record's payment lines (SubjectList) of those SubjectIds, -N+N: of none of them (a retail order's cash and other gathering)
+                        foreach (string[] p in skus == null ? (route.Option("paid") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Split(':')) : new string[0][])
+                        {
+                            row[p[0]] = N((record["SubjectList"] as JArray ?? new JArray()).OfType<JObject>().Where(l => p[1].TrimStart('-').Split('+').Contains(l["SubjectId"]?.ToString()) != p[1].StartsWith("-")).Sum(l => Num(l["Amount"])));
+                        }
                         result.Add(row);
                     }
                 }

@@ -261,8 +261,9 @@ namespace PellelorServer
                 .Where(r => route.Option("none") == null || Empty(r[route.Option("none")]))
                 .Where(r => route.Option("due") == null || Num(r[route.Option("due")]) > 0)
                 .ToList();
-            // opening=: the grouped rows with their opening and closing stock (Psi.cs)
-            rows = route.Option("opening") == null ? Group(route, rows) : Opening(route, entity, args, state, rows);
+            // opening=: the grouped rows with their opening and closing stock (Psi.cs); balance=: with their opening and closing balance (Capital.cs)
+            rows = route.Option("balance") != null ? Balance(route, entity, args, state, rows) : route.Option("opening") == null ? Group(route, rows) : Opening(route, entity, args, state, rows);
+            Made(route, rows);
             // agio=Out:param[:Price]: Out is the agio of the dealer (id param, of organType) for the row's product: that of its TradeSpecial line, else the dealer's own
             // (else 1); Price, where named, the trade price at that agio
             string[] agio = route.Option("agio")?.Split(':');

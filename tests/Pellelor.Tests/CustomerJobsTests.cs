@@ -425,6 +425,10 @@ namespace Pellelor.Tests
             Assert.Equal(90.0, Convert.ToDouble(saved["Payment"]));
             Assert.Equal(100.0, Convert.ToDouble(Customer(mobile)["Deposit"]));
             Assert.Equal(0, View(page).RowCount);
+            // the member looked up again: her one deposit, its amount and date
+            Head(page, "StoreId", mobile);
+            Assert.Equal(("1", "100"), (Get<Control>(page, "DepositCount").Text, Get<Control>(page, "AverageDepositCash").Text));
+            Assert.NotEqual("", Get<Control>(page, "LastDepositDate").Text);
 
             var opened = FindAndOpen(new DepositOrderQueryPage(), code);
             Assert.IsType<DepositPage>(opened);
@@ -675,6 +679,21 @@ namespace Pellelor.Tests
                 int pages = System.IO.Directory.Exists(printed) ? System.IO.Directory.GetFiles(printed, "*.png").Length : 0;
                 Call(page, "bitPrint_ItemClick");
                 Assert.True(answer.Messages.Count == 1 && System.IO.Directory.GetFiles(printed, "*.png").Length > pages, string.Join(";", answer.Messages));
+                // 求和: one row for the member, its increase, decrease and balance
+                Get<DevExpress.XtraEditors.RadioGroup>(page, "Result").SelectedIndex = 1;
+                Get<Control>(page, "Customer").Text = mobile;
+                Call(page, "butFind_Click");
+                var sum = ((BindingList<DepositSumInfo>)Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource).Single();
+                Assert.Equal((0m, 100m, 30m, 70m), (sum.InitialDeposit, sum.DepositAdd, sum.DepositReduce, sum.DepositBalance));
+                // 积分 明细: the member's score order
+                Assert.True(Pellelor.Helper.PellelorHttpHelper.HttpsPost(Pellelor.Db.Utils.PostUrl.ScoreOrder_CreateOrder(), Com.Token,
+                    new { Order = new { CustomerId = "9006", DepartmentId = 3, Score = 50m }, OrderList = new { Score = 50m } }, false, Pellelor.Enums.ContentType.Json).Succeed);
+                Get<DevExpress.XtraEditors.RadioGroup>(page, "Type").SelectedIndex = 1;
+                Get<DevExpress.XtraEditors.RadioGroup>(page, "Result").SelectedIndex = 0;
+                Get<Control>(page, "Customer").Text = mobile;
+                Call(page, "butFind_Click");
+                var score = ((BindingList<ScoreListInfo>)Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource).Single();
+                Assert.Equal(("会员9006", Pellelor.Enums.PellelorOrderType.ScoreOrder, 50), (score.NikeName, score.SourceOrderType, score.Score));
             }
         }
 

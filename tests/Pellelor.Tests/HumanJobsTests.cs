@@ -544,6 +544,9 @@ namespace Pellelor.Tests
         [Fact]
         public void StatisticsPagesOpenFromTheirMenuAndQuery()
         {
+            // a sale of B2001 by 李营业员 (工号 0002) at 一号门店
+            Assert.True(Pellelor.Helper.PellelorHttpHelper.HttpsPost(PostUrl.RetailOrder_CreateRetailOrder(), Com.Token, new { Order = new { DepartmentId = 3, SalerId = 2, Qty = 1, Amount = 199m },
+                OrderList = new[] { new { ProductId = 3, ProductCodeId = 3, Qty = 1, Amount = 199m } } }, false, Pellelor.Enums.ContentType.Json).Succeed);
             var menu = Host(new Pellelor.MenuPages.StatisticsMenuPage());
             var opened = new List<Type>();
             menu.ItemClick += (s, e) => opened.Add(e.Assembly);
@@ -566,6 +569,15 @@ namespace Pellelor.Tests
                     // A1001: 100 of its own and 20 from the seed's requisition of 2024 before the month, no move within it
                     var psi = Focus<PsiInfo>(page, x => x.No == "A1001");
                     Assert.Equal(new object[] { 120, 3600m, 120, 3600m }, new object[] { psi.Qcsl, psi.Qcje, psi.Qmsl, psi.Qmje });
+                    // 一号门店 alone: the 20 that the requisition brought in, as its stock rows hold them
+                    Get<Pellelor.Controls.PellelorControls.Editors.PellelorButtonEdit>(page, "DepartmentId").Value = new DepartmentSelectInfo { Id = 3, Department = "一号门店" };
+                    Call(page, "bitQuery_ItemClick");
+                    psi = Focus<PsiInfo>(page, x => x.No == "A1001");
+                    Assert.Equal(new object[] { "一号门店", 20, 20 }, new object[] { psi.Department, psi.Qcsl, psi.Qmsl });
+                }
+                if (page is Pellelor.Business.Statistics.SalesPerformanceStatisticsPage)
+                {
+                    Assert.Equal("0002", Focus<PerformanceStatisticsInfo>(page, x => x.Saler == "李营业员").WorkId);
                 }
             }
         }
