@@ -269,6 +269,7 @@ namespace PellelorServer
                 return StockRows().Select(r => Named(r, route));
             }
             var skus = rows == "lines" ? Skus() : null;
+            var priced = route.Option("total") != null ? Skus() : null;
             var renames = (route.Option("as") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(a => a.Split(':')).ToList();
             var sets = (route.Option("set") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(a => a.Split(':')).ToList();
             var result = new List<JObject>();
@@ -308,10 +309,20 @@ namespace PellelorServer
                         // a number copied as N gives it (a whole 300.0 as 300, so that int fields read it)
                         renames.Where(a => !a[0].Contains(".") || a[0].StartsWith(one + ".")).ToList().ForEach(a => row[a[0].Substring(a[0].IndexOf('.') + 1)] = a[1].StartsWith("-") ? N(-Num(row[a[1].Substring(1)])) : row[a[1]]?.Type == JTokenType.Float ? N(Num(row[a[1]])) : row[a[1]]);
                         sets.Where(a => !a[0].Contains(".") || a[0].StartsWith(one + ".")).ToList().ForEach(a => row[a[0].Substring(a[0].IndexOf('.') + 1)] = JToken.Parse(a[1]));
-                        // total=Out:A*B: Out is the sum of A times B over the record's lines (a retail order's amount at the full retail price)
+                        // total=Out:A*B[*C..]: Out is the sum of the product of those fields over the record's lines (Out:A alone the sum of A), each line
+                        // with the fields it lacks from its code's item in the record's PriceList (a stock-in's trade prices), else from its product code
+                        // (a retail order's amount at the full retail price)
+                        var own = (record["PriceList"] as JArray ?? new JArray()).OfType<JObject>().ToList();
+                        JObject Priced(JObject l)
+                        {
+                            JObject line = Line(l, priced);
+                            JObject item = own.FirstOrDefault(p => Same(p["ProductSpecsId"], line["ProductSpecsId"]?.ToString()));
+                            (item?.Properties().Where(p => l[p.Name] == null).ToList() ?? new List<JProperty>()).ForEach(p => line[p.Name] = p.Value);
+                            return line;
+                        }
                         foreach (string[] t in skus == null ? (route.Option("total") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Split(':', '*')) : new string[0][])
                         {
-                            row[t[0]] = N((Lines(record) ?? new JArray()).OfType<JObject>().Sum(l => Num(l[t[1]]) * Num(l[t[2]])));
+                            row[t[0]] = N((Lines(record) ?? new JArray()).OfType<JObject>().Select(Priced).Sum(l => t.Skip(1).Aggregate(1m, (n, f) => n * Num(l[f]))));
                         }
                         result.Add(row);
                     }

@@ -492,6 +492,11 @@ namespace PellelorServer
                     {
                         sku[field] = line[field];
                     }
+                    // its retail price 1 is the product's RetailPrice too, which the product dialog and the label read (Skus)
+                    if (sku != null && Num(line["RetailPrice1"]) != 0)
+                    {
+                        sku["RetailPrice"] = line["RetailPrice1"];
+                    }
                 }
                 Save("Product");
             }
@@ -611,10 +616,19 @@ namespace PellelorServer
                     head[p.Name] = p.Value.DeepClone();
                 }
                 SetFields(route, head);
-                // an order posted whole brings its lines: they replace the stored ones (a settlement's typed prices)
+                // an order posted whole brings its lines: they replace the stored ones (a settlement's typed prices);
+                // keep: each keeps the fields of the stored line of its Id that it lacks (a settled return's OrderQty)
                 if (Head(posted) != posted && posted["OrderList"] is JArray postedLines)
                 {
+                    var stored = (Lines(record) ?? new JArray()).OfType<JObject>().ToList();
                     record["OrderList"] = postedLines.DeepClone();
+                    foreach (JObject line in route.Options.ContainsKey("keep") ? record["OrderList"].OfType<JObject>() : new JObject[0])
+                    {
+                        foreach (JProperty p in stored.FirstOrDefault(l => Same(l["Id"], line["Id"]?.ToString()))?.Properties().Where(p => line[p.Name] == null).ToList() ?? new List<JProperty>())
+                        {
+                            line[p.Name] = p.Value.DeepClone();
+                        }
+                    }
                 }
                 // a posted Action (PellelorOrderAction Draft 0, Made 1, End 2) moves the order to that state
                 if (posted["Action"] != null && posted["Action"].Type == JTokenType.Integer && Head(posted) != posted)

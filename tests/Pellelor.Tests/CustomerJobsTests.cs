@@ -533,6 +533,8 @@ namespace Pellelor.Tests
             Assert.True(row.IsCustomer == false);
             var saved = new Pellelor.Db.Data.Voucher().OpenById(row.Id).Value.deserializeObject<Pellelor.Db.Model.Db.Voucher>();
             Assert.Equal((Pellelor.Enums.PellelorVoucherType.Cash, 20m, 100, "全品类", "3"), (saved.Type, saved.Donation, saved.Circulation, saved.ProductClassAbstract, saved.Department));
+            // made with its 券号
+            Assert.False(string.IsNullOrEmpty(saved.Code));
             // listed again under its type, not under another
             tree.FocusedNode = tree.Nodes[0].Nodes[0];
             Assert.DoesNotContain(Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource as IEnumerable<VoucherListInfo>, x => x.Id == row.Id);

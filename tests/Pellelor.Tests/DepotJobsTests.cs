@@ -333,6 +333,7 @@ namespace Pellelor.Tests
             using (new Answerer(form =>
             {
                 if (!(form is Pellelor.Business.Depot.AdjustPrice.RetailPriceChoose)) return false;
+                Get<DevExpress.XtraEditors.BaseEdit>(form, "RetailPrice1").EditValue = 149m;
                 Get<DevExpress.XtraEditors.BaseEdit>(form, "RetailPrice2").EditValue = 88m;
                 Get<DevExpress.XtraEditors.RadioGroup>(form, "radioGroup1").SelectedIndex = 1;
                 Get<DevExpress.XtraEditors.SimpleButton>(form, "butOk").PerformClick();
@@ -350,6 +351,8 @@ namespace Pellelor.Tests
             Assert.Equal(Pellelor.Enums.PellelorRetailPriceType.RetailPrice2, line.RetailPriceIndex);
             // the made order's price is the product's price in the depot's stock rows
             Assert.Equal(88m, (decimal)Stock(2, "A1002").Single()["RetailPrice2"]);
+            // its retail price 1 is the product's retail price (what its label prints)
+            Assert.Equal(149m, (decimal)Stock(2, "A1002").Single()["RetailPrice"]);
         }
     
 
@@ -376,6 +379,7 @@ namespace Pellelor.Tests
                 var lines = ((IEnumerable<TradeReturnOrderListInfo>)Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource).ToList();
                 Assert.True(lines.Count == 2 && lines[0].Qty == 2, string.Join(";", answer.Messages));
                 Assert.Equal(new[] { 81m, 40.5m }, lines.Select(x => x.Price));
+                Assert.Equal(new[] { "6900000000028", "6900000000011" }, lines.Select(x => x.ProductCode));
                 // the order's amount (单据金额) is the lines' quantities at those prices
                 Assert.Equal(2 * 81m + 40.5m, decimal.Parse(Text(page, "Amount")));
                 Call(page, "bitRefund_ItemClick");

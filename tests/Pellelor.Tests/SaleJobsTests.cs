@@ -490,8 +490,8 @@ namespace Pellelor.Tests
         }
 
         /// <summary>a sale order made for the dealer 东方 from 中心仓库: 5 T-shirts in the quantity dialog of the scan, 4 in the dialog of a second scan
-        /// (with a deposit: paid by bank, its 收款单 dialog answered by receipt); its id</summary>
-        private static long MakeSaleOrder(decimal deposit = 0, Action<Pellelor.Business.Common.Gathering> receipt = null)
+        /// (with a deposit: paid by bank, its 收款单 dialog answered by receipt; draft: saved as a draft first and made from its tile); its id</summary>
+        private static long MakeSaleOrder(decimal deposit = 0, Action<Pellelor.Business.Common.Gathering> receipt = null, bool draft = false)
         {
             var page = new SaleOrderPage();
             var qtys = new Queue<int>(new[] { 5, 4 });
@@ -518,6 +518,13 @@ namespace Pellelor.Tests
                 Enter(page, "ProductCode", "A1001");
                 Assert.Equal((4, 180m), (row.Qty, row.Amount));
                 Assert.Same(row, GridRows(page).Single());
+                if (draft)
+                {
+                    Click(page, "bitSave_ItemClick");
+                    var tiles = Field<Pellelor.Controls.PellelorControls.Editors.PellelorTileControl>(page, "TileControl1");
+                    Call(tiles.Groups[0].Items.OfType<Pellelor.Controls.PellelorControls.Editors.PellelorTileItem>().Last(), "RaiseClick", tiles);
+                    Choose(page, "SaleType", "XP");
+                }
                 Click(page, "bitMade_ItemClick");
                 Assert.Empty(GridRows(page));
             }
@@ -553,6 +560,19 @@ namespace Pellelor.Tests
 
         private static Pellelor.Controls.PellelorControls.Editors.PellelorTileItem Tile(TradePage page, long orderId) =>
             Field<Pellelor.Controls.PellelorControls.Editors.PellelorTileControl>(page, "TileControl1").Groups[0].Items.OfType<Pellelor.Controls.PellelorControls.Editors.PellelorTileItem>().SingleOrDefault(t => t.OrderId == orderId);
+
+        /// <summary>a sale order saved as a draft, opened again from its tile and made: 批发单 offers it under its dealer's name</summary>
+        [Fact]
+        public void SaleOrderMadeFromItsDraftIsOfferedToTradeUnderItsDealer()
+        {
+            var saleId = MakeSaleOrder(draft: true);
+            var page = new TradePage();
+            using (new Modals())
+            using (Host(page))
+            {
+                Assert.Equal("东方商贸", Tile(page, saleId).Text);
+            }
+        }
 
         /// <summary>the head fields a user picks on the trade page</summary>
         private static void FillTradeHead(TradePage page)

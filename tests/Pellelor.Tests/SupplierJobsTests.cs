@@ -500,6 +500,8 @@ namespace Pellelor.Tests
             Assert.Equal(5, one.Qty);
             Assert.Equal(210m, one.Amount);
             Assert.Equal(110m, one.Balance);
+            // its averages from its lines: retail at the formula's 60 and 120, trade at its 36 and 72, no agio
+            Assert.Equal((84m, 1m, 50.4m, 1m), (one.AverageRetailPrice, one.AverageRetailAgio, one.AverageTradePrice, one.AverageTradeAgio));
             // found in the stock-in query page (today's) and opened with Enter
             var query = new StockOrderQueryPage();
             var tabs = HostInTab(query);
@@ -598,6 +600,8 @@ namespace Pellelor.Tests
             }
             var settled = new PurchaseManager().QueryPurchaseReturnSettlementOrder(new OrderCondition(), false).Value.deserializeObject<List<PurchaseReturnSettlementOrderQueryInfo>>();
             Assert.Equal((Pellelor.Enums.PellelorOrderState.Made, 84m, "华兴", "中心仓库"), (settled.Single().State, settled.Single().Amount, settled.Single().Updealer, settled.Single().Department));
+            // 订单数量 and 成本金额 from its lines, their OrderQty kept by the settlement
+            Assert.Equal((3, 90m), (settled.Single().OrderQty, settled.Single().CostAmount));
             Assert.Equal(owedBefore - 84m, owed());
             // both found again in their query pages and opened with their line
             Assert.Equal(3, LineQty(FindAndOpen<PurchaseReturnOutOrderPage>(new PurchaseReturnOutOrderQueryPage())));
