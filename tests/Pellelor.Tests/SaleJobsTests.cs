@@ -553,12 +553,20 @@ namespace Pellelor.Tests
             Assert.Equal((1L, 4, 40.5m), ((long)saved[2].Single()["ProductCodeId"], (int)saved[2].Single()["Qty"], (decimal)saved[2].Single()["AgioPrice"]));
         }
 
-        /// <summary>a sale order saved as a draft and made from its tile: made with the draft's 收货仓库 (一号门店) and 销售类型 (新品)</summary>
+        /// <summary>a sale order saved as a draft and made from its tile: made with the draft's 收货仓库 (一号门店) and 销售类型 (新品);
+        /// 批发单 offers it under its dealer's name</summary>
         [Fact]
         public void SaleOrderDraftIsMadeFromItsTileAsItWasSaved()
         {
-            var saved = (JArray)Reply(new SaleManager().OpenSaleOrder(MakeSaleOrder(draft: true)));
+            var saleId = MakeSaleOrder(draft: true);
+            var saved = (JArray)Reply(new SaleManager().OpenSaleOrder(saleId));
             Assert.Equal((2, 3, 1), ((int)saved[0]["State"], (int)saved[0]["ReceiveDepartmentId"], (int)saved[0]["SaleType"]));
+            var page = new TradePage();
+            using (new Modals())
+            using (Host(page))
+            {
+                Assert.Equal("东方商贸", Tile(page, saleId).Text);
+            }
         }
 
         /// <summary>a sale order's deposit: its 收款单 dialog shows the receipt's code once open, and the receipt is stored with it</summary>
