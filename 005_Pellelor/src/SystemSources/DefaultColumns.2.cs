@@ -85,6 +85,9 @@ namespace Pellelor.SystemSources
             { PellelorFormType.PersonnelReward, "PersonnelRewardInfo" },
             { PellelorFormType.StorageOrder, "StorageOrderListInfo" },
             { PellelorFormType.DepositOrderQuery, "DepositOrderQueryInfo" },
+            { PellelorFormType.DepositRecreaseOrderQuery, "DepositRecreaseOrderQueryInfo" },
+            { PellelorFormType.ScoreOrderQuery, "ScoreOrderInfo" },
+            { PellelorFormType.ScoreRecreaseOrder, "ScoreRecreaseOrderInfo" },
         };
 
         /// <summary>
@@ -93,7 +96,7 @@ namespace Pellelor.SystemSources
         /// </summary>
         private static readonly (string Name, string Caption)[] Captions =
         {
-            ("Code", "单号"), ("Date", "日期"), ("WorkId", "工号"), ("Name", "姓名"), ("NickName", "昵称"), ("Sex", "性别"),
+            ("Code", "单号"), ("Date", "日期"), ("Customer", "客户"), ("WorkId", "工号"), ("Name", "姓名"), ("NickName", "昵称"), ("Sex", "性别"),
             ("Department", "部门"), ("Depot", "仓库"), ("Updealer", "供货单位"), ("UpDealer", "供货单位"), ("Company", "单位"),
             ("CompanyShort", "简称"), ("CompanyType", "单位类型"), ("Contacts", "联系人"), ("Duty", "职务"), ("Mobile", "手机"),
             ("Telephone", "电话"), ("EntryDate", "入职日期"), ("IdNumber", "身份证号"), ("Address", "地址"),
