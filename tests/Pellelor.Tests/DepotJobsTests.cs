@@ -393,7 +393,10 @@ namespace Pellelor.Tests
             }
 
             Assert.Equal(before + 2, (int)Stock(2, "A1002").Single()["DepotQty"]);
-            Assert.IsType<TradeReturnOrderPage>(FindAndOpen(new TradeReturnOrderQueryPage(), code));
+            var query = new TradeReturnOrderQueryPage();
+            Assert.IsType<TradeReturnOrderPage>(FindAndOpen(query, code));
+            // its 成本金额: the lines at their products' purchase prices
+            Assert.Equal(2 * 60m + 30m, ((BindingList<TradeReturnOrderInfo>)Get<DevExpress.XtraGrid.GridControl>(query, "gridControl1").DataSource).Single().CostAmount);
         }
     
 

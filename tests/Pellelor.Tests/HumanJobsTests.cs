@@ -547,6 +547,9 @@ namespace Pellelor.Tests
             // a sale of B2001 by 李营业员 (工号 0002) at 一号门店
             Assert.True(Pellelor.Helper.PellelorHttpHelper.HttpsPost(PostUrl.RetailOrder_CreateRetailOrder(), Com.Token, new { Order = new { DepartmentId = 3, SalerId = 2, Qty = 1, Amount = 199m },
                 OrderList = new[] { new { ProductId = 3, ProductCodeId = 3, Qty = 1, Amount = 199m } } }, false, Pellelor.Enums.ContentType.Json).Succeed);
+            // a 批发单 of B2001 by 王库管 sent from 中心仓库
+            Assert.True(Pellelor.Helper.PellelorHttpHelper.HttpsPost(PostUrl.TradeOrder_CreateOrder(), Com.Token, new { Order = new { SendDepartmentId = 2, SalerId = 3, Qty = 1, Amount = 120m, State = 2 },
+                OrderList = new[] { new { ProductId = 3, ProductCodeId = 3, Qty = 1, Amount = 120m } } }, false, Pellelor.Enums.ContentType.Json).Succeed);
             var menu = Host(new Pellelor.MenuPages.StatisticsMenuPage());
             var opened = new List<Type>();
             menu.ItemClick += (s, e) => opened.Add(e.Assembly);
@@ -578,6 +581,7 @@ namespace Pellelor.Tests
                 if (page is Pellelor.Business.Statistics.SalesPerformanceStatisticsPage)
                 {
                     Assert.Equal("0002", Focus<PerformanceStatisticsInfo>(page, x => x.Saler == "李营业员").WorkId);
+                    Assert.Equal("中心仓库", Focus<PerformanceStatisticsInfo>(page, x => x.Saler == "王库管").Department);
                 }
             }
         }

@@ -535,7 +535,11 @@ namespace Pellelor.Tests
                     Click(page, "bitSave_ItemClick");
                     Assert.Empty(GridRows(page));
                     var tiles = Field<Pellelor.Controls.PellelorControls.Editors.PellelorTileControl>(page, "TileControl1");
-                    Call(tiles.Groups[0].Items.OfType<Pellelor.Controls.PellelorControls.Editors.PellelorTileItem>().First(), "RaiseClick", tiles);
+                    // the draft's tile, listed again (刷新), names its dealer
+                    tiles.CreateDb();
+                    var tile = tiles.Groups[0].Items.OfType<Pellelor.Controls.PellelorControls.Editors.PellelorTileItem>().First();
+                    Assert.Equal("东方商贸", tile.Text);
+                    Call(tile, "RaiseClick", tiles);
                 }
                 Click(page, "bitMade_ItemClick");
                 Assert.Empty(GridRows(page));
@@ -554,18 +558,23 @@ namespace Pellelor.Tests
         }
 
         /// <summary>a sale order saved as a draft and made from its tile: made with the draft's 收货仓库 (一号门店) and 销售类型 (新品);
-        /// 批发单 offers it under its dealer's name</summary>
+        /// 批发单 offers it under its dealer's name (a member's order under her mobile)</summary>
         [Fact]
         public void SaleOrderDraftIsMadeFromItsTileAsItWasSaved()
         {
             var saleId = MakeSaleOrder(draft: true);
             var saved = (JArray)Reply(new SaleManager().OpenSaleOrder(saleId));
             Assert.Equal((2, 3, 1), ((int)saved[0]["State"], (int)saved[0]["ReceiveDepartmentId"], (int)saved[0]["SaleType"]));
+            // and a member's order, under her mobile
+            Assert.True(new Pellelor.Db.Data.SaleOrder().CreateUpdateOrder(new CreateSaleOrder { Action = PellelorOrderAction.Made, Order = new Pellelor.Db.Model.Db.SaleOrder { CustomerId = "0", Type = PellelorOrganType.Customer, FITMobile = "13600000009", SendDepartmentId = 2 },
+                OrderList = new List<Pellelor.Db.Model.Db.SaleOrderList> { new Pellelor.Db.Model.Db.SaleOrderList { ProductCodeId = 1, Qty = 1 } } }, false).Succeed);
+            long memberId = (long)Rows(new SaleManager().QuerySaleOrder(All())).Last()["Id"];
             var page = new TradePage();
             using (new Modals())
             using (Host(page))
             {
                 Assert.Equal("东方商贸", Tile(page, saleId).Text);
+                Assert.Equal("13600000009", Tile(page, memberId).Text);
             }
         }
 
