@@ -264,6 +264,21 @@ namespace PellelorServer
             // opening=: the grouped rows with their opening and closing stock (Psi.cs); balance=: with their opening and closing balance (Capital.cs)
             rows = route.Option("balance") != null ? Balance(route, entity, args, state, rows) : route.Option("opening") == null ? Group(route, rows) : Opening(route, entity, args, state, rows);
             Made(route, rows);
+            // less=Entity:IdField: each row less what the made orders of Entity from the same IdField took of its ProductCodeId
+            // (a sold line less its returns); a row with nothing left is dropped
+            string[] less = route.Option("less")?.Split(':');
+            if (less != null)
+            {
+                var taken = Table(less[0]).OfType<JObject>().Where(r => HasState(r, 2 | 32)).SelectMany(r => (Lines(r) ?? new JArray()).OfType<JObject>().Select(l => new { Id = Head(r)[less[1]]?.ToString(), Line = l })).ToList();
+                foreach (JObject row in rows)
+                {
+                    foreach (var t in taken.Where(t => t.Id == row[less[1]]?.ToString() && Same(t.Line["ProductCodeId"], row["ProductCodeId"]?.ToString())))
+                    {
+                        new[] { "Qty", "Amount", "Preferential", "Deposit", "Score" }.ToList().ForEach(f => row[f] = N(Num(row[f]) - Num(t.Line[f])));
+                    }
+                }
+                rows = rows.Where(r => Num(r["Qty"]) > 0).ToList();
+            }
             // agio=Out:param[:Price]: Out is the agio of the dealer (id param, of organType) for the row's product: that of its TradeSpecial line, else the dealer's own
             // (else 1); Price, where named, the trade price at that agio
             string[] agio = route.Option("agio")?.Split(':');

@@ -266,6 +266,7 @@ namespace Pellelor.Tests
         public void DealerCategoryIsAddedAndGivenAnAutomaticCondition()
         {
             var page = Host(new CategoryPage());
+            Assert.Equal("等级", View(page).Columns["Level"].Caption);
             var tree = Get<DevExpress.XtraTreeList.TreeList>(page, "trlList");
             tree.FocusedNode = tree.Nodes[0].Nodes[1];
             using (var answer = new Answerer().On<Pellelor.Business.Customer.Category.NewCategory>(d =>

@@ -376,7 +376,7 @@ namespace Pellelor.Tests
         private static void ReturnOneShirt()
         {
             var page = new RetailReturnPage();
-            using (new Modals().On<Pellelor.Business.Sale.Support.AddProduct>(d => Pick(d, r => ((ReturnRetailOrderListInfo)r).Commodity == "纯棉T恤"))
+            using (new Modals().On<Pellelor.Business.Sale.Support.AddProduct>(d => Pick(d, r => ((ReturnRetailOrderListInfo)r).Commodity == "纯棉T恤" && ((ReturnRetailOrderListInfo)r).Qty == 2))
                 .On<SelectPaymentMethod>(d => { Field<Control>(d, "Payment").Text = "69"; Field<Button>(d, "butOk").PerformClick(); }))
             using (Host(page))
             {
@@ -418,6 +418,12 @@ namespace Pellelor.Tests
             Assert.True((long)saved["Order"]["RetailOrderId"] > 0);
             Assert.Equal("纯棉T恤", (string)saved["OrderList"].Single()["Commodity"]);
             Assert.Equal(69m, (decimal)saved["SubjectList"].Single()["Amount"]);
+            // the returned shirt is not offered again: one of the two is left to return
+            using (var offer = new Pellelor.Business.Sale.Support.AddProduct(Shop.Id))
+            {
+                var left = GridRows(offer).Cast<ReturnRetailOrderListInfo>().Single(r => r.RetailOrderId == (long)saved["Order"]["RetailOrderId"] && r.Commodity == "纯棉T恤");
+                Assert.Equal((1, 69m), (left.Qty, left.Amount));
+            }
         }
 
         /// <summary>
@@ -453,11 +459,11 @@ namespace Pellelor.Tests
                 Field<DevExpress.XtraEditors.BaseEdit>(page, "PickUpDate").EditValue = DateTime.Today.AddDays(3);
                 Field<DevExpress.XtraEditors.RadioGroup>(page, "ProcessType").SelectedIndex = 0;
                 AllControls(Field<Control>(page, "InWarranty")).OfType<RadioButton>().Single(b => b.Text == "质保期内").PerformClick();
-                // the printed sheet reads the warranty as chosen
-                string printed = null;
-                modals.On<Pellelor.Form.PrintPreview>(p => { printed = ((TorsaZo.Input.SupportOrder)Field<DevExpress.XtraReports.UI.XtraReport>(p, "_report").Tag).OrderInfo.InWarranty; p.Close(); });
+                // the printed sheet reads the warranty as chosen and the problem by its name
+                TorsaZo.Input.SupportOrder printed = null;
+                modals.On<Pellelor.Form.PrintPreview>(p => { printed = (TorsaZo.Input.SupportOrder)Field<DevExpress.XtraReports.UI.XtraReport>(p, "_report").Tag; p.Close(); });
                 Click(page, "bitPrint_ItemClick");
-                Assert.Equal("质保期内", printed);
+                Assert.Equal(("质保期内", "开线"), (printed.OrderInfo.InWarranty, printed.SourceList.Single().SupportProblem));
                 Click(page, "bitInbound_ItemClick");
                 Assert.True(modals.Messages.Count == 0, string.Join(";", modals.Messages));
                 Assert.Empty(GridRows(page));
@@ -553,14 +559,14 @@ namespace Pellelor.Tests
             Assert.Equal((1L, 4, 40.5m), ((long)saved[2].Single()["ProductCodeId"], (int)saved[2].Single()["Qty"], (decimal)saved[2].Single()["AgioPrice"]));
         }
 
-        /// <summary>a sale order saved as a draft and made from its tile: made with the draft's 收货仓库 (一号门店) and 销售类型 (新品);
+        /// <summary>a sale order saved as a draft and made from its tile: made with the draft's 收货仓库 (一号门店), 销售类型 (新品) and dealer (FITMobile 东方商贸);
         /// 批发单 offers it under its dealer's name</summary>
         [Fact]
         public void SaleOrderDraftIsMadeFromItsTileAsItWasSaved()
         {
             var saleId = MakeSaleOrder(draft: true);
             var saved = (JArray)Reply(new SaleManager().OpenSaleOrder(saleId));
-            Assert.Equal((2, 3, 1), ((int)saved[0]["State"], (int)saved[0]["ReceiveDepartmentId"], (int)saved[0]["SaleType"]));
+            Assert.Equal((2, 3, 1, "东方商贸"), ((int)saved[0]["State"], (int)saved[0]["ReceiveDepartmentId"], (int)saved[0]["SaleType"], (string)saved[0]["FITMobile"]));
             var page = new TradePage();
             using (new Modals())
             using (Host(page))

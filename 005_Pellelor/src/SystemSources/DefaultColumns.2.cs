@@ -18,7 +18,7 @@ namespace Pellelor.SystemSources
     public partial class DefaultColumns
     {
         /// <summary>
-        /// 窗体类型对应的行模型（Pellelor.Db.Model.View 中的类名）
+        /// 窗体类型对应的行模型（Pellelor.Db.Model.View 中的类名，其次 Pellelor.Db.Model.Db 中的）
         /// </summary>
         private static readonly Dictionary<PellelorFormType, string> RowModels = new Dictionary<PellelorFormType, string>
         {
@@ -53,6 +53,7 @@ namespace Pellelor.SystemSources
             { PellelorFormType.UpDealer, "UpDealerInfo" },
             { PellelorFormType.DownDealer, "DownDealerInfo" },
             { PellelorFormType.Customer, "CustomerRelationInfo" },
+            { PellelorFormType.CustomerCategory, "CustomerCategory" },
             { PellelorFormType.Voucher, "VoucherListInfo" },
             { PellelorFormType.RequsitionOrderQuery, "RequisitionOrderQueryInfo" },
             { PellelorFormType.RequsitionOutOrderQuery, "RequisitionOutOrderQueryInfo" },
@@ -175,7 +176,8 @@ namespace Pellelor.SystemSources
             {
                 return null;
             }
-            var rowType = typeof(DefaultColumns).Assembly.GetType("Pellelor.Db.Model.View." + model);
+            var rowType = typeof(DefaultColumns).Assembly.GetType("Pellelor.Db.Model.View." + model)
+                ?? typeof(DefaultColumns).Assembly.GetType("Pellelor.Db.Model.Db." + model);
             if (rowType == null)
             {
                 return null;

@@ -1,3 +1,4 @@
+using Pellelor.Attributes;
 using Pellelor.Enums;
 using Pellelor.Interface;
 using System;
@@ -88,12 +89,19 @@ namespace Pellelor.Db.Model.Db
         private byte _expiryYear { get; set; }
 
         public int Id { get => _id; set { _id = value; OnPropertyChanged("Id"); } }
+        [PellelorColumn(Caption = "类型")]
         public PellelorOrganType Type { get => _type; set { _type = value; OnPropertyChanged("Type"); } }
+        [PellelorColumn(Caption = "编号")]
         public string Code { get => _code; set { _code = value; OnPropertyChanged("Code"); } }
+        [PellelorColumn(Caption = "等级")]
         public string Level { get => _level; set { _level = value; OnPropertyChanged("Level"); } }
+        [PellelorColumn(Caption = "折扣率")]
         public decimal Agio { get => _agio; set { _agio = value; OnPropertyChanged("Agio"); } }
+        [PellelorColumn(Caption = "返点率")]
         public decimal Rebate { get => _rebate; set { _rebate = value; OnPropertyChanged("Rebate"); } }
+        [PellelorColumn(Caption = "积分比率")]
         public decimal ScoreAgio { get => _scoreagio; set { _scoreagio = value; OnPropertyChanged("ScoreAgio"); } }
+        [PellelorColumn(Caption = "积分兑换率")]
         public decimal ScoreConvertAgio { get => _scoreconvertagio; set { _scoreconvertagio = value; OnPropertyChanged("ScoreConvertAgio"); } }
         public bool UpgradeOpen { get => _upgradeopen; set { _upgradeopen = value; OnPropertyChanged("UpgradeOpen"); } }
         public string UpgradeCaption { get => _upgradecaption; set { _upgradecaption = value; OnPropertyChanged("UpgradeCaption"); } }
@@ -124,6 +132,7 @@ namespace Pellelor.Db.Model.Db
         public decimal DowngradeValue3 { get => _downgradevalue3; set { _downgradevalue3 = value; OnPropertyChanged("DowngradeValue3"); } }
         public int DowngradeCategoryId { get => _downgradecategoryid; set { _downgradecategoryid = value; OnPropertyChanged("DowngradeCategoryId"); } }
         public bool IsDefault { get => _isdefault; set { _isdefault = value; OnPropertyChanged("IsDefault"); } }
+        [PellelorColumn(Caption = "有效年限")]
         public byte ExpiryYear { get => _expiryYear; set { _expiryYear = value; OnPropertyChanged("ExpiryYear"); } }
     }
 }

@@ -915,6 +915,7 @@ namespace Pellelor.Business.Sale
                 IsActivate = order.SideRegisterId != "" && order.IsOnline,
                 IsConnection = order.IsOnline,
                 CompanyShort = order.Company,
+                Company = order.FITMobile,
                 Agio = order.Agio,
                 OrganRegisterId = order.SideRegisterId,
                 OrganType = order.Type

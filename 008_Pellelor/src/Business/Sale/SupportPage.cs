@@ -1218,6 +1218,8 @@ namespace Pellelor.Business.Sale
                     Trail = Trail.Text
                 };
                 dataSource.SourceList = list.castTo<Reports.Data.SupportProductInfo>();
+                // A new order's problem cells hold the look-up's Id: the sheet prints the problem's name.
+                if (_Source != null) dataSource.SourceList.ForEach(x => x.SupportProblem = _Source.GetDisplayText(x.SupportProblem));
 
                 return dataSource;
             }
