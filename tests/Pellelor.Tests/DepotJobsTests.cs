@@ -188,6 +188,9 @@ namespace Pellelor.Tests
             Assert.True(lines.Enabled && lines.Controls.OfType<ScrollBar>().All(x => x.Enabled));
             lines.CurrentCell = lines[lines.ColumnCount - 1, 0];
             Assert.False(lines.BeginEdit(false));
+            // nor a key: Shift+Tab moves no cell (a moved cell would select it and enable the page's row buttons)
+            Call(lines, "ProcessDialogKey", Keys.Shift | Keys.Tab);
+            Assert.Equal(lines.ColumnCount - 1, lines.CurrentCell?.ColumnIndex);
             return tabs.TabPages[1].Controls[0];
         }
 

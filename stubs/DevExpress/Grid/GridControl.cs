@@ -148,6 +148,12 @@ namespace DevExpress.XtraGrid
                 base.WndProc(ref m);
             }
 
+            /// <summary>Tab and typed keys reach the grid here, not through WndProc: a read-only view takes none.</summary>
+            protected override bool ProcessDialogKey(Keys keyData)
+            {
+                return !_readOnlyView && base.ProcessDialogKey(keyData);
+            }
+
             protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
             {
                 if (Owner != null && !_readOnlyView && Owner.OnGridKey(keyData))
