@@ -266,7 +266,20 @@ namespace Pellelor.Tests
                 var folder = new System.IO.DirectoryInfo(System.IO.Path.Combine(PrinterStandIn.PngPrinter.OutputFolder, "供应商测试打印机"));
                 var started = DateTime.UtcNow.AddSeconds(-1);
                 Click(query, "bitPrint");
-                Assert.Single(folder.GetFiles("进货订单查询列表-*-1.png").Where(x => x.LastWriteTimeUtc >= started));
+                var printed = Assert.Single(folder.GetFiles("进货订单查询列表-*-1.png").Where(x => x.LastWriteTimeUtc >= started));
+                // every cell prints whole on one line: the title, the captions, their rule and the order's row are the page's four bands of ink
+                using (var png = new System.Drawing.Bitmap(printed.FullName))
+                {
+                    int bands = 0;
+                    bool above = false;
+                    for (int y = 0; y < png.Height / 3; y++)
+                    {
+                        bool ink = Enumerable.Range(0, png.Width).Any(x => png.GetPixel(x, y).GetBrightness() < 0.5f);
+                        bands += ink && !above ? 1 : 0;
+                        above = ink;
+                    }
+                    Assert.Equal(4, bands);
+                }
                 Click(query, "menOutExcel");
                 Assert.Contains("导出完成", answer.Texts);
             });

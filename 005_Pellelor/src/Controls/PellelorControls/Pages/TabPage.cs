@@ -217,7 +217,8 @@ namespace Pellelor.Controls.PellelorControls.Pages
                 return;
             }
             var columns = view.VisibleColumns.ToList();
-            var totalWidth = (float)Math.Max(1, columns.Sum(x => x.Width));
+            List<float> widths = null;
+            Font cellFont = null;
             var row = 0;
             using (var document = new PrintDocument())
             using (var font = new Font("微软雅黑", 9F))
@@ -230,17 +231,23 @@ namespace Pellelor.Controls.PellelorControls.Pages
                     float y = bounds.Top;
                     e.Graphics.DrawString(title, titleFont, Brushes.Black, bounds.Left, y);
                     y += titleFont.GetHeight(e.Graphics) + 8;
-                    // 各列按表格的列宽分得页宽，格与格之间留出间隔
-                    var lefts = columns.Select((x, c) => bounds.Left + bounds.Width * columns.Take(c).Sum(a => a.Width) / totalWidth).ToList();
-                    var widths = columns.Select(x => bounds.Width * x.Width / totalWidth - 6).ToList();
+                    // 各列按其最宽的文字（表头或格）分得页宽，格与格之间留出间隔；页宽放不下时字号按比例缩小，每格仍是一行
+                    if (widths == null)
+                    {
+                        var need = columns.Select(x => Enumerable.Range(0, view.RowCount).Select(r => view.GetRowCellDisplayText(r, x)).Append(x.Caption).Max(t => e.Graphics.MeasureString(t, font).Width)).ToList();
+                        var scale = Math.Min(1, (bounds.Width - 6 * columns.Count) / need.Sum());
+                        cellFont = new Font(font.FontFamily, font.Size * scale);
+                        widths = need.Select(x => x * scale + 6).ToList();
+                    }
+                    var lefts = widths.Select((x, c) => bounds.Left + widths.Take(c).Sum()).ToList();
                     // 画一行：放不下的内容在格内折行，行高取最高的一格；本页余下的高度放不下时不画
                     Func<Func<int, string>, bool> line = text =>
                     {
-                        var height = Enumerable.Range(0, columns.Count).Max(c => e.Graphics.MeasureString(text(c), font, (int)widths[c]).Height) + 4;
+                        var height = Enumerable.Range(0, columns.Count).Max(c => e.Graphics.MeasureString(text(c), cellFont, (int)widths[c]).Height) + 4;
                         if (y + height > bounds.Bottom) return false;
                         for (int c = 0; c < columns.Count; c++)
                         {
-                            e.Graphics.DrawString(text(c), font, Brushes.Black, new RectangleF(lefts[c], y, widths[c], height));
+                            e.Graphics.DrawString(text(c), cellFont, Brushes.Black, new RectangleF(lefts[c], y, widths[c], height));
                         }
                         y += height;
                         return true;
@@ -255,6 +262,7 @@ namespace Pellelor.Controls.PellelorControls.Pages
                 };
                 // 这里没有打印机：由打印机替身（stubs/DevExpress/Reports/PngPrinter.cs）把各页写成 PNG
                 PrinterStandIn.PngPrinter.Print(document, printerName);
+                cellFont?.Dispose();
             }
         }
         #endregion
