@@ -271,7 +271,12 @@ namespace Pellelor.Tests
         public void InventoryCountFromThePhoneIsKeptLocallyAndSent()
         {
             var page = Host(new InventoryOrderPage());
-            Pick(page, "DepotId", "D02");
+            // the 仓库 box's … button opens the depot picker: its second row (D02 中心仓库)
+            using (new Answerer(d => { Get<DevExpress.XtraGrid.Views.Grid.GridView>(d, "gridView1").FocusedRowHandle = 1; Get<Button>(d, "butOk").PerformClick(); return true; }))
+            {
+                Get<Control>(page, "DepotId").Controls.Cast<Control>().SelectMany(x => x.Controls.Cast<Control>()).OfType<Button>().Single().PerformClick();
+            }
+            Assert.Equal("中心仓库", Get<Control>(page, "DepotId").Text);
             using (new Answerer())
             {
                 Call(page, "bitLoadQty_ItemClick");
@@ -461,6 +466,8 @@ namespace Pellelor.Tests
             Assert.Equal(Pellelor.Enums.PellelorRetailPriceType.RetailPrice3, line.RetailPriceIndex);
             Assert.Equal(120m, line.CostAmount);
             Assert.Equal(180m, line.TradeAmount);
+            // the shipped quantity, shown only in the opened order, has its caption
+            Assert.Equal("发货数量", Get<DevExpress.XtraGrid.Views.Grid.GridView>(opened, "gridView1").Columns["ShipmentQty"].Caption);
 
             // received at 入库 from its tile: the stock moves from the depot to the store
             int store = (int)Stock(3, "A1001").Single()["DepotQty"];

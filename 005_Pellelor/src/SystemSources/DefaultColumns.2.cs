@@ -104,7 +104,7 @@ namespace Pellelor.SystemSources
             ("Agent", "经办人"), ("Saler", "营业员"), ("SubjectCode", "科目编码"), ("Subject", "科目"),
             ("No", "货号"), ("ProductCode", "条码"), ("Band", "品牌"), ("Commodity", "品名"), ("ProductClass", "品类"),
             ("Specs", "规格"), ("Model", "型号"), ("SpecsAndModel", "规格型号"), ("Measure", "单位"),
-            ("Qty", "数量"), ("PurchaseQty", "进货数量"), ("OrderQty", "订单数量"), ("DepotQty", "库存数量"),
+            ("Qty", "数量"), ("ShipmentQty", "发货数量"), ("PurchaseQty", "进货数量"), ("OrderQty", "订单数量"), ("DepotQty", "库存数量"),
             ("RetailSaleQty", "零售数量"), ("TradeSaleQty", "批发数量"), ("SupportProblem", "售后问题"),
             ("Price", "单价"), ("AveragePrice", "单价"), ("PurchaseAveragePrice", "进货单价"), ("CostPrice", "成本价"),
             ("Agio", "折扣"), ("AverageAgio", "折扣"), ("AverageAgioPrice", "折后单价"), ("AverageDiscountedPrice", "折后单价"),
@@ -126,6 +126,11 @@ namespace Pellelor.SystemSources
             ("Remark", "备注"), ("Annotation", "附言"), ("CreateUser", "制单人"), ("CreateDateTime", "创建时间"),
             ("State", "状态"), ("Checked", "审核"),
         };
+
+        /// <summary>
+        /// 有标题而默认隐藏的列，由页面按需显示（配送单只在查看时显示发货数量）
+        /// </summary>
+        private static readonly string[] Hidden = { "ShipmentQty" };
 
         /// <summary>
         /// 录入单据中用户填写的列（页面为其挂编辑器、校验其输入的列），可编辑可定位；其余列只读
@@ -203,7 +208,7 @@ namespace Pellelor.SystemSources
                 var edit = editable != null && editable.Contains(property.Name);
                 string sum;
                 var hasSum = Sums.TryGetValue(property.Name, out sum);
-                var style = new GridViewColumnStyle(property.Name, caption, attribute?.Visible ?? true, false, edit, edit,
+                var style = new GridViewColumnStyle(property.Name, caption, attribute?.Visible ?? !Hidden.Contains(property.Name), false, edit, edit,
                     attribute?.Width > 30 ? attribute.Width : 100, 50, hasSum ? SummaryItemType.Sum : SummaryItemType.None, hasSum ? sum : "");
                 shown.Add(Tuple.Create(attribute?.Index ?? 1000 + position, style));
             }

@@ -574,7 +574,7 @@ namespace DevExpress.XtraEditors
 
         protected Button AddButton(string text, Image image, int width, bool enabled, Action click)
         {
-            Button b = new Button
+            Button b = new BaseButton
             {
                 Text = image == null ? text : "",
                 Image = image,

@@ -104,6 +104,22 @@ namespace DevExpress.XtraEditors
             finally { this.DialogResult = wanted; }
             if (form.DialogResult != DialogResult.None) form.DialogResult = form.DialogResult;
         }
+
+        /// <summary>
+        /// Mono draws no caption that does not fit the button less 4 px a side (本年 on a 40×20 button, … on an
+        /// editor's 20×20 one); the suite's button shows it, so here it is drawn centred where Mono left it out.
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (this.Image != null || string.IsNullOrEmpty(this.Text)) return;
+            int fitted, lines;
+            using (StringFormat format = new StringFormat { FormatFlags = StringFormatFlags.LineLimit })
+                e.Graphics.MeasureString(this.Text, this.Font, new SizeF(Math.Max(this.Width - 8, 1), Math.Max(this.Height - 8, 1)), format, out fitted, out lines);
+            if (fitted > 0) return;
+            TextRenderer.DrawText(e.Graphics, this.Text, this.Font, this.ClientRectangle, this.Enabled ? this.ForeColor : SystemColors.GrayText,
+                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
+        }
     }
 
     /// <summary>A Windows Forms button with the suite's settings.</summary>

@@ -59,6 +59,7 @@ namespace Pellelor.Business.Depot
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).BeginInit();
             this.panelControl1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.DepotId.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView1)).BeginInit();
             this.SuspendLayout();
@@ -236,6 +237,8 @@ namespace Pellelor.Business.Depot
             // 
             this.DepotId.Location = new System.Drawing.Point(72, 12);
             this.DepotId.Name = "DepotId";
+            this.DepotId.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
             this.DepotId.Size = new System.Drawing.Size(160, 20);
             this.DepotId.TabIndex = 1;
             this.DepotId.Tag = "仓库";
@@ -305,6 +308,7 @@ namespace Pellelor.Business.Depot
             this.Size = new System.Drawing.Size(900, 600);
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DepotId.Properties)).EndInit();
             this.panelControl1.ResumeLayout(false);
             this.panelControl1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).EndInit();

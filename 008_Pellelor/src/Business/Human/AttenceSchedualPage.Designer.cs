@@ -42,6 +42,7 @@ namespace Pellelor.Business.Human
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.PersonnelId.Properties)).BeginInit();
             this.SuspendLayout();
             // 
             // barManager1
@@ -257,6 +258,7 @@ namespace Pellelor.Business.Human
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.PersonnelId.Properties)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

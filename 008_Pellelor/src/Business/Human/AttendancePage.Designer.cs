@@ -39,6 +39,7 @@ namespace Pellelor.Business.Human
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DepartmentId.Properties)).BeginInit();
             this.SuspendLayout();
             // 
             // barManager1
@@ -229,6 +230,7 @@ namespace Pellelor.Business.Human
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DepartmentId.Properties)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -45,6 +45,8 @@ namespace Pellelor.Business.Sale
             ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.panelControl2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Store.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Saler.Properties)).BeginInit();
             this.panelControl2.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -156,6 +158,8 @@ namespace Pellelor.Business.Sale
             // 
             this.Store.Location = new System.Drawing.Point(60, 12);
             this.Store.Name = "Store";
+            this.Store.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
             this.Store.Size = new System.Drawing.Size(160, 24);
             this.Store.TabIndex = 0;
             this.Store.OnCreateFrom += new Pellelor.Controls.PellelorControls.Editors.PellelorButtonEdit.CreateFormHandler(this.Store_OnCreateFrom);
@@ -170,6 +174,8 @@ namespace Pellelor.Business.Sale
             // 
             this.Saler.Location = new System.Drawing.Point(290, 12);
             this.Saler.Name = "Saler";
+            this.Saler.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
             this.Saler.Size = new System.Drawing.Size(140, 24);
             this.Saler.TabIndex = 1;
             this.Saler.OnCreateFrom += new Pellelor.Controls.PellelorControls.Editors.PellelorButtonEdit.CreateFormHandler(this.Saler_OnCreateFrom);
@@ -261,6 +267,8 @@ namespace Pellelor.Business.Sale
             ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.panelControl2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Store.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Saler.Properties)).EndInit();
             this.panelControl2.ResumeLayout(false);
             this.panelControl2.PerformLayout();
             this.ResumeLayout(false);

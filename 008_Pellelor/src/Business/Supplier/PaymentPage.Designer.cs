@@ -67,6 +67,10 @@ namespace Pellelor.Business.Supplier
             this.panelControl1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.CompanyId.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DepartmentId.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.AgentId.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SubjectId.Properties)).BeginInit();
             this.SuspendLayout();
             // 
             // barManager1
@@ -366,6 +370,10 @@ namespace Pellelor.Business.Supplier
             this.panelControl1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.CompanyId.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DepartmentId.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.AgentId.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SubjectId.Properties)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -64,6 +64,12 @@ namespace Pellelor.Business.Supplier
             this.LayoutControl1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.UpDealerId.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DepartmentId.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.PurchaseType.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.AgentId.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SystemDeliveryTypeId.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SubjectId.Properties)).BeginInit();
             this.SuspendLayout();
             // 
             // barManager1
@@ -608,6 +614,12 @@ namespace Pellelor.Business.Supplier
             this.LayoutControl1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.UpDealerId.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DepartmentId.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.PurchaseType.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.AgentId.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SystemDeliveryTypeId.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SubjectId.Properties)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -26,6 +26,7 @@ namespace Pellelor.Business.Human.Reward
             this.Amount = new DevExpress.XtraEditors.TextEdit();
             this.labelControl5 = new DevExpress.XtraEditors.LabelControl();
             this.Description = new DevExpress.XtraEditors.MemoEdit();
+            ((System.ComponentModel.ISupportInitialize)(this.PersonnelId.Properties)).BeginInit();
             this.SuspendLayout();
             // 
             // butCancel
@@ -146,6 +147,7 @@ namespace Pellelor.Business.Human.Reward
             this.Text = "奖励/罚款单";
             this.Controls.SetChildIndex(this.butOk, 0);
             this.Controls.SetChildIndex(this.butCancel, 0);
+            ((System.ComponentModel.ISupportInitialize)(this.PersonnelId.Properties)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
