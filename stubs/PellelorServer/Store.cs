@@ -421,7 +421,8 @@ namespace PellelorServer
             {
                 Head(record)["Code"] = NextCode(CodePrefix(entity));
             }
-            bool fresh = ((long?)Head(record)[KeyOf(Head(record), entity)] ?? 0) == 0;
+            // a made order tallies once: new, or a stored draft now made (a 付款单 draft)
+            bool fresh = !(Find(entity, (long?)Head(record)[KeyOf(Head(record), entity)] ?? 0) is JObject stored && HasState(stored, 2 | 32));
             JObject head = Insert(entity, record, state != null ? null : (int?)posted["Action"]);
             long id = (long)head[KeyOf(head, entity)];
             if (fresh)

@@ -290,6 +290,8 @@ namespace Pellelor.Tests
             Pick(page, "SubjectId", "1001");
             Get<Control>(page, "Amount").Text = "450";
             Get<Control>(page, "Remark").Text = "两单收款";
+            Func<decimal> owes = () => Convert.ToDecimal(new DbCommon().QueryOrganBalance(1, Pellelor.Enums.PellelorOrganType.DownDealer, false).Value);
+            decimal owedBefore = owes();
             using (var answer = new Answerer())
             {
                 Call(page, "bitMade_ItemClick");
@@ -304,6 +306,8 @@ namespace Pellelor.Tests
             var left = Rows(new Pellelor.Db.Data.Gathering().QuerySourceOrderInfo(1, Pellelor.Enums.PellelorOrganType.DownDealer, false));
             Assert.DoesNotContain(left, x => (string)x["Code"] == first);
             Assert.Equal(50m, (decimal)left.Single(x => (string)x["Code"] == second)["Balance"]);
+            // the customer's balance falls by the receipt
+            Assert.Equal(owedBefore - 450m, owes());
 
             var opened = FindAndOpen(new GatheringOrderQueryPage(), (string)saved["Code"]);
             Assert.IsType<GatheringPage>(opened);

@@ -658,6 +658,8 @@ namespace Pellelor.Tests
         public void TradeOrderOfScannedShoesIsMadeAfterItsQuantityDialog()
         {
             var before = Rows(new SaleManager().QueryTradeOrder(All())).Count;
+            Func<decimal> owes = () => Convert.ToDecimal(new DbCommon().QueryOrganBalance(1, PellelorOrganType.DownDealer, false).Value);
+            decimal owedBefore = owes();
             var page = new TradePage();
             bool asked = false;
             using (new Modals().On<Pellelor.Business.Sale.Trade.ChangedTradeQty>(d => { asked = true; SetQty(d, "42", 5); }))
@@ -687,6 +689,8 @@ namespace Pellelor.Tests
             // at the dealer's own agio 0.9
             Assert.Equal((2, 0L, 3, 324m), ((int)trade["Order"]["State"], (long)trade["Order"]["SaleOrderId"], (int)trade["Order"]["Qty"], (decimal)trade["Order"]["Amount"]));
             Assert.Equal("休闲鞋", (string)trade["OrderList"].Single()["Commodity"]);
+            // the dealer's balance (what 东方 owes) grows by the unpaid order
+            Assert.Equal(owedBefore + 324m, owes());
         }
     
         [Fact]

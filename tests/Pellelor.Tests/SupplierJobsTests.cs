@@ -417,6 +417,8 @@ namespace Pellelor.Tests
         [Fact]
         public void PaymentToASupplierIsMadeAndFoundInThePaymentQuery()
         {
+            Func<decimal> owed = () => Convert.ToDecimal(new DbCommon().QueryOrganBalance(2, Pellelor.Enums.PellelorOrganType.UpDealer, false).Value);
+            decimal owedBefore = owed();
             var page = new PaymentPage();
             using (Host(page))
             using (var answer = new Answer())
@@ -432,6 +434,8 @@ namespace Pellelor.Tests
             var one = paid.Single(x => x.CompanyId == 2);
             Assert.Equal(500m, one.Amount);
             Assert.Equal(Pellelor.Enums.PellelorOrderState.Made, one.State);
+            // what the shop owes 美雅 falls by the payment
+            Assert.Equal(owedBefore - 500m, owed());
         }
 
         /// <summary>a made purchase order of supplier 1 into depot 2, stored through 007 (its page has its own test)</summary>
@@ -479,6 +483,8 @@ namespace Pellelor.Tests
         public void StockInFromThePurchaseOrderTakesTheBatchPriceFormula()
         {
             long purchaseId = StorePurchaseOrder();
+            Func<decimal> owed = () => Convert.ToDecimal(new DbCommon().QueryOrganBalance(1, Pellelor.Enums.PellelorOrganType.UpDealer, false).Value);
+            decimal owedBefore = owed();
             var page = new StockOrderPage();
             using (Host(page))
             using (var answer = new Answer(FillFormulas))
@@ -513,6 +519,8 @@ namespace Pellelor.Tests
             Assert.Equal(5, one.Qty);
             Assert.Equal(210m, one.Amount);
             Assert.Equal(110m, one.Balance);
+            // the supplier's balance grows by what is left to pay
+            Assert.Equal(owedBefore + 110m, owed());
             // its averages from its lines: retail at the formula's 60 and 120, trade at its 36 and 72, no agio
             Assert.Equal((84m, 1m, 50.4m, 1m), (one.AverageRetailPrice, one.AverageRetailAgio, one.AverageTradePrice, one.AverageTradeAgio));
             // found in the stock-in query page (today's) and opened with Enter
