@@ -261,31 +261,7 @@ namespace Pellelor.Db.Model.Input
                                 // Remembers the voucher's own amount, capped at the eligible
                                 // total, so later passes can take it back out.
                                 this._Domain = Convert.ToDecimal((productpriceTotal > _voucher.Donation ? Math.Abs(_voucher.Donation) : productpriceTotal).ToString("0.00"));
-                                //计算单品优惠
-                                Spread(productpriceList, productpriceList.Sum(x => x.Amount), preferential > 0 ? preferential : afterpreferential);
-                                //用于退款优惠计算
-                                OriginalPreferential = afterpreferential;
-                                //因为上面的计算优惠券不能同时使用
-                                if (this._isusedvoucher && _voucher.Donation < 0)
-                                {
-                                    // A voucher with negative Donation that was already marked
-                                    // used is dropped after this pass. Otherwise it is marked
-                                    // used, so the next pass with the same voucher takes the
-                                    // Preferential - Domain path.
-                                    _isusedvoucher = false;
-                                    _oldvoucher = null;
-                                    _voucher = null;
-                                }
-                                else
-                                {
-                                    _isusedvoucher = true;
-                                    _oldvoucher = _voucher;
-                                }
-                                // Rounding runs after the voucher split so the cents it removes
-                                // come on top of the voucher discount.
-                                if (Round)
-                                    this.CaluteRound();
-
+                                this.TakeVoucher(productpriceList, preferential, afterpreferential);
                                 break;
                             }
                         //分段折扣
@@ -317,24 +293,7 @@ namespace Pellelor.Db.Model.Input
                                 // A negative discounted price is added to the total rather than
                                 // subtracted.
                                 this._Domain = (precent > 0 ? (productpriceTotal) - precent : productpriceTotal + precent);
-                                //计算单品优惠
-                                Spread(productpriceList, productpriceList.Sum(x => x.Amount), preferential > 0 ? preferential : amountpreferential);
-                                //用于退款优惠计算
-                                OriginalPreferential = amountpreferential;
-                                //因为上面的计算优惠券不能同时使用
-                                if (this._isusedvoucher && _voucher.Donation < 0)
-                                {
-                                    _isusedvoucher = false;
-                                    _oldvoucher = null;
-                                    _voucher = null;
-                                }
-                                else
-                                {
-                                    _isusedvoucher = true;
-                                    _oldvoucher = _voucher;
-                                }
-                                if (Round)
-                                    this.CaluteRound();
+                                this.TakeVoucher(productpriceList, preferential, amountpreferential);
                                 break;
                             }
                             this.CalutePreferential(preferential);
@@ -365,6 +324,37 @@ namespace Pellelor.Db.Model.Input
 
             }
             this.CaluteTotal();
+        }
+        /// <summary>
+        /// The voucher's discount taken: spread over its lines (a typed discount instead, where there is one) and kept
+        /// for refunds; the voucher is marked used (a negative one already used is dropped).
+        /// </summary>
+        private void TakeVoucher(IList<RetailOrderListInfo> lines, decimal preferential, decimal voucherPreferential)
+        {
+            //计算单品优惠
+            Spread(lines, lines.Sum(x => x.Amount), preferential > 0 ? preferential : voucherPreferential);
+            //用于退款优惠计算
+            OriginalPreferential = voucherPreferential;
+            //因为上面的计算优惠券不能同时使用
+            if (this._isusedvoucher && _voucher.Donation < 0)
+            {
+                // A voucher with negative Donation that was already marked
+                // used is dropped after this pass. Otherwise it is marked
+                // used, so the next pass with the same voucher takes the
+                // Preferential - Domain path.
+                _isusedvoucher = false;
+                _oldvoucher = null;
+                _voucher = null;
+            }
+            else
+            {
+                _isusedvoucher = true;
+                _oldvoucher = _voucher;
+            }
+            // Rounding runs after the voucher split so the cents it removes
+            // come on top of the voucher discount.
+            if (Round)
+                this.CaluteRound();
         }
         /// <summary>
         /// A line the voucher applies to: one of its classes (the comma-separated ids, compared exactly; all where it
