@@ -398,7 +398,7 @@ namespace Pellelor.Tests
         {
             var page = new DepotPage();
             using (Host(page))
-            using (var answer = new Answer())
+            using (var answer = new Answer(d => { if (d is Pellelor.Form.PrintPreview) Call(d, "butPrint_Click", null, EventArgs.Empty); return false; }))
             {
                 Field<Control>(page, "No").Text = "A1001";
                 Call(page, "butFind_Click", null, EventArgs.Empty);
@@ -411,6 +411,17 @@ namespace Pellelor.Tests
                 Assert.True(new StockOrder().CreateStockOrder(stockIn, false).Succeed);
                 Call(page, "butFind_Click", null, EventArgs.Empty);
                 Assert.Equal(rows.Sum(x => x.Qty) + 5, ((IList<DepotInfo>)Field<GridControl>(page, "gridControl1").DataSource).Sum(x => x.Qty));
+                // 打印 (库存报表): the columns the page passes, each row's figures; no 条码/规格/型号/零售价/批发价 it never fills
+                Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+                Com.Setting.ReportPath.ValidateDefault(Com.User.Company);
+                Com.Setting.Printer.ReportPrinter = "库存测试打印机";
+                var started = DateTime.Now.AddSeconds(-1);
+                Click(page, "bitPrint");
+                var job = new System.IO.DirectoryInfo(System.IO.Path.Combine(PrinterStandIn.PngPrinter.OutputFolder, "库存测试打印机")).GetFiles("Depot-*.txt").Single(x => x.LastWriteTime >= started);
+                var printed = System.IO.File.ReadAllLines(job.FullName).ToList();
+                var shown = (IList<DepotInfo>)Field<GridControl>(page, "gridControl1").DataSource;
+                Assert.Equal(new[] { "库存报表", "货号", "品名", "品牌", "数量" }, printed.Skip(1).Take(5));
+                Assert.Equal(shown.SelectMany(x => new[] { x.No, x.Commodity, x.Band, x.Qty.ToString() }), printed.Skip(6));
             }
         }
 
