@@ -382,6 +382,8 @@ namespace Pellelor.Tests
             Pick(page, "DepotId", "D02");
             Agent(page);
             int before = (int)Stock(2, "A1002").Single()["DepotQty"];
+            Func<decimal> owes = () => Convert.ToDecimal(new DbCommon().QueryOrganBalance(1, Pellelor.Enums.PellelorOrganType.DownDealer, false).Value);
+            decimal owedBefore = owes();
             var scan = Get<Control>(page, "ProductCode");
             using (var answer = new Answerer())
             {
@@ -401,6 +403,8 @@ namespace Pellelor.Tests
             }
 
             Assert.Equal(before + 2, (int)Stock(2, "A1002").Single()["DepotQty"]);
+            // nothing refunded: the whole return comes off what 东方 owes
+            Assert.Equal(owedBefore - (2 * 81m + 40.5m), owes());
             var query = new TradeReturnOrderQueryPage();
             Assert.IsType<TradeReturnOrderPage>(FindAndOpen(query, code));
             // its 成本金额: the lines at their products' purchase prices

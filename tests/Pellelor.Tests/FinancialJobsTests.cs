@@ -321,19 +321,29 @@ namespace Pellelor.Tests
         [Fact]
         public void ReceivableIncreaseAndDecreaseAreMadeAndFound()
         {
+            Func<decimal> owes = () => Convert.ToDecimal(new DbCommon().QueryOrganBalance(1, Pellelor.Enums.PellelorOrganType.DownDealer, false).Value);
+            decimal owedBefore = owes();
             var up = MakeAndFind(new GatheringIncreasePage(), "C001", "东方", null, 80m, new GatheringIncreaseOrderQueryPage(), id => new FinancialManger().OpenGatheringIncreaseOrder(id, false));
             Assert.Equal(80m, (decimal)up.SelectToken("Order.Amount"));
+            // the customer's balance grows by the increase, then falls by the decrease
+            Assert.Equal(owedBefore + 80m, owes());
             var down = MakeAndFind(new GatheringRecreasePage(), "C001", "东方", null, 30m, new GatheringRecreaseOrderQueryPage(), id => new FinancialManger().OpenGatheringRecreaseOrder(id, false));
             Assert.Equal(30m, (decimal)down.SelectToken("Order.Amount"));
+            Assert.Equal(owedBefore + 50m, owes());
         }
 
         [Fact]
         public void PayableIncreaseAndDecreaseAreMadeAndFound()
         {
+            Func<decimal> owed = () => Convert.ToDecimal(new DbCommon().QueryOrganBalance(1, Pellelor.Enums.PellelorOrganType.UpDealer, false).Value);
+            decimal owedBefore = owed();
             var up = MakeAndFind(new PaymentIncreasePage(), "S001", "华兴", null, 60m, new PaymentIncreaseQueryPage(), id => new FinancialManger().OpenPaymentIncreaseOrder(id, false));
             Assert.Equal(60m, (decimal)up.SelectToken("Order.Amount"));
+            // what the shop owes 华兴 grows by the increase, then falls by the decrease
+            Assert.Equal(owedBefore + 60m, owed());
             var down = MakeAndFind(new PaymentRecreasePage(), "S001", "华兴", null, 25m, new PaymentRecreaseOrderQueryPage(), id => new FinancialManger().OpenPaymentRecreaseOrder(id, false));
             Assert.Equal(25m, (decimal)down.SelectToken("Order.Amount"));
+            Assert.Equal(owedBefore + 35m, owed());
         }
 
         [Fact]
