@@ -164,6 +164,7 @@ namespace PellelorServer
                 {
                     return ExpiredReply();
                 }
+                store.User = (string)account["UserName"];
             }
             return store.Run(route, query, body, files);
         }

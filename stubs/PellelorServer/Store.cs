@@ -57,6 +57,8 @@ namespace PellelorServer
         public const string ExpiredCode = "3001";
 
         public readonly string Dir;
+        /// <summary>the UserName of the account whose bearer token made the call (Program.cs): the CreateUser of an order it creates</summary>
+        public string User;
         private readonly Dictionary<string, JArray> tables = new Dictionary<string, JArray>(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<string, DateTime> stamps = new Dictionary<string, DateTime>(StringComparer.OrdinalIgnoreCase);
         private static readonly string[] DateFields = { "Date", "CreateDate", "OrderDate", "CreateDateTime", "MadeDate", "SaleDate" };
@@ -567,6 +569,10 @@ namespace PellelorServer
                 if (head["Date"] == null || head["Date"].Type == JTokenType.Null)
                 {
                     head["Date"] = DateTime.Now;
+                }
+                if (Empty(head["CreateUser"]))
+                {
+                    head["CreateUser"] = User;
                 }
                 // PellelorOrderAction: Draft 0, Made 1, End 2 -> PellelorOrderState Draft 1, Made 2, End 32
                 if (action != null)

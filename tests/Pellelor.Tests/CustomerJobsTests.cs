@@ -427,6 +427,7 @@ namespace Pellelor.Tests
             Assert.Equal(10.0, Convert.ToDouble(saved["Preferential"]));
             Assert.Equal(90.0, Convert.ToDouble(saved["Payment"]));
             Assert.Equal(100.0, Convert.ToDouble(Customer(mobile)["Deposit"]));
+            Assert.Equal("张店长", (string)saved["CreateUser"]);
             Assert.Equal(0, View(page).RowCount);
             // the member looked up again: her one deposit, its amount and date
             Head(page, "StoreId", mobile);
@@ -485,6 +486,8 @@ namespace Pellelor.Tests
             }
             var saved = Rows(new CustomerManager().QueryScoreOrder(new OrderCondition(), false)).Single(x => (string)x["Code"] == code);
             Assert.Equal(300.0, Convert.ToDouble(saved["Score"]));
+            // made by the logged-in 张店长, at 一号门店 and its telephone
+            Assert.Equal(("张店长", "010-00000003"), ((string)saved["CreateUser"], (string)saved["Telephone"]));
             Assert.IsType<ScorePage>(FindAndOpen(new ScoreOrderQueryPage(), code));
 
             var cut = Host(new ScoreRecreaseOrderPage());

@@ -341,9 +341,9 @@ namespace Pellelor.Tests
                 using (form)
                 {
                     var opened = QueryAndOpen<RetaiOriginalPage>(page, tabs, r => ((RetailOrderQueryInfo)r).Amount == 277m);
-                    // the sale's average price and agio: 277 for 3, sold at the full retail price; its 177 cash and 100 by bank
+                    // the sale's average price and agio: 277 for 3, sold at the full retail price; its 177 cash and 100 by bank; made by the logged-in 张店长
                     var row = GridRows(page).Cast<RetailOrderQueryInfo>().Last(r => r.Amount == 277m);
-                    Assert.Equal((92.3333m, 1m, 177m, 100m), (row.AverageRetailPrice, row.AverageRetailAgio, row.CashAmount, row.OtherGathering));
+                    Assert.Equal((92.3333m, 1m, 177m, 100m, "张店长"), (row.AverageRetailPrice, row.AverageRetailAgio, row.CashAmount, row.OtherGathering, row.CreateUser));
                     var lines = GridRows(opened).Cast<RetailOrderListInfo>().ToList();
                     Assert.Equal(new[] { "牛仔裤", "纯棉T恤" }, lines.Select(x => x.Commodity).OrderBy(x => x));
                     Assert.Equal(3, lines.Sum(x => x.Qty));
