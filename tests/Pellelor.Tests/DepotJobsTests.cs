@@ -408,7 +408,7 @@ namespace Pellelor.Tests
         }
     
 
-        /// <summary>A delivery from the depot to the store: a scanned line, retail price 3 and agio 0.9 set by BatchSet on the selection, the quantity raised by repeated scans.</summary>
+        /// <summary>A delivery from the depot to the store: a scanned line, retail price 3 and agio 0.9 set by BatchSet on the selection, the quantity typed in the dialog of the double-clicked line, then raised by a repeated scan.</summary>
         [Fact]
         public void DeliveryOrderWithBatchSetAndQuantityChangeIsMadeAndFound()
         {
@@ -431,9 +431,21 @@ namespace Pellelor.Tests
             var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridView1");
             view.FocusedRowHandle = 0;
             view.SelectAll();
-            bool answered = false;
+            bool answered = false, typed = false;
             using (var answer = new Answerer(form =>
             {
+                if (form is Pellelor.Business.Depot.DeliveryOrder.ChangedQty && !typed)
+                {
+                    // the line's model column (L) typed 3, then 确定
+                    typed = true;
+                    var qtyView = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1");
+                    qtyView.FocusedColumn = qtyView.Columns["L"];
+                    qtyView.ShowEditor();
+                    qtyView.GridControl.Controls.OfType<DataGridView>().Single().EditingControl.Text = "3";
+                    qtyView.CloseEditor();
+                    form.BeginInvoke(new Action(Get<Button>(form, "butOk").PerformClick));
+                    return true;
+                }
                 if (!(form is Pellelor.Business.Depot.Delivery.BatchSet) || answered) return false;
                 answered = true;
                 Get<DevExpress.XtraEditors.CheckEdit>(form, "RetailPriceIndex").Checked = true;
@@ -447,12 +459,15 @@ namespace Pellelor.Tests
                 Call(page, "bitBatchSet_ItemClick");
                 Assert.True(lines[0].RetailPriceIndex == Pellelor.Enums.PellelorRetailPriceType.RetailPrice3, string.Join(";", answer.Messages));
                 Assert.Equal(0.9m, lines[0].RetailAgio);
-                // each repeated scan of the line's code counts one more (up to the stock)
-                for (int i = 0; i < 3; i++)
-                {
-                    scan.Text = "6900000000011";
-                    Call(page, "ProductCode_KeyDown", scan, new KeyEventArgs(Keys.Enter));
-                }
+                // the line double-clicked: the quantity typed in its dialog becomes the line's
+                var dataGrid = grid.Controls.OfType<DataGridView>().Single();
+                var cell = dataGrid.GetCellDisplayRectangle(dataGrid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, 0, false);
+                Call(page, "gridView1_DoubleClick", view, new DevExpress.Utils.DXMouseEventArgs(MouseButtons.Left, 2, cell.X + 2, cell.Y + 2, 0));
+                Assert.True(typed);
+                Assert.Equal(3, lines.Single().Qty);
+                // a repeated scan of the line's code counts one more (up to the stock)
+                scan.Text = "6900000000011";
+                Call(page, "ProductCode_KeyDown", scan, new KeyEventArgs(Keys.Enter));
                 Assert.Equal(4, lines.Single().Qty);
                 // 成本金额 while the order is made: cost price 30 × 4
                 Assert.Equal(120m, lines.Single().CostAmount);

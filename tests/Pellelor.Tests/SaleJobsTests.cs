@@ -673,13 +673,12 @@ namespace Pellelor.Tests
                 Enter(page, "ProductCode", "B2001");
                 var line = GridRows(page).Cast<TradeOrderListInfo>().Single();
                 Assert.Equal((2, 30), (line.Qty, line.OrderQty));
-                // the row double-clicked: the quantity dialog of the product's codes; for a product of one code the page
-                // counts its OK as one unit more (TradePage AddProduct)
+                // the row double-clicked: the quantity typed in the dialog of the product's codes becomes the line's
                 var grid = Field<Control>(page, "gridControl1").Controls.OfType<DataGridView>().Single();
                 var cell = grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, 0, false);
                 Call(page, "gridView1_DoubleClick", Field<object>(page, "gridView1"), new DevExpress.Utils.DXMouseEventArgs(MouseButtons.Left, 2, cell.X + 2, cell.Y + 2, 0));
                 Assert.True(asked);
-                Assert.Equal(3, line.Qty);
+                Assert.Equal(5, line.Qty);
                 Click(page, "bitMade_ItemClick");
                 Assert.Empty(GridRows(page));
                 // the next order takes its own dealer and depot
@@ -687,10 +686,10 @@ namespace Pellelor.Tests
             }
             var trade = LastTrade(before);
             // at the dealer's own agio 0.9
-            Assert.Equal((2, 0L, 3, 324m), ((int)trade["Order"]["State"], (long)trade["Order"]["SaleOrderId"], (int)trade["Order"]["Qty"], (decimal)trade["Order"]["Amount"]));
+            Assert.Equal((2, 0L, 5, 540m), ((int)trade["Order"]["State"], (long)trade["Order"]["SaleOrderId"], (int)trade["Order"]["Qty"], (decimal)trade["Order"]["Amount"]));
             Assert.Equal("休闲鞋", (string)trade["OrderList"].Single()["Commodity"]);
             // the dealer's balance (what 东方 owes) grows by the unpaid order
-            Assert.Equal(owedBefore + 324m, owes());
+            Assert.Equal(owedBefore + 540m, owes());
         }
     
         [Fact]

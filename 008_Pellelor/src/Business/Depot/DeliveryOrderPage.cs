@@ -724,7 +724,7 @@ namespace Pellelor.Business.Depot
         /// <summary>
         /// 添加商品
         /// </summary>
-        private void AddProduct(List<DeliveryOrderListInfo> listinfo, BindingList<DeliveryOrderListInfo> source, List<DeliveryOrderListInfo> responseValues)
+        private void AddProduct(List<DeliveryOrderListInfo> listinfo, BindingList<DeliveryOrderListInfo> source, List<DeliveryOrderListInfo> responseValues, bool fromDialog = false)
         {
             /*选择商品界面判断当前条码的商品是否与源列表项一致,一致则更新一次数量即可。
              * 不一致则需要删除其中多余的项，相同的只需要更新数量即可。
@@ -760,9 +760,9 @@ namespace Pellelor.Business.Depot
                 var old = source.ToList().Find(x => x.ProductCodeId == listinfo.First().ProductCodeId);
                 if (old is not null)
                 {
-                    // When the scan returned several codes, the dialog quantity replaces the row's
-                    // quantity. Otherwise a repeat scan adds one.
-                    if (responseValues.Count > 1)
+                    // When the scan returned several codes, or the row was double-clicked, the
+                    // dialog quantity replaces the row's quantity. Otherwise a repeat scan adds one.
+                    if (responseValues.Count > 1 || fromDialog)
                     {
                         old.Qty = listinfo.First().Qty;
                         return;
@@ -1280,7 +1280,7 @@ namespace Pellelor.Business.Depot
             {
                 return;
             }
-            AddProduct(listinfo, source, value.ListInfo);
+            AddProduct(listinfo, source, value.ListInfo, true);
 
         }
         private void gridView1_SelectionChanged(object sender, DevExpress.Data.SelectionChangedEventArgs e)

@@ -277,7 +277,7 @@ namespace Pellelor.Business.Sale {
             }
         }
 
-        private void AddProduct(List<TradeOrderListInfo> listinfo, BindingList<TradeOrderListInfo> source, List<TradeOrderListInfo> responseValues) {
+        private void AddProduct(List<TradeOrderListInfo> listinfo, BindingList<TradeOrderListInfo> source, List<TradeOrderListInfo> responseValues, bool fromDialog = false) {
             // With several variants, the grid is brought in line with the edited list. Rows of
             // this product that are absent from the list are removed, and the remaining ones are
             // updated in place or added. The Except call relies on the row type's equality, so
@@ -301,10 +301,10 @@ namespace Pellelor.Business.Sale {
             else {
                 TradeOrderListInfo info3 = source.ToList<TradeOrderListInfo>().Find(x => x.ProductCodeId == listinfo.First<TradeOrderListInfo>().ProductCodeId);
                 if (info3 != null) {
-                    // A multi-variant response means the quantity came from the ChangedTradeQty
-                    // dialog and replaces the grid value. A single-variant response is a plain
-                    // scan that adds one unit.
-                    if (responseValues.Count > 1) {
+                    // A multi-variant response or a double-clicked row means the quantity came
+                    // from the ChangedTradeQty dialog and replaces the grid value. Otherwise a
+                    // single-variant response is a plain scan that adds one unit.
+                    if (responseValues.Count > 1 || fromDialog) {
                         info3.Qty = listinfo.First<TradeOrderListInfo>().Qty;
                         info3.Agio = listinfo.First<TradeOrderListInfo>().Agio;
                     }

@@ -301,7 +301,7 @@ namespace Pellelor.Business.Sale
                             var list = ChangedQty(selectInfo.ListInfo, dataSource);
                             if (list != null && list.Any())
                             {
-                                AddProduct(list, dataSource, selectInfo.ListInfo);
+                                AddProduct(list, dataSource, selectInfo.ListInfo, true);
                             }
                         }
                     }
