@@ -679,6 +679,8 @@ namespace Pellelor.Tests
                 Call(page, "gridView1_DoubleClick", Field<object>(page, "gridView1"), new DevExpress.Utils.DXMouseEventArgs(MouseButtons.Left, 2, cell.X + 2, cell.Y + 2, 0));
                 Assert.True(asked);
                 Assert.Equal(5, line.Qty);
+                // 单据金额 follows at once: 5 × 108
+                Assert.Equal(540m, Field<CreateTradeOrder>(page, "_Order").Order.Amount);
                 Click(page, "bitMade_ItemClick");
                 Assert.Empty(GridRows(page));
                 // the next order takes its own dealer and depot

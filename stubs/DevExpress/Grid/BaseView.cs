@@ -235,6 +235,12 @@ namespace DevExpress.XtraGrid.Views.Base
             _item = item;
             _value = value;
             _shown = shown;
+            if (inner is TextBox box)
+            {
+                // the item's MaxLength holds in the cell as in its own editor (the box is shared by the grid's cells)
+                int max = (item as DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)?.MaxLength ?? 0;
+                box.MaxLength = max > 0 ? max : 32767;
+            }
             if (Inner == inner)
             {
                 return;

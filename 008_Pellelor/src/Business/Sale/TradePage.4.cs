@@ -302,6 +302,7 @@ namespace Pellelor.Business.Sale
                             if (list != null && list.Any())
                             {
                                 AddProduct(list, dataSource, selectInfo.ListInfo, true);
+                                CalcAmount();
                             }
                         }
                     }
