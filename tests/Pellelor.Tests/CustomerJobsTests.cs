@@ -443,6 +443,39 @@ namespace Pellelor.Tests
         }
 
         [Fact]
+        public void DepositPaidAllByBankWithTheCashBoxEmptiedIsMade()
+        {
+            var page = Host(new DepositPage());
+            string mobile = Member(9008, 0, 0);
+            Head(page, "StoreId", mobile);
+            string code = Code(page);
+            string shown = null;
+            using (var answer = new Answerer()
+                .On<Pellelor.Business.Customer.Deposit.CustomAmount>(d => { Get<Control>(d, "Amount").Text = "100"; Ok(d); })
+                .On<Pellelor.Business.Common.SelectPaymentMethod>(d =>
+                {
+                    // as a user: the bank row added (as its picker gives it) and 100 typed into it, the cash box emptied (Backspace) and left, OK
+                    Call(d, "CreateSubject", new SubjectSelectInfo { Id = 2, Subject = "银行存款" }, "");
+                    Get<Control>(d, "groupControl1").Controls.OfType<Pellelor.Controls.PellelorControls.Editors.PellelorTextEdit>().Single(x => x.Name != "Payment").Text = "100";
+                    var cash = Get<DevExpress.XtraEditors.BaseEdit>(d, "Payment");
+                    Get<TextBox>(cash, "Box").Text = "";
+                    Call(cash, "CommitText");
+                    shown = cash.Text;
+                    Ok(d);
+                }))
+            {
+                Call(page, "ControlChecked", null, EventArgs.Empty);
+                Call(page, "Subject_ButtonClick");
+                Call(page, "bitMade_ItemClick");
+                Assert.Contains(answer.Messages, m => m.Contains("是否确定制单"));
+            }
+            Assert.Equal("0.00", shown);
+            var saved = Rows(new CustomerManager().QueryDepositOrder(new OrderCondition(), false)).Single(x => (string)x["Code"] == code);
+            Assert.Equal(100.0, Convert.ToDouble(saved["Payment"]));
+            Assert.Equal(100.0, Convert.ToDouble(Customer(mobile)["Deposit"]));
+        }
+
+        [Fact]
         public void DepositDecreaseIsMadeAndFoundAndAnEmptyCardIsRefused()
         {
             var page = Host(new DepositRecreasePage());

@@ -141,7 +141,22 @@ namespace DevExpress.XtraEditors
         public virtual object EditValue
         {
             get { return this.editValue; }
-            set { this.SetEditValue(value, false); }
+            set
+            {
+                bool byUser = this.typing;
+                this.typing = false;
+                this.SetEditValue(value, byUser);
+            }
+        }
+
+        private bool typing;
+
+        /// <summary>Takes the typed value through <see cref="EditValue"/>, so that an override of it applies.</summary>
+        protected internal void SetTypedValue(object value)
+        {
+            this.typing = true;
+            this.EditValue = value;
+            this.typing = false;
         }
 
         /// <summary>Sets the value; <paramref name="byUser"/> leaves the shown text as the user typed it.</summary>
@@ -405,18 +420,20 @@ namespace DevExpress.XtraEditors
             base.OnTextChanged(EventArgs.Empty);
             if (this.settingText) return;
             this.OnTextChangedByUser();
-            if (this.CommitOnTyping) this.SetEditValue(this.ParseText(this.Box.Text), true);
+            if (this.CommitOnTyping) this.SetTypedValue(this.ParseText(this.Box.Text));
         }
 
         protected virtual void OnTextChangedByUser() { }
 
-        /// <summary>Takes the typed text as the value (editors that do not commit on typing).</summary>
+        /// <summary>Takes the typed text as the value (editors that do not commit on typing); an empty box that commits on typing
+        /// has its value set again, so that an override of EditValue gives and shows its empty value (0.00 in an amount box).</summary>
         protected internal void CommitText()
         {
+            if (this.CommitOnTyping && this.Box.Text == "") this.EditValue = this.EditValue;
             if (this.CommitOnTyping || this.Properties.ReadOnly) return;
             string shown = this.GetDisplayText(this.EditValue);
             if (this.Box.Text == shown) return;
-            this.SetEditValue(this.ParseText(this.Box.Text), false);
+            this.EditValue = this.ParseText(this.Box.Text);
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
