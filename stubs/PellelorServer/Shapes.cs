@@ -264,13 +264,14 @@ namespace PellelorServer
         private IEnumerable<JObject> Rows(Route route, string entity)
         {
             string rows = route.Option("rows");
+            var renames = (route.Option("as") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(a => a.Split(':')).ToList();
             if (rows == "stock")
             {
-                return StockRows().Select(r => Named(r, route));
+                // as=Out:In on them too (a 批发单's OrderQty is the depot's stock of the code)
+                return StockRows().Select(r => { renames.ForEach(a => r[a[0]] = r[a[1]]); return Named(r, route); });
             }
             var skus = rows == "lines" ? Skus() : null;
             var priced = route.Option("total") != null ? Skus() : null;
-            var renames = (route.Option("as") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(a => a.Split(':')).ToList();
             var sets = (route.Option("set") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(a => a.Split(':')).ToList();
             var result = new List<JObject>();
             foreach (string one in entity.Split('+'))

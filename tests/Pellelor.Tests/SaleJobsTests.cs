@@ -660,9 +660,20 @@ namespace Pellelor.Tests
             var before = Rows(new SaleManager().QueryTradeOrder(All())).Count;
             Func<decimal> owes = () => Convert.ToDecimal(new DbCommon().QueryOrganBalance(1, PellelorOrganType.DownDealer, false).Value);
             decimal owedBefore = owes();
+            // sandals of two sizes (货号 B2002, trade price 50), 6 of each brought into the depot
+            var sizes = Rows(Pellelor.Helper.PellelorHttpHelper.HttpsPost(PostUrl.PurchaseSellOrder_CreateUpdateProduct(), Com.Token, new { Product = new { ProductId = 0, No = "B2002", Band = "美雅", Commodity = "凉鞋", TradePrice = 50m },
+                SpecsMode = new[] { new { Specs = "黑色", Model = "38" }, new { Specs = "黑色", Model = "39" } } }, false, ContentType.Json)).Select(c => (long)c["ProductCodeId"]).ToList();
+            Assert.True(new StockOrder().CreateStockOrder(new CreateSotckOrder { Order = new Pellelor.Db.Model.Db.StockOrder { UpDealerId = 2, DepartmentId = 2, Qty = 12, State = PellelorOrderState.Made },
+                OrderList = sizes.Select(c => new Pellelor.Db.Model.Db.StockOrderList { ProductCodeId = c, Qty = 6 }).ToList() }, false).Succeed);
             var page = new TradePage();
             bool asked = false;
-            using (new Modals().On<Pellelor.Business.Sale.Trade.ChangedTradeQty>(d => { asked = true; SetQty(d, "42", 5); }))
+            // the shoes' dialog takes 5 (size 42), the sandals' 2 of size 38
+            using (new Modals().On<Pellelor.Business.Sale.Trade.ChangedTradeQty>(d =>
+            {
+                bool shoes = Field<DevExpress.XtraGrid.Views.Grid.GridView>(d, "gridView1").Columns["42"] != null;
+                asked |= shoes;
+                SetQty(d, shoes ? "42" : "38", shoes ? 5 : 2);
+            }))
             using (Host(page))
             {
                 Choose(page, "DownDealerId", "C001");
@@ -681,6 +692,10 @@ namespace Pellelor.Tests
                 Assert.Equal(5, line.Qty);
                 // 单据金额 follows at once: 5 × 108
                 Assert.Equal(540m, Field<CreateTradeOrder>(page, "_Order").Order.Amount);
+                // the sandals' 货号 scanned: the dialog of both sizes, the size typed in it becomes a line (5 × 108 + 2 × 45)
+                Enter(page, "ProductCode", "B2002");
+                Assert.Equal((sizes[0], 2, 6), GridRows(page).Cast<TradeOrderListInfo>().Skip(1).Select(x => (x.ProductCodeId, x.Qty, x.OrderQty)).Single());
+                Assert.Equal(630m, Field<CreateTradeOrder>(page, "_Order").Order.Amount);
                 Click(page, "bitMade_ItemClick");
                 Assert.Empty(GridRows(page));
                 // the next order takes its own dealer and depot
@@ -688,10 +703,10 @@ namespace Pellelor.Tests
             }
             var trade = LastTrade(before);
             // at the dealer's own agio 0.9
-            Assert.Equal((2, 0L, 5, 540m), ((int)trade["Order"]["State"], (long)trade["Order"]["SaleOrderId"], (int)trade["Order"]["Qty"], (decimal)trade["Order"]["Amount"]));
-            Assert.Equal("休闲鞋", (string)trade["OrderList"].Single()["Commodity"]);
+            Assert.Equal((2, 0L, 7, 630m), ((int)trade["Order"]["State"], (long)trade["Order"]["SaleOrderId"], (int)trade["Order"]["Qty"], (decimal)trade["Order"]["Amount"]));
+            Assert.Equal(new[] { "休闲鞋", "凉鞋" }, trade["OrderList"].Select(l => (string)l["Commodity"]));
             // the dealer's balance (what 东方 owes) grows by the unpaid order
-            Assert.Equal(owedBefore + 540m, owes());
+            Assert.Equal(owedBefore + 630m, owes());
         }
     
         [Fact]
