@@ -464,7 +464,8 @@ namespace DevExpress.XtraGrid.Views.Base
             _focusedRowHandle = handle;
             if (moveCell)
             {
-                MoveCurrentCell();
+                // the suite scrolls a focused row into sight, not its focused column: the columns in sight stay (a reset page keeps its first ones)
+                (Grid as GridControl.HostGrid)?.KeepColumns(MoveCurrentCell);
             }
             if (prev != handle)
             {

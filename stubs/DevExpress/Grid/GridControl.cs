@@ -109,9 +109,24 @@ namespace DevExpress.XtraGrid
         }
 
         /// <summary>The DataGridView that shows the rows; keys are also offered to the view.</summary>
-        private class HostGrid : DataGridView
+        internal class HostGrid : DataGridView
         {
             internal GridControl Owner;
+
+            /// <summary>Moves the current cell (move) keeping the columns in sight: Mono's CurrentCell scrolls a partly shown cell whole
+            /// into sight, and its columns follow its horizontal bar only when the bar raises Scroll.</summary>
+            internal void KeepColumns(Action move)
+            {
+                ScrollBar bar = HorizontalScrollBar;
+                int left = bar.Value;
+                move();
+                if (bar.Value != left && left <= bar.Maximum)
+                {
+                    bar.Value = left;
+                    typeof(ScrollBar).GetMethod("OnScroll", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(bar, new object[] { new ScrollEventArgs(ScrollEventType.ThumbPosition, left, ScrollOrientation.HorizontalScroll) });
+                }
+            }
 
             /// <summary>Set when the grid is disabled while its owner stays enabled (an order opened read-only disables the
             /// grid's child controls): the rows stay enabled so that they scroll (scroll bars, wheel), and take no clicks, keys or edits.</summary>
