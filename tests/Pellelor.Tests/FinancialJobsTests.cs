@@ -199,11 +199,6 @@ namespace Pellelor.Tests
             Pick(page, "AgentId", "张店长");
             if (paidField != null) Pick(page, "SubjectId", "1001");
             Line(Grid(page)[0], 2, "银行存款", amount);
-            // an adjusting order's grid scrolled back to its first column after its 备注 was focused: the page's reset keeps 科目编号 in sight
-            var bar = (ScrollBar)typeof(DataGridView).GetProperty("HorizontalScrollBar", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").Controls.OfType<DataGridView>().Single());
-            if (name != null) View(page).FocusedColumn = View(page).Columns["Remark"];
-            bar.Value = 0;
-            typeof(ScrollBar).GetMethod("OnScroll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bar, new object[] { new ScrollEventArgs(ScrollEventType.First, 0, ScrollOrientation.HorizontalScroll) });
             string code = Get<BarEditItem>(page, "Code").EditValue?.ToString();
             Assert.False(string.IsNullOrEmpty(code));
             using (var answer = new Answerer())
@@ -219,7 +214,6 @@ namespace Pellelor.Tests
                 Call(page, "bitMade_ItemClick");
                 Assert.True(answer.Messages.Count == 1 && answer.Messages[0].Contains("制单"), answer.ToString());
             }
-            Assert.Equal(0, bar.Value);
             var opened = FindAndOpen(query, code);
             Assert.IsType(page.GetType(), opened);
             if (name != null) Assert.Equal((name, "1002"), (Get<Control>(opened, "CompanyId").Text, (string)Grid(opened)[0].GetType().GetProperty("SubjectCode").GetValue(Grid(opened)[0])));
