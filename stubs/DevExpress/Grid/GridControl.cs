@@ -156,11 +156,24 @@ namespace DevExpress.XtraGrid
 
             protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
             {
+                // Esc, a dialog key to Mono's grid (it cancels the edit), is the form's first (BaseDialog: 取消)
+                if (keyData == Keys.Escape && IsCurrentCellInEditMode && Owner.ProcessKeyPreview(ref msg))
+                {
+                    return true;
+                }
                 if (Owner != null && !_readOnlyView && Owner.OnGridKey(keyData))
                 {
                     return true;
                 }
                 return base.ProcessCmdKey(ref msg, keyData);
+            }
+
+            /// <summary>Mono's grid keeps a key that its editing box wants (all but arrows) from the form's KeyPreview
+            /// (F1 = 确定 of a dialog): the form sees it first, as it does over the suite's cell editor.</summary>
+            protected override bool ProcessKeyPreview(ref Message m)
+            {
+                return m.Msg == 0x0100 && (EditingControl as IDataGridViewEditingControl)?.EditingControlWantsInputKey((Keys)m.WParam.ToInt32() | ModifierKeys, false) == true
+                    ? Owner.ProcessKeyPreview(ref m) : base.ProcessKeyPreview(ref m);
             }
 
             /// <summary>Mono shows the columns from the one under the horizontal scroll value, and its largest value can fall
