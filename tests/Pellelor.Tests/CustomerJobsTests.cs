@@ -455,14 +455,14 @@ namespace Pellelor.Tests
                 .On<Pellelor.Business.Customer.Deposit.CustomAmount>(d => { Get<Control>(d, "Amount").Text = "100"; Ok(d); })
                 .On<Pellelor.Business.Common.SelectPaymentMethod>(d =>
                 {
-                    // as a user: the bank row added (as its picker gives it) and 100 typed into it, the cash box emptied (Backspace) and left, OK
+                    // as a user: the bank row added (as its picker gives it) and 100 typed into it, the cash box emptied (Backspace), OK by F1 with the cash box still focused
                     Call(d, "CreateSubject", new SubjectSelectInfo { Id = 2, Subject = "银行存款" }, "");
                     Get<Control>(d, "groupControl1").Controls.OfType<Pellelor.Controls.PellelorControls.Editors.PellelorTextEdit>().Single(x => x.Name != "Payment").Text = "100";
                     var cash = Get<DevExpress.XtraEditors.BaseEdit>(d, "Payment");
+                    cash.Focus();
                     Get<TextBox>(cash, "Box").Text = "";
-                    Call(cash, "CommitText");
-                    shown = cash.Text;
                     Ok(d);
+                    shown = cash.Text;
                 }))
             {
                 Call(page, "ControlChecked", null, EventArgs.Empty);

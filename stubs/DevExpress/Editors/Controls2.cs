@@ -92,6 +92,10 @@ namespace DevExpress.XtraEditors
         protected override void OnClick(EventArgs e)
         {
             Form form = this.FindForm();
+            // As .NET's PerformClick (a dialog's F1) validates the active control, the text editor typed in (focus still in it) takes its text first.
+            Control active = form;
+            while (active is ContainerControl container && container.ActiveControl != null) active = container.ActiveControl;
+            if (active?.Parent is TextEdit edit && !edit.Contains(this)) edit.CommitText();
             DialogResult wanted = this.DialogResult;
             if (form == null || !form.Modal || wanted == DialogResult.None || FormDialogResult == null)
             {
