@@ -265,14 +265,14 @@ namespace PellelorServer
         {
             string rows = route.Option("rows");
             var renames = (route.Option("as") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(a => a.Split(':')).ToList();
+            var sets = (route.Option("set") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(a => a.Split(':')).ToList();
             if (rows == "stock")
             {
-                // as=Out:In on them too (a 批发单's OrderQty is the depot's stock of the code)
-                return StockRows().Select(r => { renames.ForEach(a => r[a[0]] = r[a[1]]); return Named(r, route); });
+                // as=Out:In and set=Field:Value on them too (a 批发单's OrderQty is the depot's stock of the code, a 销售订单's products start at Qty 0)
+                return StockRows().Select(r => { renames.ForEach(a => r[a[0]] = r[a[1]]); sets.ForEach(a => r[a[0]] = JToken.Parse(a[1])); return Named(r, route); });
             }
             var skus = rows == "lines" ? Skus() : null;
             var priced = route.Option("total") != null ? Skus() : null;
-            var sets = (route.Option("set") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(a => a.Split(':')).ToList();
             var result = new List<JObject>();
             foreach (string one in entity.Split('+'))
             {
@@ -339,9 +339,9 @@ namespace PellelorServer
 
         /// <summary>group=Keys: one row per group, with sum=Out:[-][Entity.]Field (the sums of one Out add up), count=Out[:Entity] (orders), ratio=Out:A/B and
         /// pull=IdField:Entity.F1+F2; has=Out:Entity.Field tells whether a record of Entity points at the row's Id</summary>
-        private List<JObject> Group(Route route, List<JObject> rows)
+        private List<JObject> Group(Route route, List<JObject> rows, bool grouped = true)
         {
-            string keys = route.Option("group");
+            string keys = grouped ? route.Option("group") : null;
             if (keys != null)
             {
                 List<string[]> Spec(string name) => (route.Option(name) ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(s => s.Split(':')).ToList();

@@ -157,11 +157,12 @@ namespace PellelorServer
                     return Ok(owner == null ? 0 : Head(owner)[route.Options["field"]] ?? 0);
                 case "lists":
                     // several entities in one reply: [rows of the first, rows of the second, ...], each filtered by the call's parameters
+                    // (group= groups the first only: a product a row, then the rows of its codes)
                     if (route.Option("when") != null && Arg(args, route.Option("when")) == null)
                     {
                         return Query(route, route.Entity.Split(',')[0], args, state);
                     }
-                    var listed = new JArray(route.Entity.Split(',').Select(e => ((JObject)Query(route, e, args, state))["Value"]));
+                    var listed = new JArray(route.Entity.Split(',').Select((e, i) => ((JObject)Query(route, e, args, state, i == 0))["Value"]));
                     // a code looked up (find=) that no record has: the failure the pages read as 数据不存在
                     if (route.Option("find") != null && !listed.First().Any())
                     {
@@ -236,7 +237,7 @@ namespace PellelorServer
             return args.Where(a => a.Key.Equals(name, StringComparison.OrdinalIgnoreCase)).Select(a => a.Value?.ToString()).FirstOrDefault();
         }
 
-        private JToken Query(Route route, string entity, List<KeyValuePair<string, JToken>> args, string state)
+        private JToken Query(Route route, string entity, List<KeyValuePair<string, JToken>> args, string state, bool grouped = true)
         {
             var strict = (route.Option("where") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(w => w.Split(':')).ToList();
             // find=param:F1+F2: the row whose F1 or F2 equals the parameter (a scanned code or No)
@@ -264,7 +265,7 @@ namespace PellelorServer
                 .Where(r => route.Option("due") == null || Num(r[route.Option("due")]) > 0)
                 .ToList();
             // opening=: the grouped rows with their opening and closing stock (Psi.cs); balance=: with their opening and closing balance (Capital.cs)
-            rows = route.Option("balance") != null ? Balance(route, entity, args, state, rows) : route.Option("opening") == null ? Group(route, rows) : Opening(route, entity, args, state, rows);
+            rows = route.Option("balance") != null ? Balance(route, entity, args, state, rows) : route.Option("opening") == null ? Group(route, rows, grouped) : Opening(route, entity, args, state, rows);
             Made(route, rows);
             // less=Entity:IdField: each row less what the made orders of Entity from the same IdField took of its ProductCodeId
             // (a sold line less its returns); a row with nothing left is dropped

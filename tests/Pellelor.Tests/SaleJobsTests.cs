@@ -508,12 +508,13 @@ namespace Pellelor.Tests
         }
 
         /// <summary>a sale order made for the dealer 东方 from 中心仓库: 5 T-shirts in the quantity dialog of the scan, 4 in the dialog of a second scan
-        /// (with a deposit: paid by bank, its 收款单 dialog answered by receipt; as a draft: saved, then made from its tile); its id</summary>
-        private static long MakeSaleOrder(decimal deposit = 0, Action<Pellelor.Business.Common.Gathering> receipt = null, bool draft = false)
+        /// (with a deposit: paid by bank, its 收款单 dialog answered by receipt; as a draft: saved, then made from its tile; with slippers: 2 of size 38 of
+        /// slippers of two sizes, scanned by their 货号); its id</summary>
+        private static long MakeSaleOrder(decimal deposit = 0, Action<Pellelor.Business.Common.Gathering> receipt = null, bool draft = false, bool slippers = false)
         {
             var page = new SaleOrderPage();
-            var qtys = new Queue<int>(new[] { 5, 4 });
-            using (new Modals().On<Pellelor.Business.Sale.SaleOrder.ChangedSaleQty>(d => SetQty(d, "L", qtys.Dequeue())).On(receipt ?? (d => d.Close())))
+            var qtys = new Queue<int>(new[] { 5, 4, 2 });
+            using (new Modals().On<Pellelor.Business.Sale.SaleOrder.ChangedSaleQty>(d => SetQty(d, Field<DevExpress.XtraGrid.Views.Grid.GridView>(d, "gridView1").Columns["L"] != null ? "L" : "38", qtys.Dequeue())).On(receipt ?? (d => d.Close())))
             using (Host(page))
             {
                 if (deposit > 0)
@@ -536,6 +537,15 @@ namespace Pellelor.Tests
                 Enter(page, "ProductCode", "A1001");
                 Assert.Equal((4, 180m), (row.Qty, row.Amount));
                 Assert.Same(row, GridRows(page).Single());
+                if (slippers)
+                {
+                    // slippers of two sizes (货号 B2003, trade price 50): their 货号 scanned opens the dialog of both sizes, the 2 of size 38 typed in it become their line
+                    Rows(Pellelor.Helper.PellelorHttpHelper.HttpsPost(PostUrl.PurchaseSellOrder_CreateUpdateProduct(), Com.Token, new { Product = new { ProductId = 0, No = "B2003", Band = "美雅", Commodity = "拖鞋", TradePrice = 50m },
+                        SpecsMode = new[] { new { Specs = "黑色", Model = "38" }, new { Specs = "黑色", Model = "39" } } }, false, ContentType.Json));
+                    Enter(page, "ProductCode", "B2003");
+                    var more = GridRows(page).Cast<SaleOrderProductListInfo>().Last();
+                    Assert.Equal(("B2003", 2, 100m, "38"), (more.No, more.Qty, more.Amount, more.OrderList.Single().Model));
+                }
                 if (draft)
                 {
                     Click(page, "bitSave_ItemClick");
@@ -556,11 +566,11 @@ namespace Pellelor.Tests
         [Fact]
         public void SaleOrderIsMadeWithTheQuantityChangedInItsDialog()
         {
-            var saved = (JArray)Reply(new SaleManager().OpenSaleOrder(MakeSaleOrder()));
-            // the dealer's own agio 0.9 on each line
-            Assert.Equal((2, 4, 162m), ((int)saved[0]["State"], (int)saved[0]["Qty"], (decimal)saved[0]["Amount"]));
+            var saved = (JArray)Reply(new SaleManager().OpenSaleOrder(MakeSaleOrder(slippers: true)));
+            // the dealer's own agio 0.9 on each line: 4 × 40.5 + 2 × 45
+            Assert.Equal((2, 6, 252m), ((int)saved[0]["State"], (int)saved[0]["Qty"], (decimal)saved[0]["Amount"]));
             Assert.Equal("东方商贸", (string)saved[0]["FITMobile"]);
-            Assert.Equal((1L, 4, 40.5m), ((long)saved[2].Single()["ProductCodeId"], (int)saved[2].Single()["Qty"], (decimal)saved[2].Single()["AgioPrice"]));
+            Assert.Equal(new[] { ("L", 4, 40.5m), ("38", 2, 45m) }, saved[2].Select(l => ((string)l["Model"], (int)l["Qty"], (decimal)l["AgioPrice"])));
         }
 
         /// <summary>a sale order saved as a draft and made from its tile: made with the draft's 收货仓库 (一号门店), 销售类型 (新品) and dealer (FITMobile 东方商贸);
