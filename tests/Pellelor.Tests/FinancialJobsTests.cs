@@ -190,7 +190,7 @@ namespace Pellelor.Tests
 
         /// <summary>An order with subject lines: company (if any), department, agent and, for a paid order, the account and the paid sum;
         /// one line of the amount; made (after the refusal of a paid sum short by 10, if given); found through its query page and opened
-        /// there. Returns the order as stored.</summary>
+        /// there, its line showing its 科目编号. Returns the order as stored.</summary>
         private static JObject MakeAndFind(Control page, string company, string name, string paidField, decimal amount, FinancialQueryPage query, Func<long, Pellelor.Web.PellelorResponse> open, string refused = null)
         {
             Host(page);
@@ -216,7 +216,8 @@ namespace Pellelor.Tests
             }
             var opened = FindAndOpen(query, code);
             Assert.IsType(page.GetType(), opened);
-            if (name != null) Assert.Equal((name, "1002"), (Get<Control>(opened, "CompanyId").Text, (string)Grid(opened)[0].GetType().GetProperty("SubjectCode").GetValue(Grid(opened)[0])));
+            if (name != null) Assert.Equal(name, Get<Control>(opened, "CompanyId").Text);
+            Assert.Equal("1002", (string)Grid(opened)[0].GetType().GetProperty("SubjectCode").GetValue(Grid(opened)[0]));
             if (paidField != null) Assert.Equal("库存现金", Get<Control>(opened, "SubjectId").Text);
             var found = Grid(query)[0];
             return Opened(open(Convert.ToInt64(found.GetType().GetProperty("Id").GetValue(found))));

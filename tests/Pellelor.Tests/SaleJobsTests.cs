@@ -428,7 +428,7 @@ namespace Pellelor.Tests
 
         /// <summary>
         /// A sold pair of jeans taken in for repair: the product dialog's reply holds the jeans' two after-sale problems, the
-        /// line takes the second, and the order saved inbound is found in 售后单查询 with that problem.
+        /// line takes the second, and the order saved inbound is found in 售后单查询 (数量 1) with that problem.
         /// </summary>
         [Fact]
         public void SupportOrderOfASoldProductIsSavedWithOneOfItsProblems()
@@ -470,7 +470,10 @@ namespace Pellelor.Tests
             }
             var saved = Rows(new SaleManager().QuerySupportOrder(All())).Last();
             Assert.True((bool)saved["InWarranty"]);
-            var opened = FindAndOpen<SupportPage>(new SupportOrderQueryPage(), (long)saved["Id"]);
+            var query = new SupportOrderQueryPage();
+            var opened = FindAndOpen<SupportPage>(query, (long)saved["Id"]);
+            // its row counts the one pair taken in
+            Assert.Equal(1, GridRows(query).Cast<SupportOrderQueryInfo>().Single(r => r.Id == (long)saved["Id"]).Qty);
             var line = GridRows(opened).Cast<SupportOrderListInfo>().Single();
             Assert.Equal((2L, 4, "开线"), (line.ProductCodeId, line.SystemSupportProblemId, line.SupportProblem));
             Assert.Equal(Shop.Department, Field<Control>(opened, "ActionDepartmentId").Text);
