@@ -239,8 +239,10 @@ namespace PellelorServer
         private JToken Query(Route route, string entity, List<KeyValuePair<string, JToken>> args, string state)
         {
             var strict = (route.Option("where") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(w => w.Split(':')).ToList();
-            // find=param:F1+F2: the row whose F1 or F2 equals the parameter (a scanned code or No)
+            // find=param:F1+F2[:lines]: the row whose F1 or F2 equals the parameter (a scanned code or No); :lines, or one of its record's lines
+            // (an order whose lines carry that product No or barcode)
             string[] find = route.Option("find")?.Split(':');
+            var skus = find?.Length > 2 ? Skus() : null;
             string sought = find == null ? null : Arg(args, find[0]);
             if (find != null)
             {
@@ -257,7 +259,8 @@ namespace PellelorServer
                 .Where(r => string.IsNullOrEmpty(like) || r.Properties().Any(p => (p.Value.Type == JTokenType.String || p.Name == "Code") && p.Value.ToString().IndexOf(like.Trim(), StringComparison.OrdinalIgnoreCase) >= 0)
                     // a 工号 kept as a number (WorkId 4 of an edited staff member) is found by its typed 0004 too
                     || Same(r["WorkId"], like.Trim()))
-                .Where(r => string.IsNullOrEmpty(sought) || find[1].Split('+').Any(f => string.Equals(r[f]?.ToString(), sought, StringComparison.OrdinalIgnoreCase)))
+                .Where(r => string.IsNullOrEmpty(sought) || new[] { r }.Concat(skus == null ? new JObject[0] : (Lines(Find((string)r["_src"], (long?)r["Id"] ?? 0) ?? new JObject()) ?? new JArray()).OfType<JObject>().Select(l => Line(l, skus)))
+                    .Any(o => find[1].Split('+').Any(f => string.Equals(o[f]?.ToString(), sought, StringComparison.OrdinalIgnoreCase))))
                 .Where(r => args.All(a => strict.Any(w => w[1].Equals(a.Key, StringComparison.OrdinalIgnoreCase)) || Matches(r, a.Key, a.Value)))
                 .Where(r => state == null || HasState(r, int.Parse(state)))
                 .Where(r => route.Option("none") == null || Empty(r[route.Option("none")]))

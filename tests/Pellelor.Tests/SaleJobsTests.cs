@@ -340,6 +340,11 @@ namespace Pellelor.Tests
                 var tabs = HostInTab(page, out Form form);
                 using (form)
                 {
+                    // found by the 商品货号 of one of its lines (the T-shirt A1001); a product it lacks finds it not
+                    Field<Control>(page, "No").Text = "B2001";
+                    Call(page, "butQuery_Click", null, EventArgs.Empty);
+                    Assert.DoesNotContain(GridRows(page).Cast<RetailOrderQueryInfo>(), r => r.Amount == 277m);
+                    Field<Control>(page, "No").Text = "A1001";
                     var opened = QueryAndOpen<RetaiOriginalPage>(page, tabs, r => ((RetailOrderQueryInfo)r).Amount == 277m);
                     // the sale's average price and agio: 277 for 3, sold at the full retail price; its 177 cash and 100 by bank; made by the logged-in 张店长
                     var row = GridRows(page).Cast<RetailOrderQueryInfo>().Last(r => r.Amount == 277m);
@@ -376,8 +381,9 @@ namespace Pellelor.Tests
         private static void ReturnOneShirt()
         {
             var page = new RetailReturnPage();
+            var cash = new Queue<string>(new[] { "0.00", "69" });
             using (new Modals().On<Pellelor.Business.Sale.Support.AddProduct>(d => Pick(d, r => ((ReturnRetailOrderListInfo)r).Commodity == "纯棉T恤" && ((ReturnRetailOrderListInfo)r).Qty == 2))
-                .On<SelectPaymentMethod>(d => { Field<Control>(d, "Payment").Text = "69"; Field<Button>(d, "butOk").PerformClick(); }))
+                .On<SelectPaymentMethod>(d => { Field<Control>(d, "Payment").Text = cash.Dequeue(); Field<Button>(d, "butOk").PerformClick(); }))
             using (Host(page))
             {
                 Edit(page, "DepartmentId").Value = Shop;
@@ -387,7 +393,9 @@ namespace Pellelor.Tests
                 Assert.Equal(1, line.Qty);
                 Assert.Equal(2, line.SourceQty);
                 Assert.Equal(69m, line.Amount);
-                // the refund method: the button of the (read-only) 退款方式 box opens its picker, 69 in cash
+                // the refund method: the button of the (read-only) 退款方式 box opens its picker; closed paying nothing it names no method, then 69 in cash
+                AllControls(Edit(page, "SubjectId")).OfType<Button>().Single().PerformClick();
+                Assert.Equal("", Edit(page, "SubjectId").Text);
                 AllControls(Edit(page, "SubjectId")).OfType<Button>().Single().PerformClick();
                 Assert.Equal("现金", Edit(page, "SubjectId").Text);
                 Click(page, "bitRefund_ItemClick");

@@ -534,15 +534,17 @@ namespace Pellelor.Tests
             Assert.Equal(owedBefore + 110m, owed());
             // its averages from its lines: retail at the formula's 60 and 120, trade at its 36 and 72, no agio
             Assert.Equal((84m, 1m, 50.4m, 1m), (one.AverageRetailPrice, one.AverageRetailAgio, one.AverageTradePrice, one.AverageTradeAgio));
-            // found in the stock-in query page (today's) and opened with Enter
+            // found in the stock-in query page (today's) by the 商品货号 of one of its lines, and opened with Enter
             var query = new StockOrderQueryPage();
             var tabs = HostInTab(query);
             using (tabs.FindForm())
             using (var answer = new Answer())
             {
-                Field<Control>(query, "No").Text = one.Code;
+                Field<Control>(query, "No").Text = "A1002";
                 Call(query, "butQuery_Click", null, EventArgs.Empty);
-                Assert.True(((IList)Field<GridControl>(query, "gridControl1").DataSource)?.Count == 1, string.Join("|", answer.Texts));
+                int index = ((IList)Field<GridControl>(query, "gridControl1").DataSource)?.Cast<StockOrderQueryInfo>().ToList().FindIndex(r => r.Id == one.Id) ?? -1;
+                Assert.True(index >= 0, string.Join("|", answer.Texts));
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(query, "gridView1").FocusedRowHandle = index;
                 Call(query, "gridView1_KeyDown", null, new KeyEventArgs(Keys.Return));
                 Assert.Equal(5, LineQty(Opened<StockOrderPage>(tabs)));
             }

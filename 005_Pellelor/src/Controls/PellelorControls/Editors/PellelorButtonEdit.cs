@@ -69,7 +69,7 @@ namespace Pellelor.Controls.PellelorControls.Editors
         protected object _Value;
         /// <summary>
         /// Setting an object shows its text field (an object without text keeps the text the page set) and takes
-        /// its id field as Id; null clears both.
+        /// its id field as Id; null clears both, and an empty list (支付方式 closed paying nothing) shows no text.
         /// </summary>
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -82,8 +82,9 @@ namespace Pellelor.Controls.PellelorControls.Editors
                 _SettingValue = true;
                 try
                 {
-                    var text = value == null ? "" : TextOf(value);
-                    if (value == null || text != "")
+                    var empty = value == null || value is System.Collections.ICollection list && list.Count == 0;
+                    var text = empty ? "" : TextOf(value);
+                    if (empty || text != "")
                     {
                         Text = text;
                     }
