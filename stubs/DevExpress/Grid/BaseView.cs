@@ -266,6 +266,10 @@ namespace DevExpress.XtraGrid.Views.Base
 
         private void Inner_KeyPress(object sender, KeyPressEventArgs e)
         {
+            // a numeric item's cell (a numeric mask, or Number's digits mask) takes no letters, as the suite's masked cell editor
+            var mask = (_item as DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)?.Mask;
+            e.Handled |= !char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && (mask?.MaskType == DevExpress.XtraEditors.Mask.MaskType.Numeric && ".-,".IndexOf(e.KeyChar) < 0
+                || mask?.MaskType == DevExpress.XtraEditors.Mask.MaskType.RegEx && mask.EditMask == "\\d+");
             OnKeyPress(e);
             if (!e.Handled)
             {

@@ -166,7 +166,15 @@ namespace DevExpress.XtraGrid
             /// <summary>Tab and typed keys reach the grid here, not through WndProc: a read-only view takes none.</summary>
             protected override bool ProcessDialogKey(Keys keyData)
             {
-                return !_readOnlyView && base.ProcessDialogKey(keyData);
+                bool editing = IsCurrentCellInEditMode;
+                bool done = !_readOnlyView && base.ProcessDialogKey(keyData);
+                // Mono's CancelEdit (Esc) takes away the editing box with the focus in it and raises no CellEndEdit: end it as EndEdit does
+                if (keyData == Keys.Escape && editing && !IsCurrentCellInEditMode)
+                {
+                    OnCellEndEdit(new DataGridViewCellEventArgs(CurrentCell.ColumnIndex, CurrentCell.RowIndex));
+                    Focus();
+                }
+                return done;
             }
 
             protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
