@@ -350,7 +350,7 @@ namespace DevExpress.XtraEditors
             this.FocusTarget = this.Box;
             this.Forward(this.Box);
             this.Box.TextChanged += (s, e) => this.OnBoxTextChanged();
-            this.Box.KeyPress += (s, e) => this.FilterMaskKey(e);
+            this.Box.KeyPress += (s, e) => FilterMaskKey(this.Properties.Mask, e);
             this.Box.Leave += (s, e) => this.CommitText();
             this.Box.ContextMenuStrip = this.CreateTextMenu();
             this.Size = new Size(100, 20);
@@ -442,9 +442,10 @@ namespace DevExpress.XtraEditors
             base.OnKeyDown(e);
         }
 
-        private void FilterMaskKey(KeyPressEventArgs e)
+        /// <summary>A numeric mask takes digits, '.', '-' and ',' only (in a grid cell too).</summary>
+        internal static void FilterMaskKey(MaskProperties mask, KeyPressEventArgs e)
         {
-            if (this.Properties.Mask.MaskType != MaskType.Numeric || char.IsControl(e.KeyChar)) return;
+            if (mask.MaskType != MaskType.Numeric || char.IsControl(e.KeyChar)) return;
             if (!char.IsDigit(e.KeyChar) && e.KeyChar != '.' && e.KeyChar != '-' && e.KeyChar != ',') e.Handled = true;
         }
 

@@ -268,8 +268,11 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             // a numeric item's cell (a numeric mask, or Number's digits mask) takes no letters, as the suite's masked cell editor
             var mask = (_item as DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)?.Mask;
-            e.Handled |= !char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && (mask?.MaskType == DevExpress.XtraEditors.Mask.MaskType.Numeric && ".-,".IndexOf(e.KeyChar) < 0
-                || mask?.MaskType == DevExpress.XtraEditors.Mask.MaskType.RegEx && mask.EditMask == "\\d+");
+            if (mask != null)
+            {
+                DevExpress.XtraEditors.TextEdit.FilterMaskKey(mask, e);
+                e.Handled |= mask.MaskType == DevExpress.XtraEditors.Mask.MaskType.RegEx && mask.EditMask == "\\d+" && !char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar);
+            }
             OnKeyPress(e);
             if (!e.Handled)
             {
