@@ -321,14 +321,21 @@ namespace PellelorServer
                             (item?.Properties().Where(p => l[p.Name] == null).ToList() ?? new List<JProperty>()).ForEach(p => line[p.Name] = p.Value);
                             return line;
                         }
-                        foreach (string[] t in skus == null ? (route.Option("total") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Split(':', '*')) : new string[0][])
+                        // (rows=lines: over the row's own line, a sold line's amount at the full retail price)
+                        foreach (string[] t in (route.Option("total") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Split(':', '*')))
                         {
-                            row[t[0]] = N((Lines(record) ?? new JArray()).OfType<JObject>().Select(Priced).Sum(l => t.Skip(1).Aggregate(1m, (n, f) => n * Num(l[f]))));
+                            row[t[0]] = N((skus == null ? (Lines(record) ?? new JArray()).OfType<JObject>() : new[] { row }).Select(Priced).Sum(l => t.Skip(1).Aggregate(1m, (n, f) => n * Num(l[f]))));
                         }
                         // paid=Out:N+N: Out is the sum of the record's payment lines (SubjectList) of those SubjectIds, -N+N: of none of them (a retail order's cash and other gathering)
                         foreach (string[] p in skus == null ? (route.Option("paid") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Split(':')) : new string[0][])
                         {
                             row[p[0]] = N((record["SubjectList"] as JArray ?? new JArray()).OfType<JObject>().Where(l => p[1].TrimStart('-').Split('+').Contains(l["SubjectId"]?.ToString()) != p[1].StartsWith("-")).Sum(l => Num(l["Amount"])));
+                        }
+                        // over=Out:Field: Out is how far Field is below 0 (a stock-in's Balance: what was paid beyond what was owed), else 0
+                        string[] over = route.Option("over")?.Split(':');
+                        if (over != null)
+                        {
+                            row[over[0]] = N(Math.Max(0, -Num(row[over[1]])));
                         }
                         result.Add(row);
                     }

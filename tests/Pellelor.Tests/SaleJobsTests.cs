@@ -419,6 +419,8 @@ namespace Pellelor.Tests
             Assert.Contains("实付金额：-69.00", ticket);
             var list = Rows(new SaleManager().QueryRetailReturnOrder(All()));
             Assert.Equal(before + 1, list.Count);
+            // 零售退货单查询: the 69 refunded in cash, nothing by other means or 储值
+            Assert.Equal((69m, 0m, 0m), ((decimal)list.Last()["CashAmount"], (decimal)list.Last()["OtherGathering"], (decimal)list.Last()["Deposit"]));
             var saved = Reply(new SaleManager().OpenRetailReturnOrder((long)list.Last()["Id"]));
             Assert.Equal(69m, (decimal)saved["Order"]["Amount"]);
             Assert.Equal(69m, (decimal)saved["Order"]["Payment"]);
@@ -838,6 +840,8 @@ namespace Pellelor.Tests
             Assert.Equal((shirt.RetailQty, shirt.ReturnQty + 1), (after.RetailQty, after.ReturnQty));
             Assert.Equal(shirt.ReturnAmount + 69m, after.ReturnAmount);
             Assert.True(after.RetailQty >= 2);
+            // 平均零售折扣: the sales' amount over their amount at the shirt's retail price 69
+            Assert.Equal(Math.Round(after.RetailAmount / (after.RetailQty * 69m), 4), after.AverageRetailAgio);
         }
 
         [Fact]

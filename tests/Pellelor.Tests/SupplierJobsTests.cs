@@ -522,16 +522,21 @@ namespace Pellelor.Tests
                 // the deposit is the advance: nothing paid yet on the stock-in
                 var order = Field<CreateSotckOrder>(page, "_CreateStockOrder").Order;
                 Assert.Equal(new[] { 0m, 100m }, new[] { order.Payment, order.Advance });
+                // 150 paid by bank on top of it: 40 beyond the 210 owed, saved once the page's question is answered Yes
+                Field<Control>(page, "Payment").Text = "150";
+                Choose(page, "SubjectId", "1002");
                 Click(page, "bitMade");
+                Assert.Contains(answer.Texts, x => x.Contains("大于应付金额"));
                 Assert.Empty(tiles.Groups[0].Items.OfType<PellelorTileItem>().Where(x => x.OrderId == purchaseId));
             }
             var stocked = new PurchaseManager().QueryStockOrder(new OrderCondition(), false).Value.deserializeObject<List<StockOrderQueryInfo>>();
             var one = stocked.Last();
             Assert.Equal(5, one.Qty);
             Assert.Equal(210m, one.Amount);
-            Assert.Equal(110m, one.Balance);
-            // the supplier's balance grows by what is left to pay
-            Assert.Equal(owedBefore + 110m, owed());
+            // 余额 -40, the 40 paid beyond as 多付款
+            Assert.Equal((-40m, 40m), (one.Balance, one.OverPayment));
+            // the supplier's balance moves by what is left to pay
+            Assert.Equal(owedBefore - 40m, owed());
             // its averages from its lines: retail at the formula's 60 and 120, trade at its 36 and 72, no agio
             Assert.Equal((84m, 1m, 50.4m, 1m), (one.AverageRetailPrice, one.AverageRetailAgio, one.AverageTradePrice, one.AverageTradeAgio));
             // found in the stock-in query page (today's) by the 商品货号 of one of its lines, and opened with Enter
