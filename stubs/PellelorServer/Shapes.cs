@@ -339,14 +339,15 @@ namespace PellelorServer
 
         /// <summary>group=Keys: one row per group, with sum=Out:[-][Entity.]Field (the sums of one Out add up), count=Out[:Entity] (orders), ratio=Out:A/B and
         /// pull=IdField:Entity.F1+F2; has=Out:Entity.Field tells whether a record of Entity points at the row's Id</summary>
-        private List<JObject> Group(Route route, List<JObject> rows, bool grouped = true)
+        private List<JObject> Group(Route route, List<JObject> rows, bool grouped = true, List<KeyValuePair<string, JToken>> args = null)
         {
-            string keys = grouped ? route.Option("group") : null;
+            // group=param:N=Keys,..: the keys picked by the call's parameter (the 汇总方式 of 集中补货), keys of one choice joined by +
+            string keys = grouped && route.Option("group") != null ? EntityOf(route.Option("group"), args) : null;
             if (keys != null)
             {
                 List<string[]> Spec(string name) => (route.Option(name) ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(s => s.Split(':')).ToList();
                 bool From(JObject row, string[] field) => field.Length < 2 || (string)row["_src"] == field[0];
-                rows = rows.GroupBy(r => string.Join("|", keys.Split(',').Select(k => r[k]?.ToString()))).Select(g =>
+                rows = rows.GroupBy(r => string.Join("|", keys.Split(',', '+').Select(k => r[k]?.ToString()))).Select(g =>
                 {
                     var row = (JObject)g.First().DeepClone();
                     foreach (var sum in Spec("sum").GroupBy(s => s[0]))

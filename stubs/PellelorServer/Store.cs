@@ -18,9 +18,10 @@ namespace PellelorServer
         public string Action;
         public string Entity;
         public Dictionary<string, string> Options = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-        /// <summary>"join Stem:Entity.Field" lines and the "stock Entity:DepotField:+|-" line of routes.txt</summary>
+        /// <summary>"join Stem:Entity.Field" lines, the "stock Entity:DepotField:+|-" and "sales Entity:DepotField:[-]Prefix" lines of routes.txt</summary>
         public static readonly List<string> Joins = new List<string>();
         public static readonly List<string> Stock = new List<string>();
+        public static readonly List<string> Sales = new List<string>();
 
         public string Option(string name) => Options.TryGetValue(name, out string value) ? value : null;
 
@@ -34,9 +35,9 @@ namespace PellelorServer
                 {
                     continue;
                 }
-                if (cells[0] == "join" || cells[0] == "stock")
+                if (cells[0] == "join" || cells[0] == "stock" || cells[0] == "sales")
                 {
-                    (cells[0] == "join" ? Joins : Stock).AddRange(cells.Skip(1));
+                    (cells[0] == "join" ? Joins : cells[0] == "stock" ? Stock : Sales).AddRange(cells.Skip(1));
                     continue;
                 }
                 var route = new Route { Path = cells[0], Action = cells[1], Entity = cells[2] };
@@ -268,7 +269,10 @@ namespace PellelorServer
                 .Where(r => route.Option("due") == null || Num(r[route.Option("due")]) > 0)
                 .ToList();
             // opening=: the grouped rows with their opening and closing stock (Psi.cs); balance=: with their opening and closing balance (Capital.cs)
-            rows = route.Option("balance") != null ? Balance(route, entity, args, state, rows) : route.Option("opening") == null ? Group(route, rows, grouped) : Opening(route, entity, args, state, rows);
+            // sales=: each row with its depot's sales of its code; after grouping, the rows sold less than the least asked left out (Sales.cs)
+            Sales(route, args, rows);
+            rows = route.Option("balance") != null ? Balance(route, entity, args, state, rows) : route.Option("opening") == null ? Group(route, rows, grouped, args) : Opening(route, entity, args, state, rows);
+            rows = Sold(route, args, rows);
             Made(route, rows);
             // less=Entity:IdField: each row less what the made orders of Entity from the same IdField took of its ProductCodeId
             // (a sold line less its returns); a row with nothing left is dropped

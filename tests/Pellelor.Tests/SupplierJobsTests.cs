@@ -422,6 +422,19 @@ namespace Pellelor.Tests
                 var shown = (IList<DepotInfo>)Field<GridControl>(page, "gridControl1").DataSource;
                 Assert.Equal(new[] { "库存报表", "货号", "品名", "品牌", "数量" }, printed.Skip(1).Take(5));
                 Assert.Equal(shown.SelectMany(x => new[] { x.No, x.Commodity, x.Band, x.Qty.ToString() }), printed.Skip(6));
+                // 零售/批发 columns: at 总店, 3 sold retail at 9折 less 1 returned, 4 by 批发单 at 8折; all depots take them too
+                void Post(string url, object order) => Assert.True(Pellelor.Helper.PellelorHttpHelper.HttpsPost(url, Com.Token, order, false, Pellelor.Enums.ContentType.Json).Succeed);
+                Post(PostUrl.RetailOrder_CreateRetailOrder(), new { Order = new { DepartmentId = 1 }, OrderList = new[] { new { ProductCodeId = 1, Qty = 3, RetailPrice = 69m, RetailAgio = 0.9m, Amount = 186.3m } } });
+                Post(PostUrl.RetailReturnOrder_UpdateOrder(), new { Order = new { DepartmentId = 1 }, OrderList = new[] { new { ProductCodeId = 1, Qty = 1, RetailPrice = 69m, RetailAgio = 0.9m, Amount = 62.1m } } });
+                Post(PostUrl.TradeOrder_CreateOrder(), new { Order = new { SendDepartmentId = 1 }, OrderList = new[] { new { ProductCodeId = 1, Qty = 4, TradePrice = 45m, TradeAgio = 0.8m } } });
+                Call(page, "butFind_Click", null, EventArgs.Empty);
+                var all = ((IList<DepotInfo>)Field<GridControl>(page, "gridControl1").DataSource).Single();
+                Assert.Equal((shown.Single().RetailSaleQty + 2, shown.Single().TradeAmount + 144m), (all.RetailSaleQty, all.TradeAmount));
+                Field<DevExpress.XtraEditors.BaseEdit>(page, "StockId").EditValue = 1;
+                Call(page, "butFind_Click", null, EventArgs.Empty);
+                var row = ((IList<DepotInfo>)Field<GridControl>(page, "gridControl1").DataSource).Single();
+                Assert.Equal((2, 124.2m, 62.1m, 0.9m), (row.RetailSaleQty, row.RetailAmount, row.AvgRetailPrice, row.AvgRetailAgio));
+                Assert.Equal((4, 144m, 36m, 0.8m), (row.TradeSaleQty, row.TradeAmount, row.AvgTradePrice, row.AvgTradeAgio));
             }
         }
 
@@ -703,6 +716,12 @@ namespace Pellelor.Tests
                 Field<DevExpress.XtraEditors.BaseEdit>(page, "BeginCreateDate").EditValue = DateTime.Today.AddYears(-3);
                 Field<DevExpress.XtraEditors.BaseEdit>(page, "EndCreateDate").EditValue = DateTime.Today;
                 Field<Control>(page, "SaleQty").Text = "0";
+                // 销售日期 a day of the past: 2 × A1002 sold retail at 中心仓库 that day, 1 by 批发单
+                var day = new DateTime(2020, 6, 1);
+                Assert.True(Pellelor.Helper.PellelorHttpHelper.HttpsPost(PostUrl.RetailOrder_CreateRetailOrder(), Com.Token, new { Order = new { DepartmentId = 2, Date = day }, OrderList = new[] { new { ProductCodeId = 2, Qty = 2, Amount = 278m } } }, false, Pellelor.Enums.ContentType.Json).Succeed);
+                Assert.True(Pellelor.Helper.PellelorHttpHelper.HttpsPost(PostUrl.TradeOrder_CreateOrder(), Com.Token, new { Order = new { SendDepartmentId = 2, Date = day }, OrderList = new[] { new { ProductCodeId = 2, Qty = 1, TradePrice = 90m } } }, false, Pellelor.Enums.ContentType.Json).Succeed);
+                Field<DevExpress.XtraEditors.BaseEdit>(page, "BeginSaleDate").EditValue = day;
+                Field<DevExpress.XtraEditors.BaseEdit>(page, "EndSaleDate").EditValue = day;
                 Call(page, "bitAdd_ItemClick", null, null);
                 Until(() => ((IList)Field<GridControl>(page, "gridControl1").DataSource).Count > 0);
                 Assert.Equal("美雅", ((IList<ReplenishListInfo>)Field<GridControl>(page, "gridControl1").DataSource).Single().UpDealer);
@@ -714,6 +733,20 @@ namespace Pellelor.Tests
                 }
                 var rows = (IList<ReplenishListInfo>)Field<GridControl>(page, "gridControl1").DataSource;
                 Assert.Equal(new[] { 1, 2 }, rows.Select(x => x.UpDealerId).OrderBy(x => x));
+                // 零售数量/批发数量 of that day, 库存数量 the depot's stock now (as 库存's detail shows it)
+                var stockNow = new Pellelor.Db.Data.Depot().QueryDepotQty(2, false).Value.deserializeObject<List<Pellelor.Business.Depot.DepotList.DepotQtyRow>>().Single(x => x.Department == "中心仓库").DepotQty;
+                var jeans = rows.Single(x => x.No == "A1002");
+                Assert.Equal((2, 1, stockNow), (jeans.RetailSaleQty, jeans.TradeSaleQty, jeans.DepotQty));
+                // 销售量 4: A1002, sold 3 that day, is left out; 3: it is generated again (its line one more)
+                productClass.EditValue = 1;
+                Field<Control>(page, "SaleQty").Text = "4";
+                Call(page, "butCreate_Click", null, EventArgs.Empty);
+                Assert.Contains("没有查询到相关数据", answer.Texts.Last());
+                answer.Texts.RemoveAt(answer.Texts.Count - 1);
+                Field<Control>(page, "SaleQty").Text = "3";
+                Call(page, "butCreate_Click", null, EventArgs.Empty);
+                Assert.Equal(2, jeans.Qty);
+                Field<Control>(page, "SaleQty").Text = "0";
                 Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridView1").SelectAll();
                 Click(page, "bitBatchUpdate");
                 Assert.All(rows, x => Assert.Equal(4, x.Qty));
