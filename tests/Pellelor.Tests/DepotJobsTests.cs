@@ -515,6 +515,17 @@ namespace Pellelor.Tests
             int depot = (int)Stock(2, "B2001").Single()["DepotQty"], store = (int)Stock(3, "B2001").Single()["DepotQty"], storeA = (int)Stock(3, "A1002").Single()["DepotQty"];
             var lines = AddProducts(page, "bitAdd_ItemClick", "服装", "鞋").Cast<RequisitionOrderListInfo>().ToList();
             Assert.Equal(new[] { "A1002:" + Stock(2, "A1002").Single()["DepotQty"], "B2001:" + depot }, lines.Select(x => x.No + ":" + x.DepotQty).OrderBy(x => x));
+            // a 数量 cell edited, Esc ends the edit; edited again and left for 备注: 备注 takes the focus (the keys)
+            var grid = Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").Controls.OfType<DataGridView>().Single();
+            var remark = Get<Control>(page, "Remark").Controls.OfType<TextBox>().Single();
+            grid.Focus();
+            grid.CurrentCell = grid[grid.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "数量").Index, 0];
+            Assert.True(grid.BeginEdit(true));
+            Call(grid, "ProcessDialogKey", Keys.Escape);
+            Assert.False(grid.IsCurrentCellInEditMode);
+            Assert.True(grid.BeginEdit(true) && grid.EditingControl.Focused);
+            remark.Focus();
+            Assert.True(remark.Focused);
             using (new Answerer())
             {
                 Call(page, "bitMade_ItemClick");

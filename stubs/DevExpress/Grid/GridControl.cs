@@ -177,6 +177,25 @@ namespace DevExpress.XtraGrid
                 return done;
             }
 
+            /// <summary>Set while the focus leaves the grid: Mono ends the edit then and removes the focused editing box, upon which
+            /// the grid's container selects the grid, taking the active control from the box being clicked (which gets no focus).</summary>
+            private bool _leaving;
+
+            protected override void OnLeave(EventArgs e)
+            {
+                _leaving = true;
+                base.OnLeave(e);
+                _leaving = false;
+            }
+
+            protected override void Select(bool directed, bool forward)
+            {
+                if (!_leaving)
+                {
+                    base.Select(directed, forward);
+                }
+            }
+
             protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
             {
                 // Esc, a dialog key to Mono's grid (it cancels the edit), is the form's first (BaseDialog: 取消)
