@@ -306,6 +306,12 @@ namespace PellelorServer
                                 row[f] = pulled?[f] ?? "";
                             }
                         }
+                        // paid=[Entity.]Out:N+N: Out is the sum of the record's payment lines (SubjectList) of those SubjectIds, -N+N: of none of them (a retail order's cash and other gathering);
+                        // Entity.Out: on the rows of that entity only (a member's 储值 paid by a retail sale), before as= can take it
+                        foreach (string[] p in skus == null ? (route.Option("paid") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Split(':')).Where(x => !x[0].Contains(".") || x[0].StartsWith(one + ".")) : new string[0][])
+                        {
+                            row[p[0].Substring(p[0].IndexOf('.') + 1)] = N((record["SubjectList"] as JArray ?? new JArray()).OfType<JObject>().Where(l => p[1].TrimStart('-').Split('+').Contains(l["SubjectId"]?.ToString()) != p[1].StartsWith("-")).Sum(l => Num(l["Amount"])));
+                        }
                         // Entity.Out / set=Entity.Field:Value: on the rows of that entity only (a source list of two kinds of order); -In: the negated number (entity "A+B": B's decreases);
                         // a number copied as N gives it (a whole 300.0 as 300, so that int fields read it)
                         renames.Where(a => !a[0].Contains(".") || a[0].StartsWith(one + ".")).ToList().ForEach(a => row[a[0].Substring(a[0].IndexOf('.') + 1)] = a[1].StartsWith("-") ? N(-Num(row[a[1].Substring(1)])) : row[a[1]]?.Type == JTokenType.Float ? N(Num(row[a[1]])) : row[a[1]]);
@@ -324,11 +330,6 @@ namespace PellelorServer
                         foreach (string[] t in skus == null ? (route.Option("total") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Split(':', '*')) : new string[0][])
                         {
                             row[t[0]] = N((Lines(record) ?? new JArray()).OfType<JObject>().Select(Priced).Sum(l => t.Skip(1).Aggregate(1m, (n, f) => n * Num(l[f]))));
-                        }
-                        // paid=Out:N+N: Out is the sum of the record's payment lines (SubjectList) of those SubjectIds, -N+N: of none of them (a retail order's cash and other gathering)
-                        foreach (string[] p in skus == null ? (route.Option("paid") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Split(':')) : new string[0][])
-                        {
-                            row[p[0]] = N((record["SubjectList"] as JArray ?? new JArray()).OfType<JObject>().Where(l => p[1].TrimStart('-').Split('+').Contains(l["SubjectId"]?.ToString()) != p[1].StartsWith("-")).Sum(l => Num(l["Amount"])));
                         }
                         result.Add(row);
                     }

@@ -265,7 +265,8 @@ namespace PellelorServer
                 .Where(r => args.All(a => strict.Any(w => w[1].Equals(a.Key, StringComparison.OrdinalIgnoreCase)) || Matches(r, a.Key, a.Value)))
                 .Where(r => state == null || HasState(r, int.Parse(state)))
                 .Where(r => route.Option("none") == null || Empty(r[route.Option("none")]))
-                .Where(r => route.Option("due") == null || Num(r[route.Option("due")]) > 0)
+                // due=[Entity.]Field,..: Entity. on the rows of that entity only (a member's retail orders paid by 储值)
+                .Where(r => (route.Option("due") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).All(d => (d.Contains(".") && !d.StartsWith(r["_src"] + ".")) || Num(r[d.Substring(d.IndexOf('.') + 1)]) > 0))
                 .ToList();
             // opening=: the grouped rows with their opening and closing stock (Psi.cs); balance=: with their opening and closing balance (Capital.cs)
             rows = route.Option("balance") != null ? Balance(route, entity, args, state, rows) : route.Option("opening") == null ? Group(route, rows, grouped) : Opening(route, entity, args, state, rows);
@@ -433,7 +434,7 @@ namespace PellelorServer
             long id = (long)head[KeyOf(head, entity)];
             if (fresh)
             {
-                Tally(route, head);
+                Tally(route, record);
             }
             string code = (string)head["Code"] ?? "";
             if (oldCodes != null)
@@ -665,7 +666,7 @@ namespace PellelorServer
                 // a draft made by this update tallies as a new made order does (a return settlement off its supplier's Balance)
                 if (!made)
                 {
-                    Tally(route, head);
+                    Tally(route, record);
                 }
                 Receipt(route, posted);
             }
@@ -674,14 +675,20 @@ namespace PellelorServer
         }
 
         /// <summary>tally=Entity:IdField:Field:[-]Source: a made order adds (takes off) its Source to (from) the Field of the record
-        /// IdField names (a member's Deposit or Score by her deposit and score orders)</summary>
-        private void Tally(Route route, JObject head)
+        /// IdField names (a member's Deposit or Score by her deposit and score orders); a Source N: the order's payment lines of SubjectId N
+        /// (a retail sale's 储值 111); several tallies comma-separated</summary>
+        private void Tally(Route route, JObject record)
         {
-            string[] tally = route.Option("tally")?.Split(':');
-            if (tally != null && HasState(head, 2 | 32) && Find(tally[0], (long)Num(head[tally[1]])) is JObject owner)
+            JObject head = Head(record);
+            foreach (string[] tally in (route.Option("tally") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(t => t.Split(':')))
             {
-                Head(owner)[tally[2]] = N(Num(Head(owner)[tally[2]]) + (tally[3].StartsWith("-") ? -1 : 1) * Num(head[tally[3].TrimStart('-')]));
-                Save(tally[0]);
+                if (HasState(head, 2 | 32) && Find(tally[0], (long)Num(head[tally[1]])) is JObject owner)
+                {
+                    string source = tally[3].TrimStart('-');
+                    decimal amount = long.TryParse(source, out _) ? (record["SubjectList"] as JArray ?? new JArray()).Where(l => Same(l["SubjectId"], source)).Sum(l => Num(l["Amount"])) : Num(head[source]);
+                    Head(owner)[tally[2]] = N(Num(Head(owner)[tally[2]]) + (tally[3].StartsWith("-") ? -1 : 1) * amount);
+                    Save(tally[0]);
+                }
             }
         }
 
@@ -697,10 +704,10 @@ namespace PellelorServer
             {
                 head[pair[0]] = head[pair[1]];
             }
-            // default=Field:value,..: a field the record lacks takes that value (a new member's card: State 2, not yet active)
+            // default=Field:value,..: a field the record lacks takes that value (a new member's card: State 2, not yet active; now: the time of the call, her 创建时间)
             foreach (string[] pair in (route.Option("default") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Split(':')).Where(x => Empty(head[x[0]])))
             {
-                head[pair[0]] = JToken.Parse(pair[1]);
+                head[pair[0]] = pair[1] == "now" ? new JValue(DateTime.Now) : JToken.Parse(pair[1]);
             }
         }
 

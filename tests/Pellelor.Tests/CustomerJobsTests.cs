@@ -246,6 +246,8 @@ namespace Pellelor.Tests
             tree.FocusedNode = node;
             Pump();
             var row = Focus<CustomerRelationInfo>(page, x => x.Mobile == "13912345678");
+            // queried again, the list shows her 创建时间
+            Assert.Equal(DateTime.Today, row.CreateDateTime?.Date);
             // a new member's card is not yet active: the page offers 激活
             Assert.True(Get<DevExpress.XtraBars.BarItem>(page, "bitActive").Enabled);
             using (var answer = new Answerer().On<Pellelor.Business.Customer.Customer.ActiveForm>(d =>
@@ -539,7 +541,8 @@ namespace Pellelor.Tests
                 Call(cut, "bitMade_ItemClick");
             }
             saved = Rows(new CustomerManager().QueryScoreRecreaseOrder(new OrderCondition(), false)).Single(x => (string)x["Code"] == code);
-            Assert.Equal(120.0, Convert.ToDouble(saved["Score"]));
+            // its store's telephone (电话), as on 积分增加单查询
+            Assert.Equal((120.0, "010-00000003"), (Convert.ToDouble(saved["Score"]), (string)saved["Telephone"]));
             Assert.Equal(180.0, Convert.ToDouble(Customer(mobile)["Score"]));
             Assert.IsType<ScoreRecreaseOrderPage>(FindAndOpen(new ScoreRecreaseOrderQueryPage(), code));
         }
@@ -710,6 +713,31 @@ namespace Pellelor.Tests
             made = Pellelor.Helper.PellelorHttpHelper.HttpsPost(Pellelor.Db.Utils.PostUrl.DepositRecreaseOrder_CreateOrder(), Com.Token,
                 new { Order = new { CustomerId = "9006", DepartmentId = 3, Amount = 30m, Payment = 30m }, OrderList = new { Deposit = 30m } }, false, Pellelor.Enums.ContentType.Json);
             Assert.True(made.Succeed, made.Message);
+            // the member buys the T-shirt and the jeans (208) at the shop, her 70 of 储值 taken and 138 in cash (零售单查询 储值 70, her card empty);
+            // she returns the shirt: its 23.22 share of the 储值 back on the card, 45.78 in cash
+            var sale = Host(new Pellelor.Business.Sale.RetailPage());
+            Pick(sale, "Store", "D03");
+            Pick(sale, "Saler", "李营业员");
+            foreach (var (editor, text) in new[] { ("Mobile", mobile), ("ProductCode", "6900000000011"), ("ProductCode", "6900000000028") })
+            {
+                Get<Control>(sale, editor).Text = text;
+                Call(sale, editor + "_KeyDown", Get<Control>(sale, editor), new KeyEventArgs(Keys.Return));
+            }
+            using (new Answerer().On<Pellelor.Business.Sale.Retail.PaymentForm>(pay => pay.BeginInvoke(new Action(() => { Get<Control>(pay, "Payment").Text = "138"; Ok(pay); pay.Close(); }))))
+                Call(sale, "bitPay_ItemClick");
+            var sold = Rows(new SaleManager().QueryRetailOrder(new OrderCondition { Conditions = new List<Pellelor.Class.PellelorCondition>() })).Last();
+            Assert.Equal((70.0, 138.0, 0.0), (Convert.ToDouble(sold["Deposit"]), Convert.ToDouble(sold["CashAmount"]), Convert.ToDouble(Customer(mobile)["Deposit"])));
+            var back = Host(new Pellelor.Business.Sale.RetailReturnPage());
+            Pick(back, "DepartmentId", "D03");
+            Pick(back, "AgentId", "李营业员");
+            using (new Answerer().On<Pellelor.Business.Sale.Support.AddProduct>(d => { Focus<ReturnRetailOrderListInfo>(d, r => r.RetailOrderId == Convert.ToInt64(sold["Id"]) && r.Commodity == "纯棉T恤"); Call(d, "Choose"); })
+                .On<Pellelor.Business.Common.SelectPaymentMethod>(d => { Get<Control>(d, "Payment").Text = "45.78"; Ok(d); }))
+            {
+                Call(back, "bitAddProduct_ItemClick", null, null);
+                Get<Control>(back, "SubjectId").Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<Button>()).Single().PerformClick();
+                Call(back, "bitRefund_ItemClick", null, null);
+            }
+            Assert.Equal(23.22, Convert.ToDouble(Customer(mobile)["Deposit"]));
             var page = Host(new CustomerCapitalPage());
             // 查询 lies inside the page, where the user can click it
             var find = Get<Control>(page, "butFind");
@@ -722,7 +750,8 @@ namespace Pellelor.Tests
                 Call(page, "butFind_Click");
                 var rows = (BindingList<DepositListInfo>)Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource;
                 Assert.Equal(("会员9006", mobile, "一号门店"), (rows[0].NikeName, rows[0].Mobile, rows[0].Department));
-                Assert.Equal(new[] { (Pellelor.Enums.PellelorDepositType.DepositAdd, 100m, 100m), (Pellelor.Enums.PellelorDepositType.DepositReduce, 30m, -30m) }, rows.Select(x => (x.DepositType, x.OrderAmount, x.Deposit)));
+                Assert.Equal(new[] { (Pellelor.Enums.PellelorDepositType.DepositAdd, 100m, 100m), (Pellelor.Enums.PellelorDepositType.DepositReduce, 30m, -30m),
+                    (Pellelor.Enums.PellelorDepositType.RetailAdd, 208m, -70m), (Pellelor.Enums.PellelorDepositType.RetailReduce, 69m, 23.22m) }, rows.Select(x => (x.DepositType, x.OrderAmount, x.Deposit)));
                 string printed = System.IO.Path.Combine(PrinterStandIn.PngPrinter.OutputFolder, "CustomerJobs");
                 int pages = System.IO.Directory.Exists(printed) ? System.IO.Directory.GetFiles(printed, "*.png").Length : 0;
                 Call(page, "bitPrint_ItemClick");
@@ -732,7 +761,7 @@ namespace Pellelor.Tests
                 Get<Control>(page, "Customer").Text = mobile;
                 Call(page, "butFind_Click");
                 var sum = ((BindingList<DepositSumInfo>)Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource).Single();
-                Assert.Equal((0m, 100m, 30m, 70m), (sum.InitialDeposit, sum.DepositAdd, sum.DepositReduce, sum.DepositBalance));
+                Assert.Equal((0m, 100m, 30m, 70m, 23.22m, 23.22m), (sum.InitialDeposit, sum.DepositAdd, sum.DepositReduce, sum.RetailAdd, sum.RetailReduce, sum.DepositBalance));
                 // 积分 明细: the member's score order
                 Assert.True(Pellelor.Helper.PellelorHttpHelper.HttpsPost(Pellelor.Db.Utils.PostUrl.ScoreOrder_CreateOrder(), Com.Token,
                     new { Order = new { CustomerId = "9006", DepartmentId = 3, Score = 50m }, OrderList = new { Score = 50m } }, false, Pellelor.Enums.ContentType.Json).Succeed);
