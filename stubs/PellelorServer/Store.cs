@@ -291,7 +291,7 @@ namespace PellelorServer
                 rows = rows.Where(r => Num(r["Qty"]) > 0).ToList();
             }
             // agio=Out:param[:Price]: Out is the agio of the dealer (id param, of organType) for the row's product: that of its TradeSpecial line, else the dealer's own
-            // (else 1); Price, where named, the trade price at that agio
+            // (else the product's trade agio, a 调价单's 批发折扣, else 1); Price, where named, the trade price at that agio
             string[] agio = route.Option("agio")?.Split(':');
             if (agio != null)
             {
@@ -301,7 +301,7 @@ namespace PellelorServer
                 foreach (JObject row in rows)
                 {
                     JToken special = specials.FirstOrDefault(s => Same(s["ProductId"], row["ProductId"]?.ToString()))?["Agio"];
-                    row[agio[0]] = Num(special) != 0 ? special : Num(own?["Agio"]) != 0 ? own["Agio"] : 1;
+                    row[agio[0]] = Num(special) != 0 ? special : Num(own?["Agio"]) != 0 ? own["Agio"] : Num(row["TradeAgio"]) != 0 ? row["TradeAgio"] : 1;
                     if (agio.Length > 2)
                     {
                         row[agio[2]] = N(Math.Round(Num(row["TradePrice"]) * Num(row[agio[0]]), 2, MidpointRounding.AwayFromZero));

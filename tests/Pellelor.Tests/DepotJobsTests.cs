@@ -357,6 +357,8 @@ namespace Pellelor.Tests
             {
                 Call(page, "bitRetailChoose_ItemClick");
                 Assert.Equal(88m, lines[0].RetailPrice);
+                // its 零售折扣 and 批发折扣 cells
+                (lines[0].RetailAgio, lines[0].TradeAgio) = (0.8m, 0.85m);
                 Call(page, "bitMade_ItemClick");
             }
 
@@ -368,6 +370,14 @@ namespace Pellelor.Tests
             Assert.Equal(88m, (decimal)Stock(2, "A1002").Single()["RetailPrice2"]);
             // its retail price 1 is the product's retail price (what its label prints)
             Assert.Equal(149m, (decimal)Stock(2, "A1002").Single()["RetailPrice"]);
+            // 零售单's look-up sells it at 149 × 0.8, A1001 (never adjusted) at its agio 1
+            Func<string, RetailOrderListInfo> retail = no => new Pellelor.Db.Data.RetailOrder().QueryProduct(no, 3, false).Value.deserializeObject<List<RetailOrderListInfo>>().Single();
+            Assert.Equal((149m, 0.8m, 1m), (retail("A1002").RetailPrice, retail("A1002").Agio, retail("A1001").Agio));
+            // 批发单's, for a dealer with no agio of its own: the product's 批发折扣
+            int dealer = (int)JToken.FromObject(new Pellelor.Db.Data.DownDealer().CreateUpdate(new CreateUpdateDownDealer { DownDealer = { Code = "C009", Short = "无折扣" } }, false).Value)["id"];
+            Assert.Equal(0.85m, (decimal)JToken.FromObject(new Pellelor.Db.Data.TradeOrder().QueryProduct(2, dealer, "A1002", false).Value).Single()["TradeAgio"]);
+            // a second made order gives it agio 1 again (the other tests of this stand-in read A1002 unadjusted)
+            Assert.True(new Pellelor.Db.Data.AdjustPriceOrder().CreateUpdateOrder(new CreateUpdateAdjustPriceOrder { Action = Pellelor.Enums.PellelorOrderAction.Made, OrderList = { new AdjustPriceOrderList { ProductCodeId = 2, RetailAgio = 1, TradeAgio = 1 } } }, false).Succeed);
         }
     
 

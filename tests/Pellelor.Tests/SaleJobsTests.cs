@@ -707,10 +707,16 @@ namespace Pellelor.Tests
                 Enter(page, "ProductCode", "B2001");
                 var line = GridRows(page).Cast<TradeOrderListInfo>().Single();
                 Assert.Equal((2, 30), (line.Qty, line.OrderQty));
-                // the row double-clicked: the quantity typed in the dialog of the product's codes becomes the line's
+                // the row's 数量 cell double-clicked (its edit begun by the second click, as Mono's grid does): the quantity typed
+                // in the dialog of the product's codes becomes the line's, also once the grid's editor is closed
                 var grid = Field<Control>(page, "gridControl1").Controls.OfType<DataGridView>().Single();
                 var cell = grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, 0, false);
-                Call(page, "gridView1_DoubleClick", Field<object>(page, "gridView1"), new DevExpress.Utils.DXMouseEventArgs(MouseButtons.Left, 2, cell.X + 2, cell.Y + 2, 0));
+                int qty = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "数量").Index;
+                grid.CurrentCell = grid[qty, 0];
+                grid.BeginEdit(true);
+                Cursor.Position = grid.PointToScreen(new System.Drawing.Point(cell.X + 2, cell.Y + 2));
+                Call(grid, "OnCellMouseDoubleClick", new DataGridViewCellMouseEventArgs(qty, 0, 2, 2, new MouseEventArgs(MouseButtons.Left, 2, cell.X + 2, cell.Y + 2, 0)));
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridView1").CloseEditor();
                 Assert.True(asked);
                 Assert.Equal(5, line.Qty);
                 // 单据金额 follows at once: 5 × 108

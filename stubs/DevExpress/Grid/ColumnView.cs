@@ -1309,6 +1309,12 @@ namespace DevExpress.XtraGrid.Views.Base
         private void Grid_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             Point p = Grid.PointToClient(Control.MousePosition);
+            // Mono begins an edit at the second click (its cell became current at the first): it ends here, not after the
+            // handler (a 批发单's quantity dialog), whose value its old text would overwrite
+            if (Grid.IsCurrentCellInEditMode)
+            {
+                Grid.EndEdit();
+            }
             RaiseDoubleClick(new MouseEventArgs(e.Button, 2, p.X, p.Y, 0));
         }
 
