@@ -636,6 +636,7 @@ namespace PellelorServer
             }
             else if (route.Action == "state")
             {
+                Tally(route, record);
                 Head(record)["State"] = int.Parse(state);
             }
             else if (body is JObject posted)

@@ -723,10 +723,37 @@ namespace Pellelor.Tests
                 Get<Control>(sale, editor).Text = text;
                 Call(sale, editor + "_KeyDown", Get<Control>(sale, editor), new KeyEventArgs(Keys.Return));
             }
-            using (new Answerer().On<Pellelor.Business.Sale.Retail.PaymentForm>(pay => pay.BeginInvoke(new Action(() => { Get<Control>(pay, "Payment").Text = "138"; Ok(pay); pay.Close(); }))))
+            // 100 typed into the 储值 box (the cashier in it) is held at her 70
+            string typed = null;
+            using (new Answerer().On<Pellelor.Business.Sale.Retail.PaymentForm>(pay => pay.BeginInvoke(new Action(() =>
+            {
+                var deposit = Get<Control>(pay, "Deposit");
+                deposit.Focus();
+                deposit.Text = "100";
+                typed = deposit.Text;
+                Get<Control>(pay, "Payment").Text = "138"; Ok(pay); pay.Close();
+            }))))
                 Call(sale, "bitPay_ItemClick");
             var sold = Rows(new SaleManager().QueryRetailOrder(new OrderCondition { Conditions = new List<Pellelor.Class.PellelorCondition>() })).Last();
-            Assert.Equal((70.0, 138.0, 0.0), (Convert.ToDouble(sold["Deposit"]), Convert.ToDouble(sold["CashAmount"]), Convert.ToDouble(Customer(mobile)["Deposit"])));
+            Assert.Equal(("70", 70.0, 138.0, 0.0), (typed, Convert.ToDouble(sold["Deposit"]), Convert.ToDouble(sold["CashAmount"]), Convert.ToDouble(Customer(mobile)["Deposit"])));
+            // a member at agio 0.95 pays a T-shirt (69, 65.55 after her 5%) all by 储值: 65.55 off her 500, collected 65.55, no change;
+            // the sale voided, the 65.55 is back on her card and 会员资产 counts no 消费
+            string other = Member(9007, 500m, 0, 0.95m);
+            var shirt = Host(new Pellelor.Business.Sale.RetailPage());
+            Pick(shirt, "Store", "D03");
+            Pick(shirt, "Saler", "李营业员");
+            foreach (var (editor, text) in new[] { ("Mobile", other), ("ProductCode", "6900000000011") })
+            {
+                Get<Control>(shirt, editor).Text = text;
+                Call(shirt, editor + "_KeyDown", Get<Control>(shirt, editor), new KeyEventArgs(Keys.Return));
+            }
+            string shown = null;
+            using (new Answerer().On<Pellelor.Business.Sale.Retail.PaymentForm>(pay => pay.BeginInvoke(new Action(() => { shown = Get<Control>(pay, "Deposit").Text; Ok(pay); pay.Close(); }))))
+                Call(shirt, "bitPay_ItemClick");
+            var all = Rows(new SaleManager().QueryRetailOrder(new OrderCondition { Conditions = new List<Pellelor.Class.PellelorCondition>() })).Last();
+            Assert.Equal(("65.55", 65.55, 65.55, 0.0, 434.45), (shown, Convert.ToDouble(all["Deposit"]), Convert.ToDouble(all["GatheringAmount"]), Convert.ToDouble(all["ChangeAmount"]), Convert.ToDouble(Customer(other)["Deposit"])));
+            Assert.True(new Pellelor.Db.Data.RetailOrder().InvalidSaleOrder(new InvalidOrder { Id = Convert.ToInt64(all["Id"]) }, false).Succeed);
+            Assert.Equal(500.0, Convert.ToDouble(Customer(other)["Deposit"]));
             var back = Host(new Pellelor.Business.Sale.RetailReturnPage());
             Pick(back, "DepartmentId", "D03");
             Pick(back, "AgentId", "李营业员");
@@ -762,6 +789,7 @@ namespace Pellelor.Tests
                 Call(page, "butFind_Click");
                 var sum = ((BindingList<DepositSumInfo>)Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource).Single();
                 Assert.Equal((0m, 100m, 30m, 70m, 23.22m, 23.22m), (sum.InitialDeposit, sum.DepositAdd, sum.DepositReduce, sum.RetailAdd, sum.RetailReduce, sum.DepositBalance));
+                Assert.Empty(Rows(new CustomerManager().QueryCustomerCapital(Pellelor.Enums.PellelorCapitalType.Deposit, other, "", "", 0, Pellelor.Enums.PellelorCapitalResult.List, false)));
                 // 积分 明细: the member's score order
                 Assert.True(Pellelor.Helper.PellelorHttpHelper.HttpsPost(Pellelor.Db.Utils.PostUrl.ScoreOrder_CreateOrder(), Com.Token,
                     new { Order = new { CustomerId = "9006", DepartmentId = 3, Score = 50m }, OrderList = new { Score = 50m } }, false, Pellelor.Enums.ContentType.Json).Succeed);

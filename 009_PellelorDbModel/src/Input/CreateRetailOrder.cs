@@ -463,6 +463,8 @@ namespace Pellelor.Db.Model.Input
             this._preferential = Convert.ToDecimal(_orderlist?.Sum(x => { return x.Preferential; }).ToString("0.00") ?? "0.00");
             this.TotalAmount = Convert.ToDecimal(_orderlist?.Sum(x => { return x.Amount; }).ToString("0.00") ?? "0.00");
             this.Order.Qty = _orderlist?.Sum(x => { return x.Qty; }) ?? 0;
+            // the amount due of the new totals, which the deposit is capped at (not the due before a member discount)
+            this._totalpayment = this.TotalAmount - this.Paymented - this._preferential;
             #region 按定金计算
             // A deposit survives only while a member card is set. The card's deposit caps it at
             // TotalPayment, or replaces it when it lies between 0 and TotalPayment. If the card's

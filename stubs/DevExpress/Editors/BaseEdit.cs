@@ -23,7 +23,7 @@ namespace DevExpress.XtraEditors
 
     /// <summary>
     /// Mono does not push a data source's PropertyChanged into the properties bound to it: this
-    /// re-reads a binding when its source member changes (not while the control has the focus,
+    /// re-reads a binding when its source member changes (not while the control has the focus and shows it,
     /// where the change is the control's own write), and converts what a binding writes back
     /// where Mono's binding does not. Mono also keeps writing a binding that was removed
     /// (DataBindings.Remove/Clear) into its old member: a removed binding is set to write no more.
@@ -60,7 +60,7 @@ namespace DevExpress.XtraEditors
                     foreach (Binding b in (binding.BindingManagerBase?.Bindings.Cast<Binding>() ?? new[] { binding }).Where(b => b == binding || !(b.BindableComponent is BaseControl) && b.BindableComponent?.DataBindings.Cast<Binding>().Contains(b) == true).ToList())
                     {
                         if (!string.IsNullOrEmpty(e.PropertyName) && e.PropertyName != b.BindingMemberInfo.BindingField) continue;
-                        if (b.BindableComponent is Control control && control.ContainsFocus) continue;
+                        if (b.BindableComponent is Control control && control.ContainsFocus && Holds(b)) continue;
                         DataSourceUpdateMode mode = b.DataSourceUpdateMode;
                         if (b != binding) b.DataSourceUpdateMode = DataSourceUpdateMode.Never;
                         try { b.ReadValue(); }
@@ -69,6 +69,24 @@ namespace DevExpress.XtraEditors
                 }
                 finally { reading = false; }
             };
+        }
+
+        /// <summary>
+        /// Whether the focused control shows what its source member holds (the control's own write: typing goes on undisturbed);
+        /// a member that a handler changed to another value (储值收款 typed beyond the card, capped at its balance) is shown, as .NET shows it.
+        /// </summary>
+        private static bool Holds(Binding b)
+        {
+            try
+            {
+                PropertyDescriptor member = b.BindingManagerBase.GetItemProperties().Find(b.BindingMemberInfo.BindingField, true);
+                object shown = TypeDescriptor.GetProperties(b.BindableComponent)[b.PropertyName].GetValue(b.BindableComponent);
+                return object.Equals(member.GetValue(b.BindingManagerBase.Current), Convert.ChangeType(shown, Nullable.GetUnderlyingType(member.PropertyType) ?? member.PropertyType, CultureInfo.CurrentCulture));
+            }
+            catch (Exception)
+            {
+                return true;
+            }
         }
 
         /// <summary>

@@ -51,7 +51,7 @@ namespace Pellelor.Business.Sale.Retail
             this.InitializeComponent();
 
             this.Preferential.SetStyle(PellelorTextDisplay.Number);
-            this.Deposit.SetStyle(PellelorTextDisplay.Number);
+            this.Deposit.SetStyle(PellelorTextDisplay.Float2);
             this.txtPayableAmount.SetStyle(PellelorTextDisplay.Float2);
             this.pellelorLabel1.EditValue = "账单金额";
             this.pellelorLabel2.EditValue = "应收金额";
