@@ -23,6 +23,8 @@ namespace PellelorServer
 
         private static bool Empty(JToken t) => t == null || t.Type == JTokenType.Null || (t.Type == JTokenType.String && (string)t == "");
 
+        /// <summary>The sum of a record's payment lines (SubjectList) of SubjectIds N+N, -N+N: of none of them</summary>
+        private static decimal Paid(JObject record, string ids) => (record["SubjectList"] as JArray ?? new JArray()).OfType<JObject>().Where(l => ids.TrimStart('-').Split('+').Contains(l["SubjectId"]?.ToString()) != ids.StartsWith("-")).Sum(l => Num(l["Amount"]));
         private static decimal Num(JToken t) => t != null && decimal.TryParse(t.ToString(), NumberStyles.Any, CultureInfo.InvariantCulture, out decimal d) ? d : 0;
 
         /// <summary>a computed number, whole numbers as integers so that int fields read them</summary>
@@ -310,7 +312,7 @@ namespace PellelorServer
                         // Entity.Out: on the rows of that entity only (a member's 储值 paid by a retail sale), before as= can take it
                         foreach (string[] p in skus == null ? (route.Option("paid") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Split(':')).Where(x => !x[0].Contains(".") || x[0].StartsWith(one + ".")) : new string[0][])
                         {
-                            row[p[0].Substring(p[0].IndexOf('.') + 1)] = N((record["SubjectList"] as JArray ?? new JArray()).OfType<JObject>().Where(l => p[1].TrimStart('-').Split('+').Contains(l["SubjectId"]?.ToString()) != p[1].StartsWith("-")).Sum(l => Num(l["Amount"])));
+                            row[p[0].Substring(p[0].IndexOf('.') + 1)] = N(Paid(record, p[1]));
                         }
                         // Entity.Out / set=Entity.Field:Value: on the rows of that entity only (a source list of two kinds of order); -In: the negated number (entity "A+B": B's decreases);
                         // a number copied as N gives it (a whole 300.0 as 300, so that int fields read it)

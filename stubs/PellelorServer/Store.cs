@@ -690,7 +690,7 @@ namespace PellelorServer
                 if (HasState(head, 2 | 32) && Find(tally[0], (long)Num(head[tally[1]])) is JObject owner)
                 {
                     string source = tally[3].TrimStart('-');
-                    decimal amount = long.TryParse(source, out _) ? (record["SubjectList"] as JArray ?? new JArray()).Where(l => Same(l["SubjectId"], source)).Sum(l => Num(l["Amount"])) : Num(head[source]);
+                    decimal amount = long.TryParse(source, out _) ? Paid(record, source) : Num(head[source]);
                     Head(owner)[tally[2]] = N(Num(Head(owner)[tally[2]]) + (tally[3].StartsWith("-") ? -1 : 1) * amount);
                     Save(tally[0]);
                 }
