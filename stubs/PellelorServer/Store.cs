@@ -240,6 +240,12 @@ namespace PellelorServer
 
         private JToken Query(Route route, string entity, List<KeyValuePair<string, JToken>> args, string state, bool grouped = true)
         {
+            // when=Param:Value:Other: a call whose Param is Value (会员资产's 求和) is not filtered by Other (the 行为 it greys out)
+            string[] when = route.Option("when")?.Split(':');
+            if (when?.Length > 2 && Arg(args, when[0]) == when[1])
+            {
+                args = args.Where(a => !a.Key.Equals(when[2], StringComparison.OrdinalIgnoreCase)).ToList();
+            }
             var strict = (route.Option("where") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(w => w.Split(':')).ToList();
             // find=param:F1+F2[:lines]: the row whose F1 or F2 equals the parameter (a scanned code or No); :lines, or one of its record's lines
             // (an order whose lines carry that product No or barcode)

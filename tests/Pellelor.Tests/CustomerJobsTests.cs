@@ -783,6 +783,13 @@ namespace Pellelor.Tests
                 int pages = System.IO.Directory.Exists(printed) ? System.IO.Directory.GetFiles(printed, "*.png").Length : 0;
                 Call(page, "bitPrint_ItemClick");
                 Assert.True(answer.Messages.Count == 1 && System.IO.Directory.GetFiles(printed, "*.png").Length > pages, string.Join(";", answer.Messages));
+                // 明细 by 行为 退返: the return alone; 求和 then sums every 行为, though its greyed box still holds 退返
+                var behavior = Get<DevExpress.XtraEditors.ComboBoxEdit>(page, "comboBoxEdit1");
+                behavior.SelectedItem = behavior.Properties.Items.Cast<Pellelor.Business.Customer.ListItem>().Single(i => i.Value == "退返");
+                Get<Control>(page, "Customer").Text = mobile;
+                Call(page, "butFind_Click");
+                rows = (BindingList<DepositListInfo>)Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource;
+                Assert.Equal(Pellelor.Enums.PellelorDepositType.RetailReduce, rows.Single().DepositType);
                 // 求和: one row for the member, its increase, decrease and balance
                 Get<DevExpress.XtraEditors.RadioGroup>(page, "Result").SelectedIndex = 1;
                 Get<Control>(page, "Customer").Text = mobile;
@@ -793,6 +800,7 @@ namespace Pellelor.Tests
                 // 积分 明细: the member's score order
                 Assert.True(Pellelor.Helper.PellelorHttpHelper.HttpsPost(Pellelor.Db.Utils.PostUrl.ScoreOrder_CreateOrder(), Com.Token,
                     new { Order = new { CustomerId = "9006", DepartmentId = 3, Score = 50m }, OrderList = new { Score = 50m } }, false, Pellelor.Enums.ContentType.Json).Succeed);
+                behavior.SelectedIndex = 0;
                 Get<DevExpress.XtraEditors.RadioGroup>(page, "Type").SelectedIndex = 1;
                 Get<DevExpress.XtraEditors.RadioGroup>(page, "Result").SelectedIndex = 0;
                 Get<Control>(page, "Customer").Text = mobile;

@@ -528,14 +528,23 @@ namespace Pellelor.Tests
             // a 数量 cell edited, Esc ends the edit; edited again and left for 备注: 备注 takes the focus (the keys)
             var grid = Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").Controls.OfType<DataGridView>().Single();
             var remark = Get<Control>(page, "Remark").Controls.OfType<TextBox>().Single();
+            int qty = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "数量").Index;
             grid.Focus();
-            grid.CurrentCell = grid[grid.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "数量").Index, 0];
+            grid.CurrentCell = grid[qty, 0];
             Assert.True(grid.BeginEdit(true));
             Call(grid, "ProcessDialogKey", Keys.Escape);
             Assert.False(grid.IsCurrentCellInEditMode);
             Assert.True(grid.BeginEdit(true) && grid.EditingControl.Focused);
             remark.Focus();
             Assert.True(remark.Focused);
+            // the 数量 cell double-clicked (its edit begun by the second click, as Mono's grid does) takes the quantity typed: 5
+            grid.Focus();
+            grid.BeginEdit(true);
+            Call(grid, "OnCellMouseDoubleClick", new DataGridViewCellMouseEventArgs(qty, 0, 2, 2, new MouseEventArgs(MouseButtons.Left, 2, 2, 2, 0)));
+            Assert.True(grid.IsCurrentCellInEditMode);
+            grid.EditingControl.Text = "5";
+            grid.EndEdit();
+            Assert.Equal(("A1002", 5), (lines[0].No, lines[0].Qty));
             using (new Answerer())
             {
                 Call(page, "bitMade_ItemClick");
@@ -547,7 +556,7 @@ namespace Pellelor.Tests
             {
                 Tile(outPage, code);
                 Agent(outPage);
-                Assert.Equal(2, ((IEnumerable<RequisitionOutOrderListInfo>)Get<DevExpress.XtraGrid.GridControl>(outPage, "gridControl1").DataSource).Sum(x => x.Qty));
+                Assert.Equal(6, ((IEnumerable<RequisitionOutOrderListInfo>)Get<DevExpress.XtraGrid.GridControl>(outPage, "gridControl1").DataSource).Sum(x => x.Qty));
                 Call(outPage, "bitOut_ItemClick");
                 Assert.True(depot - 1 == (int)Stock(2, "B2001").Single()["DepotQty"], string.Join(";", answer.Messages));
             }
@@ -560,7 +569,7 @@ namespace Pellelor.Tests
                 Tile(inPage, (string)shipped["Code"]);
                 Agent(inPage);
                 Call(inPage, "bitIn_ItemClick");
-                Assert.True(store + 1 == (int)Stock(3, "B2001").Single()["DepotQty"] && storeA + 1 == (int)Stock(3, "A1002").Single()["DepotQty"], string.Join(";", answer.Messages));
+                Assert.True(store + 1 == (int)Stock(3, "B2001").Single()["DepotQty"] && storeA + 5 == (int)Stock(3, "A1002").Single()["DepotQty"], string.Join(";", answer.Messages));
             }
             Assert.IsType<RequisitionOrderPage>(FindAndOpen(new RequisitionOrderQueryPage(), code));
         }

@@ -325,7 +325,10 @@ namespace Pellelor.Tests
                 Edit(page, "Store").Value = Shop;
                 Edit(page, "Saler").Value = Clerk;
                 Click(page, "bitPay_ItemClick");
-                Assert.Equal(new[] { "请添加商品!" }, modals.Messages);
+                // the 营业员 typed on into a name that is no one's: refused as an empty one, not a crash
+                Edit(page, "Saler").Controls.OfType<TextBox>().Single().AppendText("x");
+                Click(page, "bitPay_ItemClick");
+                Assert.Equal(new[] { "请添加商品!", "不能为空" }, modals.Messages);
             }
             Assert.Equal(before, Rows(new SaleManager().QueryRetailOrder(All())).Count);
         }

@@ -72,6 +72,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         protected internal void RaiseDoubleClick(MouseEventArgs e) { DoubleClick?.Invoke(this, ToDX(e)); }
+        protected internal bool HasDoubleClick { get { return DoubleClick != null; } }
         protected internal void RaiseGotFocus(EventArgs e) { GotFocus?.Invoke(this, e); }
         protected internal void RaiseKeyDown(KeyEventArgs e) { KeyDown?.Invoke(this, e); }
         protected internal void RaiseMouseDown(MouseEventArgs e) { MouseDown?.Invoke(this, ToDX(e)); }

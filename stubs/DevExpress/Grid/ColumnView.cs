@@ -1309,9 +1309,9 @@ namespace DevExpress.XtraGrid.Views.Base
         private void Grid_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             Point p = Grid.PointToClient(Control.MousePosition);
-            // Mono begins an edit at the second click (its cell became current at the first): it ends here, not after the
-            // handler (a 批发单's quantity dialog), whose value its old text would overwrite
-            if (Grid.IsCurrentCellInEditMode)
+            // Mono begins an edit at the second click (its cell became current at the first): a view's DoubleClick handler
+            // (a 批发单's quantity dialog) has it ended here, not after, as its old text would overwrite the dialog's value
+            if (Grid.IsCurrentCellInEditMode && HasDoubleClick)
             {
                 Grid.EndEdit();
             }
