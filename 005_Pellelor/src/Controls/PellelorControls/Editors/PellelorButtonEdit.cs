@@ -66,6 +66,12 @@ namespace Pellelor.Controls.PellelorControls.Editors
             }
         }
 
+        /// <summary>
+        /// The text was typed by the user since the last value was set: it names no one until a look-up takes it
+        /// </summary>
+        [Browsable(false)]
+        public bool Typed { get; private set; }
+
         protected object _Value;
         /// <summary>
         /// Setting an object shows its text field (an object without text keeps the text the page set) and takes
@@ -79,6 +85,7 @@ namespace Pellelor.Controls.PellelorControls.Editors
             set
             {
                 _Value = value;
+                Typed = false;
                 _SettingValue = true;
                 try
                 {
@@ -215,6 +222,7 @@ namespace Pellelor.Controls.PellelorControls.Editors
         protected override void OnTextChangedByUser()
         {
             base.OnTextChangedByUser();
+            Typed = true;
             // Typed text no longer names the chosen object.
             if (!_SettingValue && _Value != null)
             {

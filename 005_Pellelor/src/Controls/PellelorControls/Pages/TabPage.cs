@@ -64,7 +64,7 @@ namespace Pellelor.Controls.PellelorControls.Pages
         /// <summary>
         /// Returns true when every control has a value. On the first empty one it shows its Tag
         /// followed by 不能为空, focuses it and returns false. A button edit is empty while it has
-        /// no selected value nor id (a draft's bound id), whatever text is typed into it.
+        /// no selected value and its text is blank or typed by the user (a look-up that found no one).
         /// </summary>
         protected virtual bool InvalidInput(List<Control> list)
         {
@@ -76,7 +76,7 @@ namespace Pellelor.Controls.PellelorControls.Pages
             foreach (var control in list)
             {
                 var empty = control is Editors.PellelorButtonEdit edit
-                    ? edit.Value == null && (edit.Id ?? "").ToString() is "" or "0"
+                    ? edit.Value == null && (edit.Typed || string.IsNullOrWhiteSpace(edit.Text))
                     : string.IsNullOrWhiteSpace(control.Text);
                 if (empty)
                 {
