@@ -811,6 +811,38 @@ namespace Pellelor.Tests
         }
 
         [Fact]
+        public void RetailSalePaidPartlyByStoredValueTakesTheTypedShare()
+        {
+            // a member with 150 of 储值 buys the T-shirt and the jeans (208): 100 typed into the 储值 box, 108 in cash; the 100 is
+            // what is taken (its payment line, the sale's lines and her card), with 208 collected and no change
+            string mobile = Member(9009, 150m, 0);
+            var sale = Host(new Pellelor.Business.Sale.RetailPage());
+            Pick(sale, "Store", "D03");
+            Pick(sale, "Saler", "李营业员");
+            foreach (var (editor, text) in new[] { ("Mobile", mobile), ("ProductCode", "6900000000011"), ("ProductCode", "6900000000028") })
+            {
+                Get<Control>(sale, editor).Text = text;
+                Call(sale, editor + "_KeyDown", Get<Control>(sale, editor), new KeyEventArgs(Keys.Return));
+            }
+            string change = null;
+            using (new Answerer().On<Pellelor.Business.Sale.Retail.PaymentForm>(pay => pay.BeginInvoke(new Action(() =>
+            {
+                var deposit = Get<Control>(pay, "Deposit");
+                deposit.Focus();
+                deposit.Text = "100";
+                Get<Control>(pay, "Payment").Text = "108";
+                change = Get<Control>(pay, "Change").Text;
+                Ok(pay); pay.Close();
+            }))))
+                Call(sale, "bitPay_ItemClick");
+            var sold = Rows(new SaleManager().QueryRetailOrder(new OrderCondition { Conditions = new List<Pellelor.Class.PellelorCondition>() })).Last();
+            var opened = Newtonsoft.Json.Linq.JToken.Parse(JsonConvert.SerializeObject(new SaleManager().OpenRetailOrder(Convert.ToInt64(sold["Id"])).Value));
+            Assert.Equal(("0.00", 100.0, 208.0, 0.0, 50.0), (change, Convert.ToDouble(sold["Deposit"]), Convert.ToDouble(sold["GatheringAmount"]), Convert.ToDouble(sold["ChangeAmount"]), Convert.ToDouble(Customer(mobile)["Deposit"])));
+            Assert.Equal(new[] { (3, 108m), (111, 100m) }, opened["SubjectList"].Select(x => ((int)x["SubjectId"], (decimal)x["Amount"])).OrderBy(x => x.Item1));
+            Assert.Equal(100m, opened["OrderList"].Sum(x => (decimal)x["Deposit"]));
+        }
+
+        [Fact]
         public void DepositPromotionIsMadeListedUnderItsTypeAndEdited()
         {
             var page = Host(new PromotionPage());

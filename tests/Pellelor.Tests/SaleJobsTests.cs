@@ -328,7 +328,7 @@ namespace Pellelor.Tests
                 // the 营业员 typed on into a name that is no one's: refused as an empty one, not a crash
                 Edit(page, "Saler").Controls.OfType<TextBox>().Single().AppendText("x");
                 Click(page, "bitPay_ItemClick");
-                Assert.Equal(new[] { "请添加商品!", "不能为空" }, modals.Messages);
+                Assert.Equal(new[] { "请添加商品!", "营业员不能为空" }, modals.Messages);
             }
             Assert.Equal(before, Rows(new SaleManager().QueryRetailOrder(All())).Count);
         }

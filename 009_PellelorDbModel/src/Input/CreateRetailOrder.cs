@@ -466,19 +466,18 @@ namespace Pellelor.Db.Model.Input
             // the amount due of the new totals, which the deposit is capped at (not the due before a member discount)
             this._totalpayment = this.TotalAmount - this.Paymented - this._preferential;
             #region 按定金计算
-            // A deposit survives only while a member card is set. The card's deposit caps it at
-            // TotalPayment, or replaces it when it lies between 0 and TotalPayment. If the card's
-            // deposit is zero, negative or exactly TotalPayment, the current Deposit is kept and
-            // TotalPayment is not refreshed in this branch.
+            // A deposit survives only while a member card is set. It is brought down to TotalPayment
+            // when the card holds more, or to the card's deposit when that lies between 0 and
+            // TotalPayment; a lower deposit (the 储值 the cashier typed) is kept as it is.
             if (this.Deposit != 0 && this.MemberCard != null)
             {
                 if (this.MemberCard.Deposit > this.TotalPayment)
                 {
-                    this.Deposit = this.TotalPayment;
+                    this.Deposit = Math.Min(this.Deposit, this.TotalPayment);
                 }
                 else if (this.MemberCard.Deposit > 0 && this.MemberCard.Deposit < this.TotalPayment)
                 {
-                    this.Deposit = this.MemberCard.Deposit;
+                    this.Deposit = Math.Min(this.Deposit, this.MemberCard.Deposit);
                 }
             }
             else

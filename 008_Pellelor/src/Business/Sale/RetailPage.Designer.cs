@@ -162,6 +162,7 @@ namespace Pellelor.Business.Sale
             new DevExpress.XtraEditors.Controls.EditorButton()});
             this.Store.Size = new System.Drawing.Size(160, 24);
             this.Store.TabIndex = 0;
+            this.Store.Tag = "门店";
             this.Store.OnCreateFrom += new Pellelor.Controls.PellelorControls.Editors.PellelorButtonEdit.CreateFormHandler(this.Store_OnCreateFrom);
             // 
             // labelControl2
@@ -178,6 +179,7 @@ namespace Pellelor.Business.Sale
             new DevExpress.XtraEditors.Controls.EditorButton()});
             this.Saler.Size = new System.Drawing.Size(140, 24);
             this.Saler.TabIndex = 1;
+            this.Saler.Tag = "营业员";
             this.Saler.OnCreateFrom += new Pellelor.Controls.PellelorControls.Editors.PellelorButtonEdit.CreateFormHandler(this.Saler_OnCreateFrom);
             // 
             // labelControl3
