@@ -216,19 +216,24 @@ namespace Pellelor.Tests
             Pick(page, "DepotId", "D02");
             Agent(page);
             int before = (int)Stock(2, "A1002").Single()["DepotQty"];
-            Assert.Equal("牛仔裤", ((ScrapOrderListInfo)AddProducts(page, "bitAdd_ItemClick", "服装").Cast<object>().Single()).Commodity);
+            var line = (ScrapOrderListInfo)AddProducts(page, "bitAdd_ItemClick", "服装").Cast<object>().Single();
+            Assert.Equal("牛仔裤", line.Commodity);
+            // 数量 2: 批发金额 / 零售金额 from the line's prices (90, 139 unless a 调价单 changed them), agios and 数量
+            line.Qty = 2;
+            Assert.Equal((2 * line.TradePrice * line.TradeAgio, 2 * line.RetailPrice * line.RetailAgio), (line.TradeAmount, line.RetailAmount));
             using (new Answerer())
             {
                 Call(page, "bitMade_ItemClick");
             }
 
             var saved = Rows(new DepotManager().QueryScrapOrder(new OrderCondition(), false)).Single(x => (string)x["Code"] == code);
-            Assert.Equal(1L, saved["Qty"]);
-            Assert.Equal(before - 1, (int)Stock(2, "A1002").Single()["DepotQty"]);
+            Assert.Equal((2L, line.TradeAmount, line.RetailAmount), (saved["Qty"], Convert.ToDecimal(saved["TradeAmount"]), Convert.ToDecimal(saved["RetailAmount"])));
+            Assert.Equal(before - 2, (int)Stock(2, "A1002").Single()["DepotQty"]);
 
             var opened = FindAndOpen(new ScrapOrderQueryPage(), code);
             Assert.IsType<ScrapOrderPage>(opened);
             Assert.Equal(code, Text(opened, "Code"));
+            Assert.Equal(line.RetailAmount, ((IEnumerable<ScrapOrderListInfo>)Get<DevExpress.XtraGrid.GridControl>(opened, "gridControl1").DataSource).Single().RetailAmount);
         }
     
         [Fact]
@@ -556,12 +561,16 @@ namespace Pellelor.Tests
             {
                 Tile(outPage, code);
                 Agent(outPage);
-                Assert.Equal(6, ((IEnumerable<RequisitionOutOrderListInfo>)Get<DevExpress.XtraGrid.GridControl>(outPage, "gridControl1").DataSource).Sum(x => x.Qty));
+                var outLines = (IEnumerable<RequisitionOutOrderListInfo>)Get<DevExpress.XtraGrid.GridControl>(outPage, "gridControl1").DataSource;
+                Assert.Equal(6, outLines.Sum(x => x.Qty));
+                // 成本金额: the cost price carried from the requisition's pick (60, 80) × 数量
+                Assert.Equal(new[] { 300m, 80m }, outLines.Select(x => x.CostAmount));
                 Call(outPage, "bitOut_ItemClick");
                 Assert.True(depot - 1 == (int)Stock(2, "B2001").Single()["DepotQty"], string.Join(";", answer.Messages));
             }
             Assert.Equal(32L, Rows(new DepotManager().QueryRequisitionOrder(new OrderCondition(), false)).Single(x => (string)x["Code"] == code)["State"]);
             var shipped = Rows(new DepotManager().QueryRequisitionOutOrder(new OrderCondition(), false)).Single(x => Equals(x["RequisitionOrderId"], order["Id"]));
+            Assert.Equal(380m, Convert.ToDecimal(shipped["CostAmount"]));
 
             var inPage = Host(new RequisitionInPage());
             using (var answer = new Answerer())
@@ -571,6 +580,8 @@ namespace Pellelor.Tests
                 Call(inPage, "bitIn_ItemClick");
                 Assert.True(store + 1 == (int)Stock(3, "B2001").Single()["DepotQty"] && storeA + 5 == (int)Stock(3, "A1002").Single()["DepotQty"], string.Join(";", answer.Messages));
             }
+            // the in order just made keeps the same 成本金额
+            Assert.Equal(380m, Convert.ToDecimal(Rows(new DepotManager().QueryRequisitionInOrder(new OrderCondition(), false)).Last()["CostAmount"]));
             Assert.IsType<RequisitionOrderPage>(FindAndOpen(new RequisitionOrderQueryPage(), code));
         }
     

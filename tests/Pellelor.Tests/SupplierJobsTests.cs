@@ -181,8 +181,8 @@ namespace Pellelor.Tests
             Choose(page, "DepartmentId", "D02");
         }
 
-        /// <summary>the purchase order job: two lines saved as a draft, opened again from its tile,
-        /// made (with a deposit: paid by bank, its 付款 dialog answered by pay); returns the code the stand-in stored</summary>
+        /// <summary>the purchase order job: two lines saved as a draft (with a deposit: paid by bank), opened again from its tile,
+        /// made (its 付款 dialog answered by pay); returns the code the stand-in stored</summary>
         private static string MakePurchaseOrder(decimal deposit = 0, Func<System.Windows.Forms.Form, bool> pay = null)
         {
             var page = new PurchaseSellOrderPage();
@@ -194,6 +194,11 @@ namespace Pellelor.Tests
                 // each line: its code typed into 货号 and Enter, its quantity typed into the dialog that opens
                 TypeInto(Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridView1"), GridControl.NewItemRowHandle, "No", "A1001");
                 TypeInto(Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridView1"), GridControl.NewItemRowHandle, "No", "A1002");
+                if (deposit > 0)
+                {
+                    Choose(page, "SubjectId", "1002");
+                    Field<DevExpress.XtraEditors.BaseEdit>(page, "Payment").EditValue = deposit;
+                }
                 Click(page, "bitSave");
                 var tiles = Field<PellelorTileControl>(page, "TileControl1");
                 var tile = tiles.Groups[0].Items.OfType<PellelorTileItem>().First();
@@ -202,11 +207,6 @@ namespace Pellelor.Tests
                 var rows = (BindingList<PurchaseSellOrderProductListInfo>)Field<GridControl>(page, "gridControl1").DataSource;
                 Assert.Equal(new[] { 3, 2 }, rows.Select(r => r.Qty));
                 Assert.Equal(90m + 120m, rows.Sum(r => r.Amount));
-                if (deposit > 0)
-                {
-                    Choose(page, "SubjectId", "1002");
-                    Field<DevExpress.XtraEditors.BaseEdit>(page, "Payment").EditValue = deposit;
-                }
                 Click(page, "bitMade");
                 Assert.DoesNotContain(tile, tiles.Groups[0].Items);
                 var draft = new PurchaseSellOrder().OpenDraftOrder(tile.OrderId, false).Value.deserializeObject<object[]>();

@@ -7,10 +7,9 @@ namespace Pellelor.Db.Model.Db
     {
         private long _requisitionoutorderid;
         private int _orderqty;
-        private decimal _costamount = 0.00M;
 
         public long RequisitionOutOrderId { get => _requisitionoutorderid; set { _requisitionoutorderid = value; OnPropertyChanged("RequisitionOutOrderId"); } }
         public int OrderQty { get => _orderqty; set { _orderqty = value; OnPropertyChanged("OrderQty"); } }
-        public decimal CostAmount { get => _costamount; set { _costamount = value; OnPropertyChanged("CostAmount"); } }
+        public decimal CostAmount { get => decimal.Round(CostPrice * Qty, 2, System.MidpointRounding.AwayFromZero); }
     }
 }

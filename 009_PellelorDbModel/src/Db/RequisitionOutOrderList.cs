@@ -6,9 +6,8 @@ namespace Pellelor.Db.Model.Db
     public class RequisitionOutOrderList : RequisitionOrderList
     {
         private int _orderqty;
-        private decimal _costamount = 0.00M;
 
         public int OrderQty { get => _orderqty; set { _orderqty = value; OnPropertyChanged("OrderQty"); } }
-        public decimal CostAmount { get => _costamount; set { _costamount = value; OnPropertyChanged("CostAmount"); } }
+        public decimal CostAmount { get => decimal.Round(CostPrice * Qty, 2, System.MidpointRounding.AwayFromZero); }
     }
 }

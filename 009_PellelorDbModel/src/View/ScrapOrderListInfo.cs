@@ -13,8 +13,6 @@ namespace Pellelor.Db.Model.View
         private string _specs = "";
         private string _model = "";
         private int _depotqty;
-        private decimal _tradeamount = 0.00M;
-        private decimal _retailamount = 0.00M;
 
         public string No { get => _no; set { _no = value; OnPropertyChanged("No"); } }
         public string Band { get => _band; set { _band = value; OnPropertyChanged("Band"); } }
@@ -22,7 +20,7 @@ namespace Pellelor.Db.Model.View
         public string Specs { get => _specs; set { _specs = value; OnPropertyChanged("Specs"); } }
         public string Model { get => _model; set { _model = value; OnPropertyChanged("Model"); } }
         public int DepotQty { get => _depotqty; set { _depotqty = value; OnPropertyChanged("DepotQty"); } }
-        public decimal TradeAmount { get => _tradeamount; set { _tradeamount = value; OnPropertyChanged("TradeAmount"); } }
-        public decimal RetailAmount { get => _retailamount; set { _retailamount = value; OnPropertyChanged("RetailAmount"); } }
+        public decimal TradeAmount { get => decimal.Round(TradeAgio * TradePrice * Qty, 2, System.MidpointRounding.AwayFromZero); }
+        public decimal RetailAmount { get => decimal.Round(RetailAgio * RetailPrice * Qty, 2, System.MidpointRounding.AwayFromZero); }
     }
 }

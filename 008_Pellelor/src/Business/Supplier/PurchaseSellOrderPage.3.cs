@@ -97,7 +97,7 @@ namespace Pellelor.Business.Supplier
                     this.DepartmentId.Text = order.Department;
                     this.AgentId.Text = order.Agent;
                     this.Remark.Text = order.Remark;
-                    this.SubjectId.Text = order.Subject;
+                    this.SubjectId.Value = order.SubjectId > 0 ? new SubjectSelectInfo { Id = order.SubjectId, Subject = order.Subject } : null;
 					this.PurchaseType.Text = order.PurchaseType.getDescription();
 
 
