@@ -129,6 +129,12 @@ namespace PellelorServer
             var skus = Skus();
             JObject head = Named((JObject)Flat(record).DeepClone(), route);
             JArray lines = new JArray((Lines(record) ?? new JArray()).OfType<JObject>().Select(l => Named(Line(l, skus), route)));
+            // stock=Field: each line's DepotQty is the stock now of its code in the depot that the head's Field names (as rows=stock gives it)
+            if (route.Option("stock") is string depot)
+            {
+                var stock = StockRows().Where(r => Same(r["DepartmentId"], head[depot]?.ToString())).ToDictionary(r => (long)r["ProductCodeId"], r => r["DepotQty"]);
+                lines.OfType<JObject>().ToList().ForEach(l => l["DepotQty"] = stock.TryGetValue((long?)l["ProductCodeId"] ?? 0, out JToken n) ? n : 0);
+            }
             // as=Out:In and set=Field:Value on an open: on the head and on each line (as= where In is there), the head joined again
             var renames = (route.Option("as") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Split(':')).ToList();
             var sets = (route.Option("set") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Split(':')).ToList();

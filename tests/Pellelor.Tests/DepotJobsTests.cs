@@ -665,5 +665,41 @@ namespace Pellelor.Tests
             Assert.Contains("6900000000011", System.IO.File.ReadAllText(job));
             Assert.True(System.IO.File.Exists(job.Replace(".txt", "-2.png")) && !System.IO.File.Exists(job.Replace(".txt", "-3.png")));
         }
+
+        /// <summary>A requisition saved as a draft and reopened from its tile: its line shows the depot's stock, so a 数量 typed in it (4) is kept and made.</summary>
+        [Fact]
+        public void RequisitionDraftReopenedKeepsATypedQuantity()
+        {
+            var page = Host(new RequisitionOrderPage());
+            Until(() => !string.IsNullOrEmpty(Text(page, "Code")));
+            string code = Text(page, "Code");
+            Pick(page, "SendDepotId", "D02");
+            Pick(page, "ReceiveDepotId", "D03");
+            Agent(page);
+            AddProducts(page, "bitAdd_ItemClick", "服装");
+            using (new Answerer())
+            {
+                Call(page, "bitSave_ItemClick");
+                // the page's next code in, then the draft's tile clicked
+                Until(() => !string.IsNullOrEmpty(Text(page, "Code")) && Text(page, "Code") != code);
+                Tile(page, code);
+            }
+            var lines = ((IEnumerable<RequisitionOrderListInfo>)Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource).ToList();
+            var line = lines.First(x => x.No == "A1002");
+            Assert.Equal((int)Stock(2, "A1002").Single()["DepotQty"], line.DepotQty);
+            var grid = Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").Controls.OfType<DataGridView>().Single();
+            grid.Focus();
+            grid.CurrentCell = grid[grid.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "数量").Index, lines.IndexOf(line)];
+            Assert.True(grid.BeginEdit(true));
+            grid.EditingControl.Text = "4";
+            grid.EndEdit();
+            Assert.Equal(4, line.Qty);
+            using (new Answerer())
+            {
+                Call(page, "bitMade_ItemClick");
+            }
+            var made = Rows(new DepotManager().QueryRequisitionOrder(new OrderCondition(), false)).Single(x => (string)x["Code"] == code);
+            Assert.Equal((2L, 4L), ((long)made["State"], (long)made["Qty"]));
+        }
     }
 }
