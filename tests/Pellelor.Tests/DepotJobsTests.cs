@@ -565,6 +565,9 @@ namespace Pellelor.Tests
                 Assert.Equal(6, outLines.Sum(x => x.Qty));
                 // 成本金额: the cost price carried from the requisition's pick (60, 80) × 数量
                 Assert.Equal(new[] { 300m, 80m }, outLines.Select(x => x.CostAmount));
+                // 库存数量 of A1002 (row 0): its stock now in the sending depot
+                var outGrid = Get<DevExpress.XtraGrid.GridControl>(outPage, "gridControl1").Controls.OfType<DataGridView>().Single();
+                Assert.Equal((int)Stock(2, "A1002").Single()["DepotQty"], Convert.ToInt32(outGrid[outGrid.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "库存数量").Index, 0].Value));
                 Call(outPage, "bitOut_ItemClick");
                 Assert.True(depot - 1 == (int)Stock(2, "B2001").Single()["DepotQty"], string.Join(";", answer.Messages));
             }
