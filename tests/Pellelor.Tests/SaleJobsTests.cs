@@ -250,7 +250,9 @@ namespace Pellelor.Tests
                 Edit(page, "Saler").Value = Clerk;
                 Enter(page, "ProductCode", "6900000000011");
                 Enter(page, "ProductCode", "6900000000028");
+                Field<Control>(page, "ProductCode").Focus();
                 Enter(page, "ProductCode", "6900000000011");
+                Assert.True(Field<Control>(page, "ProductCode").ContainsFocus, "the 条码 box lost the focus: the next scan typed would be lost");
                 var order = Field<CreateRetailOrder>(page, "_Order");
                 Assert.Equal(2, order.OrderList.Count);
                 Assert.Equal(3, order.TotalQty);

@@ -63,7 +63,10 @@ namespace DevExpress.XtraSplashScreen
             {
                 this.form.StartPosition = FormStartPosition.CenterScreen;
             }
+            // the suite's wait form takes no focus (a scan box keeps it for the next code); Mono focuses a form shown, unless it is disabled
+            this.form.Enabled = false;
             this.form.Show();
+            this.form.Enabled = true;
             this.form.Refresh();
         }
 

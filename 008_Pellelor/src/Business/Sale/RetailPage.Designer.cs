@@ -210,6 +210,7 @@ namespace Pellelor.Business.Sale
             // 
             // ProductCode
             // 
+            this.ProductCode.EnterMoveNext = false;
             this.ProductCode.Location = new System.Drawing.Point(60, 52);
             this.ProductCode.Name = "ProductCode";
             this.ProductCode.Size = new System.Drawing.Size(370, 24);
