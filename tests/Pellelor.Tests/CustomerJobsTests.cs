@@ -151,6 +151,39 @@ namespace Pellelor.Tests
             return mobile;
         }
 
+        /// <summary>A 零售单 of the shop (一号门店, 李营业员): the member's mobile and each code typed in and Enter (pressed in its box).</summary>
+        private static Pellelor.Business.Sale.RetailPage RetailSale(string mobile, params string[] codes)
+        {
+            var sale = Host(new Pellelor.Business.Sale.RetailPage());
+            Pick(sale, "Store", "D03");
+            Pick(sale, "Saler", "李营业员");
+            foreach (var (editor, text) in new[] { ("Mobile", mobile) }.Concat(codes.Select(code => ("ProductCode", code))))
+            {
+                Get<Control>(sale, editor).Text = text;
+                Call(sale, editor + "_KeyDown", Get<Control>(sale, editor), new KeyEventArgs(Keys.Return));
+            }
+            return sale;
+        }
+
+        /// <summary>收款 of a 零售单: the 储值 typed into its box (the cashier in it) and the cash; what its 储值 and 找零 boxes then show.</summary>
+        private static (string Deposit, string Change) PayByDeposit(Control sale, string deposit, string cash)
+        {
+            (string Deposit, string Change) shown = (null, null);
+            using (new Answerer().On<Pellelor.Business.Sale.Retail.PaymentForm>(pay => pay.BeginInvoke(new Action(() =>
+            {
+                var box = Get<Control>(pay, "Deposit");
+                box.Focus();
+                box.Text = deposit;
+                Get<Control>(pay, "Payment").Text = cash;
+                shown = (box.Text, Get<Control>(pay, "Change").Text);
+                Ok(pay); pay.Close();
+            }))))
+                Call(sale, "bitPay_ItemClick");
+            return shown;
+        }
+
+        private static Dictionary<string, object> LastSale() => Rows(new SaleManager().QueryRetailOrder(new OrderCondition { Conditions = new List<Pellelor.Class.PellelorCondition>() })).Last();
+
         /// <summary>Store, agent and the member found by the mobile typed in and Enter (pressed in the box), as the order pages of members take them.</summary>
         private static List<string> Head(object page, string store, string mobile)
         {
@@ -589,14 +622,7 @@ namespace Pellelor.Tests
 
             // used at a member's retail sale in the shop (T-shirt twice, jeans: 277): its card picked at the payment, one voucher
             string mobile = Member(9007, 0, 0);
-            var sale = Host(new Pellelor.Business.Sale.RetailPage());
-            Pick(sale, "Store", "D03");
-            Pick(sale, "Saler", "李营业员");
-            foreach (var (editor, text) in new[] { ("Mobile", mobile), ("ProductCode", "6900000000011"), ("ProductCode", "6900000000028"), ("ProductCode", "6900000000011") })
-            {
-                Get<Control>(sale, editor).Text = text;
-                Call(sale, editor + "_KeyDown", Get<Control>(sale, editor), new KeyEventArgs(Keys.Return));
-            }
+            var sale = RetailSale(mobile, "6900000000011", "6900000000028", "6900000000011");
             using (var answer = new Answerer()
                 .On<Pellelor.Business.Sale.Retail.SetVoucherCount>(Ok)
                 .On<Pellelor.Business.Sale.Retail.PaymentForm>(pay => pay.BeginInvoke(new Action(() =>
@@ -613,7 +639,7 @@ namespace Pellelor.Tests
                 // (the ticket is not printed here: no report template)
                 Assert.DoesNotContain(answer.Messages, m => m.Contains("不一致"));
             }
-            var sold = Rows(new SaleManager().QueryRetailOrder(new OrderCondition { Conditions = new List<Pellelor.Class.PellelorCondition>() })).Last();
+            var sold = LastSale();
             var opened = Newtonsoft.Json.Linq.JToken.Parse(JsonConvert.SerializeObject(new SaleManager().OpenRetailOrder(Convert.ToInt64(sold["Id"])).Value));
             Assert.Equal((row.Id, 1, 277m, 20m, 257m), ((long)opened["Order"]["VoucherId"], (int)opened["Order"]["VoucherCount"], (decimal)opened["Order"]["Amount"], (decimal)opened["Order"]["Preferential"], (decimal)opened["Order"]["Payment"]));
             Assert.Equal(20m, opened["OrderList"].Sum(x => (decimal)x["Preferential"]));
@@ -715,42 +741,19 @@ namespace Pellelor.Tests
             Assert.True(made.Succeed, made.Message);
             // the member buys the T-shirt and the jeans (208) at the shop, her 70 of 储值 taken and 138 in cash (零售单查询 储值 70, her card empty);
             // she returns the shirt: its 23.22 share of the 储值 back on the card, 45.78 in cash
-            var sale = Host(new Pellelor.Business.Sale.RetailPage());
-            Pick(sale, "Store", "D03");
-            Pick(sale, "Saler", "李营业员");
-            foreach (var (editor, text) in new[] { ("Mobile", mobile), ("ProductCode", "6900000000011"), ("ProductCode", "6900000000028") })
-            {
-                Get<Control>(sale, editor).Text = text;
-                Call(sale, editor + "_KeyDown", Get<Control>(sale, editor), new KeyEventArgs(Keys.Return));
-            }
+            var sale = RetailSale(mobile, "6900000000011", "6900000000028");
             // 100 typed into the 储值 box (the cashier in it) is held at her 70
-            string typed = null;
-            using (new Answerer().On<Pellelor.Business.Sale.Retail.PaymentForm>(pay => pay.BeginInvoke(new Action(() =>
-            {
-                var deposit = Get<Control>(pay, "Deposit");
-                deposit.Focus();
-                deposit.Text = "100";
-                typed = deposit.Text;
-                Get<Control>(pay, "Payment").Text = "138"; Ok(pay); pay.Close();
-            }))))
-                Call(sale, "bitPay_ItemClick");
-            var sold = Rows(new SaleManager().QueryRetailOrder(new OrderCondition { Conditions = new List<Pellelor.Class.PellelorCondition>() })).Last();
+            string typed = PayByDeposit(sale, "100", "138").Deposit;
+            var sold = LastSale();
             Assert.Equal(("70", 70.0, 138.0, 0.0), (typed, Convert.ToDouble(sold["Deposit"]), Convert.ToDouble(sold["CashAmount"]), Convert.ToDouble(Customer(mobile)["Deposit"])));
             // a member at agio 0.95 pays a T-shirt (69, 65.55 after her 5%) all by 储值: 65.55 off her 500, collected 65.55, no change;
             // the sale voided, the 65.55 is back on her card and 会员资产 counts no 消费
             string other = Member(9007, 500m, 0, 0.95m);
-            var shirt = Host(new Pellelor.Business.Sale.RetailPage());
-            Pick(shirt, "Store", "D03");
-            Pick(shirt, "Saler", "李营业员");
-            foreach (var (editor, text) in new[] { ("Mobile", other), ("ProductCode", "6900000000011") })
-            {
-                Get<Control>(shirt, editor).Text = text;
-                Call(shirt, editor + "_KeyDown", Get<Control>(shirt, editor), new KeyEventArgs(Keys.Return));
-            }
+            var shirt = RetailSale(other, "6900000000011");
             string shown = null;
             using (new Answerer().On<Pellelor.Business.Sale.Retail.PaymentForm>(pay => pay.BeginInvoke(new Action(() => { shown = Get<Control>(pay, "Deposit").Text; Ok(pay); pay.Close(); }))))
                 Call(shirt, "bitPay_ItemClick");
-            var all = Rows(new SaleManager().QueryRetailOrder(new OrderCondition { Conditions = new List<Pellelor.Class.PellelorCondition>() })).Last();
+            var all = LastSale();
             Assert.Equal(("65.55", 65.55, 65.55, 0.0, 434.45), (shown, Convert.ToDouble(all["Deposit"]), Convert.ToDouble(all["GatheringAmount"]), Convert.ToDouble(all["ChangeAmount"]), Convert.ToDouble(Customer(other)["Deposit"])));
             Assert.True(new Pellelor.Db.Data.RetailOrder().InvalidSaleOrder(new InvalidOrder { Id = Convert.ToInt64(all["Id"]) }, false).Succeed);
             Assert.Equal(500.0, Convert.ToDouble(Customer(other)["Deposit"]));
@@ -816,26 +819,9 @@ namespace Pellelor.Tests
             // a member with 150 of 储值 buys the T-shirt and the jeans (208): 100 typed into the 储值 box, 108 in cash; the 100 is
             // what is taken (its payment line, the sale's lines and her card), with 208 collected and no change
             string mobile = Member(9009, 150m, 0);
-            var sale = Host(new Pellelor.Business.Sale.RetailPage());
-            Pick(sale, "Store", "D03");
-            Pick(sale, "Saler", "李营业员");
-            foreach (var (editor, text) in new[] { ("Mobile", mobile), ("ProductCode", "6900000000011"), ("ProductCode", "6900000000028") })
-            {
-                Get<Control>(sale, editor).Text = text;
-                Call(sale, editor + "_KeyDown", Get<Control>(sale, editor), new KeyEventArgs(Keys.Return));
-            }
-            string change = null;
-            using (new Answerer().On<Pellelor.Business.Sale.Retail.PaymentForm>(pay => pay.BeginInvoke(new Action(() =>
-            {
-                var deposit = Get<Control>(pay, "Deposit");
-                deposit.Focus();
-                deposit.Text = "100";
-                Get<Control>(pay, "Payment").Text = "108";
-                change = Get<Control>(pay, "Change").Text;
-                Ok(pay); pay.Close();
-            }))))
-                Call(sale, "bitPay_ItemClick");
-            var sold = Rows(new SaleManager().QueryRetailOrder(new OrderCondition { Conditions = new List<Pellelor.Class.PellelorCondition>() })).Last();
+            var sale = RetailSale(mobile, "6900000000011", "6900000000028");
+            string change = PayByDeposit(sale, "100", "108").Change;
+            var sold = LastSale();
             var opened = Newtonsoft.Json.Linq.JToken.Parse(JsonConvert.SerializeObject(new SaleManager().OpenRetailOrder(Convert.ToInt64(sold["Id"])).Value));
             Assert.Equal(("0.00", 100.0, 208.0, 0.0, 50.0), (change, Convert.ToDouble(sold["Deposit"]), Convert.ToDouble(sold["GatheringAmount"]), Convert.ToDouble(sold["ChangeAmount"]), Convert.ToDouble(Customer(mobile)["Deposit"])));
             Assert.Equal(new[] { (3, 108m), (111, 100m) }, opened["SubjectList"].Select(x => ((int)x["SubjectId"], (decimal)x["Amount"])).OrderBy(x => x.Item1));

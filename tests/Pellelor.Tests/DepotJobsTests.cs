@@ -517,7 +517,7 @@ namespace Pellelor.Tests
         }
     
 
-        /// <summary>A requisition of two products picked in the add-product dialog, from the depot to the store, shipped out in full from its tile (the stock leaves the depot, the requisition ends), then received in from its out order's tile (the stock reaches the store).</summary>
+        /// <summary>A requisition of two products picked in the add-product dialog, from the depot to the store, saved as a draft and reopened, shipped out in full from its tile (the stock leaves the depot, the requisition ends), then received in from its out order's tile (the stock reaches the store).</summary>
         [Fact]
         public void RequisitionIsShippedOutAndReceivedIn()
         {
@@ -529,6 +529,16 @@ namespace Pellelor.Tests
             Agent(page);
             int depot = (int)Stock(2, "B2001").Single()["DepotQty"], store = (int)Stock(3, "B2001").Single()["DepotQty"], storeA = (int)Stock(3, "A1002").Single()["DepotQty"];
             var lines = AddProducts(page, "bitAdd_ItemClick", "服装", "鞋").Cast<RequisitionOrderListInfo>().ToList();
+            Assert.Equal(new[] { "A1002:" + Stock(2, "A1002").Single()["DepotQty"], "B2001:" + depot }, lines.Select(x => x.No + ":" + x.DepotQty).OrderBy(x => x));
+            // saved as a draft and reopened from its tile (once the page's next code is in): its lines show the depot's stock again, so
+            // the 数量 typed below is kept
+            using (new Answerer())
+            {
+                Call(page, "bitSave_ItemClick");
+                Until(() => !string.IsNullOrEmpty(Text(page, "Code")) && Text(page, "Code") != code);
+                Tile(page, code);
+            }
+            lines = ((IEnumerable<RequisitionOrderListInfo>)Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource).ToList();
             Assert.Equal(new[] { "A1002:" + Stock(2, "A1002").Single()["DepotQty"], "B2001:" + depot }, lines.Select(x => x.No + ":" + x.DepotQty).OrderBy(x => x));
             // a 数量 cell edited, Esc ends the edit; edited again and left for 备注: 备注 takes the focus (the keys)
             var grid = Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").Controls.OfType<DataGridView>().Single();
@@ -678,42 +688,6 @@ namespace Pellelor.Tests
             var job = System.IO.Directory.GetFiles(PrinterStandIn.PngPrinter.OutputFolder, "ProductCode-*.txt", System.IO.SearchOption.AllDirectories).Except(jobs).Single();
             Assert.Contains("6900000000011", System.IO.File.ReadAllText(job));
             Assert.True(System.IO.File.Exists(job.Replace(".txt", "-2.png")) && !System.IO.File.Exists(job.Replace(".txt", "-3.png")));
-        }
-
-        /// <summary>A requisition saved as a draft and reopened from its tile: its line shows the depot's stock, so a 数量 typed in it (4) is kept and made.</summary>
-        [Fact]
-        public void RequisitionDraftReopenedKeepsATypedQuantity()
-        {
-            var page = Host(new RequisitionOrderPage());
-            Until(() => !string.IsNullOrEmpty(Text(page, "Code")));
-            string code = Text(page, "Code");
-            Pick(page, "SendDepotId", "D02");
-            Pick(page, "ReceiveDepotId", "D03");
-            Agent(page);
-            AddProducts(page, "bitAdd_ItemClick", "服装");
-            using (new Answerer())
-            {
-                Call(page, "bitSave_ItemClick");
-                // the page's next code in, then the draft's tile clicked
-                Until(() => !string.IsNullOrEmpty(Text(page, "Code")) && Text(page, "Code") != code);
-                Tile(page, code);
-            }
-            var lines = ((IEnumerable<RequisitionOrderListInfo>)Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource).ToList();
-            var line = lines.First(x => x.No == "A1002");
-            Assert.Equal((int)Stock(2, "A1002").Single()["DepotQty"], line.DepotQty);
-            var grid = Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").Controls.OfType<DataGridView>().Single();
-            grid.Focus();
-            grid.CurrentCell = grid[grid.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "数量").Index, lines.IndexOf(line)];
-            Assert.True(grid.BeginEdit(true));
-            grid.EditingControl.Text = "4";
-            grid.EndEdit();
-            Assert.Equal(4, line.Qty);
-            using (new Answerer())
-            {
-                Call(page, "bitMade_ItemClick");
-            }
-            var made = Rows(new DepotManager().QueryRequisitionOrder(new OrderCondition(), false)).Single(x => (string)x["Code"] == code);
-            Assert.Equal((2L, 4L), ((long)made["State"], (long)made["Qty"]));
         }
     }
 }
