@@ -182,6 +182,18 @@ namespace Pellelor.Tests
             return shown;
         }
 
+        /// <summary>The text of the ticket that the action prints from the report (its file at the default path, as after a first login), waited for: a sale prints on a thread of its own.</summary>
+        private static string Ticket(string report, Action print)
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            Com.Setting.ReportPath.ValidateDefault(Com.User.Company);
+            Func<string[]> tickets = () => System.IO.Directory.Exists(PrinterStandIn.PngPrinter.OutputFolder) ? System.IO.Directory.GetFiles(PrinterStandIn.PngPrinter.OutputFolder, report + "-*.txt", System.IO.SearchOption.AllDirectories) : new string[0];
+            var printed = tickets();
+            print();
+            for (int i = 0; i < 100 && !tickets().Except(printed).Any(); i++) System.Threading.Thread.Sleep(100);
+            return System.IO.File.ReadAllText(tickets().Except(printed).Single());
+        }
+
         private static Dictionary<string, object> LastSale() => Rows(new SaleManager().QueryRetailOrder(new OrderCondition { Conditions = new List<Pellelor.Class.PellelorCondition>() })).Last();
 
         /// <summary>Store, agent and the member found by the mobile typed in and Enter (pressed in the box), as the order pages of members take them.</summary>
@@ -765,7 +777,9 @@ namespace Pellelor.Tests
             {
                 Call(back, "bitAddProduct_ItemClick", null, null);
                 Get<Control>(back, "SubjectId").Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<Button>()).Single().PerformClick();
-                Call(back, "bitRefund_ItemClick", null, null);
+                // its ticket prints the 储值 refunded negative, as its cash
+                string ticket = Ticket("RetailReturnTicket", () => Call(back, "bitRefund_ItemClick", null, null));
+                foreach (var part in new[] { "实付金额：-69.00", "现金：-45.78", "储值：-23.22" }) Assert.Contains(part, ticket);
             }
             Assert.Equal(23.22, Convert.ToDouble(Customer(mobile)["Deposit"]));
             var page = Host(new CustomerCapitalPage());
@@ -820,7 +834,10 @@ namespace Pellelor.Tests
             // what is taken (its payment line, the sale's lines and her card), with 208 collected and no change
             string mobile = Member(9009, 150m, 0);
             var sale = RetailSale(mobile, "6900000000011", "6900000000028");
-            string change = PayByDeposit(sale, "100", "108").Change;
+            string change = null;
+            // its ticket prints the 储值 paid beside the cash
+            string ticket = Ticket("RetailTicket", () => change = PayByDeposit(sale, "100", "108").Change);
+            foreach (var part in new[] { "实付金额：208.00", "现金：108.00", "储值：100.00" }) Assert.Contains(part, ticket);
             var sold = LastSale();
             var opened = Newtonsoft.Json.Linq.JToken.Parse(JsonConvert.SerializeObject(new SaleManager().OpenRetailOrder(Convert.ToInt64(sold["Id"])).Value));
             Assert.Equal(("0.00", 100.0, 208.0, 0.0, 50.0), (change, Convert.ToDouble(sold["Deposit"]), Convert.ToDouble(sold["GatheringAmount"]), Convert.ToDouble(sold["ChangeAmount"]), Convert.ToDouble(Customer(mobile)["Deposit"])));

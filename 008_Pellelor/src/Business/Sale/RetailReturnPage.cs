@@ -997,7 +997,7 @@ namespace Pellelor.Business.Sale
                             BankPay = -(_Order.SubjectList?.Where(x => x.SubjectId != 111 && x.SubjectId != 15 && x.SubjectId != 16 && x.SubjectId != 3) != null ? _Order.SubjectList.Where(x => x.SubjectId != 111 && x.SubjectId != 15 && x.SubjectId != 16 && x.SubjectId != 3).Sum(a => a.Amount) : 0.00M),
                             Cash = -(_Order.SubjectList?.Find(x => x.SubjectId == 3) != null ? _Order.SubjectList.Find(x => x.SubjectId == 3).Amount : 0.00M),
                             Code = _Order.Order.Code,
-                            Deposit = -(_Order.SubjectList?.Find(x => x.SubjectId == 111) != null ? -_Order.SubjectList.Find(x => x.SubjectId == 111).Amount : 0.00M),
+                            Deposit = -(_Order.SubjectList?.Find(x => x.SubjectId == 111) != null ? _Order.SubjectList.Find(x => x.SubjectId == 111).Amount : 0.00M),
                             Payment = -_Order.Order.Payment,
                             Preferential = -_Order.Order.Preferential,
                             PrintDateTime = DateTime.Now,
