@@ -182,16 +182,12 @@ namespace Pellelor.Tests
             return shown;
         }
 
-        /// <summary>The text of the ticket that the action prints from the report (its file at the default path, as after a first login), waited for: a sale prints on a thread of its own.</summary>
+        /// <summary>The text of the ticket that the action prints from the report (its file at the default path, as after a first login).</summary>
         private static string Ticket(string report, Action print)
         {
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             Com.Setting.ReportPath.ValidateDefault(Com.User.Company);
-            Func<string[]> tickets = () => System.IO.Directory.Exists(PrinterStandIn.PngPrinter.OutputFolder) ? System.IO.Directory.GetFiles(PrinterStandIn.PngPrinter.OutputFolder, report + "-*.txt", System.IO.SearchOption.AllDirectories) : new string[0];
-            var printed = tickets();
-            print();
-            for (int i = 0; i < 100 && !tickets().Except(printed).Any(); i++) System.Threading.Thread.Sleep(100);
-            return System.IO.File.ReadAllText(tickets().Except(printed).Single());
+            return System.IO.File.ReadAllText(PrintedJob(report, print));
         }
 
         private static Dictionary<string, object> LastSale() => Rows(new SaleManager().QueryRetailOrder(new OrderCondition { Conditions = new List<Pellelor.Class.PellelorCondition>() })).Last();
@@ -691,14 +687,9 @@ namespace Pellelor.Tests
                 Call(pay, "butOk_Click");
                 Assert.Contains(answer.Messages, m => m.Contains("实收金额不足"));
                 pay.Dispose();
-                // 结账 prints its ticket (the report files at their default paths, as after a first login)
-                Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
-                Com.Setting.ReportPath.ValidateDefault(Com.User.Company);
-                Func<string[]> tickets = () => System.IO.Directory.Exists(PrinterStandIn.PngPrinter.OutputFolder) ? System.IO.Directory.GetFiles(PrinterStandIn.PngPrinter.OutputFolder, "StorageTicket-*.txt", System.IO.SearchOption.AllDirectories) : new string[0];
-                var printed = tickets();
-                Call(page, "butBalance_Click");
+                // 结账 prints its ticket
+                string ticket = Ticket("StorageTicket", () => Call(page, "butBalance_Click"));
                 Assert.True(answer.Messages.Count == 1, string.Join(";", answer.Messages));
-                string ticket = System.IO.File.ReadAllText(tickets().Except(printed).Single());
                 foreach (var part in new[] { "单号：" + code, "实付金额：303.30", "现金：310.00", "找零：6.70" }) Assert.Contains(part, ticket);
             }
             Assert.Equal(0, View(page).RowCount);

@@ -56,6 +56,16 @@ namespace Pellelor.Tests
             while (!done() && DateTime.Now < end) Pump(50);
         }
 
+        /// <summary>The page texts (.txt) of the job that the action prints from the report, waited for: a sale prints on a thread of its own.</summary>
+        internal static string PrintedJob(string report, Action print)
+        {
+            Func<string[]> jobs = () => System.IO.Directory.Exists(PrinterStandIn.PngPrinter.OutputFolder) ? System.IO.Directory.GetFiles(PrinterStandIn.PngPrinter.OutputFolder, report + "-*.txt", System.IO.SearchOption.AllDirectories) : new string[0];
+            var printed = jobs();
+            print();
+            for (int i = 0; i < 100 && !jobs().Except(printed).Any(); i++) System.Threading.Thread.Sleep(100);
+            return jobs().Except(printed).Single();
+        }
+
         /// <summary>Picks a button editor's value through the page's own lookup of the typed text (Enter).</summary>
         internal static void Pick(object page, string editor, string text)
         {

@@ -415,11 +415,8 @@ namespace Pellelor.Tests
         {
             SellRetail();
             var before = Rows(new SaleManager().QueryRetailReturnOrder(All())).Count;
-            Func<string[]> tickets = () => System.IO.Directory.Exists(PrinterStandIn.PngPrinter.OutputFolder) ? System.IO.Directory.GetFiles(PrinterStandIn.PngPrinter.OutputFolder, "RetailReturnTicket-*.txt", System.IO.SearchOption.AllDirectories) : new string[0];
-            var printed = tickets();
-            ReturnOneShirt();
             // its ticket, dated and with the refund
-            string ticket = System.IO.File.ReadAllText(tickets().Except(printed).Single());
+            string ticket = System.IO.File.ReadAllText(JobHelpers.PrintedJob("RetailReturnTicket", ReturnOneShirt));
             Assert.Contains("日期：" + DateTime.Now.ToString("yyyy-MM-dd"), ticket);
             Assert.Contains("实付金额：-69.00", ticket);
             var list = Rows(new SaleManager().QueryRetailReturnOrder(All()));
@@ -746,17 +743,8 @@ namespace Pellelor.Tests
         [Fact]
         public void RetailTicketIsPrintedWithTheSoldLinesAndPayments()
         {
-            System.IO.Directory.CreateDirectory(PrinterStandIn.PngPrinter.OutputFolder);
-            var earlier = System.IO.Directory.GetFiles(PrinterStandIn.PngPrinter.OutputFolder, "RetailTicket-*.txt", System.IO.SearchOption.AllDirectories);
-            SellRetail(true);
             // printed on a thread of its own (PaymentForm.PrintRetailOrder)
-            string job = null;
-            for (int i = 0; i < 100 && job == null; i++)
-            {
-                System.Threading.Thread.Sleep(100);
-                job = System.IO.Directory.GetFiles(PrinterStandIn.PngPrinter.OutputFolder, "RetailTicket-*.txt", System.IO.SearchOption.AllDirectories).Except(earlier).FirstOrDefault();
-            }
-            Assert.True(job != null, "no retail ticket printed");
+            string job = JobHelpers.PrintedJob("RetailTicket", () => SellRetail(true));
             string text = System.IO.File.ReadAllText(job);
             // the page's default store prints with its address and telephone
             foreach (var part in new[] { "门店：总店", "地址：人民路1号", "电话：010-00000001", "营业员：李营业员", "纯棉T恤", "牛仔裤", "应收：277.00", "实付金额：277.00", "现金：180.00", "找零：3.00" })
