@@ -243,7 +243,10 @@ namespace Pellelor.PrintService.Helper
                     client.Buffer?.Dispose();
                     client.Buffer = null;
 
-                    Clients.Remove(client);
+                    lock (Clients)
+                    {
+                        Clients.Remove(client);
+                    }
 
                     client?.Close();
                 }
