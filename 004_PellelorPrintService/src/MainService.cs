@@ -227,7 +227,9 @@ namespace Pellelor.PrintService
                                                     {
                                                         if (p.PropertyType == typeof(Image) && p.Name.Equals("CompanyImage", StringComparison.OrdinalIgnoreCase) && p.CanWrite)
                                                         {
-                                                            p.SetValue(item.GetValue(printDataSource, null), new Bitmap(PellelorPathHelper.ReadImage(logoPath)), null);
+                                                            var orderInfo = item.GetValue(printDataSource, null);
+                                                            if (orderInfo != null)
+                                                                p.SetValue(orderInfo, new Bitmap(PellelorPathHelper.ReadImage(logoPath)), null);
                                                             break;
                                                         }
                                                     }

@@ -208,6 +208,26 @@ namespace Pellelor.Tests
         }
 
         [Fact]
+        public void TicketWithoutOrderInfoIsAnsweredWhenTheMerchantHasALogo()
+        {
+            WriteClientCache();
+            // the logo where the client keeps it: beside cache.hm, named as the LogoUrl's file
+            using (var logo = new System.Drawing.Bitmap(8, 8))
+            {
+                logo.Save(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "cache", _Merchant, "logo.png"), System.Drawing.Imaging.ImageFormat.Png);
+            }
+            using (new Running())
+            {
+                string job = JsonConvert.SerializeObject(new
+                {
+                    MessageType = "action",
+                    Message = new { MerchantId = _Merchant, LogoUrl = "http://127.0.0.1/logo.png", ActionType = "print_report", Message = new { Type = "retailtick", Data = new { OrderInfo = (object)null, SourceList = new object[0] } } }
+                });
+                Assert.Contains("successed_message", SendJob(job, 5000) ?? "");
+            }
+        }
+
+        [Fact]
         public void MalformedMessageIsDroppedWithoutAnswer()
         {
             WriteClientCache();
