@@ -66,7 +66,7 @@ namespace Pellelor.Class
                     {
                         // Only the last element is checked. If it is an enum, both the closed text
                         // and the dropdown entries show its description instead of the enum name.
-                        var test = (args.DataSource as object[]).Last();
+                        var test = ((System.Collections.IEnumerable)args.DataSource).Cast<object>().LastOrDefault();
                         if (test != null && test.GetType().IsEnum)
                         {
                             combo.CustomDisplayText += (object s, DevExpress.XtraEditors.Controls.CustomDisplayTextEventArgs e) =>
