@@ -23,7 +23,10 @@ namespace Pellelor.Class
         {
             // The entry is recorded as removed even if it was not in the list. An entry with the
             // same Url is recorded only once.
-            this.List.Remove(imagePath);
+            if (this.List.Contains(imagePath))
+            {
+                this.List.Remove(imagePath);
+            }
             if (this.removeCollection == null)
             {
                 this.removeCollection = new PellelorPathCollection<T>();
