@@ -117,6 +117,7 @@ namespace Pellelor.Class
             : this()
         {
             this._ScriptType = scriptType;
+            this._Compute = compute;
             try
             {
                 switch (scriptType)
