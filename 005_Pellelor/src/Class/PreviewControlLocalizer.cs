@@ -433,7 +433,7 @@ namespace Pellelor.Class
                   // is replaced with the same extension both times. The spaces around * and |
                   // belong to the text itself; the patterns after each | are what the dialog
                   // matches.
-                  return "预览的文档文件\u00A0(*\u00A0{0})\u00A0|\u00A0*\u00A0{0}\u00A0|所有文件\u00A0(*.*)\u00A0|\u00A0*.*";
+                  return "预览的文档文件\u00A0(*\u00A0{0})\u00A0|\u00A0*{0}\u00A0|所有文件\u00A0(*.*)\u00A0|\u00A0*.*";
                 case (PreviewStringId)617:
                   return "打开";
                 case (PreviewStringId)277:
