@@ -325,6 +325,7 @@ namespace Pellelor.Controls.PellelorControls.Editors
 			this._Timer = new System.Timers.Timer();
 			this._Timer.Enabled = false;
 			this._Timer.Interval = (double)this._AnimationInterval;
+			this._Timer.SynchronizingObject = this;
 			this._Timer.Elapsed += new ElapsedEventHandler(this.Elapsed);
 		}
 
@@ -557,7 +558,7 @@ namespace Pellelor.Controls.PellelorControls.Editors
 					{
 						pointF = new PointF(rectangleF.Right - (float)size.Width, (rectangleF.Height - (float)size.Height - (((!string.IsNullOrWhiteSpace(this._Caption)) ? ((float)size2.Height + (float)this._CaptionSplitHeight) : 0f))) / 2f);
 					}
-					point = new PointF(rectangleF2.Left - (float)this.ImageToText * base._Dpi.X_Rate - (float)size2.Width, pointF.Y + (float)size2.Height + (float)this._CaptionSplitHeight);
+					point = new PointF(((this._Image != null) ? (rectangleF2.Left - (float)this.ImageToText * base._Dpi.X_Rate) : rectangleF.Right) - (float)size2.Width, pointF.Y + (float)size2.Height + (float)this._CaptionSplitHeight);
 				}
 				else
 				{
@@ -601,7 +602,7 @@ namespace Pellelor.Controls.PellelorControls.Editors
 					{
 						if (this.ImageAlignment == PellelorAlignment.Left || this.ImageAlignment == PellelorAlignment.Default)
 						{
-							TextRenderer.DrawText(e.Graphics, this.Text, this.Font, new Rectangle((int)((pointF.X <= rectangleF2.Right + (float)this.ImageToText * base._Dpi.X_Rate) ? (rectangleF2.Right + (float)this.ImageToText * base._Dpi.X_Rate) : pointF.X), (int)pointF.Y, size.Width, size.Height), base.Appearance.ForeColorHot, TextFormatFlags.HorizontalCenter);
+							TextRenderer.DrawText(e.Graphics, this.Text, this.Font, new Rectangle((int)((pointF.X <= rectangleF2.Right + (float)this.ImageToText * base._Dpi.X_Rate) ? (rectangleF2.Right + (float)this.ImageToText * base._Dpi.X_Rate) : pointF.X), (int)pointF.Y, size.Width, size.Height), base.Appearance.ForeColorNormal, TextFormatFlags.HorizontalCenter);
 						}
 						else
 						{
@@ -616,7 +617,7 @@ namespace Pellelor.Controls.PellelorControls.Editors
 					{
 						if (this.ImageAlignment == PellelorAlignment.Left || this.ImageAlignment == PellelorAlignment.Default)
 						{
-							TextRenderer.DrawText(e.Graphics, this.Text, this.Font, new Rectangle((int)((pointF.X <= rectangleF2.Right + (float)this.ImageToText * base._Dpi.X_Rate) ? (rectangleF2.Right + (float)this.ImageToText * base._Dpi.X_Rate) : pointF.X), (int)pointF.Y, size.Width, size.Height), base.Appearance.ForeColorHot, TextFormatFlags.HorizontalCenter);
+							TextRenderer.DrawText(e.Graphics, this.Text, this.Font, new Rectangle((int)((pointF.X <= rectangleF2.Right + (float)this.ImageToText * base._Dpi.X_Rate) ? (rectangleF2.Right + (float)this.ImageToText * base._Dpi.X_Rate) : pointF.X), (int)pointF.Y, size.Width, size.Height), base.Appearance.ForeColorEnabled, TextFormatFlags.HorizontalCenter);
 						}
 						else
 						{
