@@ -102,6 +102,7 @@ namespace Pellelor.Controls.PellelorControls.Editors
             _Timer = new System.Timers.Timer();
             _Timer.Enabled = false;
             _Timer.Interval = _AnimationInterval;
+            _Timer.SynchronizingObject = this;
             _Timer.Elapsed += new ElapsedEventHandler(Elapsed);
         }
         protected override void OnMouseMove(MouseEventArgs e)
