@@ -122,6 +122,7 @@ namespace Pellelor.Controls.PellelorControls.Editors
         /// </summary>
         public void Start()
         {
+            Stop();
             OnStart?.Invoke(this, new EventArgs());
             // Drops any code left from a previous run so the poller does not report on it before a
             // new one is fetched.
@@ -194,6 +195,7 @@ namespace Pellelor.Controls.PellelorControls.Editors
                             }
                             else if (e.Error == PellelorWebError.Tips)
                             {
+                                this._getThread?.Abort();
                                 this?.Invoke(new Action(() =>
                                 {
                                     this.Visible = false;
@@ -237,6 +239,11 @@ namespace Pellelor.Controls.PellelorControls.Editors
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                this._getThread?.Abort();
+                this._pollingThread?.Abort();
             }
             base.Dispose(disposing);
         }
