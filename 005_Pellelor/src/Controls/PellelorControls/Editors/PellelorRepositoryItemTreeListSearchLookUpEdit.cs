@@ -164,11 +164,11 @@ namespace Pellelor.Controls.PellelorControls.Editors
                     case DataTable d:
                         // DataTable
                         var r = d.AsEnumerable().ToList().Find(
-                            x => x.Field<object>(ValueMember).ToString().Equals(e.EditValue.ToString()));
+                            x => x.Field<object>(ValueMember)?.ToString() == e.EditValue.ToString());
                         if (r != null)
                         {
                             _PopupContainer.TreeList.SetFocusedNode(_PopupContainer.TreeList.FindNodeByFieldValue(ValueMember, e.EditValue));
-                            e.DisplayText = DisplayMember == "" ? e.EditValue.ToString() : r.Field<object>(DisplayMember).ToString();
+                            e.DisplayText = DisplayMember == "" ? e.EditValue.ToString() : r.Field<object>(DisplayMember)?.ToString() ?? "";
                         }
                         else
                         {
@@ -184,7 +184,7 @@ namespace Pellelor.Controls.PellelorControls.Editors
                             // int 5 does not match a long 5, unlike the DataTable branch.
                             foreach (var item in b)
                             {
-                                if (item.getValue<object>(ValueMember).Equals(e.EditValue))
+                                if (object.Equals(item.getValue<object>(ValueMember), e.EditValue))
                                 {
                                     m = item;
                                     break;
@@ -246,11 +246,11 @@ namespace Pellelor.Controls.PellelorControls.Editors
                     case DataTable d:
                         // DataTable
                         var r = d.AsEnumerable().ToList().Find(
-                            x => x.Field<object>(ValueMember).ToString().Equals(e.EditValue.ToString()));
+                            x => x.Field<object>(ValueMember)?.ToString() == e.EditValue.ToString());
                         if (r != null)
                         {
                             _PopupContainer.TreeList.SetFocusedNode(_PopupContainer.TreeList.FindNodeByFieldValue(ValueMember, e.EditValue));
-                            e.DisplayText = DisplayMember == "" ? e.EditValue.ToString() : r.Field<object>(DisplayMember).ToString();
+                            e.DisplayText = DisplayMember == "" ? e.EditValue.ToString() : r.Field<object>(DisplayMember)?.ToString() ?? "";
                         }
                         else
                         {
@@ -264,7 +264,7 @@ namespace Pellelor.Controls.PellelorControls.Editors
                             object m = null;
                             foreach (var item in b)
                             {
-                                if (item.getValue<object>(ValueMember).Equals(e.EditValue))
+                                if (object.Equals(item.getValue<object>(ValueMember), e.EditValue))
                                 {
                                     m = item;
                                     break;
