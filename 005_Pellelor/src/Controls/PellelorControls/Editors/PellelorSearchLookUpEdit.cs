@@ -124,7 +124,7 @@ namespace Pellelor.Controls.PellelorControls.Editors
             {
                 // Enter opens the popup only when no value is chosen, or with Ctrl whatever the
                 // value; otherwise Enter is left to the base editor.
-                if (string.IsNullOrWhiteSpace(this.EditValue?.ToString() ?? "") || e.Control)
+                if (string.IsNullOrWhiteSpace(this.EditValue?.ToString() ?? "") || this.EditValue?.ToString() == "0" || e.Control)
                 {
                     // Ctrl+Enter 弹出窗口
                     this.ShowPopup();
