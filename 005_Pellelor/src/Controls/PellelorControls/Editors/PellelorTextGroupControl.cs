@@ -282,7 +282,7 @@ namespace Pellelor.Controls.PellelorControls.Editors
             {
                 foreach (var item in (ICollection)source)
                 {
-                    if (!string.IsNullOrWhiteSpace(item.ToString()))
+                    if (item != null && !string.IsNullOrWhiteSpace(item.ToString()))
                     {
                         result.Add(new PellelorTextGroupInfo()
                         {
@@ -296,11 +296,11 @@ namespace Pellelor.Controls.PellelorControls.Editors
             }
             else if (type.IsGenericType)        // 泛型数组
             {
-                if (type.GetGenericTypeDefinition() == typeof(string))
+                if (type.GetGenericArguments().Length == 1 && type.GetGenericArguments()[0] == typeof(string))
                 {
-                    foreach (var str in (ICollection)source)
+                    foreach (var str in (IEnumerable)source)
                     {
-                        if (!string.IsNullOrWhiteSpace(str.ToString()))
+                        if (str != null && !string.IsNullOrWhiteSpace(str.ToString()))
                         {
                             result.Add(new PellelorTextGroupInfo()
                             {
@@ -751,7 +751,6 @@ namespace Pellelor.Controls.PellelorControls.Editors
             {
                 return;
             }
-            var oldValue = EditValue;
             if (!string.IsNullOrWhiteSpace(editValue))
             {
                 var data = editValue.Split(",".ToArray(), StringSplitOptions.RemoveEmptyEntries).ToList();
@@ -769,10 +768,6 @@ namespace Pellelor.Controls.PellelorControls.Editors
                 // as well. For example, "x y" becomes "x,y".
                 EditValue = value;
             }
-            if (oldValue != EditValue)
-            {
-                EditValueChanged?.Invoke(this, new PellelorEditValueChangedEventArgs<string>() { OldValue = oldValue, Value = EditValue });
-            }
         }
         /// <summary>
         /// 移除
@@ -786,7 +781,6 @@ namespace Pellelor.Controls.PellelorControls.Editors
             }
             if (!string.IsNullOrWhiteSpace(editValue))
             {
-                var oldValue = EditValue;
                 var list = new List<string>();
                 // Every entry that matches, ignoring case, is dropped. Assigning through EditValue
                 // rebuilds the chosen items.
@@ -798,10 +792,6 @@ namespace Pellelor.Controls.PellelorControls.Editors
                     }
                 });
                 EditValue = string.Join(",", list);
-                if (oldValue != EditValue)
-                {
-                    EditValueChanged?.Invoke(this, new PellelorEditValueChangedEventArgs<string>() { OldValue = oldValue, Value = EditValue });
-                }
             }
         }
 
@@ -820,9 +810,11 @@ namespace Pellelor.Controls.PellelorControls.Editors
                 list[index] = newValue ?? "";
             }
             var oldValue = editValue;
-            // This writes the field directly, so the EditValue setter's normalization and item
-            // rebuild do not run here.
+            // This writes the field directly, so the EditValue setter's normalization does not
+            // run here; the chosen items are rebuilt below.
             editValue = string.Join(",", list);
+            valueInfo = CreateInfo(editValue, PellelorTextGroupItemType.Value);
+            Invalidate();
             if (EditValue != oldValue)
             {
                 EditValueChanged?.Invoke(this, new PellelorEditValueChangedEventArgs<string>() { OldValue = oldValue, Value = EditValue });
