@@ -12,8 +12,8 @@ namespace Pellelor.Extensions
     public static class DataTableExtensions
     {
         /// <summary>
-        /// Each cell is converted to T with Convert.ChangeType. A DBNull cell is not null, so it is
-        /// passed to ChangeType as it is.
+        /// Each cell is converted to T with Convert.ChangeType. A null or DBNull cell is replaced
+        /// with default(T) before it is passed to ChangeType.
         /// </summary>
         public static T[] toArrays<T>(this DataTable table, string columnName)
         {
@@ -22,7 +22,7 @@ namespace Pellelor.Extensions
             {
                 List<T> list2 = list;
                 object obj2 = row[columnName];
-                if (obj2 == null)
+                if ((obj2 == null) || (obj2 == DBNull.Value))
                 {
                     obj2 = default(T);
                 }
