@@ -28,8 +28,8 @@ namespace Pellelor.Extensions
                     if (!string.IsNullOrWhiteSpace(pair.Key))
                     {
                         // UrlEncode turns spaces into "+", and this line then rewrites every "+"
-                        // to "%2b". So a space ends up encoded the same way as a literal "+".
-                        values.Add(pair.Key + "=" + HttpUtility.UrlEncode(pair.Value.ToString(), Encoding.UTF8).Replace("+", "%2b"));
+                        // to "%20". So a space stays distinct from a literal "+", which is "%2b".
+                        values.Add(pair.Key + "=" + HttpUtility.UrlEncode(pair.Value.ToString(), Encoding.UTF8).Replace("+", "%20"));
                     }
                 }
                 return string.Join("&", values.ToArray());
