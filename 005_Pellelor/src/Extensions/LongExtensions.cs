@@ -11,9 +11,9 @@ namespace Pellelor.Extensions
         /// <returns></returns>
         static DateTime convertTimeStamp10(this long source)
         {
-            // TimeZone.ToLocalTime applies the current offset to the epoch, so the result is local
-            // time; the offset is that of 1970, not of the target date.
-            return TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1)).AddSeconds(source);
+            // TimeZone.ToLocalTime converts the UTC instant to local time, so the result is local
+            // time; the offset is that of the target date.
+            return TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(source));
         }
         /// <summary>
         /// Convert timeStamp13
@@ -22,7 +22,7 @@ namespace Pellelor.Extensions
         /// <returns></returns>
         static DateTime convertTimeStamp13(this long source)
         {
-            return TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1)).AddMilliseconds(source);
+            return TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddMilliseconds(source));
         }
         /// <summary>
         /// 时间戳转换DateTime
