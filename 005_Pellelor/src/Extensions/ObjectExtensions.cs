@@ -67,9 +67,9 @@ namespace Pellelor.Extensions
 
             else if (sourceType.IsArray || sourceType.IsGenericType)
             {
-                // A generic or array source is cast to ICollection; it must be non-empty and every
+                // A generic or array source is enumerated; it must be non-empty and every
                 // element must itself pass, so an empty list is not a number.
-                if (((ICollection)source).Count <= 0)
+                if (!((IEnumerable)source).Cast<object>().Any())
                 {
                     return false;
                 }
@@ -121,7 +121,12 @@ namespace Pellelor.Extensions
                 // match is converted with Convert.ChangeType.
                 if (property.Name.ToLower().Equals(property_name.Trim().ToLower()))
                 {
-                    return (T)Convert.ChangeType(property.GetValue(obj,null), typeof(T));
+                    var value = property.GetValue(obj,null);
+                    if (value == null)
+                    {
+                        return default(T);
+                    }
+                    return (T)Convert.ChangeType(value, Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T));
                 }
             }
 
@@ -216,8 +221,8 @@ namespace Pellelor.Extensions
                     {
 
                     // Here "+" from UrlEncode becomes "%20", so spaces reach the query as %20. A
-                    // null property value makes ToString throw.
-                    list.Add(pro.Name + "=" + HttpUtility.UrlEncode(pro.GetValue(obj, null).ToString(), Encoding.UTF8).Replace("+", "%20"));
+                    // null property value is written as an empty value.
+                    list.Add(pro.Name + "=" + HttpUtility.UrlEncode(pro.GetValue(obj, null)?.ToString() ?? "", Encoding.UTF8).Replace("+", "%20"));
 
                     }
                 
