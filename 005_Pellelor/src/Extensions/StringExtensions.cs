@@ -228,11 +228,11 @@ namespace Pellelor.Extensions
                 return source;
             }
 
-            string[] s = source.Split(".".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+            string[] s = source.Split(".".ToCharArray(), StringSplitOptions.None);
 
             // Only the first two parts around "." are used. Convert.ToInt64 overflows when the
             // fractional part has more than 18 digits.
-            if (Convert.ToInt64(s[1]) == 0)
+            if (s[1].Length == 0 || Convert.ToInt64(s[1]) == 0)
             {
                 return s[0];
             }
