@@ -303,6 +303,7 @@ namespace Pellelor.Helper {
 
 		public async void ExtractAsync() {
 			await Task.Run(() => {
+				try {
 				if(!DownLoadList.Any()) {
 					OnError?.Invoke(this, new GallaDorErrorEventArgs { Code = 104, Message = "没有可解压的文件！" });
 					return;
@@ -327,11 +328,16 @@ namespace Pellelor.Helper {
 				}
 
 				OnExtracted?.Invoke(this, new EventArgs());
+				}
+				catch(Exception ex) {
+					OnError?.Invoke(this, new GallaDorErrorEventArgs { Message = ex.Message });
+				}
 			});
 		}
 
 		public async void UpdateFilesAsync() {
 			await Task.Run(() => {
+				try {
 				if(!UpdateVersonList.Any()) {
 					OnError?.Invoke(this, new GallaDorErrorEventArgs { Code = 103, Message = "没有可更新的文件！" });
 					return;
@@ -348,6 +354,10 @@ namespace Pellelor.Helper {
 				}
 
 				OnUpdated?.Invoke(this, new EventArgs());
+				}
+				catch(Exception ex) {
+					OnError?.Invoke(this, new GallaDorErrorEventArgs { Message = ex.Message });
+				}
 			});
 		}
 
@@ -409,7 +419,7 @@ namespace Pellelor.Helper {
 				File.Copy(source, target, true);
 			}
 			catch {
-
+				throw;
 			}
 		}
 	}
