@@ -233,6 +233,7 @@ namespace Pellelor.Helper
             {
                 return;
             }
+            stop = false;
             thread = new Thread(() =>
             {
                 // Only non-blank keys are counted, matching the ones that get dispatched, so
