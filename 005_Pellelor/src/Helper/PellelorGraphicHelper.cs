@@ -402,6 +402,7 @@ namespace Pellelor.Helper
                 FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read);
                 byte[] ImageData = new byte[fs.Length];
                 fs.Read(ImageData, 0, ImageData.Length);
+                fs.Seek(0, SeekOrigin.Begin);
                 return fs;
             }
             else
@@ -424,7 +425,10 @@ namespace Pellelor.Helper
                     {
                         // Any exception while opening or decoding is caught below, and the method
                         // returns null.
-                        return System.Drawing.Image.FromStream(strm);
+                        MemoryStream ms = new MemoryStream();
+                        strm.CopyTo(ms);
+                        ms.Position = 0;
+                        return System.Drawing.Image.FromStream(ms);
                     }
                     else
                     {
