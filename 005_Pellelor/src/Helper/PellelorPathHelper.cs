@@ -19,7 +19,7 @@ namespace Pellelor.Helper {
 		/// <param name="valueName"></param>
 		/// <returns></returns>
 		public static string GetRegValue(RegistryKey root, string subKey, string valueName) {
-			var regElement = root.OpenSubKey(subKey, true);
+			var regElement = root.OpenSubKey(subKey, false);
 			if(regElement == null) {
 				return "";
 			}
@@ -202,6 +202,7 @@ namespace Pellelor.Helper {
 		public async void DeleteAsync(string[] urls) {
 			await Task.Run(() => {
 				foreach(var url in urls) {
+					try {
 					var path = ProductUrlToLocalPath(url);
 
 					if(File.Exists(path)) {
@@ -212,6 +213,11 @@ namespace Pellelor.Helper {
 
 					if(File.Exists(thumbPath)) {
 						File.Delete(thumbPath);
+					}
+					}
+					catch(IOException) {
+					}
+					catch(UnauthorizedAccessException) {
 					}
 				}
 			});
