@@ -236,7 +236,10 @@ namespace Pellelor.Helper
                     client.Buffer?.Close();
                     client.Buffer?.Dispose();
                     client.Buffer = null;
-                    Clients.Remove(client);
+                    lock (Clients)
+                    {
+                        Clients.Remove(client);
+                    }
                     client?.Close();
                 }
             }
