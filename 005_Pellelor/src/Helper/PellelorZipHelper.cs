@@ -56,7 +56,7 @@ namespace Pellelor.Helper {
 				DirectoryAddFile(item.FullName, archive);
 			}
 			foreach(var item in dir.GetFiles()) {
-				archive.AddEntry(item.FullName, item.OpenRead());
+				archive.AddEntry(item.FullName, item.OpenRead(), true);
 			}
 		}
 
@@ -78,7 +78,7 @@ namespace Pellelor.Helper {
 					if(!File.Exists(item.Key))
 						continue;
 
-					zip.AddEntry(item.Value, new FileInfo(item.Key).OpenRead());
+					zip.AddEntry(item.Value, new FileInfo(item.Key).OpenRead(), true);
 				}
 				if(zip.Entries.Count <= 0) {  // 如果压缩对象中没有对象，则直接返回
 					return;
