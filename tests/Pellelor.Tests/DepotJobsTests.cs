@@ -271,6 +271,22 @@ namespace Pellelor.Tests
             Assert.Equal(before, Rows(new DepotManager().QueryScrapOrder(new OrderCondition(), false)).Count);
         }
 
+        /// <summary>盘点设置's 测试 reads the barcode and quantity at their places in the format, past an empty placeholder field.</summary>
+        [Fact]
+        public void InventorySettingReadsAScanWithAnEmptyPlaceholder()
+        {
+            using (var set = new Pellelor.Business.Depot.InventoryOrder.InventorySet("盘点设置"))
+            using (var answer = new Answerer())
+            {
+                set.Show();
+                Get<Control>(set, "Code").Text = "[条码],[占位符],[数量]";
+                Get<Control>(set, "Delimiter").Text = ",";
+                Get<Control>(set, "TestCode").Text = "6900000000028,,5";
+                Call(set, "butTest_Click");
+                Assert.True(answer.Messages.Count == 1 && answer.Messages[0].Contains("条码: 6900000000028") && answer.Messages[0].Contains("数量: 5"), string.Join(";", answer.Messages));
+            }
+        }
+
         /// <summary>The phone's count arrives over TCP (as the phone stand-in sends it) and is added to the counted quantity; the draft is kept in the local SQLite tables and sent.</summary>
         [Fact]
         public void InventoryCountFromThePhoneIsKeptLocallyAndSent()

@@ -172,7 +172,7 @@ namespace Pellelor.Helper {
 				return false;
 			}
 
-			var array = content.Trim().Split(_delimiter.ToArray(), StringSplitOptions.RemoveEmptyEntries);
+			var array = content.Trim().Split(new[] { _delimiter }, StringSplitOptions.None);
 
 			if(array.Length <= _codeindex || array.Length <= _qtyindex) {
 				_productcode = "";
