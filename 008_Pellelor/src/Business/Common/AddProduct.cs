@@ -325,6 +325,14 @@ namespace Pellelor.Business.Common
         {
             // Every selection change folds the current selection into the stored list. This is how
             // picks build up across category and search changes.
+            if (e.Action == System.ComponentModel.CollectionChangeAction.Remove)
+            {
+                T oRemoved = GridView.GetRow(e.ControllerRow) as T;
+                if (oRemoved != null)
+                {
+                    List.Remove(oRemoved);
+                }
+            }
             List = UnionList();
             labelControl2.Text = string.Format("已选择 {0} 项", List.Count);
             ChangedEnabled();
