@@ -192,7 +192,8 @@ namespace Pellelor.Controls.PellelorControls.Editors
                 Value = e.Value;
                 return true;
             }
-            if (e.Form == null)
+            // A picker that closed itself in its constructor (its query failed) is disposed.
+            if (e.Form == null || e.Form.IsDisposed)
             {
                 return false;
             }
