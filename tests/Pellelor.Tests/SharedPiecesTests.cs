@@ -185,6 +185,10 @@ namespace Pellelor.Tests
                 // paid lines first, then unpaid; a pay subject without a payment and a line without a dealer are left out
                 var lines = Assert.IsType<List<BusinessListInfo>>(form.Value);
                 Assert.Equal(new[] { paid, unpaid }, lines);
+                // Enter in an empty payment cell of a line with a dealer and a pay subject leaves its payment as it was
+                view.FocusedRowHandle = view.FindRow(payNoAmount);
+                JobHelpers.Call(form, "Pay_KeyDown", new DevExpress.XtraEditors.TextEdit { Text = "" }, new KeyEventArgs(Keys.Enter));
+                Assert.Equal(0m, payNoAmount.Payment);
             }
             using (var form = new Settlement(PellelorOrganType.Supplier, PellelorSubjectType.Freightage,
                 new List<BusinessListInfo> { new BusinessListInfo { SubjectId = 1, Amount = 20m } }))

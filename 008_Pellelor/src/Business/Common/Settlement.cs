@@ -99,7 +99,11 @@ namespace Pellelor.Business.Common
                 // Payment is written only once the row has a dealer and a pay subject.
                 if (data != null && data.DealerId > 0 && data.PaySubjectId > 0)
                 {
-                    data.Payment = Convert.ToDecimal(btn.Text);
+                    decimal pay;
+                    if (decimal.TryParse(btn.Text, out pay))
+                    {
+                        data.Payment = pay;
+                    }
                 }
                 // Enter in the payment cell always appends a row, complete or not, and starts the
                 // new row at the Subject column.
