@@ -299,6 +299,11 @@ namespace Pellelor.Business.Customer
                     _Fileter = new PellelorFilterHelper<CustomerCategory>(gridControl1, GetData() ?? new BindingList<CustomerCategory>());
                 }
             }
+            else if (_Fileter != null)
+            {
+                // The root node shows every type again.
+                _Fileter.Filter(x => true);
+            }
         }
         /// <summary>
         /// 升降级条件
