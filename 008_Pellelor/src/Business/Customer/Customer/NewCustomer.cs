@@ -75,6 +75,7 @@ namespace Pellelor.Business.Customer.Customer
             this.panelControl1.Paint += this.PanelControl1_Paint;
             this.QuerySystemData();
             this.Binding();
+            this.EditType = editType;
             if (this.EditType == PellelorFormEditType.Edit)
             {
                 this.Mobile.SetStyle(PellelorTextDisplay.Mobile);
@@ -84,7 +85,6 @@ namespace Pellelor.Business.Customer.Customer
                 this.panelControl3.Location = this.panelControl2.Location;
                 this.Height -= this.panelControl2.Height;
             }
-            this.EditType = editType;
             this.SetControlReadOnly();
         }
 
