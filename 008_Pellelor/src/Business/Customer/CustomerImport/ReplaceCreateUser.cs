@@ -93,14 +93,14 @@ namespace Pellelor.Business.Customer.CustomerImport
         }
 
         /// <summary>
-        /// Copies the creator Id of the first row returned by GetSelectedRows into every selected
+        /// Copies the creator Id of the first (or last) row returned by GetSelectedRows into every selected
         /// row, and only when more than one row is selected.
         /// </summary>
-        private void SetCellValue()
+        private void SetCellValue(bool fromLast = false)
         {
             if (this.gridView1.GetSelectedRows().Count() > 1)
             {
-                ImportCustomerInfo model = this.gridView1.GetRow(this.gridView1.GetSelectedRows().First()) as ImportCustomerInfo;
+                ImportCustomerInfo model = this.gridView1.GetRow(fromLast ? this.gridView1.GetSelectedRows().Last() : this.gridView1.GetSelectedRows().First()) as ImportCustomerInfo;
                 if (model != null && this.gridView1.GetSelectedRows().Count() > 0)
                 {
                     foreach (var item in this.gridView1.GetSelectedRows())
@@ -112,7 +112,7 @@ namespace Pellelor.Business.Customer.CustomerImport
         }
 
         /// <summary>
-        /// Ctrl+U and Ctrl+D both run the same fill.
+        /// Ctrl+U fills from the last selected row, and Ctrl+D fills from the first.
         /// </summary>
         protected override void OnKeyDown(KeyEventArgs e)
         {
@@ -121,7 +121,7 @@ namespace Pellelor.Business.Customer.CustomerImport
             {
                 if (e.KeyCode == Keys.U)
                 {
-                    SetCellValue();
+                    SetCellValue(true);
                 }
             }
             if (e.Control)
@@ -161,7 +161,7 @@ namespace Pellelor.Business.Customer.CustomerImport
                 {
                     return;
                 }
-                SetCellValue();
+                SetCellValue(true);
             }
         }
 
