@@ -89,14 +89,14 @@ namespace Pellelor.Business.Customer.CustomerImport
         }
 
         /// <summary>
-        /// Copies CreateDepartmentId from the first selected row into every selected row. Does
+        /// Copies CreateDepartmentId from the first (or last) selected row into every selected row. Does
         /// nothing unless more than one row is selected.
         /// </summary>
-        private void SetCellValue()
+        private void SetCellValue(bool fromLast = false)
         {
             if (gridView1.GetSelectedRows().Count() > 1)
             {
-                ImportCustomerInfo row = gridView1.GetRow(gridView1.GetSelectedRows().First()) as ImportCustomerInfo;
+                ImportCustomerInfo row = gridView1.GetRow(fromLast ? gridView1.GetSelectedRows().Last() : gridView1.GetSelectedRows().First()) as ImportCustomerInfo;
 
                 if (row != null && gridView1.GetSelectedRows().Count() > 0)
                 {
@@ -112,10 +112,10 @@ namespace Pellelor.Business.Customer.CustomerImport
         {
             base.OnKeyDown(e);
 
-            // Ctrl+U and Ctrl+D both run the same fill.
+            // Ctrl+U fills from the last selected row, and Ctrl+D fills from the first.
             if (e.Control && e.KeyCode == Keys.U)
             {
-                SetCellValue();
+                SetCellValue(true);
             }
 
             if (e.Control && e.KeyCode == Keys.D)
@@ -153,7 +153,7 @@ namespace Pellelor.Business.Customer.CustomerImport
                 {
                     return;
                 }
-                SetCellValue();
+                SetCellValue(true);
             }
         }
 
