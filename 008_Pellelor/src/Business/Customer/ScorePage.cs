@@ -247,7 +247,7 @@ namespace Pellelor.Business.Customer
                 }
                 // A blank or zero score is swallowed, and OrderList.Score keeps its previous
                 // value.
-                if (string.IsNullOrWhiteSpace(editer.Text) || string.IsNullOrWhiteSpace(editer.Text) || Convert.ToDecimal(editer.Text) == 0.0M)
+                if (string.IsNullOrWhiteSpace(editer.Text) || string.IsNullOrWhiteSpace(editer.Text) || editer.Text.getValue<decimal>() == 0.0M)
                 {
                     e.Handled = true;
                     return;
