@@ -164,7 +164,7 @@ namespace Pellelor.Business.Customer
                         // 
                         // bitDeleteRow
                         // 
-                        this.bitDeleteRow.ActAsDropDown = true;
+                        this.bitDeleteRow.ActAsDropDown = false;
                         this.bitDeleteRow.Caption = "删除行";
                         this.bitDeleteRow.CaptionAlignment = DevExpress.XtraBars.BarItemCaptionAlignment.Bottom;
                         this.bitDeleteRow.DropDownControl = this.prtMenu;
