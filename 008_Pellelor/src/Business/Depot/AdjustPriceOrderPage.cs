@@ -242,6 +242,7 @@ namespace Pellelor.Business.Depot
                                     x.RetailPrice1 = row.RetailPrice1;
                                     x.RetailPrice2 = row.RetailPrice2;
                                     x.RetailPrice3 = row.RetailPrice3;
+                                    x.RetailPrice = GetRetailPrice(x);
                                 });
 
                                 // RetailPrice is derived from the chosen index. It must be
@@ -553,7 +554,7 @@ namespace Pellelor.Business.Depot
                         }
 
                         //释放
-                        res.Clear();
+                        res?.Clear();
                         res = null;
                     }
                 }
