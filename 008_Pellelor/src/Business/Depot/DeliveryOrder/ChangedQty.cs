@@ -469,10 +469,9 @@ namespace Pellelor.Business.Depot.DeliveryOrder
                             var rlist = _List.Find(x => x.Specs == dt.Rows[t]["Specs"].ToString() && x.Model.Equals(dt.Columns[i].ColumnName));
                             if (rlist != null)
                             {
-                                // The output is copied from the first item sharing rlist's
-                                // ProductCodeId, then quantity, retail values, specs and model are
-                                // overwritten from the grid.
-                                var list = _List.Find(a => a.ProductCodeId == rlist.ProductCodeId);
+                                // The output is copied from the matched item rlist, then quantity,
+                                // retail values, specs and model are overwritten from the grid.
+                                var list = rlist;
                                 if (list != null)
                                 {
                                     DeliveryOrderListInfo datarow = new DeliveryOrderListInfo();
