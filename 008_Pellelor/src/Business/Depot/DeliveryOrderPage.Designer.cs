@@ -232,7 +232,7 @@ namespace Pellelor.Business.Depot
             // 
             // bitDeleteRow
             // 
-            this.bitDeleteRow.ActAsDropDown = true;
+            this.bitDeleteRow.ActAsDropDown = false;
             this.bitDeleteRow.Caption = "删除行";
             this.bitDeleteRow.CaptionAlignment = DevExpress.XtraBars.BarItemCaptionAlignment.Right;
             this.bitDeleteRow.DropDownControl = this.prtMenu;
