@@ -903,6 +903,7 @@ namespace Pellelor.Business.Depot
             }
             catch (Exception ex) { if (PellelorExceptionHelper.HandleException(ex, PellelorExceptionType.Calculate, "")) { throw; } return; }
 
+            _Order.OrderList = source.castTo<DeliveryOrderList>();
             if (_Order.OldOrderList is not null && _Order.OldOrderList.Any())
             {
                 _Order.OrderList.ForEach(x =>
@@ -918,7 +919,6 @@ namespace Pellelor.Business.Depot
             _Order.Order.Qty = qty;
             _Order.Order.CostAmount = cost;
             _Order.Order.State = state;
-            _Order.OrderList = source.castTo<DeliveryOrderList>();
             _Order.Action = action;
             _Order.Order.Agent = AgentId.Text;
 
@@ -1263,7 +1263,7 @@ namespace Pellelor.Business.Depot
             }
 
             var value = gridView1.GetFocusedRow() as DeliveryOrderListInfo;
-            if (value is null)
+            if (value is null || value.ListInfo is null)
             {
                 return;
             }
