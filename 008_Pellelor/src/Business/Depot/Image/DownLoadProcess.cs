@@ -44,6 +44,7 @@ namespace Pellelor.Business.Depot.Image
         public int CurrentCount { set; get; }
         protected delegate DownLoadResult BeginDownLoad(string url);
         private BeginDownLoad handler;
+        private readonly object countLock = new object();
         private void DownLoad(string[] urls)
         {
             PellelorPathHelper imageHelper = new PellelorPathHelper(Limit.Com.User.MerchantIdentification, Limit.Com.Date);
@@ -116,7 +117,11 @@ namespace Pellelor.Business.Depot.Image
                 });
             }
 
-            CurrentCount++;
+            int done;
+            lock (countLock)
+            {
+                done = ++CurrentCount;
+            }
 
             try
             {
@@ -132,10 +137,13 @@ namespace Pellelor.Business.Depot.Image
 
                 // The count also grows when an image came back null, so failed downloads still
                 // move the form toward closing.
-                if(CurrentCount >= Counts && this.IsHandleCreated && this != null)
+                if(done >= Counts && this != null)
+                {
+                    while (!this.IsHandleCreated && !this.IsDisposed) Thread.Yield();
                     this.Invoke(new Action(() => {
                         this.Close();
                     }));
+                }
             }
             catch{ }
 
