@@ -318,7 +318,8 @@ namespace Pellelor.Business.Depot
         {
             using (var form = new InventorySet("盘点设置"))
             {
-                form.ShowDialog();
+                // The dialog is disposed when its constructor could not load the terminals.
+                if (!form.IsDisposed) form.ShowDialog();
             }
         }
 
