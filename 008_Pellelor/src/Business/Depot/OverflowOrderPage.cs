@@ -630,12 +630,13 @@ namespace Pellelor.Business.Depot
                                     {
                                         // Products that are in the stock count but not in the grid
                                         // are appended first.
+                                        bool shared = newproducts.Cast<IProductCode>().Intersect(products.Cast<IProductCode>()).Any();
                                         var extproducts = products.Cast<IProductCode>().Except(newproducts.Cast<IProductCode>());
                                         if (extproducts != null && extproducts.Any())
                                         {
                                             newproducts.addRange(extproducts.Cast<ScrapOrderListInfo>().castTo<OverflowOrderListInfo>());
                                         }
-                                        if (newproducts.Cast<IProductCode>().Intersect(products.Cast<IProductCode>()) != null)
+                                        if (shared)
                                         {
                                             if (!this.ShowQuestionMessage("当前单据商品与盘点单商品一致，\n是否将报溢数量修改为盘点单上的报溢数量?"))
                                             {

@@ -692,13 +692,14 @@ namespace Pellelor.Business.Depot
                                     {
                                         // When the grid already has rows, only sheet products not
                                         // yet present are appended.
+                                        bool shared = xSource.Cast<IProductCode>().Intersect(xSelectSource.Cast<IProductCode>()).Any();
                                         var xSelectList = xSelectSource.Cast<IProductCode>().Except(xSource.Cast<IProductCode>());
                                         if (xSelectList != null && xSelectList.Any())
                                         {
                                             xSource.addRange(xSelectList.Cast<ScrapOrderListInfo>());
                                         }
 
-                                        if (xSource.Cast<IProductCode>().Intersect(xSelectSource.Cast<IProductCode>()).Any())
+                                        if (shared)
                                         {
                                             // Declining returns after the new rows were appended
                                             // but before the sheet id is recorded, so the grid is
