@@ -149,7 +149,7 @@ namespace Pellelor.Business.Depot.ProductImport
                 {
                     return;
                 }
-                SetCellValue();
+                SetCellValueFromLast();
             }
 
         }
@@ -173,13 +173,33 @@ namespace Pellelor.Business.Depot.ProductImport
             }
         }
 
+        /// <summary>
+        /// Nothing changes unless more than one row is selected. Every selected row gets the last
+        /// selected row's UpDealerId.
+        /// </summary>
+        private void SetCellValueFromLast()
+        {
+            if (gridView1.GetSelectedRows().Count() > 1)
+            {
+                var lastRow = gridView1.GetRow(gridView1.GetSelectedRows().Last()) as ProductImportListInfo;
+                if (lastRow != null)
+                {
+                    var upDealerId = lastRow.UpDealerId;
+                    foreach (var rowHandle in gridView1.GetSelectedRows())
+                    {
+                        gridView1.SetRowCellValue(rowHandle, gridView1.Columns[nameof(ProductImportListInfo.UpDealerId)], upDealerId);
+                    }
+                }
+            }
+        }
+
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
 
             if (e.Control && e.KeyCode == Keys.U)
             {
-                SetCellValue();
+                SetCellValueFromLast();
             }
 
             if (e.Control && e.KeyCode == Keys.D)
