@@ -142,7 +142,9 @@ namespace Pellelor.Business.Depot.ProductManager
         {
             FilterGroup.Items.Clear();
             this.peOriginalImage.Image?.Dispose();
+            this.peOriginalImage.Image = null;
             this.peCurrentImage.Image?.Dispose();
+            this.peCurrentImage.Image = null;
             this.UpdateEditors();
         }
         #endregion
@@ -601,7 +603,7 @@ namespace Pellelor.Business.Depot.ProductManager
 
         protected void OnBrightnessChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e)
         {
-            int value = tbBrightness.Value;
+            int value = Convert.ToInt32(e.NewValue);
             this.PictureEdit.Image?.Dispose();
             if (currentImage != null)
             {
