@@ -103,7 +103,7 @@ namespace Pellelor.Business.Depot.ProductManager
             int dateIndex = this.gridView1.GetFocusedDataSourceRowIndex();
             // The value is read from the editor being typed in, so it can differ from the row's
             // stored Qty until the edit is committed.
-            decimal d = (decimal)(sender as DevExpress.XtraEditors.SpinEdit).EditValue;
+            decimal d = (sender as DevExpress.XtraEditors.SpinEdit).Value;
             int qty = 0;
 
             // Values are clamped so the int cast cannot overflow. For example, 1234567 becomes
