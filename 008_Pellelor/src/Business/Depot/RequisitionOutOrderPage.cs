@@ -413,9 +413,9 @@ namespace Pellelor.Business.Depot
                             {
                                 if (dialog.ShowDialog() == DialogResult.OK)
                                 {
-                                    if (dialog.Value is TradeOrderListInfo info)
+                                    if (dialog.Value is RequisitionOutOrderListInfo info)
                                     {
-                                        info.copyTo(product);
+                                        product = info;
                                     }
                                 }
                                 else
