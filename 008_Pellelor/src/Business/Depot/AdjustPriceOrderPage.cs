@@ -477,7 +477,7 @@ namespace Pellelor.Business.Depot
 
             bitCancel.Enabled = gridView1.RowCount > 0 && Limit.Com.Limit.AdjustPriceOrder.Edit.Cancel;
 
-            bitDelete.Enabled = gridView1.RowCount > 0 || ((this._Order.Order.Id > 0) && Limit.Com.Limit.AdjustPriceOrder.Edit.Deleted);
+            bitDelete.Enabled = this._Order.Order.Id > 0 ? Limit.Com.Limit.AdjustPriceOrder.Edit.Deleted : gridView1.RowCount > 0;
 
             bitMade.Enabled = gridView1.RowCount > 0 && Limit.Com.Limit.AdjustPriceOrder.Edit.Made;
 

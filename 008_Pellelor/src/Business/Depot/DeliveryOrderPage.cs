@@ -308,8 +308,8 @@ namespace Pellelor.Business.Depot
             // set also need a selection.
             bitSave.Enabled = gridView1.RowCount > 0 && Com.Limit.DeliveryOrder.Edit.Created;
             bitFull.Enabled = gridView1.RowCount > 0 && gridView1.SelectedRowsCount > 0;
-            // Delete is enabled by rows alone, or by a saved order when the user may delete.
-            bitDelete.Enabled = gridView1.RowCount > 0 || (_Order.Order.Id > 0 && Com.Limit.DeliveryOrder.Edit.Deleted);
+            // Delete is enabled by rows for an unsaved order, and for a saved order when the user may delete.
+            bitDelete.Enabled = _Order.Order.Id > 0 ? Com.Limit.DeliveryOrder.Edit.Deleted : gridView1.RowCount > 0;
             bitMade.Enabled = gridView1.RowCount > 0 && Com.Limit.DeliveryOrder.Edit.Made;
             bitPrint.Enabled = gridView1.RowCount > 0 && Com.Limit.DeliveryOrder.Print.AllowPrint;
             bitBatchSet.Enabled = gridView1.RowCount > 0 && gridView1.SelectedRowsCount > 0;

@@ -367,9 +367,8 @@ namespace Pellelor.Business.Depot
             bitSave.Enabled = gridView1.RowCount > 0 && Limit.Com.Limit.RequisitionOrder.Edit.Created;
             // Fill needs both rows and a selection.
             bitFull.Enabled = gridView1.RowCount > 0 && gridView1.SelectedRowsCount > 0;
-            // Delete stays available with no rows when the open slip is saved and the user may
-            // delete it.
-            bitDelete.Enabled = gridView1.RowCount > 0 || (_Order.Order.Id > 0 && Limit.Com.Limit.RequisitionOrder.Edit.Deleted);
+            // A saved slip can be deleted, rows or none, only when the user may delete it.
+            bitDelete.Enabled = _Order.Order.Id > 0 ? Limit.Com.Limit.RequisitionOrder.Edit.Deleted : gridView1.RowCount > 0;
             bitMade.Enabled = gridView1.RowCount > 0 && Limit.Com.Limit.RequisitionOrder.Edit.Made;
             bitPrint.Enabled = gridView1.RowCount > 0 && Limit.Com.Limit.RequisitionOrder.Print.AllowPrint;
             meuOutExcel.Enabled = gridView1.RowCount > 0 && Limit.Com.Limit.RequisitionOrder.Print.AllowExport;

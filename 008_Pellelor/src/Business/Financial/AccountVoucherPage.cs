@@ -700,7 +700,7 @@ namespace Pellelor.Business.Financial
             var b = d != null && d.Any() && d.Where(x => (x.SubjectId > 0 || (x.Credit != 0m && x.Credit != null) || (x.Debit != 0m && x.Debit != null) || x.Remark != "")).Any();
             bitSave.Enabled = b && Pellelor.Limit.Com.Limit.AccountVoucher.Edit.Created;
             bitMade.Enabled = b && Pellelor.Limit.Com.Limit.AccountVoucher.Edit.Made;
-            bitDelete.Enabled = b || (_AccountVouncher.Order.Id > 0L && Pellelor.Limit.Com.Limit.AccountVoucher.Edit.Deleted);
+            bitDelete.Enabled = _AccountVouncher.Order.Id > 0L ? Pellelor.Limit.Com.Limit.AccountVoucher.Edit.Deleted : b;
             bitDeleteRow.Enabled = b;
             bitNew.Enabled = gridView1.RowCount > 0;
             // Parsed as (b && AllowPrint) || Tag != null, so a page built with the createDefault

@@ -828,9 +828,9 @@ namespace Pellelor.Business.Financial
 
             bitNew.Enabled = gridView1.RowCount > 0;
             bitSave.Enabled = checkedvalue && Com.Limit.CapitalIncrease.Edit.Created;
-            // Delete is enabled by any content regardless of permission, or by a saved order when
-            // the user has delete permission.
-            bitDelete.Enabled = checkedvalue || (_Increase.Order.Id > 0 && Com.Limit.CapitalIncrease.Edit.Deleted);
+            // Delete is enabled by any content for an unsaved order, and for a saved order only
+            // when the user has delete permission.
+            bitDelete.Enabled = _Increase.Order.Id > 0 ? Com.Limit.CapitalIncrease.Edit.Deleted : checkedvalue;
             bitDeleteRow.Enabled = checkedvalue;
             bitMade.Enabled = checkedvalue && Com.Limit.CapitalIncrease.Edit.Made;
             bitPrint.Enabled = checkedvalue && Com.Limit.CapitalIncrease.Print.AllowPrint;

@@ -1006,9 +1006,9 @@ namespace Pellelor.Business.Financial
             var any = bindingList != null && bindingList.Any() && bindingList.Where(x => x.SubjectId > 0 || (x.Amount != null && x.Amount != 0) || x.Remark != @"").Any();
             bitNew.Enabled = gridView1.RowCount > 0;
             bitSave.Enabled = any && Com.Limit.ExpenseOrder.Edit.Created;
-            // Delete is enabled whenever rows have content. For a saved voucher with no row
-            // content, the Deleted permission decides.
-            bitDelete.Enabled = any || (_Order.Order.Id > 0 && Com.Limit.ExpenseOrder.Edit.Deleted);
+            // Delete is enabled by row content for an unsaved voucher. For a saved voucher the
+            // Deleted permission decides.
+            bitDelete.Enabled = _Order.Order.Id > 0 ? Com.Limit.ExpenseOrder.Edit.Deleted : any;
             bitDeleteRow.Enabled = any;
             bitMade.Enabled = any && Com.Limit.ExpenseOrder.Edit.Made;
             bitPrint.Enabled = any && Com.Limit.ExpenseOrder.Print.AllowPrint;

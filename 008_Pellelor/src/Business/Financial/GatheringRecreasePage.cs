@@ -1033,9 +1033,9 @@ namespace Pellelor.Business.Financial
 
             this.bitNew.Enabled = this.gridView1.RowCount > 0;
             this.bitSave.Enabled = queryBtn && Com.Limit.GatheringRecrease.Edit.Created;
-            // Delete is enabled for any content regardless of permission, or for a stored voucher
-            // when the delete permission is set.
-            this.bitDelete.Enabled = queryBtn || (_Recrease.Order.Id > 0 && Com.Limit.GatheringRecrease.Edit.Deleted);
+            // Delete is enabled for any content of an unsaved voucher, and for a stored voucher
+            // only when the delete permission is set.
+            this.bitDelete.Enabled = _Recrease.Order.Id > 0 ? Com.Limit.GatheringRecrease.Edit.Deleted : queryBtn;
             this.bitDeleteRow.Enabled = queryBtn;
             this.bitPrint.Enabled = queryBtn && Com.Limit.GatheringRecrease.Print.AllowPrint;
             this.bitMade.Enabled = queryBtn && Com.Limit.GatheringRecrease.Edit.Made;

@@ -961,8 +961,8 @@ namespace Pellelor.Business.Financial
             }).Any());
             this.bitNew.Enabled = (gridView1.RowCount > 0);
             this.bitSave.Enabled = flag && Com.Limit.IncomeOrder.Edit.Created;
-            // Operator precedence groups this as flag || (saved order && Deleted permission).
-            this.bitDelete.Enabled = flag || _Order.Order.Id > 0 && Com.Limit.IncomeOrder.Edit.Deleted;
+            // A saved order needs the Deleted permission; an unsaved one is enabled by its content.
+            this.bitDelete.Enabled = _Order.Order.Id > 0 ? Com.Limit.IncomeOrder.Edit.Deleted : flag;
             this.bitDeleteRow.Enabled = flag;
             this.bitMade.Enabled = flag && Com.Limit.IncomeOrder.Edit.Made;
             this.bitPrint.Enabled = flag && Com.Limit.IncomeOrder.Print.AllowPrint;

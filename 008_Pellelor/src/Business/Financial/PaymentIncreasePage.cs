@@ -1048,9 +1048,9 @@ namespace Pellelor.Business.Financial
             bitNew.Enabled = gridView1.RowCount > 0;
             // Save, Made, Print and the exports each need row content plus their own permission.
             bitSave.Enabled = objAny && Com.Limit.PaymentIncrease.Edit.Created;
-            // Delete is enabled by content alone, or for a saved order when the user has delete
-            // permission.
-            bitDelete.Enabled = (objAny || (_Increase.Order.Id > 0 && Com.Limit.PaymentIncrease.Edit.Deleted));
+            // Delete is enabled by content alone for an unsaved order, and for a saved order when
+            // the user has delete permission.
+            bitDelete.Enabled = (_Increase.Order.Id > 0 ? Com.Limit.PaymentIncrease.Edit.Deleted : objAny);
             bitDeleteRow.Enabled = objAny;
             bitMade.Enabled = objAny && Com.Limit.PaymentIncrease.Edit.Made;
             bitPrint.Enabled = objAny && Com.Limit.PaymentIncrease.Print.AllowPrint;

@@ -116,10 +116,10 @@ namespace Pellelor.Business.Supplier
 
         private void gridView1_RowCountChanged(object sender, EventArgs e)
         {
-            // Most actions need more than one row, but the barcode menu needs only one. Delete is
-            // also allowed for a saved order (Id > 0) when the user has delete rights.
+            // Most actions need more than one row, but the barcode menu needs only one. A saved
+            // order (Id > 0) can be deleted only when the user has delete rights.
             bitSave.Enabled = gridView1.RowCount > 1 && Limit.Com.Limit.PurchaseSell.Edit.Created;
-            bitDelete.Enabled = gridView1.RowCount > 1 || (_Order.Order.Id > 0 && Limit.Com.Limit.PurchaseSell.Edit.Deleted);
+            bitDelete.Enabled = _Order.Order.Id > 0 ? Limit.Com.Limit.PurchaseSell.Edit.Deleted : gridView1.RowCount > 1;
             bitDeleteRow.Enabled = gridView1.RowCount > 1;
             bitProductDetail.Enabled = gridView1.RowCount > 1;
             bitPrint.Enabled = gridView1.RowCount > 1 && Limit.Com.Limit.PurchaseSell.Print.AllowPrint;
