@@ -293,6 +293,10 @@ namespace Pellelor.Business.Financial
             {
                 gridView1.OptionsBehavior.Editable = Com.Limit.CapitalIncrease.Edit.Edited;
             }
+            else
+            {
+                gridView1.OptionsBehavior.Editable = true;
+            }
         }
         /// <summary>
         /// 绑定实话属性.
@@ -528,6 +532,11 @@ namespace Pellelor.Business.Financial
 
                         //填赋值.
                         info.copyTo(_Increase.Order);
+                        //判断是否有编辑权限.
+                        if (_Increase.Order.Id > 0)
+                        {
+                            gridView1.OptionsBehavior.Editable = Com.Limit.CapitalIncrease.Edit.Edited;
+                        }
                         // The bindings only carry ids, so the display names are written into the
                         // editors separately.
                         DepartmentId.Text = info.Department;

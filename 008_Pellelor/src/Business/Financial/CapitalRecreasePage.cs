@@ -301,6 +301,10 @@ namespace Pellelor.Business.Financial
             {
                 this.gridView1.OptionsBehavior.Editable = Com.Limit.CapitalRecrease.Edit.Edited;
             }
+            else
+            {
+                this.gridView1.OptionsBehavior.Editable = true;
+            }
         }
 
         private void Binding()
@@ -544,6 +548,7 @@ namespace Pellelor.Business.Financial
                         this.SetDefault();
                         //复制表头数据
                         order.copyTo(this._Recrease.Order);
+                        this.gridView1.OptionsBehavior.Editable = Com.Limit.CapitalRecrease.Edit.Edited;
                         // Display texts are set directly because the bindings carry only the ids.
                         this.DepartmentId.Text = order.Department;
                         this.SubjectId.Text = order.PaymentSubject;

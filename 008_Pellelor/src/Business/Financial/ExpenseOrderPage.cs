@@ -214,6 +214,10 @@ namespace Pellelor.Business.Financial
             {
                 gridView1.OptionsBehavior.Editable = Com.Limit.ExpenseOrder.Edit.Edited;
             }
+            else
+            {
+                gridView1.OptionsBehavior.Editable = true;
+            }
         }
         #endregion
 
@@ -912,6 +916,7 @@ namespace Pellelor.Business.Financial
                         // are copied in, so the bound editors show the draft.
                         SetDefault();
                         order.copyTo(_Order.Order);
+                        gridView1.OptionsBehavior.Editable = Com.Limit.ExpenseOrder.Edit.Edited;
                         // The picker editors are bound by Id only, so their display text is set
                         // here from the names stored on the order.
                         DepartmentId.Text = order.Department;

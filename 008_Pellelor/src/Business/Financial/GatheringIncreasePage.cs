@@ -540,6 +540,7 @@ namespace Pellelor.Business.Financial
                // fills.
                this.SetDefault();
                info.copyTo(this._Increase.Order);
+               this.gridView1.OptionsBehavior.Editable = Com.Limit.GatheringIncrease.Edit.Edited;
                this.CompanyId.Text = info.Company;
                this.DepartmentId.Text = info.Department;
                this.AgentId.Text = info.Agent;
@@ -1053,6 +1054,10 @@ namespace Pellelor.Business.Financial
          if (this._Increase.Order.Id > 0)
          {
             this.gridView1.OptionsBehavior.Editable = Com.Limit.GatheringIncrease.Edit.Edited;
+         }
+         else
+         {
+            this.gridView1.OptionsBehavior.Editable = true;
          }
       }
 

@@ -407,6 +407,10 @@ namespace Pellelor.Business.Financial
             {
                 this.gridView1.OptionsBehavior.Editable = Com.Limit.GatheringRecrease.Edit.Edited;
             }
+            else
+            {
+                this.gridView1.OptionsBehavior.Editable = true;
+            }
         }
 
         private void Binding()
@@ -623,6 +627,7 @@ namespace Pellelor.Business.Financial
                     // copyTo fills it.
                     SetDefault();
                     order.copyTo(_Recrease.Order);
+                    this.gridView1.OptionsBehavior.Editable = Com.Limit.GatheringRecrease.Edit.Edited;
                     this.CompanyId.Text = order.Company;
                     this.DepartmentId.Text = order.Department;
                     this.AgentId.Text = order.Agent;

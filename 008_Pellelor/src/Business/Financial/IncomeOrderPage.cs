@@ -377,7 +377,7 @@ namespace Pellelor.Business.Financial
             // creation. Code that replaces _Order elsewhere would leave the controls bound to the
             // old object.
             Binding();
-            if (_Order.Order.Id > 0) gridView1.OptionsBehavior.Editable = Com.Limit.IncomeOrder.Edit.Edited;
+            if (_Order.Order.Id > 0) gridView1.OptionsBehavior.Editable = Com.Limit.IncomeOrder.Edit.Edited; else gridView1.OptionsBehavior.Editable = true;
         }
 
         private void Binding()
@@ -604,6 +604,7 @@ namespace Pellelor.Business.Financial
                     // the controls are now bound to.
                     this.SetDefault();
                     order.copyTo(this._Order.Order);
+                    gridView1.OptionsBehavior.Editable = Com.Limit.IncomeOrder.Edit.Edited;
                     CompanyId.Text = order.Company;
                     DepartmentId.Text = order.Department;
                     AgentId.Text = order.Agent;

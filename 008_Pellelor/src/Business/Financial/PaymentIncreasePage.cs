@@ -207,6 +207,10 @@ namespace Pellelor.Business.Financial
             {
                 gridView1.OptionsBehavior.Editable = Com.Limit.PaymentIncrease.Edit.Edited;
             }
+            else
+            {
+                gridView1.OptionsBehavior.Editable = true;
+            }
         }
 
         /// <summary>
@@ -647,6 +651,7 @@ namespace Pellelor.Business.Financial
                     // fresh twenty-row grid.
                     SetDefault();
                     paymentIncreaseInfo.copyTo(_Increase.Order);
+                    gridView1.OptionsBehavior.Editable = Com.Limit.PaymentIncrease.Edit.Edited;
                     CompanyId.Text = paymentIncreaseInfo.Company;
                     DepartmentId.Text = paymentIncreaseInfo.Department;
                     AgentId.Text = paymentIncreaseInfo.Agent;

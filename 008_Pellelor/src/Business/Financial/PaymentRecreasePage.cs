@@ -477,6 +477,10 @@ namespace Pellelor.Business.Financial
 			{
                 this.gridView1.OptionsBehavior.Editable = Limit.Com.Limit.PaymentRecrease.Edit.Edited;
 			}
+			else
+			{
+                this.gridView1.OptionsBehavior.Editable = true;
+			}
 		}
 
 		private void Binding()
@@ -676,6 +680,7 @@ namespace Pellelor.Business.Financial
 					// editors are now bound to.
 					this.SetDefault();
 					order.copyTo(this._Recrease.Order);
+					this.gridView1.OptionsBehavior.Editable = Limit.Com.Limit.PaymentRecrease.Edit.Edited;
 					this.CompanyId.Text = order.Company;
 					this.DepartmentId.Text = order.Department;
 					this.AgentId.Text = order.Agent;
