@@ -377,6 +377,36 @@ namespace Pellelor.Tests
             Assert.Equal(2, (int)down[0]["PaymentSubjectId"]);
         }
 
+        /// <summary>A saved capital decrease draft, opened again from its tile, offers Delete only with the delete permission,
+        /// and its Delete removes that draft from the stand-in.</summary>
+        [Fact]
+        public void CapitalDecreaseDraftIsDeletedOnlyWithTheDeletePermission()
+        {
+            var page = Host(new CapitalRecreasePage());
+            Pick(page, "DepartmentId", "D01");
+            Pick(page, "AgentId", "张店长");
+            // the account as the picker sets it
+            Get<PellelorButtonEdit>(page, "SubjectId").Value = new SubjectSelectInfo { Id = 2, Code = 1002, Subject = "银行存款" };
+            Get<BaseEdit>(page, "Amount").EditValue = 60m;
+            Line(Grid(page)[0], 1, "库存现金", 60m);
+            var tiles = Get<PellelorTileControl>(page, "pellelorTileControl1");
+            using (var answer = new Answerer())
+            {
+                Call(page, "bitSave_ItemClick");
+                var tile = tiles.Groups[0].Items.OfType<PellelorTileItem>().LastOrDefault();
+                Assert.True(tile != null, answer.ToString());
+                Com.Limit.CapitalRecrease.Edit.Deleted = false;
+                Call(tile, "RaiseClick", tiles);
+                Assert.False(Get<BarItem>(page, "bitDelete").Enabled);
+                Com.Limit.CapitalRecrease.Edit.Deleted = true;
+                Call(page, "SetBitEnabled");
+                Assert.True(Get<BarItem>(page, "bitDelete").Enabled);
+                Call(page, "bitDelete_ItemClick");
+                Assert.DoesNotContain(tile, tiles.Groups[0].Items.OfType<PellelorTileItem>());
+                Assert.False(new Pellelor.Db.Data.CapitalRecrease().OpenDraftOrder(tile.OrderId, false).Succeed, answer.ToString());
+            }
+        }
+
         [Fact]
         public void SubjectIsAddedUnderItsParent()
         {

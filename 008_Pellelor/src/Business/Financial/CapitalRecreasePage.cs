@@ -728,7 +728,7 @@ namespace Pellelor.Business.Financial
 
             // For an unsaved order Delete only clears the sheet, so it needs no delete permission,
             // while removing a stored order does.
-            this.bitDelete.Enabled = find || (this._Recrease.Order.Id > 0 && Com.Limit.CapitalRecrease.Edit.Deleted);
+            this.bitDelete.Enabled = (find && this._Recrease.Order.Id <= 0) || (this._Recrease.Order.Id > 0 && Com.Limit.CapitalRecrease.Edit.Deleted);
 
             this.bitDeleteRow.Enabled = find;
 
@@ -777,7 +777,7 @@ namespace Pellelor.Business.Financial
 
                 this._Recrease.Order.copyTo(del);
 
-                var response = new Pellelor.Db.Data.CapitalIncrease().DeleteOrder(del);
+                var response = new Pellelor.Db.Data.CapitalRecrease().DeleteOrder(del);
 
                 if (!response.Succeed)
                 {
