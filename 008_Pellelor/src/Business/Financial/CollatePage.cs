@@ -56,7 +56,7 @@ namespace Pellelor.Business.Financial
 
             BeginDate.SetStyle(PellelorTextDisplay.日期);
             EndDate.SetStyle(PellelorTextDisplay.日期);
-            Company.SetStyle(PellelorTextDisplay.日期);
+            Company.SetStyle(PellelorTextDisplay.无);
             Balance.SetStyle(PellelorTextDisplay.金额);
             // Row numbers are drawn in the indicator column, which the designer sets 52 pixels
             // wide.
