@@ -862,9 +862,9 @@ namespace Pellelor.Business.Financial
          bool exists = rowList != null && rowList.Any() && rowList.Where(x => x.SubjectId > 0 || (x.Amount ?? 0M) != 0M || x.Remark != "").Any();
          this.bitNew.Enabled = this.gridView1.RowCount > 0;
          this.bitSave.Enabled = exists && Com.Limit.GatheringIncrease.Edit.Created;
-         // && binds tighter than ||, so this reads exists || (Id > 0 && Deleted): any row content
-         // enables the button whatever the Deleted permission.
-         this.bitDelete.Enabled = exists || this._Increase.Order.Id > 0 && Com.Limit.GatheringIncrease.Edit.Deleted;
+         // Row content enables the button for an unsaved draft, which is only cleared; a saved
+         // draft is deleted on the server and needs the Deleted permission.
+         this.bitDelete.Enabled = this._Increase.Order.Id > 0 ? Com.Limit.GatheringIncrease.Edit.Deleted : exists;
          this.bitDeleteRow.Enabled = exists;
          this.bitMade.Enabled = exists && Com.Limit.GatheringIncrease.Edit.Made;
          this.bitPrint.Enabled = exists && Com.Limit.GatheringIncrease.Print.AllowPrint;
