@@ -508,9 +508,9 @@ namespace Pellelor.Business.Financial
             }
          }
          BindingList<GatheringIncreaseListInfo> rowList = this.gridControl1.DataSource as BindingList<GatheringIncreaseListInfo>;
-         // The discard prompt appears only when the open voucher is a saved draft that has some
-         // subject or amount.
-         if (rowList != null && this._Increase.Order.Id > 0)
+         // The discard prompt appears whenever the open voucher, saved or new, has some subject
+         // or amount.
+         if (rowList != null)
          {
             if (rowList.Where(x => x.SubjectId > 0 || (x.Amount ?? 0M) != 0M).Any())
             {

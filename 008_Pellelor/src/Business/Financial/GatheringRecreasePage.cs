@@ -272,11 +272,10 @@ namespace Pellelor.Business.Financial
 
                 if (subjectInfo != null)
                 {
-                    // This duplicate rule blocks a subject already used on another row only while
-                    // the focused row has no subject yet. The button path below uses a different
-                    // rule.
+                    // This duplicate rule blocks a subject already used on any row unless the
+                    // focused row already holds that same subject, as in the button path below.
                     if (dataSource.ToList().Find(x => x.SubjectId == subjectInfo.Id) != null
-                        && orderList.SubjectId <= 0 && orderList.SubjectId != subjectInfo.Id)
+                        && (orderList.SubjectId <= 0 || orderList.SubjectId != subjectInfo.Id))
                     {
                         this.ShowMessage("该科目编号已存在，请重新选择!", MessageBoxIcon.Asterisk);
                         e.Handled = true;
@@ -591,9 +590,8 @@ namespace Pellelor.Business.Financial
             var dataSource = this.gridControl1.DataSource as BindingList<GatheringRecreaseListInfo>;
             if (dataSource != null)
             {
-                // Confirmation is asked only when the current voucher is a loaded draft with
-                // content. A new, unsaved voucher is replaced without asking.
-                if (_Recrease.Order.Id > 0)
+                // Confirmation is asked whenever the current voucher, loaded or new, has content.
+                if (((IDataPage)this).HasData)
                 {
                     if (dataSource.Where(x => x.SubjectId > 0 || (x.Amount ?? 0) != 0).Any())
                     {
