@@ -1038,9 +1038,9 @@ namespace Pellelor.Business.Financial
 			bool flag = bindingList != null && bindingList.Any<PaymentRecreaseListInfo>() && bindingList.Any((PaymentRecreaseListInfo x) => x.SubjectId > 0 || (x.Amount != (decimal?)0 && x.Amount != null) || x.Remark != "");
 			this.bitNew.Enabled = (flag && Limit.Com.Limit.PaymentRecrease.Edit.Created);
 			this.bitSave.Enabled = (flag && Limit.Com.Limit.PaymentRecrease.Edit.Created);
-			// Content alone enables Delete. The Deleted permission only matters for a stored order
-			// that has no content rows.
-			this.bitDelete.Enabled = (flag || (this._Recrease.Order.Id > 0 && Limit.Com.Limit.PaymentRecrease.Edit.Deleted));
+			// Content alone enables Delete for an unsaved order. A stored order needs the Deleted
+			// permission.
+			this.bitDelete.Enabled = ((this._Recrease.Order.Id > 0) ? Limit.Com.Limit.PaymentRecrease.Edit.Deleted : flag);
 			this.bitDeleteRow.Enabled = flag;
 			this.bitPrint.Enabled = (flag && Limit.Com.Limit.PaymentRecrease.Print.AllowPrint);
 			this.bitMade.Enabled = (flag && Limit.Com.Limit.PaymentRecrease.Edit.Made);
