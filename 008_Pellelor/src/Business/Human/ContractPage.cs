@@ -214,7 +214,7 @@ namespace Pellelor.Business.Human
 
                                         // Only a successful InAdd edit touches the list. Read-only
                                         // dialogs leave the grid as it was.
-                                        ContractInfo item = new ContractInfo();
+                                        ContractInfo item = row;
                                         if (type == PellelorFormEditType.InAdd)
                                         {
                                             view.copyTo(item);
@@ -714,7 +714,7 @@ namespace Pellelor.Business.Human
             }
             catch (Exception ex)
             {
-                throw new Exception(ex.Message);
+                this.ShowMessage(ex.Message, MessageBoxIcon.Information);
             }
         }
         #region PrintDissolve 打印解除合同通知书
