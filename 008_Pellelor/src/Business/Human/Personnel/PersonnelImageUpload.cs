@@ -143,6 +143,11 @@ namespace Pellelor.Business.Human.Personnel
         void OnButOkClick(object sender, EventArgs e)
         {
             var image = this.GetImage();
+            if (image == null || this._Path == null)
+            {
+                this.DialogResult = DialogResult.None;
+                return;
+            }
 
             var pellelorPathHelper = new PellelorPathHelper(Com.User.MerchantIdentification, Com.Date);
             if (!Directory.Exists(Com.User.MerchantPersonnelPath))
