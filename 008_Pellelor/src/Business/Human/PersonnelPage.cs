@@ -267,6 +267,7 @@ namespace Pellelor.Business.Human
               if (frm.ShowDialog() == DialogResult.OK)
               {
                 var date = Convert.ToDateTime(frm.Value);
+                var oldQuitDate = item.QuitDate;
                 // The bound row gets its quit date before the save is attempted.
                 item.QuitDate = date;
 
@@ -281,6 +282,7 @@ namespace Pellelor.Business.Human
                 });
                 if (!resp.Succeed)
                 {
+                  item.QuitDate = oldQuitDate;
                   resp.showMessage();
                   return;
                 }
@@ -320,7 +322,7 @@ namespace Pellelor.Business.Human
       if (prt != null)
       {
         // Once a row has a quit date, the depart button stays off for it.
-        this.bitQuit.Enabled = prt.QuitDate==null;
+        this.bitQuit.Enabled = prt.QuitDate==null && Limit.Com.Limit.Personnel.Quited;
       }
     }
 
