@@ -457,8 +457,8 @@ namespace Pellelor.Business.Human
             var view = this.gridView1.GetFocusedRow() as PersonnelRewardInfo;
             if (view != null)
             {
-                this.bitDisposaled.Enabled = !view.DisposalDate.HasValue;
-                this.bitEdit.Enabled = !view.DisposalDate.HasValue;
+                this.bitDisposaled.Enabled = !view.DisposalDate.HasValue && Com.Limit.PersonnelReward.Disposal;
+                this.bitEdit.Enabled = !view.DisposalDate.HasValue && Com.Limit.PersonnelReward.Edited;
             }
         }
 
