@@ -133,7 +133,7 @@ namespace Pellelor.Business.Human
             }
             using (var dialog = new EditSaleTargetGroupPersonnel(SelectedGroup.Id))
             {
-                dialog.ShowDialog();
+                if (!dialog.IsDisposed) dialog.ShowDialog();
             }
         }
 
