@@ -117,7 +117,7 @@ namespace Pellelor.Business.Human
         {
             using (var dialog = new NewSaleTargetGroup(PellelorFormEditType.New, PellelorTargetType.Team))
             {
-                if (dialog.ShowDialog() == DialogResult.OK)
+                if (!dialog.IsDisposed && dialog.ShowDialog() == DialogResult.OK)
                 {
                     QueryGroups();
                 }

@@ -118,7 +118,7 @@ namespace Pellelor.Business.Human.SaleTarget
                         if (item.ClassGroupId == 0 && item.DepartmentId != 0)
                         {
                             //找出相应的部门Id
-                            node = DepartmentId.GetNodeList().Find(x => Convert.ToInt32(x.GetValue("Id")) == item.DepartmentId);
+                            node = DepartmentId.GetNodeList().Find(x => x.GetValue("Type") != null && Convert.ToInt32(x.GetValue("Id")) == item.DepartmentId);
                             // A saved row with ClassGroupId 0 stands for the whole department, so
                             // all its teams are checked too.
                             if (node != null && node.HasChildren)
@@ -128,7 +128,8 @@ namespace Pellelor.Business.Human.SaleTarget
                                     DepartmentId.SetNodeCheckState(x, CheckState.Checked);
                                 });
                             }
-                            DepartmentId.SetNodeCheckState(node, CheckState.Checked);
+                            if (node != null)
+                                DepartmentId.SetNodeCheckState(node, CheckState.Checked);
                         }
                         //找出相应的团队
                         node = DepartmentId.GetNodeList().Find(x => x.GetValue("Type") == null && x.ParentNode.GetValue("Id").getValue<int>() == item.DepartmentId && Convert.ToInt32(x.GetValue("Id")) == item.ClassGroupId);
@@ -138,7 +139,7 @@ namespace Pellelor.Business.Human.SaleTarget
                         {
                             DepartmentId.SetNodeCheckState(node, CheckState.Checked);
                             //父节点打钩
-                            if (node.Nodes.ToList().Find(x => !x.Checked) == null)
+                            if (node.ParentNode.Nodes.ToList().Find(x => !x.Checked) == null)
                             {
                                 DepartmentId.SetNodeCheckState(node.ParentNode, CheckState.Checked);
                             }
