@@ -42,7 +42,7 @@ namespace Pellelor.Business.Human.Target
         {
             using (var dialog = new NewTargetGroup(PellelorFormEditType.New, PellelorTargetType.Person))
             {
-                if (dialog.ShowDialog() == DialogResult.OK && dialog.Value is TargetGroup group)
+                if (!dialog.IsDisposed && dialog.ShowDialog() == DialogResult.OK && dialog.Value is TargetGroup group)
                 {
                     _Groups.Add(group);
                 }
@@ -57,7 +57,7 @@ namespace Pellelor.Business.Human.Target
             }
             using (var dialog = new NewTargetGroup(PellelorFormEditType.Edit, row.Type, row))
             {
-                if (dialog.ShowDialog() == DialogResult.OK && dialog.Value is TargetGroup group)
+                if (!dialog.IsDisposed && dialog.ShowDialog() == DialogResult.OK && dialog.Value is TargetGroup group)
                 {
                     group.copyTo(row);
                     gridView1.UpdateCurrentRow();

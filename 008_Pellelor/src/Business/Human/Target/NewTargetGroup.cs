@@ -113,7 +113,7 @@ namespace Pellelor.Business.Human.Target
                         // its class groups are checked along with it.
                         if (item.ClassGroupId == 0 && item.DepartmentId != 0)
                         {
-                            t = DepartmentId.GetNodeList().Find(x => Convert.ToInt32(x.GetValue("Id")) == item.DepartmentId);
+                            t = DepartmentId.GetNodeList().Find(x => x.GetValue("Type") != null && Convert.ToInt32(x.GetValue("Id")) == item.DepartmentId);
                             if (t != null && t.HasChildren)
                             {
                                 t.Nodes.ToList().ForEach(x =>
@@ -121,7 +121,10 @@ namespace Pellelor.Business.Human.Target
                                     DepartmentId.SetNodeCheckState(x, CheckState.Checked);
                                 });
                             }
-                            DepartmentId.SetNodeCheckState(t, CheckState.Checked);
+                            if (t != null)
+                            {
+                                DepartmentId.SetNodeCheckState(t, CheckState.Checked);
+                            }
                         }
 
                         // Testing Type == null first limits this to class-group nodes, which
@@ -135,7 +138,7 @@ namespace Pellelor.Business.Human.Target
                         {
                             DepartmentId.SetNodeCheckState(t, CheckState.Checked);
 
-                            if (t.Nodes.ToList().Find(x => !x.Checked) == null)
+                            if (t.ParentNode.Nodes.ToList().Find(x => !x.Checked) == null)
                             {
                                 DepartmentId.SetNodeCheckState(t.ParentNode, CheckState.Checked);
                             }
