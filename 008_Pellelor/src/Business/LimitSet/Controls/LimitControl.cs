@@ -47,6 +47,7 @@ namespace Pellelor.Business.LimitSet.Controls
             get => _dataSource;
             set
             {
+                var oldSource = _dataSource;
                 _dataSource = value;
 
                 // With no items, nothing is selected and the current editor stays as it is.
@@ -54,6 +55,11 @@ namespace Pellelor.Business.LimitSet.Controls
                     && accordionControl1.Elements.Any()
                     && accordionControl1.Elements.First().Elements.Any())
                 {
+                    // The shown editor belongs to the previous data source, so it is written back
+                    // there and removed before the new data source is shown.
+                    var oldEditor = ScrollControl.Controls.OfType<ILimitSave>().FirstOrDefault();
+                    if (null != oldEditor && null != oldSource) oldSource.SetValue(oldEditor.GetSource());
+                    ClearControls();
                     accordionControl1.SelectedElement = accordionControl1.Elements.First().Elements.First();
                     // Called directly so the editor is rebuilt for the new data source even if the
                     // first item was already selected.
