@@ -57,9 +57,9 @@ namespace Pellelor.Business.LimitSet.Controls
                     // offsets add pt and do not add ptr again.
                     int pt = CreateTopControl(ps, ptr);
                     int pe = CreateEditGroup(ps, pt == 0 ? ptr : pt);
-                    int pps = CreatePrintGroup(ps, pt + (pe == 0 ? 0 : pe + space));
-                    int pss = CreateShowGroup(ps, pt + (pe == 0 ? 0 : pe + space) + (pps == 0 ? 0 : pps + space));
-                    int pb = CreateBottomControl(ps, pt + (pe == 0 ? 0 : pe + space) + (pps == 0 ? 0 : pps + space) + (pss == 0 ? 0 : pss + space));
+                    int pps = CreatePrintGroup(ps, (pt == 0 ? ptr : pt) + (pe == 0 ? 0 : pe + space));
+                    int pss = CreateShowGroup(ps, (pt == 0 ? ptr : pt) + (pe == 0 ? 0 : pe + space) + (pps == 0 ? 0 : pps + space));
+                    int pb = CreateBottomControl(ps, (pt == 0 ? ptr : pt) + (pe == 0 ? 0 : pe + space) + (pps == 0 ? 0 : pps + space) + (pss == 0 ? 0 : pss + space));
                     // When there are no top items the top-right height stands in. For example,
                     // with Padding 5 and 20-pixel boxes: top-right gives ptr = 20+5+5 = 30, one
                     // top item gives pt = 20+30+5 = 55, a three-box edit group gives pe = 130, and
@@ -149,7 +149,7 @@ namespace Pellelor.Business.LimitSet.Controls
                 int all = 0;
                 foreach (var c in childs)
                 {
-                    var os = CreateControl(c, c.PropertyName, new Point(10, topright));
+                    var os = CreateControl(c, c.PropertyName, new Point(10, topright + all));
                     if (os != null && os.Any())
                     {
                         var ps = os.OfType<BaseEdit>();
@@ -304,7 +304,7 @@ namespace Pellelor.Business.LimitSet.Controls
                 int all = 0;
                 foreach (var c in childs)
                 {
-                    var os = CreateControl(c, c.PropertyName, new Point(10, top + 10));
+                    var os = CreateControl(c, c.PropertyName, new Point(10, top + 10 + all));
                     if (os != null && os.Any())
                     {
                         var ps = os.OfType<BaseEdit>();
