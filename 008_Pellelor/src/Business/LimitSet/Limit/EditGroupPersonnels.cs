@@ -156,9 +156,7 @@ namespace Pellelor.Business.LimitSet.Limit
 
         private void butOk_Click(object sender, EventArgs e)
         {
-            List<int> personnel = _Personnel.PersonnelId == null
-                ? new List<int>()
-                : _Personnel.PersonnelId.ToList();
+            List<int> personnel = new List<int>();
             List<string> names = new List<string>();
             foreach (var row in PersonnelId.GetAllCheckedNodes())
             {
