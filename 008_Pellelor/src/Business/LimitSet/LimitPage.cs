@@ -317,12 +317,12 @@ namespace Pellelor.Business.LimitSet
                 if (info != null)
                 {
                     // This handler and RowCountChanged set the same buttons, and whichever runs
-                    // last decides their state. This one checks only the group type, and leaves
-                    // bitEditPersonnel alone.
-                    this.bitEditLimitRange.Enabled = info.Type == Enums.PellelorLimitGroupType.System_Manage;
-                    this.bitDelete.Enabled = info.Type == Enums.PellelorLimitGroupType.System_Manage;
-                    this.bitEdit.Enabled = info.Type == Enums.PellelorLimitGroupType.System_Manage;
-                    this.bitCopyNew.Enabled = info.Type == Enums.PellelorLimitGroupType.System_Manage;
+                    // last decides their state. This one checks the group type together with the
+                    // matching right, and leaves bitEditPersonnel alone.
+                    this.bitEditLimitRange.Enabled = info.Type == Enums.PellelorLimitGroupType.System_Manage && Pellelor.Limit.Com.Limit.Limit.ChangedDepartment;
+                    this.bitDelete.Enabled = info.Type == Enums.PellelorLimitGroupType.System_Manage && Pellelor.Limit.Com.Limit.Limit.Deleted;
+                    this.bitEdit.Enabled = info.Type == Enums.PellelorLimitGroupType.System_Manage && Pellelor.Limit.Com.Limit.Limit.Edited;
+                    this.bitCopyNew.Enabled = info.Type == Enums.PellelorLimitGroupType.System_Manage && Pellelor.Limit.Com.Limit.Limit.Created;
                 }
             }
         }
