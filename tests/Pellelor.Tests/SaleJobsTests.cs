@@ -280,6 +280,46 @@ namespace Pellelor.Tests
         }
 
         [Fact]
+        public void RetailCashRowRefusedOnceIsSavedWithTheCashTenderedTheSecondTime()
+        {
+            // a cash row (subject 3) of 100 and 50 in the cash box fall short of 277 and are refused; 180 in the box then
+            // makes 280 tendered and 3 change, as if the refused attempt had never been
+            var page = new RetailPage();
+            var changes = new List<string>();
+            var before = Rows(new SaleManager().QueryRetailOrder(All())).Count;
+            using (var modals = new Modals()
+                .On<SelectSubject>(d => Pick(d, r => ((SubjectSelectInfo)r).Id == 3))
+                .On<PaymentForm>(pay =>
+                {
+                    Call(pay, "butAdd_Click", null, EventArgs.Empty);
+                    Field<Control>(pay, "pellelorListItemControl2").Controls.OfType<DevExpress.XtraEditors.PanelControl>().Single()
+                        .Controls.OfType<Pellelor.Controls.PellelorControls.Editors.PellelorTextEdit>().First().Text = "100";
+                    foreach (var cash in new[] { "50", "180" })
+                    {
+                        Field<Control>(pay, "Payment").Text = cash;
+                        changes.Add(Field<Control>(pay, "Change").Text);
+                        Field<Button>(pay, "butOk").PerformClick();
+                    }
+                }))
+            using (Host(page))
+            {
+                Edit(page, "Store").Value = Shop;
+                Edit(page, "Saler").Value = Clerk;
+                Enter(page, "ProductCode", "6900000000011");
+                Enter(page, "ProductCode", "6900000000028");
+                Enter(page, "ProductCode", "6900000000011");
+                Click(page, "bitPay_ItemClick");
+                Assert.Contains("结算金额不足!", modals.Messages);
+            }
+            Assert.Equal("3.00", changes.Last());
+            var list = Rows(new SaleManager().QueryRetailOrder(All()));
+            Assert.Equal(before + 1, list.Count);
+            var saved = Reply(new SaleManager().OpenRetailOrder((long)list.Last()["Id"]));
+            Assert.Equal((280m, 3m), ((decimal)saved["Order"]["GatheringAmount"], (decimal)saved["Order"]["ChangeAmount"]));
+            Assert.Equal(277m, saved["SubjectList"].Where(x => (int)x["SubjectId"] == 3).Sum(x => (decimal)x["Amount"]));
+        }
+
+        [Fact]
         public void EveryTileAndListItemOfTheSaleMenuOpensItsPage()
         {
             var menu = new Pellelor.MenuPages.SaleMenuPage();

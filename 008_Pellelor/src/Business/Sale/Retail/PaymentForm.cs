@@ -414,7 +414,7 @@ namespace Pellelor.Business.Sale.Retail
                 this._Order.SubjectList = new List<RetailSubjectList>();
                 this._Order.SubjectList.AddRange(from x in this._Order.BindingSubjctList
                     where x.Amount != decimal.Zero
-                    select x);
+                    select new RetailSubjectList { SubjectId = x.SubjectId, Amount = x.Amount });
                 if (Math.Abs(Convert.ToDecimal(this.Preferential.Text)) > this._Order.TotalAmount)
                 {
                     this.ShowMessage("优惠金额不能大于单据应收金额!", MessageBoxIcon.Asterisk);
@@ -1026,7 +1026,10 @@ namespace Pellelor.Business.Sale.Retail
                     this._Order.Deposit = this.Deposit.Text.getValue<decimal>() > this._Order.MemberCard.Deposit ? this._Order.MemberCard.Deposit : this.Deposit.Text.getValue<decimal>();
                 }
                 this._Order.CollectedAmount = (this._Order.Deposit + this.Payment.Text.getValue<decimal>()) + this._Order.BindingSubjctList.Sum<RetailSubjectList>(x => x.Amount);
-                this.SetLocation(true);
+                if (this.butAdd.Visible)
+                {
+                    this.butAdd.Location = new Point(this.butAdd.Location.X, (this.pellelorListItemControl2.Location.Y + this.pellelorListItemControl2.Height) + 6);
+                }
             }
         }
 
@@ -1082,10 +1085,10 @@ namespace Pellelor.Business.Sale.Retail
                 }
                 else
                 {
-                    this.Preferential_Validating(this.Preferential, new CancelEventArgs());
                     // Preferential = TotalAmount − Paymented − TotalPayment. Example: 500 − 100 −
                     // 350 = 50.
                     this._Order.Preferential = (this._Order.TotalAmount - this._Order.Paymented) - this._Order.TotalPayment;
+                    this.Preferential_Validating(this.Preferential, new CancelEventArgs());
                     this._Order.CollectedAmount = (this._Order.Deposit + this.Payment.Text.getValue<decimal>()) + this._Order.BindingSubjctList.Sum<RetailSubjectList>(x => x.Amount);
                 }
             }
