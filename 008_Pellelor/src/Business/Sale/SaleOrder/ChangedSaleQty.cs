@@ -42,6 +42,11 @@ namespace Pellelor.Business.Sale.SaleOrder
         /// </summary>
         private bool _IsOnLine;
 
+        /// <summary>
+        /// Read-only editor for model cells that have no product code.
+        /// </summary>
+        private RepositoryItemTextEdit _ReadOnlyEdit;
+
         private System.ComponentModel.IContainer components = null;
 
         public ChangedSaleQty()
@@ -81,6 +86,8 @@ namespace Pellelor.Business.Sale.SaleOrder
             #region 数量
             var txt = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(gridView1, PellelorTextDisplay.Text50, _IsOnLine);
             txt.MaxLength = 6;
+            _ReadOnlyEdit = new RepositoryItemTextEdit { ReadOnly = true };
+            gridControl1.RepositoryItems.Add(_ReadOnlyEdit);
 
             // Each distinct model becomes both a grid column and an int DataTable column of the
             // same name. A model named like one of the fixed columns added below would make
@@ -308,7 +315,7 @@ namespace Pellelor.Business.Sale.SaleOrder
             // Pairs each product code with the order lines sharing its ProductCodeId. Lines
             // without a matching code are dropped.
             var columns = _Code.SelectMany(a => list, (a, b) => new { a, b }).Where(a => a.a.ProductCodeId.Equals(a.b.ProductCodeId))
-                .Select(a => new { a.a, a.b.Qty, a.b.Price, a.b.Agio });
+                .Select(a => new { a.a, a.b.Qty, a.b.Price, a.b.Agio, a.b.AgioPrice });
             var dt = gridControl1.DataSource as DataTable;
             // Needs the table that CreateTradeColumns built; with no rows there is nothing to
             // fill.
@@ -321,7 +328,7 @@ namespace Pellelor.Business.Sale.SaleOrder
                 });
 
             //显示单价和折扣 
-            columns.GroupBy(a => new { a.a.ProductSpecsId, a.Price, a.Agio, AgioPrice = a.a.AgioPrice }, a => new { a.a.ProductSpecsId, a.Price, a.Agio, AgioPrice = a.a.AgioPrice })
+            columns.GroupBy(a => new { a.a.ProductSpecsId, a.Price, a.Agio, AgioPrice = a.AgioPrice }, a => new { a.a.ProductSpecsId, a.Price, a.Agio, AgioPrice = a.AgioPrice })
                     .ToList().ForEach(x =>
                     {
                         IEnumerable<DataRow> r = dt.AsEnumerable().Where(s => s.Field<long>("ProductSpecsId").Equals(x.Key.ProductSpecsId));
@@ -431,7 +438,7 @@ namespace Pellelor.Business.Sale.SaleOrder
                         Qty = row.Field<int>("Qty"),
                         Agio = row.Field<decimal>("Agio"),
                         Price = row.Field<decimal>("Price"),
-                        AgioPrice = row.Field<decimal>("Agio") * row.Field<decimal>("Price"),
+                        AgioPrice = row.Field<decimal>("AgioPrice"),
                         Specs = row.Field<string>("Specs"),
                         Model = row.Field<string>("Model")
                     });
@@ -552,7 +559,8 @@ namespace Pellelor.Business.Sale.SaleOrder
                         // A model cell is editable only when a product code exists for that spec
                         // and model.
                         var cl = _Code.Find(x => x.Specs == dr["Specs"].ToString() && x.Model.Equals(fieldname));
-                        e.Column.OptionsColumn.AllowEdit = cl != null;
+                        if (cl == null)
+                            e.RepositoryItem = _ReadOnlyEdit;
                     }
                 }
             }
@@ -644,6 +652,7 @@ namespace Pellelor.Business.Sale.SaleOrder
             this.gridView1.RowHeight = 24;
             this.gridView1.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gridView1_CustomDrawCell);
             this.gridView1.CustomRowCellEdit += new DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventHandler(this.gridView1_CustomRowCellEdit);
+            this.gridView1.CustomDrawRowIndicator += new DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventHandler(this.DrawRowIndicator);
             this.gridView1.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gridView1_FocusedRowChanged);
             this.gridView1.FocusedColumnChanged += new DevExpress.XtraGrid.Views.Base.FocusedColumnChangedEventHandler(this.gridView1_FocusedColumnChanged);
             this.gridView1.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gridView1_CellValueChanged);
