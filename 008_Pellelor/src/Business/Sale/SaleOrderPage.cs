@@ -132,7 +132,7 @@ namespace Pellelor.Business.Sale
         {
             if (Columns != null)
             {
-                if (gridView1.Columns["Qty"].ColumnEdit is RepositoryItemButtonEdit qtyItem)
+                if (gridView1.Columns["Qty"]?.ColumnEdit is RepositoryItemButtonEdit qtyItem)
                 {
                     qtyItem.ButtonClick -= Qty_ButtonClick;
                 }
