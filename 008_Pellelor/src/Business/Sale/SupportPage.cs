@@ -995,6 +995,8 @@ namespace Pellelor.Business.Sale
 
                         AgentId.Text = info.Agent;
                         CreateDepartmentId.Text = info.CreateDepartment;
+                        ActionDepartmentId.Text = info.LastDepartment;
+                        _Order.ActionDepartmentId = _Order.Order.LastDepartmentId;
 
                         setEdit();
 
