@@ -220,6 +220,7 @@ namespace Pellelor.Business.Sale.Trade
                 // recalculated from its own TradePrice.
                 for (var x = GridView.FocusedRowHandle; x < GridView.RowCount; x++)
                 {
+                    if (!AgioAllowed(x, t)) continue;
                     GridView.SetRowCellValue(x, GridView.FocusedColumn, t);
                     GridView.SetRowCellValue(x, GridView.Columns["DiscountPrice"], decimal.Round(t * Convert.ToDecimal(GridView.GetRowCellValue(x, GridView.Columns["TradePrice"])), 2, MidpointRounding.AwayFromZero));
                 }
@@ -229,6 +230,7 @@ namespace Pellelor.Business.Sale.Trade
             {
                 for (var x = GridView.FocusedRowHandle; x>=0; x--)
                 {
+                    if (!AgioAllowed(x, t)) continue;
                     GridView.SetRowCellValue(x, GridView.FocusedColumn, t);
                     GridView.SetRowCellValue(x, GridView.Columns["DiscountPrice"], decimal.Round(t * Convert.ToDecimal(GridView.GetRowCellValue(x, GridView.Columns["TradePrice"])), 2, MidpointRounding.AwayFromZero));
                 }
@@ -238,11 +240,21 @@ namespace Pellelor.Business.Sale.Trade
             {
                 for (var i = 0 ; i < GridView.RowCount; i++)
                 {
+                    if (!AgioAllowed(i, t)) continue;
                     GridView.SetRowCellValue(i, GridView.FocusedColumn, t);
                     GridView.SetRowCellValue(i, GridView.Columns["DiscountPrice"], decimal.Round(t * Convert.ToDecimal(GridView.GetRowCellValue(i, GridView.Columns["TradePrice"])), 2, MidpointRounding.AwayFromZero));
                 }
                 e.Handled = true;
             }
+        }
+
+        private bool AgioAllowed(int rowHandle, decimal value)
+        {
+            var tradePrice = GridView.GetRowCellValue(rowHandle, GridView.Columns["TradePrice"]).getValue<decimal>();
+            var tradeAgio = GridView.GetRowCellValue(rowHandle, GridView.Columns["TradeAgio"]).getValue<decimal>();
+            var agio = User.IsBoss ? 100 : Limit.Com.Limit.TradeOrder.MaxPreferentialPercent;
+            var minAgio = tradeAgio - agio * 0.01m;
+            return !(tradePrice * minAgio > tradePrice * value);
         }
 
         void Txt_KeyDown(object sender, KeyEventArgs e)
@@ -495,10 +507,10 @@ namespace Pellelor.Business.Sale.Trade
                         var rlist = _List.Find(x => x.Specs == dt.Rows[t]["Specs"].ToString() && x.Model.Equals(dt.Columns[i].ColumnName));
                         if (rlist != null)
                         {
-                            // The first item with the same ProductCodeId is used as a template.
+                            // The first item with the same ProductCodeId and ProductSpecsId is used as a template.
                             // Qty, Agio, TradePrice, Specs and Model are then overwritten from the
                             // grid.
-                            var list = _List.Find(a => a.ProductCodeId == rlist.ProductCodeId);
+                            var list = _List.Find(a => a.ProductCodeId == rlist.ProductCodeId && a.ProductSpecsId == rlist.ProductSpecsId);
                             if (list != null)
                             {
                                 TradeOrderListInfo item = new TradeOrderListInfo();
