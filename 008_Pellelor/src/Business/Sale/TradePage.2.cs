@@ -220,7 +220,7 @@ namespace Pellelor.Business.Sale
                         // A separate list keeps the original order lines, so the original total
                         // ordered quantity is still available for prorating the advance. The grid
                         // is bound to its own list, so the lines shown can change independently.
-                        _OrderListInfo = new BindingList<TradeOrderListInfo>(orderlistinfo);
+                        _OrderListInfo = new BindingList<TradeOrderListInfo>(orderlistinfo.ToList());
 
                         var orderlist = new BindingList<TradeOrderListInfo>(orderlistinfo);
 
@@ -451,12 +451,12 @@ namespace Pellelor.Business.Sale
                             return;
                         }
 
-                        // A factor above 1 is clamped to 1 in the editor, but the row's Agio is
-                        // not updated on this branch. The sibling rows then receive the row's
-                        // previous Agio.
+                        // A factor above 1 is clamped to 1 in the editor and in the row's Agio,
+                        // so the sibling rows receive the committed value.
                         if (e.Value.getValue<decimal>() > 1.00M)
                         {
                             e.Value = 1;
+                            row.Agio = 1.00M;
                         }
                         else
                         {
@@ -531,10 +531,8 @@ namespace Pellelor.Business.Sale
                                         _Order.Order.Qty, 2, MidpointRounding.AwayFromZero);
                 }
 
-                // The payable amount uses the on-screen discount field. The stored Preferential
-                // value is only refreshed afterwards, and only while rounding is on.
-                PayableAmount.EditValue = total - (Decimal)Preferential.EditValue;
-
+                // While rounding is on, the stored Preferential value and the on-screen discount
+                // field are refreshed first. The payable amount then uses the on-screen field.
                 if (Round.Checked)
                 {
                     // This recomputes the rounding discount from the order amount, not from the
@@ -542,7 +540,10 @@ namespace Pellelor.Business.Sale
                     // formats with a minus sign, but its fraction part still yields the cents.
                     _Order.Order.Preferential =
                         Convert.ToDecimal("0." + _Order.Order.Amount.ToString("0.00").Split('.')[1]);
+                    Preferential.EditValue = _Order.Order.Preferential;
                 }
+
+                PayableAmount.EditValue = total - (Decimal)Preferential.EditValue;
             }
             else
             {
