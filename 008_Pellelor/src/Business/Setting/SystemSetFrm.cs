@@ -33,16 +33,19 @@ namespace Pellelor.Business.Setting
                     do
                     {
                     } while (!IsHandleCreated);
-                    // The lookup is by display text, so it must match the item text set in
-                    // CreateAccordionElement.
-                    var element = group.Elements.ToList().Find(x => x.Text == "报表文件");
-                    if (element != null)
+                    BeginInvoke((Action)(() =>
                     {
-                        var ctrl = CreateControl(element.Tag as Type, _Info.Setting.ReportPath);
-                        // Putting the instance in Tag lets OnElementChanged reuse this panel
-                        // instead of building another.
-                        element.Tag = ctrl;
-                    }
+                        // The lookup is by display text, so it must match the item text set in
+                        // CreateAccordionElement.
+                        var element = group.Elements.ToList().Find(x => x.Text == "报表文件");
+                        if (element != null && element.Tag is Type)
+                        {
+                            var ctrl = CreateControl(element.Tag as Type, _Info.Setting.ReportPath);
+                            // Putting the instance in Tag lets OnElementChanged reuse this panel
+                            // instead of building another.
+                            element.Tag = ctrl;
+                        }
+                    }));
                 });
             }
             accordionControl1.SelectedElementChanged += OnElementChanged;
