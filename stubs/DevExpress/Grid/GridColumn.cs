@@ -71,6 +71,9 @@ namespace DevExpress.XtraGrid.Columns
             }
         }
 
+        /// <summary>Position in the view's column collection; -1 outside a view.</summary>
+        public int AbsoluteIndex { get { return View == null ? -1 : View.Columns.IndexOf(this); } }
+
         /// <summary>Position among the visible columns; a negative index hides the column.</summary>
         public int VisibleIndex
         {

@@ -96,7 +96,7 @@ namespace Pellelor.Business.Supplier.PuchaseSellOrder
                 {
                     if (e.Value != null)
                     {
-                        var dr = this.gridView1.GetFocusedDataRow();
+                        var dr = this.gridView1.GetDataRow(e.RowHandle);
                         // Editing Price or Agio re-derives AgioPrice to two places, away from
                         // zero, e.g. 12.50 × 0.855 = 10.6875 → 10.69. AcceptChanges marks the row
                         // unchanged, so the table never reports pending edits.
@@ -109,7 +109,7 @@ namespace Pellelor.Business.Supplier.PuchaseSellOrder
                 {
                     if (e.Value != null)
                     {
-                        var dr = this.gridView1.GetFocusedDataRow();
+                        var dr = this.gridView1.GetDataRow(e.RowHandle);
                         // Rate is derived back from the discounted price to three decimals, e.g.
                         // 10.69 / 12.50 = 0.8552 → 0.855. A zero Price gives a rate of 0 instead
                         // of dividing by zero.
@@ -326,7 +326,7 @@ namespace Pellelor.Business.Supplier.PuchaseSellOrder
                 }
                 if (e.Control && e.KeyCode == Keys.Right)
                 {
-                    for (int i = column.VisibleIndex; i <= gridView1.Columns["Price"].VisibleIndex - 1; i++)
+                    for (int i = column.VisibleIndex; i <= gridView1.Columns["Price"].AbsoluteIndex - 1; i++)
                     {
                         this.gridView1.SetRowCellValue(row, gridView1.Columns[i], value);
                     }
@@ -338,7 +338,7 @@ namespace Pellelor.Business.Supplier.PuchaseSellOrder
                 {
                     for (int i = 0; i <= gridView1.RowCount - 1; i++)
                     {
-                        for (int j = 0; j <= gridView1.Columns["Price"].VisibleIndex - 1; j++)
+                        for (int j = 0; j <= gridView1.Columns["Price"].AbsoluteIndex - 1; j++)
                         {
                             this.gridView1.SetRowCellValue(i, gridView1.Columns[j], value);
                         }
@@ -445,8 +445,8 @@ namespace Pellelor.Business.Supplier.PuchaseSellOrder
             };
             // Ctrl+arrow or Ctrl+Enter fills the discounted price and re-derives Agio per row. The
             // fill stops at the first row whose Price is zero; rows already written keep the new
-            // values and the key is not marked handled. Here the rate keeps two decimals, e.g.
-            // 10.69 / 12.50 → 0.86.
+            // values and the key is not marked handled. Here the rate keeps three decimals, e.g.
+            // 10.69 / 12.50 → 0.855.
             AgioPrice.KeyDown += (s, e) =>
             {
                 if ((s as SpinEdit).EditValue == null) return;
@@ -460,7 +460,7 @@ namespace Pellelor.Business.Supplier.PuchaseSellOrder
                     {
                         if (this.gridView1.GetRowCellValue(i, gridView1.Columns["Price"]).getValue<decimal>() == 0.00m) return;
                         this.gridView1.SetRowCellValue(i, column, value);
-                        this.gridView1.SetRowCellValue(i, gridView1.Columns["Agio"], this.gridView1.GetRowCellValue(i, gridView1.Columns["Price"]).getValue<decimal>() == 0.00m ? 0 : decimal.Round(value / this.gridView1.GetRowCellValue(i, gridView1.Columns["Price"]).getValue<decimal>(), 2, MidpointRounding.AwayFromZero));
+                        this.gridView1.SetRowCellValue(i, gridView1.Columns["Agio"], this.gridView1.GetRowCellValue(i, gridView1.Columns["Price"]).getValue<decimal>() == 0.00m ? 0 : decimal.Round(value / this.gridView1.GetRowCellValue(i, gridView1.Columns["Price"]).getValue<decimal>(), 3, MidpointRounding.AwayFromZero));
                         gridView1.UpdateCurrentRow();
                     }
                     e.Handled = true;
@@ -472,7 +472,7 @@ namespace Pellelor.Business.Supplier.PuchaseSellOrder
                     {
                         if (this.gridView1.GetRowCellValue(i, gridView1.Columns["Price"]).getValue<decimal>() == 0.00m) return;
                         this.gridView1.SetRowCellValue(i, column, value);
-                        this.gridView1.SetRowCellValue(i, gridView1.Columns["Agio"], this.gridView1.GetRowCellValue(i, gridView1.Columns["Price"]).getValue<decimal>() == 0.00m ? 0 : decimal.Round(value / this.gridView1.GetRowCellValue(i, gridView1.Columns["Price"]).getValue<decimal>(), 2, MidpointRounding.AwayFromZero));
+                        this.gridView1.SetRowCellValue(i, gridView1.Columns["Agio"], this.gridView1.GetRowCellValue(i, gridView1.Columns["Price"]).getValue<decimal>() == 0.00m ? 0 : decimal.Round(value / this.gridView1.GetRowCellValue(i, gridView1.Columns["Price"]).getValue<decimal>(), 3, MidpointRounding.AwayFromZero));
                         gridView1.UpdateCurrentRow();
                     }
                     e.Handled = true;
@@ -484,7 +484,7 @@ namespace Pellelor.Business.Supplier.PuchaseSellOrder
                     {
                         if (this.gridView1.GetRowCellValue(i, gridView1.Columns["Price"]).getValue<decimal>() == 0.00m) return;
                         this.gridView1.SetRowCellValue(i, column, value);
-                        this.gridView1.SetRowCellValue(i, gridView1.Columns["Agio"], this.gridView1.GetRowCellValue(i, gridView1.Columns["Price"]).getValue<decimal>() == 0.00m ? 0 : decimal.Round(value / this.gridView1.GetRowCellValue(i, gridView1.Columns["Price"]).getValue<decimal>(), 2, MidpointRounding.AwayFromZero));
+                        this.gridView1.SetRowCellValue(i, gridView1.Columns["Agio"], this.gridView1.GetRowCellValue(i, gridView1.Columns["Price"]).getValue<decimal>() == 0.00m ? 0 : decimal.Round(value / this.gridView1.GetRowCellValue(i, gridView1.Columns["Price"]).getValue<decimal>(), 3, MidpointRounding.AwayFromZero));
                         gridView1.UpdateCurrentRow();
                     }
                     e.Handled = true;
