@@ -877,7 +877,7 @@ namespace Pellelor.Business.Supplier
                 order.OrderInfo.Company = report.Title;
                 order.OrderInfo.CompanyImage = Limit.Com.User.MerchantLogo;
                 order.OrderInfo.Agent = AgentId.Text;
-                order.OrderInfo.Date = _Order.Order.Date.Value.ToString("yyyy/MM/dd");
+                order.OrderInfo.Date = _Order.Order.Date?.ToString("yyyy/MM/dd") ?? "";
                 order.OrderInfo.Department = ReturnDepotId.Text;
                 order.OrderInfo.Remark = Remark.Text;
                 order.OrderInfo.UpDealer = UpDealerId.Text;
