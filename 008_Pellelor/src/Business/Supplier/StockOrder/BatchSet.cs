@@ -73,7 +73,7 @@ namespace Pellelor.Business.Supplier.StockOrder
             PellelorResponse response = new Pellelor.Db.Data.StockOrder().QueryBatch(true);  //取数据
             // A "数据不存在" message is not treated as an error, so a missing record falls through to a
             // default StockBatch.
-            if (!response.Succeed && !response.Message.Contains("数据不存在") && response.Value!=null)  //取数据发生错误
+            if (!response.Succeed && !response.Message.Contains("数据不存在"))  //取数据发生错误
             {
                 response.showMessage(MessageBoxIcon.Asterisk);
                 Close();
@@ -122,6 +122,7 @@ namespace Pellelor.Business.Supplier.StockOrder
                 this.radProject.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem() { Description = "零售价1" });
                 this.radProject.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem() { Description = "零售价2" });
                 this.radProject.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem() { Description = "零售价3" });
+                this.radProject.SelectedIndex = 0;
             }
             else
             {
@@ -269,7 +270,8 @@ namespace Pellelor.Business.Supplier.StockOrder
         {
             this.rchCode.Focus();
             Clipboard.Clear();
-            Clipboard.SetText(rchCode.Document.GetText(rchCode.Document.Selection));  //复制选中型
+            if (rchCode.Document.Selection.Length > 0)
+                Clipboard.SetText(rchCode.Document.GetText(rchCode.Document.Selection));  //复制选中型
             rchCode.Document.Replace(rchCode.Document.Selection, ""); // 在光标处插入文本
             rchCode.Document.CaretPosition = rchCode.Document.Selection.End;
         }
