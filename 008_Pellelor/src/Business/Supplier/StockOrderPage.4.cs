@@ -287,7 +287,7 @@ namespace Pellelor.Business.Supplier
             PellelorResponse response = new Pellelor.Db.Data.StockOrder().QueryBatch(true);
             // A "data not found" reply is not shown to the user as an error. In that case loading
             // continues and falls through to default batch settings.
-            if (!response.Succeed && !response.Message.Contains("数据不存在") && response.Value != null)
+            if (!response.Succeed && !response.Message.Contains("数据不存在"))
             {
                 response.showMessage(icon: MessageBoxIcon.Asterisk);
                 return;
