@@ -109,7 +109,7 @@ namespace Pellelor.Business.Supplier
                         // so the two paths can differ in the last cent.
                         Detail.SellAmount = Detail.OrderList.Sum(x => Math.Round(x.RetailPrice * x.RetailAgio, 2, MidpointRounding.AwayFromZero) * x.Qty);
                         Detail.PurchaseQty = Qty;
-                        Detail.Qty = Detail.OrderList.Sum(x => x.SourceOrderQty);
+                        Detail.Qty = Detail.OrderList.Sum(x => x.OrderQty);
                         // Average throws on an empty sequence, so products without price rows keep
                         // their previous averages.
                         if (Detail.PriceList.Any())
