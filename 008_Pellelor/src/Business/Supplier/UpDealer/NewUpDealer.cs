@@ -142,22 +142,26 @@ namespace Pellelor.Business.Supplier.UpDealer
             }
             Binding();
             // Only existing records (Id above 0) are masked. Masking runs after Binding() so the
-            // bound values do not replace the asterisks.
+            // bound values do not replace the asterisks. Masked editors are unbound, so the model
+            // keeps the stored values.
             if (_UpDealer.Id > 0)
             {
                 //隐藏联系方式
                 if (!Pellelor.Limit.Com.Limit.Updealer.ShowContactInfo)
                 {
+                    Mobile.DataBindings.Clear();
                     Mobile.Text = "**********";
                 }
                 //隐藏单位信息
                 if (!Pellelor.Limit.Com.Limit.Updealer.ShowCompany)
                 {
+                    Company.DataBindings.Clear();
                     Company.Text = "******";
                 }
                 //隐藏联系人
                 if (!Pellelor.Limit.Com.Limit.Updealer.ShowContact)
                 {
+                    Contact.DataBindings.Clear();
                     Contact.Text = "***";
                 }
             }
@@ -311,8 +315,8 @@ namespace Pellelor.Business.Supplier.UpDealer
             }
 
             // The mobile number needs at least 11 characters. Only MaxLength (30) limits the upper
-            // end, and digits are not checked here.
-            if (Mobile.Text.Length < 11)
+            // end, and digits are not checked here. A masked (unbound) number keeps its stored value.
+            if (Mobile.DataBindings.Count > 0 && Mobile.Text.Length < 11)
             {
                 ShowMessage("联系人手机号至少为11位!", MessageBoxIcon.Asterisk);
                 DialogResult = DialogResult.None;
@@ -349,7 +353,7 @@ namespace Pellelor.Business.Supplier.UpDealer
         {
             // Pym is regenerated from the short name on every change, which overwrites any
             // hand-edited pinyin code.
-            _UpDealer.Pym = _UpDealer.Short.getPym();
+            _UpDealer.Pym = Short.Text.getPym();
         }
 
         private void Province_SelectedValueChanged(object sender, EventArgs e)
