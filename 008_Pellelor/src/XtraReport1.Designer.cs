@@ -366,7 +366,7 @@ namespace Pellelor
             this.labModel,
             this.labCode});
             this.Detail.Dpi = 254F;
-            this.Detail.HeightF = 105F;
+            this.Detail.HeightF = 100F;
             this.Detail.Name = "Detail";
             this.Detail.Scripts.OnBeforePrint = "Detail_BeforePrint";
             this.Detail.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.Detail_BeforePrint);
