@@ -30,6 +30,8 @@ namespace Pellelor
         {
             if (_Source != null && _Source.Any())
             {
+                ClearBindings(labCode, labNo, labBand, labSpecs, labModel, labRetailPrice,
+                    lalCode, lalNo, lalBand, lalSpecs, lalModel, lalRetailPrice);
                 this.labCode.DataBindings.Add(new DevExpress.XtraReports.UI.XRBinding("Text", _Source[_Index], "Code"));
                 this.labNo.DataBindings.Add(new DevExpress.XtraReports.UI.XRBinding("Text", _Source[_Index], "No"));
                 this.labBand.DataBindings.Add(new DevExpress.XtraReports.UI.XRBinding("Text", _Source[_Index], "Band"));
@@ -75,9 +77,17 @@ namespace Pellelor
 
             }
         }
+        private static void ClearBindings(params DevExpress.XtraReports.UI.XRControl[] controls)
+        {
+            foreach (var control in controls)
+                control.DataBindings.Clear();
+        }
+
         private void XtraReport1_DataSourceDemanded(object sender, EventArgs e)
         {
             _Source = this.DataSource as List<ProductCode>;
+            if (_Source != null)
+                _Source = _Source.Where(x => x.Qty > 0).ToList();
             // The list is kept in _Source and the report's source is cleared, so the detail band
             // repeats DetailCountOnEmptyDataSource times instead of once per item.
             this.DataSource = null;

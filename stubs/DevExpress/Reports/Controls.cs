@@ -152,6 +152,11 @@ namespace DevExpress.XtraReports.UI
             if (binding.DataSource != null && binding.PropertyName == "Text") _owner.Text = binding.TextFrom(binding.DataSource, out _);
         }
 
+        public void Clear()
+        {
+            _items.Clear();
+        }
+
         internal XRBinding this[string propertyName]
         {
             get { return _items.Find(b => b.PropertyName == propertyName); }
