@@ -148,6 +148,11 @@ namespace Pellelor.Db.Model.Input
         public virtual void Clear()
         {
             _membercard = null;
+            // Clearing the list raises Reset, which does not recalculate, so the setters below
+            // recalculate over an empty list and the notifications push the zeroed values.
+            // _membercard is cleared first so the Calute run by the Preferential and Round
+            // setters applies no member discount.
+            _orderlist.Clear();
             this.TotalScore = 0;
             this.Preferential = 0.00m;
             this.TotalAmount = 0.00m;
@@ -156,10 +161,6 @@ namespace Pellelor.Db.Model.Input
             this.Round = false;
             this.Voucher = null;
             this.Order = new StorageOrder();
-            // Clearing the list raises Reset, which does not recalculate, so the notifications
-            // below push the zeroed values. _membercard is cleared first so the Calute run by the
-            // Preferential and Round setters applies no member discount.
-            _orderlist.Clear();
             this.ChangedPropery();
         }
 
@@ -516,7 +517,7 @@ namespace Pellelor.Db.Model.Input
                                         return;
                                     }
                                     //兼容折扣卡用积分抵扣 
-                                    else if (donation == Math.Abs(_voucher.Donation) && (productpriceTotal - Preferential) * _membercard.ScoreAgio != Math.Abs(_voucher.Donation))
+                                    else if (donation == Math.Abs(_voucher.Donation) && _membercard != null && (productpriceTotal - Preferential) * _membercard.ScoreAgio != Math.Abs(_voucher.Donation))
                                     {
                                         var temp = donation - Math.Abs(_voucher.Donation);
                                         donation = temp;
@@ -592,7 +593,7 @@ namespace Pellelor.Db.Model.Input
                                     }
                                     else
                                     {
-                                        productpriceList[i].Preferential = Convert.ToDecimal((Math.Round((productpriceList[i].Amount / productpriceList.Sum(x => { return x.Amount; })) * (preferential > 0 ? preferential : afterpreferential), User.Enob, MidpointRounding.AwayFromZero)).ToString("0.00"));
+                                        productpriceList[i].Preferential = productpriceList.Sum(x => { return x.Amount; }) != 0 ? Convert.ToDecimal((Math.Round((productpriceList[i].Amount / productpriceList.Sum(x => { return x.Amount; })) * (preferential > 0 ? preferential : afterpreferential), User.Enob, MidpointRounding.AwayFromZero)).ToString("0.00")) : 0.00m;
                                         tpreferential += productpriceList[i].Preferential;
                                     }
                                 }
