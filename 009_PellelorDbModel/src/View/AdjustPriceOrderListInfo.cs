@@ -226,6 +226,7 @@ namespace Pellelor.Db.Model.View
                 // 0.900 × 10.05 = 9.045, which becomes 9.05.
                 _retailsellprice = Decimal.Round(_retailagio * _retailprice, 2, MidpointRounding.AwayFromZero);
                 OnPropertyChanged("RetailPrice");
+                OnPropertyChanged("RetailSellPrice");
                 OnPropertyChanged("RetailAmount");
             }
         }
@@ -291,6 +292,7 @@ namespace Pellelor.Db.Model.View
                 // away from zero.
                 _tradesellprice = Decimal.Round(_tradeagio * _tradeprice, 2, MidpointRounding.AwayFromZero);
                 OnPropertyChanged("TradePrice");
+                OnPropertyChanged("TradeSellPrice");
                 OnPropertyChanged("TradeAmount");
             }
         }
