@@ -158,6 +158,8 @@ namespace Pellelor.Db.Model.View {
             set {
                 _discountprice = value;
                 OnPropertyChanged("DiscountPrice");
+                OnPropertyChanged("Amount");
+                OnPropertyChanged("SubTotalAmount");
             }
         }
 
