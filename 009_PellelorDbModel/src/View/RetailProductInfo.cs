@@ -42,7 +42,7 @@ namespace Pellelor.Db.Model.View
         public decimal Agio
         {
             get { return _agio; }
-            set { _agio = value; OnPropertyChanged("RetailAgio"); }
+            set { _agio = value; OnPropertyChanged("Agio"); }
         }
 
         public int DepotQty
