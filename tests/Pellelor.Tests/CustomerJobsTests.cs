@@ -21,7 +21,7 @@ namespace Pellelor.Tests
 {
     using Form = System.Windows.Forms.Form;
 
-    /// <summary>The customer module's jobs (issue 12), driven through its pages against the web-service stand-in.</summary>
+    /// <summary>The customer module's jobs, driven through its pages against the web-service stand-in.</summary>
     [Collection("customer")]
     public class CustomerJobsTests : IDisposable
     {

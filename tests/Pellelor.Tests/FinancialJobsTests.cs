@@ -27,7 +27,7 @@ namespace Pellelor.Tests
     using BarEditItem = DevExpress.XtraBars.BarEditItem;
     using BarItem = DevExpress.XtraBars.BarItem;
 
-    /// <summary>The financial module's jobs (issue 13), driven through its pages against the web-service stand-in.</summary>
+    /// <summary>The financial module's jobs, driven through its pages against the web-service stand-in.</summary>
     [Collection("financial")]
     public class FinancialJobsTests : IDisposable
     {

@@ -19,7 +19,7 @@ namespace Pellelor.Tests
 {
     using Form = System.Windows.Forms.Form;
 
-    /// <summary>The staff module's jobs, permissions, settings and statistics (issue 14), driven through their pages against the web-service stand-in.</summary>
+    /// <summary>The staff module's jobs, permissions, settings and statistics, driven through their pages against the web-service stand-in.</summary>
     [Collection("human")]
     public class HumanJobsTests : IDisposable
     {

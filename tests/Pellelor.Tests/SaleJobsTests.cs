@@ -24,7 +24,7 @@ namespace Pellelor.Tests
     using Form = System.Windows.Forms.Form;
     using Timer = System.Windows.Forms.Timer;
 
-    /// <summary>The jobs of the sale module (issue 10), through the pages' own code.</summary>
+    /// <summary>The jobs of the sale module, through the pages' own code.</summary>
     [Collection("sale")]
     public class SaleJobsTests
     {

@@ -23,8 +23,8 @@ namespace Pellelor.Tests
 {
     using Form = System.Windows.Forms.Form;
 
-    /// <summary>The shared pieces of 005 (grid helper, extensions; issue 5) and 008 (product picker, Settlement,
-    /// open-order helper; issue 8), driven through the project's own code.</summary>
+    /// <summary>The shared pieces of 005 (grid helper, extensions) and 008 (product picker, Settlement,
+    /// open-order helper), driven through the project's own code.</summary>
     [Collection("server")]
     public class SharedPiecesTests : IDisposable
     {

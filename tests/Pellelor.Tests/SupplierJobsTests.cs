@@ -21,7 +21,7 @@ using static Pellelor.Tests.JobHelpers;
 
 namespace Pellelor.Tests
 {
-    /// <summary>The jobs of the supplier module (issue 9), through the pages' own code.</summary>
+    /// <summary>The jobs of the supplier module, through the pages' own code.</summary>
     [Collection("server")]
     public class SupplierJobsTests
     {
