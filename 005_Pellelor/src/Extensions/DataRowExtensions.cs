@@ -21,10 +21,10 @@ namespace Pellelor.Extensions
             {
                 if (row.Table.Columns.Contains(info.Name) && info.CanWrite)
                 {
-                    object obj2 = row[info.Name];
-                    if ((obj2 != null) && (obj2 != DBNull.Value))
+                    object value = row[info.Name];
+                    if ((value != null) && (value != DBNull.Value))
                     {
-                        info.SetValue(source, obj2, null);
+                        info.SetValue(source, value, null);
                     }
                 }
             }
@@ -42,10 +42,10 @@ namespace Pellelor.Extensions
             {
                 if (row.Table.Columns.Contains(columnsFirstKey + info.Name) && info.CanWrite)
                 {
-                    object obj2 = row[columnsFirstKey + info.Name];
-                    if ((obj2 != null) && (obj2 != DBNull.Value))
+                    object value = row[columnsFirstKey + info.Name];
+                    if ((value != null) && (value != DBNull.Value))
                     {
-                        info.SetValue(source, obj2, null);
+                        info.SetValue(source, value, null);
                     }
                 }
             }

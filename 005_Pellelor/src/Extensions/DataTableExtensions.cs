@@ -21,12 +21,12 @@ namespace Pellelor.Extensions
             foreach (DataRow row in table.Rows)
             {
                 List<T> list2 = list;
-                object obj2 = row[columnName];
-                if ((obj2 == null) || (obj2 == DBNull.Value))
+                object value = row[columnName];
+                if ((value == null) || (value == DBNull.Value))
                 {
-                    obj2 = default(T);
+                    value = default(T);
                 }
-                list2.Add((T) Convert.ChangeType(obj2, typeof(T)));
+                list2.Add((T) Convert.ChangeType(value, typeof(T)));
             }
             // Setting the parameter to null only affects this local copy. The Clear and Dispose
             // calls are what actually act on the caller's table.
@@ -46,19 +46,19 @@ namespace Pellelor.Extensions
             PropertyInfo[] properties = typeof(T).GetProperties();
             foreach (DataRow row in table.Rows)
             {
-                T local = Activator.CreateInstance<T>();
+                T item = Activator.CreateInstance<T>();
                 foreach (PropertyInfo info in properties)
                 {
                     if (table.Columns.Contains(info.Name) && info.CanWrite)
                     {
-                        object obj2 = row[info.Name];
-                        if ((obj2 != null) && (obj2 != DBNull.Value))
+                        object value = row[info.Name];
+                        if ((value != null) && (value != DBNull.Value))
                         {
-                            info.SetValue(local, obj2, null);
+                            info.SetValue(item, value, null);
                         }
                     }
                 }
-                list.Add(local);
+                list.Add(item);
             }
             table.Clear();
             table.Dispose();
@@ -77,12 +77,12 @@ namespace Pellelor.Extensions
             PropertyInfo[] properties = typeof(T).GetProperties();
             if ((table.Rows.Count > 0) && (table.Rows.Count > max_counts))
             {
-                int num = table.Rows.Count;
+                int rowCount = table.Rows.Count;
                 // Removing from the highest index down keeps the indexes that are still to be
                 // removed valid.
-                for (int i = 1; i <= (num - max_counts); i++)
+                for (int i = 1; i <= (rowCount - max_counts); i++)
                 {
-                    table.Rows.RemoveAt(num - i);
+                    table.Rows.RemoveAt(rowCount - i);
                 }
                 // AcceptChanges commits the deletions, so the removed rows are no longer present
                 // when the table is enumerated.
@@ -90,19 +90,19 @@ namespace Pellelor.Extensions
             }
             foreach (DataRow row in table.Rows)
             {
-                T local = Activator.CreateInstance<T>();
+                T item = Activator.CreateInstance<T>();
                 foreach (PropertyInfo info in properties)
                 {
                     if (table.Columns.Contains(info.Name) && info.CanWrite)
                     {
-                        object obj2 = row[info.Name];
-                        if ((obj2 != null) && (obj2 != DBNull.Value))
+                        object value = row[info.Name];
+                        if ((value != null) && (value != DBNull.Value))
                         {
-                            info.SetValue(local, obj2, null);
+                            info.SetValue(item, value, null);
                         }
                     }
                 }
-                list.Add(local);
+                list.Add(item);
             }
             table.Clear();
             table.Dispose();
@@ -119,19 +119,19 @@ namespace Pellelor.Extensions
             PropertyInfo[] properties = typeof(T).GetProperties();
             foreach (DataRow row in table.Rows)
             {
-                T local = Activator.CreateInstance<T>();
+                T item = Activator.CreateInstance<T>();
                 foreach (PropertyInfo info in properties)
                 {
                     if (table.Columns.Contains(columnsFirstKey + info.Name) && info.CanWrite)
                     {
-                        object obj2 = row[columnsFirstKey + info.Name];
-                        if ((obj2 != null) && (obj2 != DBNull.Value))
+                        object value = row[columnsFirstKey + info.Name];
+                        if ((value != null) && (value != DBNull.Value))
                         {
-                            info.SetValue(local, obj2, null);
+                            info.SetValue(item, value, null);
                         }
                     }
                 }
-                list.Add(local);
+                list.Add(item);
             }
             table.Clear();
             table.Dispose();
@@ -148,28 +148,28 @@ namespace Pellelor.Extensions
             PropertyInfo[] properties = typeof(T).GetProperties();
             if ((table.Rows.Count > 0) && (table.Rows.Count > max_counts))
             {
-                int num = table.Rows.Count;
-                for (int i = 1; i <= (num - max_counts); i++)
+                int rowCount = table.Rows.Count;
+                for (int i = 1; i <= (rowCount - max_counts); i++)
                 {
-                    table.Rows.RemoveAt(num - i);
+                    table.Rows.RemoveAt(rowCount - i);
                 }
                 table.AcceptChanges();
             }
             foreach (DataRow row in table.Rows)
             {
-                T local = Activator.CreateInstance<T>();
+                T item = Activator.CreateInstance<T>();
                 foreach (PropertyInfo info in properties)
                 {
                     if (table.Columns.Contains(columnsFirstKey + info.Name) && info.CanWrite)
                     {
-                        object obj2 = row[columnsFirstKey + info.Name];
-                        if ((obj2 != null) && (obj2 != DBNull.Value))
+                        object value = row[columnsFirstKey + info.Name];
+                        if ((value != null) && (value != DBNull.Value))
                         {
-                            info.SetValue(local, obj2, null);
+                            info.SetValue(item, value, null);
                         }
                     }
                 }
-                list.Add(local);
+                list.Add(item);
             }
             table.Clear();
             table.Dispose();

@@ -325,12 +325,12 @@ namespace Pellelor.Controls.PellelorControls.Editors
                             {
                                 if (prop.CanRead && prop.Name.Equals(displayValue, StringComparison.OrdinalIgnoreCase))
                                 {
-                                    var obj1 = prop.GetValue(obj, null);
-                                    if (obj1 != null && !string.IsNullOrWhiteSpace(obj1.ToString()))
+                                    var value = prop.GetValue(obj, null);
+                                    if (value != null && !string.IsNullOrWhiteSpace(value.ToString()))
                                     {
                                         result.Add(new PellelorTextGroupInfo()
                                         {
-                                            Caption = obj1.ToString(),
+                                            Caption = value.ToString(),
                                             Font = this.Font,
                                             MaxWidth = DisplayRectangle.Width,
                                             ItemType = itemType
