@@ -66,8 +66,8 @@ namespace Pellelor.Class
                     {
                         // Only the last element is checked. If it is an enum, both the closed text
                         // and the dropdown entries show its description instead of the enum name.
-                        var test = ((System.Collections.IEnumerable)args.DataSource).Cast<object>().LastOrDefault();
-                        if (test != null && test.GetType().IsEnum)
+                        var lastItem = ((System.Collections.IEnumerable)args.DataSource).Cast<object>().LastOrDefault();
+                        if (lastItem != null && lastItem.GetType().IsEnum)
                         {
                             combo.CustomDisplayText += (object s, DevExpress.XtraEditors.Controls.CustomDisplayTextEventArgs e) =>
                             {
@@ -109,10 +109,10 @@ namespace Pellelor.Class
                       // Finds the popup search box by the control name "teFind" and delays
                       // filtering until typing pauses for 100 ms. A handler is added each time
                       // SetItem runs for this editor.
-                      var temp = ((DevExpress.Utils.Win.IPopupControl)s).PopupWindow.Controls.Find("teFind", true);
-                      if (temp != null && temp.Any())
+                      var findBoxes = ((DevExpress.Utils.Win.IPopupControl)s).PopupWindow.Controls.Find("teFind", true);
+                      if (findBoxes != null && findBoxes.Any())
                       {
-                          _ = temp.First() is TextEdit box ? box.Properties.EditValueChangedDelay = 100 : 100;
+                          _ = findBoxes.First() is TextEdit box ? box.Properties.EditValueChangedDelay = 100 : 100;
                       }
                   };
 

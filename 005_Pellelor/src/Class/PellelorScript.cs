@@ -17,7 +17,7 @@ namespace Pellelor.Class
     {
         #region Fileds
 
-        private MSScriptControl.ScriptControl _Scrip;
+        private MSScriptControl.ScriptControl _Script;
         private PellelorScriptType _ScriptType = PellelorScriptType.批量调价;
         private string _Compute = "";
 
@@ -104,8 +104,8 @@ namespace Pellelor.Class
         /// <summary>实例化</summary>
         public PellelorScript()
         {
-            this._Scrip = new MSScriptControl.ScriptControl();
-            this._Scrip.Language = "JScript";
+            this._Script = new MSScriptControl.ScriptControl();
+            this._Script.Language = "JScript";
         }
 
         /// <summary>
@@ -148,8 +148,8 @@ namespace Pellelor.Class
         {
             StringBuilder sb = new StringBuilder();
             // A fresh control on each build means only the latest formula is loaded.
-            this._Scrip = new MSScriptControl.ScriptControl();
-            this._Scrip.Language = "JScript";
+            this._Script = new MSScriptControl.ScriptControl();
+            this._Script.Language = "JScript";
             sb.AppendLine("function CalculateBatchPrice(PurchasePrice,Band,UpDealer)");
             sb.AppendLine("{");
             sb.AppendLine("var ReturnValue=0.00;");
@@ -161,7 +161,7 @@ namespace Pellelor.Class
             string code = sb.ToString().Trim().Replace("[进价]", "PurchasePrice").Replace("[计算结果]", "ReturnValue").Replace("[品牌]", "Band").Replace("[供应商]", "UpDealer");
             try
             {
-                _ = this._Scrip.AddCode(code);
+                _ = this._Script.AddCode(code);
             }
             catch (Exception ex)
             {
@@ -187,10 +187,10 @@ namespace Pellelor.Class
                 // Arguments bind by position to PurchasePrice, Band and UpDealer. Two fixed
                 // decimals mean the last four characters are always the units digit, the separator
                 // and two decimals.
-                var temp = Convert.ToDecimal(this._Scrip.Run("CalculateBatchPrice", ref functionParamters)).ToString("0.00") as string;
+                var priceText = Convert.ToDecimal(this._Script.Run("CalculateBatchPrice", ref functionParamters)).ToString("0.00") as string;
                 if (customArrears || round)
                 {
-                    var array = temp.ToString().ToCharArray();
+                    var array = priceText.ToString().ToCharArray();
                     if (customArrears)
                     {
                         // Replaces the units digit with arrears, so 12.34 with arrears 8 gives
@@ -206,9 +206,9 @@ namespace Pellelor.Class
                         array[array.Length - 2] = Convert.ToChar("0");
                         array[array.Length - 1] = Convert.ToChar("0");
                     }
-                    temp = string.Join("", array);
+                    priceText = string.Join("", array);
                 }
-                return Convert.ToDecimal(temp);
+                return Convert.ToDecimal(priceText);
             }
             catch (Exception ex)
             {
@@ -242,9 +242,9 @@ namespace Pellelor.Class
             }
 
 
-            if (this._Scrip != null)
+            if (this._Script != null)
             {
-               this._Scrip = null;
+               this._Script = null;
             }
 
             disposed = true;
