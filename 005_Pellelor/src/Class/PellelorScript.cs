@@ -187,10 +187,10 @@ namespace Pellelor.Class
                 // Arguments bind by position to PurchasePrice, Band and UpDealer. Two fixed
                 // decimals mean the last four characters are always the units digit, the separator
                 // and two decimals.
-                var priceText = Convert.ToDecimal(this._Script.Run("CalculateBatchPrice", ref functionParamters)).ToString("0.00") as string;
+                var priceText = Convert.ToDecimal(this._Script.Run("CalculateBatchPrice", ref functionParamters)).ToString("0.00");
                 if (customArrears || round)
                 {
-                    var array = priceText.ToString().ToCharArray();
+                    var array = priceText.ToCharArray();
                     if (customArrears)
                     {
                         // Replaces the units digit with arrears, so 12.34 with arrears 8 gives

@@ -17,7 +17,7 @@ namespace Pellelor.Extensions
         public static T toModel<T>(this DataRow row) where T: new()
         {
             T source = Activator.CreateInstance<T>();
-            foreach (PropertyInfo info in ((object) source).GetType().GetProperties())
+            foreach (PropertyInfo info in source.GetType().GetProperties())
             {
                 if (row.Table.Columns.Contains(info.Name) && info.CanWrite)
                 {
@@ -38,7 +38,7 @@ namespace Pellelor.Extensions
         public static T toModel<T>(this DataRow row, string columnsFirstKey) where T: new()
         {
             T source = Activator.CreateInstance<T>();
-            foreach (PropertyInfo info in ((object) source).GetType().GetProperties())
+            foreach (PropertyInfo info in source.GetType().GetProperties())
             {
                 if (row.Table.Columns.Contains(columnsFirstKey + info.Name) && info.CanWrite)
                 {
