@@ -20,13 +20,12 @@ namespace Pellelor.Extensions
             List<T> list = new List<T>();
             foreach (DataRow row in table.Rows)
             {
-                List<T> list2 = list;
                 object value = row[columnName];
                 if ((value == null) || (value == DBNull.Value))
                 {
                     value = default(T);
                 }
-                list2.Add((T) Convert.ChangeType(value, typeof(T)));
+                list.Add((T) Convert.ChangeType(value, typeof(T)));
             }
             // Setting the parameter to null only affects this local copy. The Clear and Dispose
             // calls are what actually act on the caller's table.
