@@ -41,18 +41,18 @@ namespace Pellelor.Class
         {
             // Only the first entry with this Url is removed. Returning right after the removal
             // stops the enumeration from continuing over the changed list, which would throw.
-            foreach (T temp in this)
+            foreach (T imagePath in this)
             {
-                if (temp.Url == url)
+                if (imagePath.Url == url)
                 {
-                    this.Remove(temp);
+                    this.Remove(imagePath);
                     if (this.removeCollection == null)
                     {
                         this.removeCollection = new PellelorPathCollection<T>();
                     }
-                    if (!this.removeCollection.Contains(temp))
+                    if (!this.removeCollection.Contains(imagePath))
                     {
-                        this.removeCollection.Add(temp);
+                        this.removeCollection.Add(imagePath);
                     }
                     return;
                 }

@@ -23,26 +23,26 @@ namespace Pellelor.Extensions
             {
                 return;
             }
-            List<object> list2 = new List<object>();
-            foreach (T local in list)
+            List<object> values = new List<object>();
+            foreach (T element in list)
             {
-                list2.Clear();
+                values.Clear();
                 foreach (PropertyInfo info in typeof(T).GetProperties())
                 {
                     if ((properties != null) && properties.Contains<string>(info.Name))
                     {
-                        list2.Add(info.GetValue(local, null));
+                        values.Add(info.GetValue(element, null));
                     }
                     else if (properties == null)
                     {
-                        list2.Add(info.GetValue(local, null));
+                        values.Add(info.GetValue(element, null));
                     }
                 }
                 // When the filter matches no property, the element is skipped instead of being
                 // added as an empty node.
-                if (list2.Any<object>())
+                if (values.Any<object>())
                 {
-                    sourceNote.TreeList.AppendNode(list2.ToArray(), sourceNote);
+                    sourceNote.TreeList.AppendNode(values.ToArray(), sourceNote);
                 }
             }
         }

@@ -148,17 +148,17 @@ namespace Pellelor.Helper
                     }
 
                     client.Buffer.Write(client.DataBuffer, 0, bytesRead);
-                    var c = Encoding.UTF8.GetString(client.Buffer.ToArray(), 0, client.Buffer.ToArray().Length) ?? "";
-                    if (c.StartsWith("msg-length:") && long.TryParse(c.Replace("msg-length:", ""), out long len))
+                    var text = Encoding.UTF8.GetString(client.Buffer.ToArray(), 0, client.Buffer.ToArray().Length) ?? "";
+                    if (text.StartsWith("msg-length:") && long.TryParse(text.Replace("msg-length:", ""), out long len))
                     {
                         client.Length = len;
                         client.ClearBuffer();
                     }
                     else if(client.Buffer.Length == client.Length)
                     {
-                        if (!string.IsNullOrWhiteSpace(c))
+                        if (!string.IsNullOrWhiteSpace(text))
                         {
-                            OnReceivedMessage?.Invoke(this, new PellelorTcpClientEventArgs(client.Socket, c, client));
+                            OnReceivedMessage?.Invoke(this, new PellelorTcpClientEventArgs(client.Socket, text, client));
                         }
                         client.ReciveNext();
                     }

@@ -43,11 +43,11 @@ namespace Pellelor.Helper
                 IPEndPoint ipep = new IPEndPoint(SettingAddress("BroadcastAddress", IPAddress.Broadcast), BroadPort);
 
                 // 组合报文内容
-                Byte[] message1 = Encoding.UTF8.GetBytes(message);
+                Byte[] bytes = Encoding.UTF8.GetBytes(message);
 
                 // 发送报文
                 socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
-                return socket.SendTo(message1, ipep) != -1;
+                return socket.SendTo(bytes, ipep) != -1;
             }
         }
 
@@ -85,10 +85,10 @@ namespace Pellelor.Helper
                         //获取穿过来额内容
                         var tbyte = new byte[2048];
                         var length = ListenSocket.ReceiveFrom(tbyte, ref tep);
-                        var temp = Encoding.UTF8.GetString(tbyte, 0, length);
-                        if (!string.IsNullOrWhiteSpace(temp.Trim()))
+                        var message = Encoding.UTF8.GetString(tbyte, 0, length);
+                        if (!string.IsNullOrWhiteSpace(message.Trim()))
                         {
-                            OnReceived?.Invoke(this, new PellelorUdpEventArgs() { Value = temp.Trim() });
+                            OnReceived?.Invoke(this, new PellelorUdpEventArgs() { Value = message.Trim() });
                         }
                     }
                 }
