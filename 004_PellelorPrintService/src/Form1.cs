@@ -57,16 +57,16 @@ namespace Pellelor.PrintService
             Helper.PellelorUdpHelper helper = (Helper.PellelorUdpHelper)sender;
             try
             {
-                Model.PellelorMessage m = e.Value.jsonDeserialize<Model.PellelorMessage>();
-                if (m == null)
+                Model.PellelorMessage message = e.Value.jsonDeserialize<Model.PellelorMessage>();
+                if (message == null)
                 {
                     return;
                 }
-                if (m.MessageType != Enums.PellelorMessageType.Broad)
+                if (message.MessageType != Enums.PellelorMessageType.Broad)
                 {
                     return;
                 }
-                Model.MerchantInfo merchantInfo = m.Message.jsonDeserialize<Model.MerchantInfo>();
+                Model.MerchantInfo merchantInfo = message.Message.jsonDeserialize<Model.MerchantInfo>();
                 if (merchantInfo == null)
                 {
                     return;
@@ -106,16 +106,16 @@ namespace Pellelor.PrintService
                 return;
             }
             Helper.PellelorTcpHelper helper = (Helper.PellelorTcpHelper)sender;
-            Model.PellelorMessage m = e.Message.jsonDeserialize<Model.PellelorMessage>();
-            if (m == null)
+            Model.PellelorMessage message = e.Message.jsonDeserialize<Model.PellelorMessage>();
+            if (message == null)
             {
                 return;
             }
-            if (m.MessageType != Enums.PellelorMessageType.Action)
+            if (message.MessageType != Enums.PellelorMessageType.Action)
             {
                 return;
             }
-            Model.PellelorActionMessage action = m.Message.jsonDeserialize<Model.PellelorActionMessage>();
+            Model.PellelorActionMessage action = message.Message.jsonDeserialize<Model.PellelorActionMessage>();
             if (action == null)
             {
                 return;
@@ -250,8 +250,8 @@ namespace Pellelor.PrintService
                 return;
             }
 
-            string appPath = new Reports.Helper.PellelorPathHelper().CompanyImagePath(merchant);
-            if (!string.IsNullOrWhiteSpace(appPath))
+            string logoPath = new Reports.Helper.PellelorPathHelper().CompanyImagePath(merchant);
+            if (!string.IsNullOrWhiteSpace(logoPath))
             {
                 foreach (var prop in printDataSource.GetType().GetProperties())
                 {
@@ -261,7 +261,7 @@ namespace Pellelor.PrintService
                         {
                             if (item.PropertyType == typeof(System.Drawing.Image) && item.Name.Equals("CompanyImage", StringComparison.OrdinalIgnoreCase) && item.CanWrite)
                             {
-                                item.SetValue(prop.GetValue(printDataSource, null), new System.Drawing.Bitmap(Reports.Helper.PellelorPathHelper.ReadImage(appPath)), null);
+                                item.SetValue(prop.GetValue(printDataSource, null), new System.Drawing.Bitmap(Reports.Helper.PellelorPathHelper.ReadImage(logoPath)), null);
                                 break;
                             }
                         }
