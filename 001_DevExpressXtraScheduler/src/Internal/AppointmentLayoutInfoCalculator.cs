@@ -146,8 +146,8 @@ namespace DevExpress.XtraScheduler.Internal {
             long intervalTicksLength = interval.Duration.Ticks;
             if (intervalTicksLength == 0)
                 return 0;
-            double num = (start.Ticks - interval.Start.Ticks) / (double)intervalTicksLength;
-            return Math.Max(0, num);
+            double offset = (start.Ticks - interval.Start.Ticks) / (double)intervalTicksLength;
+            return Math.Max(0, offset);
         }
         AppointmentPositionCalculator CreateAppointmentPositionCalculator(bool stretchedAppointment) {
             return stretchedAppointment ? new StretchedAppointmentPositionCalculator(CellContainerLayoutInfo.Token) : new AppointmentPositionCalculator(CellContainerLayoutInfo.Token);
@@ -306,9 +306,9 @@ namespace DevExpress.XtraScheduler.Internal {
                 }
             }
 
-            BusyTimes busyTimes1 = new BusyTimes();
-            busyTimes1.Add(new TimeInterval(resultStart, resultEnd));
-            busyTimeGroups.Add(busyTimes1);
+            BusyTimes newBusyTimes = new BusyTimes();
+            newBusyTimes.Add(new TimeInterval(resultStart, resultEnd));
+            busyTimeGroups.Add(newBusyTimes);
             return count;
         }
         /// <summary>
