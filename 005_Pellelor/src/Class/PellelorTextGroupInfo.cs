@@ -18,7 +18,7 @@ namespace Pellelor.Class
         private Rectangle captionRect;
         private Rectangle captionRectInfo;
 
-        private Point local;
+        private Point location;
 
         private int maxWidth = 100;
 
@@ -92,16 +92,16 @@ namespace Pellelor.Class
         /// <summary>
         ///位置
         /// </summary>
-        public Point Local
+        public Point Location
         {
             get
             {
-                return this.local;
+                return this.location;
             }
 
             set
             {
-                this.local = value;
+                this.location = value;
                 this.Calc();
             }
         }
@@ -184,14 +184,14 @@ namespace Pellelor.Class
             // Wraps at word breaks within maxWidth, so height grows with the line count.
             Size sl = TextRenderer.MeasureText(this.caption, this.font, new Size(this.maxWidth, int.MaxValue), TextFormatFlags.WordBreak);
             // For example, Local (10,20), padding 3 and text 50x16 give Rect (10,20,56,22).
-            this.rect = new Rectangle(this.local.X, this.local.Y, (2 * this.padding) + sl.Width, (2 * this.padding) + sl.Height);
+            this.rect = new Rectangle(this.location.X, this.location.Y, (2 * this.padding) + sl.Width, (2 * this.padding) + sl.Height);
             // The width and height slots hold the right and bottom edges, not sizes; the same
             // example gives (10,20,66,42).
-            this.rectInfo = new Rectangle(this.local.X, this.local.Y, this.local.X + this.rect.Width, this.local.Y + this.rect.Height);
+            this.rectInfo = new Rectangle(this.location.X, this.location.Y, this.location.X + this.rect.Width, this.location.Y + this.rect.Height);
             // The caption is inset by the padding, giving (13,23,50,16) in the example.
             // CaptionRectInfo likewise holds edges, (13,23,63,39).
-            this.captionRect = new Rectangle(this.local.X + this.padding, this.local.Y + this.padding, sl.Width, sl.Height);
-            this.captionRectInfo = new Rectangle(this.local.X + this.padding, this.local.Y + this.padding, this.local.X + this.padding + sl.Width, this.local.Y + this.padding + sl.Height);
+            this.captionRect = new Rectangle(this.location.X + this.padding, this.location.Y + this.padding, sl.Width, sl.Height);
+            this.captionRectInfo = new Rectangle(this.location.X + this.padding, this.location.Y + this.padding, this.location.X + this.padding + sl.Width, this.location.Y + this.padding + sl.Height);
         }
 
         #endregion Method

@@ -438,7 +438,7 @@ namespace Pellelor.Controls.PellelorControls.Editors
                 // items with a gap of 6 leave 391 - 318 = 73, so a fourth 100-wide item wraps.
                 if (item.Rect.Width <= maxWidth)
                 {
-                    item.Local = new Point(indexX, indexY);
+                    item.Location = new Point(indexX, indexY);
                     maxWidth -= (item.Rect.Width + xSpec);
                 }
                 else
@@ -446,7 +446,7 @@ namespace Pellelor.Controls.PellelorControls.Editors
                     // A wrapped row starts below the previous item's bottom plus the vertical gap,
                     // but never above the current row's Y.
                     indexY = (maxHeight + ySpec) < indexY ? indexY : (maxHeight + ySpec);
-                    item.Local = new Point(Padding.Left, indexY);
+                    item.Location = new Point(Padding.Left, indexY);
                     maxWidth = drawWidth - (item.Rect.Width + xSpec);
                 }
 
