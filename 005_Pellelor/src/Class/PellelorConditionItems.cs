@@ -137,14 +137,14 @@ namespace Pellelor.Class
                         // bound but hidden, and column filtering is off.
                         foreach (KeyValuePair<string, string> itm in args.Columns)
                         {
-                            var t = new GridColumn()
+                            var column = new GridColumn()
                             {
                                 Caption = itm.Value,
                                 FieldName = itm.Key,
                                 Visible = !itm.Key.Equals(args.ValueMember)
                             };
-                            t.OptionsFilter.AllowFilter = false;
-                            _ = lookUpEditBase.View.Columns.Add(t);
+                            column.OptionsFilter.AllowFilter = false;
+                            _ = lookUpEditBase.View.Columns.Add(column);
                         }
                     }
 

@@ -252,11 +252,11 @@ namespace Pellelor.Extensions
                 if (info.CanWrite)
                 {
                     // Name and exact property type must both match; read-only targets are skipped.
-                    var tx = sourceproperty.Find(x => x.Name == info.Name && x.PropertyType == info.PropertyType);
+                    var sourceInfo = sourceproperty.Find(x => x.Name == info.Name && x.PropertyType == info.PropertyType);
 
-                    if (tx != null)
+                    if (sourceInfo != null)
                     {
-                        info.SetValue(obj, tx.GetValue(source, null), null);
+                        info.SetValue(obj, sourceInfo.GetValue(source, null), null);
                     }
                 }
             }

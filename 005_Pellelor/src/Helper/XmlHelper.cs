@@ -19,16 +19,16 @@ namespace Pellelor.Helper {
 					return null;
 				}
 
-				XmlDocument dt = new XmlDocument();
-				dt.Load(path);
+				XmlDocument doc = new XmlDocument();
+				doc.Load(path);
 
-				var nodeRoot = dt.SelectSingleNode("root");
+				var nodeRoot = doc.SelectSingleNode("root");
 				if(nodeRoot != null) {
 					foreach(var item in nodeRoot.ChildNodes) {
-						var add = new Address();
+						var address = new Address();
 						XmlNode node = item as XmlNode;
 						if("province".Equals(node.Name)) {
-							add.Province = node.Attributes["name"].Value;
+							address.Province = node.Attributes["name"].Value;
 							if(!node.HasChildNodes)
 								continue;
 
@@ -44,13 +44,13 @@ namespace Pellelor.Helper {
 											city.District.Add(districtNode.Attributes["name"].Value);
 										}
 									}
-									add.City.Add(city);
+									address.City.Add(city);
 								}
 							}
 						}
 
-						if(add.Province != "" && add.City.Any()) {
-							resList.Add(add);
+						if(address.Province != "" && address.City.Any()) {
+							resList.Add(address);
 						}
 					}
 
