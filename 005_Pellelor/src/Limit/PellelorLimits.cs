@@ -550,8 +550,8 @@ namespace Pellelor.Limit
             // only if the item's role attribute shares a flag with the role and lists that bool's
             // name. Every other bool in a matched item, and every bool in an item with no matching
             // role attribute, is switched off.
-            Type T = this.GetType();
-            PropertyInfo[] pi = T.GetProperties();
+            Type type = this.GetType();
+            PropertyInfo[] pi = type.GetProperties();
             foreach (var item in pi)
             {
                 // This tests the PropertyInfo object's own type, which is always a class, so this
