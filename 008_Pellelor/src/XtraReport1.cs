@@ -92,13 +92,13 @@ namespace Pellelor
             // repeats DetailCountOnEmptyDataSource times instead of once per item.
             this.DataSource = null;
 
-            int cc = 0;
+            int copies = 0;
             if (_Source != null && _Source.Any())
-                cc = _Source.Sum(x => x.Qty);
+                copies = _Source.Sum(x => x.Qty);
 
             // One row holds two tags, so rows = total copies rounded up. Quantities 3 and 2 give
-            // cc = 5 and 5 / 2 + 5 % 2 = 3 rows.
-            this.ReportPrintOptions.DetailCountOnEmptyDataSource = cc / 2 + (cc % 2);
+            // copies = 5 and 5 / 2 + 5 % 2 = 3 rows.
+            this.ReportPrintOptions.DetailCountOnEmptyDataSource = copies / 2 + (copies % 2);
 
 
         }

@@ -532,10 +532,10 @@ namespace Pellelor.Business.Human
             {
                 //打印 该打印用的是自定义报表打印
                 var note = Limit.Com.Setting.ReportPath.Target;
-                var dd = note.Path;
+                var reportFile = note.Path;
                 // If the configured report template file is missing, the plain grid is printed
                 // instead.
-                if (File.Exists(dd) == false)
+                if (File.Exists(reportFile) == false)
                 {
                     this.PrintGrid(gridView1, "技能目标列表", Limit.Com.Setting.Printer.ReportPrinter);
                     return;
@@ -543,7 +543,7 @@ namespace Pellelor.Business.Human
 
                 try
                 {
-                    var Report = XtraReport.FromFile(dd, true);
+                    var Report = XtraReport.FromFile(reportFile, true);
                     TorsaZo.Input.Target input = new TorsaZo.Input.Target();
                     input.OrderInfo = new TorsaZo.Data.TargetInfo
                     {

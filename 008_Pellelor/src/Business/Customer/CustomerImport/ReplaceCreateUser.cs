@@ -76,9 +76,9 @@ namespace Pellelor.Business.Customer.CustomerImport
             {
                 // Assumes the popup holds a control named "teFind"; indexing [0] throws if it does
                 // not.
-                var test = ((IPopupControl)s).PopupWindow.Controls.Find("teFind", true)[0] as DevExpress.XtraEditors.TextEdit;
+                var findEdit = ((IPopupControl)s).PopupWindow.Controls.Find("teFind", true)[0] as DevExpress.XtraEditors.TextEdit;
                 // A 100 ms delay makes the search filter soon after each keystroke.
-                test.Properties.EditValueChangedDelay = 100;
+                findEdit.Properties.EditValueChangedDelay = 100;
             };
             // Id is the value stored in CreatePersonnelId; Name is what the cell shows.
             reslukupPerson.ValueMember = "Id";

@@ -200,13 +200,13 @@ namespace Pellelor.Business.Customer.Voucher
                     if (vo.CustomerCategory != "")
                     {
                         UsedMemberShip.SelectedIndex = 1;
-                        var cs = vo.CustomerCategory.Split(',').ToList();
-                        var cc = new List<Db.Model.Db.CustomerCategory>();
-                        foreach (var c in cs)
+                        var categoryIds = vo.CustomerCategory.Split(',').ToList();
+                        var categories = new List<Db.Model.Db.CustomerCategory>();
+                        foreach (var c in categoryIds)
                         {
-                            cc.Add(new Db.Model.Db.CustomerCategory { Id = c.getValue<int>() });
+                            categories.Add(new Db.Model.Db.CustomerCategory { Id = c.getValue<int>() });
                         }
-                        chklCustomerCategory.CheckedValues = cc;
+                        chklCustomerCategory.CheckedValues = categories;
                     }
                 }
             }

@@ -339,9 +339,9 @@ namespace Pellelor.Business.Supplier.UpDealer
             _UpDealer.copyTo(data);
             // The reply carries the saved Id and TimeStamp. They go into the returned copy so the
             // caller sees the stored identity.
-            var tmp = result.Value.deserializeObject<NormalDelete<int>>();
-            data.Id = tmp.Id;
-            data.TimeStamp = tmp.TimeStamp;
+            var saved = result.Value.deserializeObject<NormalDelete<int>>();
+            data.Id = saved.Id;
+            data.TimeStamp = saved.TimeStamp;
             // The model holds only the type and class Ids, so the returned record takes the names
             // shown in the editors.
             data.Type = TypeId.Text;
