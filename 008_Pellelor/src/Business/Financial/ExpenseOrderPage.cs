@@ -701,7 +701,7 @@ namespace Pellelor.Business.Financial
                 #region 与服务端交互
                 // The Id is captured before the server call so the tile update below can tell a
                 // brand-new voucher (Id <= 0) from a draft that was already open.
-                long temp1 = _Order.Order.Id;
+                long idBeforeSave = _Order.Order.Id;
                 _Order.Action = action;
                 var response = new ExpenseOrder().CreateUpdateOrder(_Order);
                 if (!response.Succeed)
@@ -715,7 +715,7 @@ namespace Pellelor.Business.Financial
                     // Saving a new draft adds a tile. Re-saving an existing draft leaves its tile
                     // as it is. Finalizing an opened draft removes its tile. Finalizing a
                     // brand-new voucher never creates one.
-                    if (action == PellelorOrderAction.Save && temp1 <= 0)
+                    if (action == PellelorOrderAction.Save && idBeforeSave <= 0)
                     {
                         pellelorTileControl1.AddItem(new ExpenseOrderDraft
                         {
@@ -726,9 +726,9 @@ namespace Pellelor.Business.Financial
                             Department = DepartmentId.Text
                         });
                     }
-                    else if (action == PellelorOrderAction.Made && temp1 > 0)
+                    else if (action == PellelorOrderAction.Made && idBeforeSave > 0)
                     {
-                        pellelorTileControl1.DeleteItem(temp1);
+                        pellelorTileControl1.DeleteItem(idBeforeSave);
                     }
                 }
                 #endregion

@@ -198,7 +198,7 @@ namespace Pellelor.Business.Sale.Retail
                 {
                     int topY = 5;
                     decimal amount_at = 0M;
-                    int num3 = 0;
+                    int num_at = 0;
                     foreach (VoucherSelectInfo info2 in list)
                     {
                         if ((info2.ProductClass == "全品类") && (info2.ProductClassId == ""))
@@ -207,7 +207,7 @@ namespace Pellelor.Business.Sale.Retail
                             // voucher has no OriginalPrice restriction. Line amounts are rounded
                             // to 2 places.
                             amount_at = (from x in this._Order.OrderList select ((x.RetailAgio == 1.000M) || !info2.OriginalPrice) ? Math.Round(x.Amount, 2, MidpointRounding.AwayFromZero) : Convert.ToDecimal(0.00)).Sum();
-                            num3 = (from x in this._Order.OrderList select ((x.RetailAgio == 1.000M) || !info2.OriginalPrice) ? x.Qty : 0).Sum();
+                            num_at = (from x in this._Order.OrderList select ((x.RetailAgio == 1.000M) || !info2.OriginalPrice) ? x.Qty : 0).Sum();
                         }
                         else
                         {
@@ -216,14 +216,14 @@ namespace Pellelor.Business.Sale.Retail
                             amount_at = Convert.ToDecimal((from x in this._Order.OrderList select ((from y in info2.ProductClassId.Split(new char[] { ',' })
                                 where y == x.ProductClassId.ToString()
                                 select y).ToList<string>().Find(y => y == x.ProductClassId.ToString()) != null) && ((x.RetailAgio == 1.000M) || !info2.OriginalPrice) ? Math.Round(x.Amount, 2, MidpointRounding.AwayFromZero) : Convert.ToDecimal(0.00)).Sum());
-                            num3 = (from x in this._Order.OrderList select ((from y in info2.ProductClassId.Split(new char[] { ',' })
+                            num_at = (from x in this._Order.OrderList select ((from y in info2.ProductClassId.Split(new char[] { ',' })
                                 where y == x.ProductClassId.ToString()
                                 select y).ToList<string>().Find(y => y == x.ProductClassId.ToString()) != null) && ((x.RetailAgio == 1.000M) || !info2.OriginalPrice) ? x.Qty : 0).Sum();
                         }
                         // Either threshold is enough. Example: AmountAt 200 and NumAt 3 with
                         // qualifying lines of 150 and qty 3 shows the card; 150 and qty 2 does
                         // not.
-                        if ((amount_at >= info2.AmountAt) || (num3 >= info2.NumAt))
+                        if ((amount_at >= info2.AmountAt) || (num_at >= info2.NumAt))
                         {
                             PellelorVoucherCardControl control = this.CreateVoucher(info2, topY);
                             control.Click += new EventHandler(this.VoucherButton_Click);
@@ -515,10 +515,10 @@ namespace Pellelor.Business.Sale.Retail
                     this._Order.Order.ChangeAmount = this._Order.Change;
                     // The cash row is reduced by the change so that it records net cash. Example:
                     // 100 tendered, 20 change, recorded 80.
-                    RetailSubjectList list2 = this._Order.SubjectList.Find(x => x.SubjectId == 3);
-                    if (list2 != null)
+                    RetailSubjectList cashRow = this._Order.SubjectList.Find(x => x.SubjectId == 3);
+                    if (cashRow != null)
                     {
-                        list2.Amount -= this._Order.Change;
+                        cashRow.Amount -= this._Order.Change;
                     }
                     // The order-level preferential must equal the sum of the line preferentials,
                     // or the server call is not made and the dialog stays open.
@@ -969,13 +969,13 @@ namespace Pellelor.Business.Sale.Retail
                         num = (this._Order.TotalAmount > (this._Order.Voucher.Donation + num)) ? (this._Order.Voucher.Donation + num) : this._Order.TotalAmount;
                     }
                 }
-                decimal num3 = 0.00M;
-                // num3 is the part of the typed preferential above the automatic discount. If the
+                decimal aboveDiscount = 0.00M;
+                // aboveDiscount is the part of the typed preferential above the automatic discount. If the
                 // typed value is lower than that discount, the preferential is raised to it.
                 if (num > 0M)
                 {
-                    num3 = Math.Round(this.Preferential.EditValue.getValue<decimal>() - num, 2, MidpointRounding.AwayFromZero);
-                    if (num3 < decimal.Zero)
+                    aboveDiscount = Math.Round(this.Preferential.EditValue.getValue<decimal>() - num, 2, MidpointRounding.AwayFromZero);
+                    if (aboveDiscount < decimal.Zero)
                     {
                         this._Order.Preferential = num;
                     }
@@ -985,7 +985,7 @@ namespace Pellelor.Business.Sale.Retail
                 // gives 46; a typed preferential of 100 leaves 60 above num, which exceeds 46, so
                 // the field is reset to 46 + 40 = 86.
                 decimal d = Math.Round((this._Order.TotalAmount - num) * (Pellelor.Limit.Com.User.IsBoss ? 100 : Pellelor.Limit.Com.Limit.RetailOrder.MaxPreferentialPercent) * 0.01M, 2, MidpointRounding.AwayFromZero);
-                if (d < num3)
+                if (d < aboveDiscount)
                 {
                     this.ShowMessage("优惠金额不能大于您当前可优惠的最大金额!", MessageBoxIcon.Asterisk);
                     this.Preferential.EditValue = d + num;
