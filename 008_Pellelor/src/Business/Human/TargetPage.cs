@@ -548,7 +548,7 @@ namespace Pellelor.Business.Human
                     input.OrderInfo = new TorsaZo.Data.TargetInfo
                     {
                         Type = radioGroup1.Properties.Items.GetItemByValue(radioGroup1.EditValue).Description,
-                        Year = ((string)cmbYear.Text).getValue<int>(),
+                        Year = cmbYear.Text.getValue<int>(),
                         TargetGroup = trlList.FocusedNode?.GetValue("Title")?.getValue<string>(),
                         Company = note.Title,
                         CompanyImage = Limit.Com.User.MerchantLogo,

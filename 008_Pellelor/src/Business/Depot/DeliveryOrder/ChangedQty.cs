@@ -206,7 +206,7 @@ namespace Pellelor.Business.Depot.DeliveryOrder
             {
                 // Values over 99999 are reduced to 99999. Each target cell is further capped at
                 // its own stock: with a value of 30 and stock of 12, the cell gets 12.
-                editvalue = Convert.ToInt32(editor.Text.ToString());
+                editvalue = Convert.ToInt32(editor.Text);
                 if ((int)editvalue > 99999)
                 {
                     editvalue = 99999;

@@ -95,7 +95,7 @@ namespace Pellelor.Business.Financial.Subject
             string code = "";
             if (this.Code.Text.Length == 1)
             {
-                code = "0" + this.Code.Text.ToString();
+                code = "0" + this.Code.Text;
             }
             else
             {

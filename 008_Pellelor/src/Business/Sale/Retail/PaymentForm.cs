@@ -332,7 +332,7 @@ namespace Pellelor.Business.Sale.Retail
                     this._Order.Voucher = info2;
                     // The voucher object is kept even when unchecked, but VoucherId and
                     // VoucherCount become 0.
-                    this._Order.Order.VoucherId = (button.CheckValue && (this._Order.Voucher != null)) ? this._Order.Voucher.Id : ((long) 0L);
+                    this._Order.Order.VoucherId = (button.CheckValue && (this._Order.Voucher != null)) ? this._Order.Voucher.Id : 0L;
                     this._Order.PickId = info2.PickId;
                     this._Order.Order.VoucherCount = (button.CheckValue && (this._Order.Voucher != null)) ? ((tag.Type == PellelorVoucherType.Cash) ? this._Order.Order.VoucherCount : 1) : 0;
                 }
@@ -639,21 +639,21 @@ namespace Pellelor.Business.Sale.Retail
                 Ticket = this._Order.OrderList.castTo<RetailTicketProductInfo>(),
                 TicketOrderInfo = new RetailTicketOrderInfo { 
                     Address = this._Store.Address,
-                    Alipay = (this._Order.SubjectList.Find(x => x.SubjectId == 15) != null) ? this._Order.SubjectList.Find(x => x.SubjectId == 15).Amount : ((decimal) 0M),
+                    Alipay = (this._Order.SubjectList.Find(x => x.SubjectId == 15) != null) ? this._Order.SubjectList.Find(x => x.SubjectId == 15).Amount : 0M,
                     BankPay = ((from x in this._Order.SubjectList
                         where (((x.SubjectId != 0x6f) && (x.SubjectId != 3)) && (x.SubjectId != 0x10)) && (x.SubjectId != 15)
                         select x) != null) ? (from x in this._Order.SubjectList
                         where (((x.SubjectId != 0x6f) && (x.SubjectId != 3)) && (x.SubjectId != 0x10)) && (x.SubjectId != 15)
-                        select x).Sum<RetailSubjectList>(a => a.Amount) : ((decimal) 0M),
+                        select x).Sum<RetailSubjectList>(a => a.Amount) : 0M,
                     Cash = (this._Order.TotalPayment - (((from x in this._Order.SubjectList
                         where x.SubjectId != 3
                         select x) != null) ? (from x in this._Order.SubjectList
                         where x.SubjectId != 3
-                        select x).Sum<RetailSubjectList>(a => a.Amount) : ((decimal) 0M))) + this._Order.Change,
+                        select x).Sum<RetailSubjectList>(a => a.Amount) : 0M)) + this._Order.Change,
                     Change = this._Order.Change,
                     Code = code,
                     Company = Pellelor.Limit.Com.User.Company,
-                    Deposit = (this._Order.SubjectList.Find(x => x.SubjectId == 0x6f) != null) ? this._Order.SubjectList.Find(x => x.SubjectId == 0x6f).Amount : ((decimal) 0M),
+                    Deposit = (this._Order.SubjectList.Find(x => x.SubjectId == 0x6f) != null) ? this._Order.SubjectList.Find(x => x.SubjectId == 0x6f).Amount : 0M,
                     Payment = this._Order.TotalPayment,
                     Preferential = this._Order.Order.Preferential,
                     PrintDateTime = DateTime.Now,
@@ -664,7 +664,7 @@ namespace Pellelor.Business.Sale.Retail
                     Telephone = this._Store.Telephone,
                     TotalPayment = this._Order.TotalPayment,
                     Paymented = this._Order.Paymented,
-                    WeChat = (this._Order.SubjectList.Find(x => x.SubjectId == 0x10) != null) ? this._Order.SubjectList.Find(x => x.SubjectId == 0x10).Amount : ((decimal) 0M)
+                    WeChat = (this._Order.SubjectList.Find(x => x.SubjectId == 0x10) != null) ? this._Order.SubjectList.Find(x => x.SubjectId == 0x10).Amount : 0M
                 }
             };
             new PellelorSerializeHelper().JsonSerialize(cache, Pellelor.Limit.Com.User.CachePath, PellelorEncryptType.AES);
