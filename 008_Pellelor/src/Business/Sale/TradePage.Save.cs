@@ -90,14 +90,14 @@ namespace Pellelor.Business.Sale
                     ShowMessage("当前单据实发总数量不能为0!", MessageBoxIcon.Information);
                     return;
                 }
-                // Each limit covers the whole order: z is the most discount the user may give, and
-                // ya is the discount already given (list amount minus discounted amount, plus the
+                // Each limit covers the whole order: maxDiscount is the most discount the user may give, and
+                // givenDiscount is the discount already given (list amount minus discounted amount, plus the
                 // order-level preferential). For example, with an amount of 1000 and a 20% limit,
-                // z is 200. Line discounts of 150 plus a preferential of 60 give 210, so the order
+                // maxDiscount is 200. Line discounts of 150 plus a preferential of 60 give 210, so the order
                 // is rejected. A boss user gets a 100% limit.
-                var z = s.Sum(x => x.Amount) * ((Com.User.IsBoss ? 100 : Com.Limit.TradeOrder.MaxPreferentialPercent) * 0.01m);
-                var ya = s.Sum(x => x.Amount) - s.Sum(x => x.AgioAmount) + _Order.Order.Preferential;
-                if ((z - ya) < 0)
+                var maxDiscount = s.Sum(x => x.Amount) * ((Com.User.IsBoss ? 100 : Com.Limit.TradeOrder.MaxPreferentialPercent) * 0.01m);
+                var givenDiscount = s.Sum(x => x.Amount) - s.Sum(x => x.AgioAmount) + _Order.Order.Preferential;
+                if ((maxDiscount - givenDiscount) < 0)
                 {
                     ShowMessage("当前单据优惠金额与调整折扣所产生的优惠金额之和不能大于最大优惠金额!", MessageBoxIcon.Information);
                     return;

@@ -285,8 +285,8 @@ namespace Pellelor.Business.Supplier
         /// <summary>只有双击在行上才打开原单。</summary>
         private void gridView1_DoubleClick(object sender, EventArgs e)
         {
-            var ee = e as DevExpress.Utils.DXMouseEventArgs;
-            GridHitInfo info = ee == null ? null : gridView1.CalcHitInfo(ee.Location);
+            var mouseArgs = e as DevExpress.Utils.DXMouseEventArgs;
+            GridHitInfo info = mouseArgs == null ? null : gridView1.CalcHitInfo(mouseArgs.Location);
             if (info != null && (info.InRow || info.InRowCell))
             {
                 OpenFocused();

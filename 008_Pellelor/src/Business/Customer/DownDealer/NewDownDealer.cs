@@ -385,9 +385,9 @@ namespace Pellelor.Business.Customer.DownDealer
             Info.CustomerCategory = this.CustomerCategoryId.Text;
             Info.Type = this.TypeId.Text;
             Info.Class = this.ClassId.Text;
-            var nd = response.Value.deserializeObject<NormalDelete<int>>();
-            Info.Id = nd.Id;
-            Info.TimeStamp = nd.TimeStamp;
+            var saved = response.Value.deserializeObject<NormalDelete<int>>();
+            Info.Id = saved.Id;
+            Info.TimeStamp = saved.TimeStamp;
             base.Value = Info;
         }
         /// <summary>
