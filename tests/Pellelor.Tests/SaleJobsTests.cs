@@ -583,7 +583,7 @@ namespace Pellelor.Tests
                 Choose(page, "SystemDeliveryTypeId", "001");
                 Choose(page, "SaleType", "XP");
                 Edit(page, "AgentId").Value = Clerk;
-                // the Qty editor's default button (requests-fix.txt: the stand-in's RepositoryItemButtonEdit has none yet)
+                // the Qty editor's default button, added where the editor has none
                 var qtyEdit = (DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridView1").Columns["Qty"].ColumnEdit;
                 if (qtyEdit.Buttons.Count == 0) qtyEdit.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton());
                 Enter(page, "ProductCode", "A1001");
