@@ -140,8 +140,7 @@ namespace Pellelor.Tests
         private static MainForm OpenMainForm()
         {
             LogInThroughForm("123456");
-            var main = Application.OpenForms.OfType<MainForm>().Single();
-            return main;
+            return Application.OpenForms.OfType<MainForm>().Single();
         }
 
         [Fact]

@@ -213,8 +213,7 @@ namespace Pellelor.Db.Model.Db
         {
             // This is a shallow copy, so the clone also carries the current PropertyChanged
             // subscribers. The cast throws if T is not a type this object converts to.
-            T t = (T)this.MemberwiseClone();
-            return t;
+            return (T)this.MemberwiseClone();
         }
     }
 }

@@ -519,8 +519,7 @@ namespace Pellelor.Db.Model.Input
                                     //兼容折扣卡用积分抵扣 
                                     else if (donation == Math.Abs(_voucher.Donation) && _membercard != null && (productpriceTotal - Preferential) * _membercard.ScoreAgio != Math.Abs(_voucher.Donation))
                                     {
-                                        var temp = donation - Math.Abs(_voucher.Donation);
-                                        donation = temp;
+                                        donation -= Math.Abs(_voucher.Donation);
                                     }
                                 }
                                 foreach (var item in _orderlist)

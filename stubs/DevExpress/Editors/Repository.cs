@@ -469,8 +469,7 @@ namespace DevExpress.XtraEditors.Repository
             if (row == null) return null;
             if (string.IsNullOrEmpty(field)) return row;
             if (row is System.Data.DataRow dr) return dr.Table.Columns.Contains(field) ? dr[field] : null;
-            PropertyDescriptor pd = TypeDescriptor.GetProperties(row).Find(field, true);
-            return pd?.GetValue(row);
+            return TypeDescriptor.GetProperties(row).Find(field, true)?.GetValue(row);
         }
 
         internal static bool SameValue(object a, object b)
