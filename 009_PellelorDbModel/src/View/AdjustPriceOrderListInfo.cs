@@ -251,7 +251,7 @@ namespace Pellelor.Db.Model.View
                 // Uses the unrounded price × agio, so it can differ by a cent from RetailSellPrice
                 // × quantity. Example: 10.05 × 0.900 × 3 = 27.135, which becomes 27.14, while 9.05
                 // × 3 = 27.15.
-                return Decimal.Round(_retailprice * _retailagio * (decimal)_depotqty, 2, MidpointRounding.AwayFromZero);
+                return Decimal.Round(_retailprice * _retailagio * _depotqty, 2, MidpointRounding.AwayFromZero);
             }
         }
         public override decimal RetailSellPrice
@@ -313,7 +313,7 @@ namespace Pellelor.Db.Model.View
             get {
                 // Same unrounded product as RetailAmount, so it can also differ by a cent from
                 // TradeSellPrice × quantity.
-                return Decimal.Round(_tradeprice * _tradeagio * (decimal)_depotqty, 2, MidpointRounding.AwayFromZero);
+                return Decimal.Round(_tradeprice * _tradeagio * _depotqty, 2, MidpointRounding.AwayFromZero);
             }
         }
         public override decimal TradeSellPrice

@@ -202,7 +202,7 @@ namespace Pellelor.Db.Model.View
                 // Multiplies agio × price × quantity and rounds to Enob decimal places, halves
                 // away from zero. Enob must be 0 to 28 or decimal.Round throws. Example with two
                 // places: 0.85 × 12.50 × 3 = 31.875, which rounds to 31.88.
-                return decimal.Round(TradeAgio * TradePrice * Qty, (int)Pellelor.Limit.Com.User.Enob, System.MidpointRounding.AwayFromZero);
+                return decimal.Round(TradeAgio * TradePrice * Qty, Pellelor.Limit.Com.User.Enob, System.MidpointRounding.AwayFromZero);
             }
         }
 
@@ -229,7 +229,7 @@ namespace Pellelor.Db.Model.View
                     )
                     * 
                     Qty,
-                    (int)Pellelor.Limit.Com.User.Enob, 
+                    Pellelor.Limit.Com.User.Enob, 
                     System.MidpointRounding.AwayFromZero
                 );
             }

@@ -199,7 +199,7 @@ namespace Pellelor.Db.Model.View {
                 {
                     return Decimal.Round(
                     DiscountPrice == Decimal.Zero ? _agio  * RetailPrice : DiscountPrice,
-                    (int)User.Enob, MidpointRounding.AwayFromZero) * (decimal)Qty;
+                    User.Enob, MidpointRounding.AwayFromZero) * Qty;
                 }
                 return _amount;
             }

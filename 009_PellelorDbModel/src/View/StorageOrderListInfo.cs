@@ -27,7 +27,7 @@ namespace Pellelor.Db.Model.View
         /// </summary>
         public override decimal Amount
         {
-            get => Id <= 0 ? Decimal.Round(_agio * RetailPrice, (int)Limit.Com.User.Enob, MidpointRounding.AwayFromZero) * Qty : _amount;
+            get => Id <= 0 ? Decimal.Round(_agio * RetailPrice, Limit.Com.User.Enob, MidpointRounding.AwayFromZero) * Qty : _amount;
             set => _amount = value;
         }
 
