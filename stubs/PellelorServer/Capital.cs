@@ -33,8 +33,8 @@ namespace PellelorServer
                 foreach (JObject row in rows)
                 {
                     decimal close = Num(Record(field[0], row[key])?[field[1]]) - Net(later.FirstOrDefault(r => Same(r[key], row[key]?.ToString())));
-                    row[outs[0]] = N(close - Net(row));
-                    row[outs[1]] = N(close);
+                    row[outs[0]] = NumberToken(close - Net(row));
+                    row[outs[1]] = NumberToken(close);
                 }
             }
             return rows;
@@ -50,7 +50,7 @@ namespace PellelorServer
                 var orders = Table(made[0]).OfType<JObject>().Select(Head).Where(o => HasState(o, 2 | 32) && Same(o[made[1]], row["Id"]?.ToString()))
                     .OrderBy(o => DateOf(o, "Date") ?? DateTime.MinValue).ToList();
                 row[made[2]] = orders.Count;
-                row[made[3]] = N(orders.Count == 0 ? 0 : Math.Round(orders.Average(o => Num(o["Amount"])), 2, MidpointRounding.AwayFromZero));
+                row[made[3]] = NumberToken(orders.Count == 0 ? 0 : Math.Round(orders.Average(o => Num(o["Amount"])), 2, MidpointRounding.AwayFromZero));
                 row[made[4]] = orders.LastOrDefault()?["Date"];
             }
         }

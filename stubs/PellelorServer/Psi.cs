@@ -31,11 +31,11 @@ namespace PellelorServer
             // before the period: the starting stock of the products, then the made/ended orders' moves dated before the Begin date
             var before = Skus().Values.Where(s => s["DepartmentId"] != null).Select(s => { var r = (JObject)s.DeepClone(); r["_qty"] = r["Qty"]; return r; })
                 .Concat(Rows(route, entity).Where(r => (state == null || HasState(r, int.Parse(state))) && (DateOf(r, "Date") ?? DateTime.MinValue) < begin)
-                    .Select(r => { r["_qty"] = N(Sign(r) * Num(r["Qty"])); return r; }))
+                    .Select(r => { r["_qty"] = NumberToken(Sign(r) * Num(r["Qty"])); return r; }))
                 .Where(r => args.All(a => Bound(a.Key) || Matches(r, a.Key, a.Value))).ToList();
             foreach (JObject move in moves)
             {
-                move["_qty"] = N(Sign(move) * Num(move["Qty"]));
+                move["_qty"] = NumberToken(Sign(move) * Num(move["Qty"]));
             }
             var rows = Group(route, moves);
             var keys = rows.Select(Key).ToList();
@@ -46,10 +46,10 @@ namespace PellelorServer
                 var mine = before.Where(r => Key(r) == Key(row)).ToList();
                 var period = moves.Where(r => Key(r) == Key(row)).ToList();
                 decimal openQty = mine.Sum(r => Num(r["_qty"])), openAmount = mine.Sum(r => Num(r["_qty"]) * Cost(r));
-                row[open[0]] = N(openQty);
-                row[open[1]] = N(Math.Round(openAmount, 2, MidpointRounding.AwayFromZero));
-                row[close[0]] = N(openQty + period.Sum(r => Num(r["_qty"])));
-                row[close[1]] = N(Math.Round(openAmount + period.Sum(r => Num(r["_qty"]) * Cost(r)), 2, MidpointRounding.AwayFromZero));
+                row[open[0]] = NumberToken(openQty);
+                row[open[1]] = NumberToken(Math.Round(openAmount, 2, MidpointRounding.AwayFromZero));
+                row[close[0]] = NumberToken(openQty + period.Sum(r => Num(r["_qty"])));
+                row[close[1]] = NumberToken(Math.Round(openAmount + period.Sum(r => Num(r["_qty"]) * Cost(r)), 2, MidpointRounding.AwayFromZero));
                 row.Remove("_qty");
                 row.Remove("_src");
             }

@@ -44,7 +44,7 @@ namespace PellelorServer
             {
                 foreach (string field in Prefixes().SelectMany(p => new[] { p + "SaleQty", p + "Amount", p + "List" }))
                 {
-                    row[field] = N(sold.TryGetValue((long)Num(row["DepotId"]) + "|" + (long)Num(row["ProductCodeId"]) + "|" + field, out decimal n) ? n : 0);
+                    row[field] = NumberToken(sold.TryGetValue((long)Num(row["DepotId"]) + "|" + (long)Num(row["ProductCodeId"]) + "|" + field, out decimal n) ? n : 0);
                 }
             }
         }

@@ -28,7 +28,7 @@ namespace PellelorServer
         private static decimal Num(JToken t) => t != null && decimal.TryParse(t.ToString(), NumberStyles.Any, CultureInfo.InvariantCulture, out decimal d) ? d : 0;
 
         /// <summary>a computed number, whole numbers as integers so that int fields read them</summary>
-        private static JToken N(decimal d) => d % 1 == 0 ? new JValue((long)d) : new JValue(d);
+        private static JToken NumberToken(decimal d) => d % 1 == 0 ? new JValue((long)d) : new JValue(d);
 
         private static bool Same(JToken t, string value) => t != null && (t.ToString() == value || (decimal.TryParse(value, out decimal v) && Num(t) == v && !Empty(t)));
 
@@ -107,7 +107,7 @@ namespace PellelorServer
             {
                 decimal price = Num(row["AgioPrice"]) != 0 ? Num(row["AgioPrice"]) : PriceFields.Select(f => Num(row[f])).FirstOrDefault(v => v != 0)
                     * AgioFields.Select(f => Num(row[f])).Where(v => v != 0).DefaultIfEmpty(1).First();
-                row["Amount"] = N(Math.Round(Num(row["Qty"]) * price, 2, MidpointRounding.AwayFromZero));
+                row["Amount"] = NumberToken(Math.Round(Num(row["Qty"]) * price, 2, MidpointRounding.AwayFromZero));
             }
             // a line of a whole product (ProductId, no ProductCodeId): the fields of the product, not of one of its codes
             bool whole = line["ProductCodeId"] == null && line["ProductId"] != null;
@@ -158,8 +158,8 @@ namespace PellelorServer
                         {
                             JObject product = Table("Product").OfType<JObject>().Select(Flat).FirstOrDefault(p => (long?)p["ProductId"] == g.Key) ?? (JObject)g.First().DeepClone();
                             product = (JObject)product.DeepClone();
-                            product["Qty"] = N(g.Sum(l => Num(l["Qty"])));
-                            product["Amount"] = N(g.Sum(l => Num(l["Amount"])));
+                            product["Qty"] = NumberToken(g.Sum(l => Num(l["Qty"])));
+                            product["Amount"] = NumberToken(g.Sum(l => Num(l["Amount"])));
                             product["OrderList"] = new JArray(g);
                             return product;
                         }));
@@ -214,9 +214,9 @@ namespace PellelorServer
                         return new JArray(lines.OfType<JObject>().Select(l =>
                         {
                             var line = (JObject)l.DeepClone();
-                            line["Qty"] = N((name == "Surplus" ? 1 : -1) * (Num(l["Qty"]) - Num(l["ShipmentQty"])));
+                            line["Qty"] = NumberToken((name == "Surplus" ? 1 : -1) * (Num(l["Qty"]) - Num(l["ShipmentQty"])));
                             line["CostPrice"] = Num(l["CostPrice"]) != 0 ? l["CostPrice"] : l["PurchasePrice"] ?? 0;
-                            line["Amount"] = N(Math.Round(Num(line["Qty"]) * Num(line["CostPrice"]), 2, MidpointRounding.AwayFromZero));
+                            line["Amount"] = NumberToken(Math.Round(Num(line["Qty"]) * Num(line["CostPrice"]), 2, MidpointRounding.AwayFromZero));
                             return line;
                         }).Where(l => Num(l["Qty"]) > 0));
                     case "Attribute":
@@ -318,11 +318,11 @@ namespace PellelorServer
                         // Entity.Out: on the rows of that entity only (a member's 储值 paid by a retail sale), before as= can take it
                         foreach (string[] p in skus == null ? (route.Option("paid") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Split(':')).Where(x => !x[0].Contains(".") || x[0].StartsWith(one + ".")) : new string[0][])
                         {
-                            row[p[0].Substring(p[0].IndexOf('.') + 1)] = N(Paid(record, p[1]));
+                            row[p[0].Substring(p[0].IndexOf('.') + 1)] = NumberToken(Paid(record, p[1]));
                         }
                         // Entity.Out / set=Entity.Field:Value: on the rows of that entity only (a source list of two kinds of order); -In: the negated number (entity "A+B": B's decreases);
                         // a number copied as N gives it (a whole 300.0 as 300, so that int fields read it)
-                        renames.Where(a => !a[0].Contains(".") || a[0].StartsWith(one + ".")).ToList().ForEach(a => row[a[0].Substring(a[0].IndexOf('.') + 1)] = a[1].StartsWith("-") ? N(-Num(row[a[1].Substring(1)])) : row[a[1]]?.Type == JTokenType.Float ? N(Num(row[a[1]])) : row[a[1]]);
+                        renames.Where(a => !a[0].Contains(".") || a[0].StartsWith(one + ".")).ToList().ForEach(a => row[a[0].Substring(a[0].IndexOf('.') + 1)] = a[1].StartsWith("-") ? NumberToken(-Num(row[a[1].Substring(1)])) : row[a[1]]?.Type == JTokenType.Float ? NumberToken(Num(row[a[1]])) : row[a[1]]);
                         sets.Where(a => !a[0].Contains(".") || a[0].StartsWith(one + ".")).ToList().ForEach(a => row[a[0].Substring(a[0].IndexOf('.') + 1)] = JToken.Parse(a[1]));
                         // total=Out:A*B[*C..]: Out is the sum of the product of those fields over the record's lines (Out:A alone the sum of A), each line
                         // with the fields it lacks from its code's item in the record's PriceList (a stock-in's trade prices), else from its product code
@@ -338,13 +338,13 @@ namespace PellelorServer
                         // (rows=lines: over the row's own line, a sold line's amount at the full retail price)
                         foreach (string[] t in (route.Option("total") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Split(':', '*')))
                         {
-                            row[t[0]] = N((skus == null ? (Lines(record) ?? new JArray()).OfType<JObject>() : new[] { row }).Select(Priced).Sum(l => t.Skip(1).Aggregate(1m, (n, f) => n * Num(l[f]))));
+                            row[t[0]] = NumberToken((skus == null ? (Lines(record) ?? new JArray()).OfType<JObject>() : new[] { row }).Select(Priced).Sum(l => t.Skip(1).Aggregate(1m, (n, f) => n * Num(l[f]))));
                         }
                         // over=Out:Field: Out is how far Field is below 0 (a stock-in's Balance: what was paid beyond what was owed), else 0
                         string[] over = route.Option("over")?.Split(':');
                         if (over != null)
                         {
-                            row[over[0]] = N(Math.Max(0, -Num(row[over[1]])));
+                            row[over[0]] = NumberToken(Math.Max(0, -Num(row[over[1]])));
                         }
                         result.Add(row);
                     }
@@ -368,7 +368,7 @@ namespace PellelorServer
                     var row = (JObject)g.First().DeepClone();
                     foreach (var sum in Spec("sum").GroupBy(s => s[0]))
                     {
-                        row[sum.Key] = N(sum.Sum(s =>
+                        row[sum.Key] = NumberToken(sum.Sum(s =>
                         {
                             string[] field = s.Last().TrimStart('-').Split('.');
                             return (s.Last().StartsWith("-") ? -1 : 1) * g.Where(r => From(r, field)).Sum(r => Num(r[field.Last()]));
@@ -381,7 +381,7 @@ namespace PellelorServer
                     foreach (string[] s in Spec("ratio"))
                     {
                         string[] ab = s[1].Split('/');
-                        row[s[0]] = N(Num(row[ab[1]]) == 0 ? 0 : Math.Round(Num(row[ab[0]]) / Num(row[ab[1]]), 4));
+                        row[s[0]] = NumberToken(Num(row[ab[1]]) == 0 ? 0 : Math.Round(Num(row[ab[0]]) / Num(row[ab[1]]), 4));
                     }
                     foreach (string[] s in Spec("pull"))
                     {
@@ -476,8 +476,8 @@ namespace PellelorServer
                         {
                             ["Id"] = head["Id"], ["Code"] = head["Code"], ["Date"] = head["Date"], ["OrderType"] = int.Parse(spec[3]),
                             ["Checked"] = head["Checked"] ?? 1, ["Remark"] = head["Remark"] ?? "",
-                            ["Qty"] = head["Qty"] ?? N((Lines(record) ?? new JArray()).Sum(l => Num(l["Qty"]))),
-                            ["Increase"] = N(Math.Max(amount, 0)), ["Decrease"] = N(Math.Max(-amount, 0)), ["_date"] = date
+                            ["Qty"] = head["Qty"] ?? NumberToken((Lines(record) ?? new JArray()).Sum(l => Num(l["Qty"]))),
+                            ["Increase"] = NumberToken(Math.Max(amount, 0)), ["Decrease"] = NumberToken(Math.Max(-amount, 0)), ["_date"] = date
                         });
                     }
                 }
@@ -486,11 +486,11 @@ namespace PellelorServer
             var list = new JArray(rows.OrderBy(r => (DateTime)r["_date"]).Select(r =>
             {
                 balance += Num(r["Increase"]) - Num(r["Decrease"]);
-                r["Balance"] = N(balance);
+                r["Balance"] = NumberToken(balance);
                 r.Remove("_date");
                 return r;
             }));
-            return Ok(new JArray(N(opening), list));
+            return Ok(new JArray(NumberToken(opening), list));
         }
 
         /// <summary>check: ticks or unticks (Checked 2 / 1) the order OrderId of the entity of its OrderType in the collate table</summary>
@@ -539,7 +539,7 @@ namespace PellelorServer
                     var row = (JObject)sku.Value.DeepClone();
                     row["DepartmentId"] = row["DepotId"] = depot;
                     row["Department"] = null;
-                    row["DepotQty"] = row["Qty"] = N(qty.TryGetValue(Tuple.Create(depot, sku.Key), out decimal n) ? n : 0);
+                    row["DepotQty"] = row["Qty"] = NumberToken(qty.TryGetValue(Tuple.Create(depot, sku.Key), out decimal n) ? n : 0);
                     row["CostPrice"] = row["PurchasePrice"];
                     row["Agio"] = row["Agio"] ?? 1;
                     yield return row;

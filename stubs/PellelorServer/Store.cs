@@ -291,7 +291,7 @@ namespace PellelorServer
                 {
                     foreach (var t in taken.Where(t => t.Id == row[less[1]]?.ToString() && Same(t.Line["ProductCodeId"], row["ProductCodeId"]?.ToString())))
                     {
-                        new[] { "Qty", "Amount", "Preferential", "Deposit", "Score" }.ToList().ForEach(f => row[f] = N(Num(row[f]) - Num(t.Line[f])));
+                        new[] { "Qty", "Amount", "Preferential", "Deposit", "Score" }.ToList().ForEach(f => row[f] = NumberToken(Num(row[f]) - Num(t.Line[f])));
                     }
                 }
                 rows = rows.Where(r => Num(r["Qty"]) > 0).ToList();
@@ -310,7 +310,7 @@ namespace PellelorServer
                     row[agio[0]] = Num(special) != 0 ? special : Num(own?["Agio"]) != 0 ? own["Agio"] : Num(row["TradeAgio"]) != 0 ? row["TradeAgio"] : 1;
                     if (agio.Length > 2)
                     {
-                        row[agio[2]] = N(Math.Round(Num(row["TradePrice"]) * Num(row[agio[0]]), 2, MidpointRounding.AwayFromZero));
+                        row[agio[2]] = NumberToken(Math.Round(Num(row["TradePrice"]) * Num(row[agio[0]]), 2, MidpointRounding.AwayFromZero));
                     }
                 }
             }
@@ -375,8 +375,8 @@ namespace PellelorServer
                 {
                     var one = new JObject { ["Order"] = Head(posted).DeepClone(), ["OrderList"] = new JArray(group.Select(l => l.DeepClone())) };
                     Head(one)[route.Option("split")] = group.First()[route.Option("split")];
-                    Head(one)["Qty"] = N(group.Sum(l => Num(l["Qty"])));
-                    Head(one)["Amount"] = N(group.Sum(l => Num(Line(l, skus)["Amount"])));
+                    Head(one)["Qty"] = NumberToken(group.Sum(l => Num(l["Qty"])));
+                    Head(one)["Amount"] = NumberToken(group.Sum(l => Num(Line(l, skus)["Amount"])));
                     ids.Add(Insert(entity, one, (int?)posted["Action"])["Id"]);
                 }
                 return Ok(ids);
@@ -429,9 +429,9 @@ namespace PellelorServer
             {
                 foreach (JObject line in (Lines(record) ?? new JArray()).OfType<JObject>())
                 {
-                    line[amount[0]] = N(Math.Round(Num(line["Qty"]) * Num(line[amount[1]]), 2, MidpointRounding.AwayFromZero));
+                    line[amount[0]] = NumberToken(Math.Round(Num(line["Qty"]) * Num(line[amount[1]]), 2, MidpointRounding.AwayFromZero));
                 }
-                Head(record)[amount[0]] = N((Lines(record) ?? new JArray()).Sum(l => Num(l[amount[0]])));
+                Head(record)[amount[0]] = NumberToken((Lines(record) ?? new JArray()).Sum(l => Num(l[amount[0]])));
             }
             // code: a record that is no order gets an order code too (a reward)
             if (route.Option("code") != null && Empty(Head(record)["Code"]))
@@ -510,7 +510,7 @@ namespace PellelorServer
                 {
                     if (Find(settle[0], (long?)item["Id"] ?? 0) is JObject paid)
                     {
-                        Head(paid)["Balance"] = N(Num(Head(paid)["Balance"]) - Num(item["SettlementAmount"]));
+                        Head(paid)["Balance"] = NumberToken(Num(Head(paid)["Balance"]) - Num(item["SettlementAmount"]));
                     }
                 }
                 Save(settle[0]);
@@ -697,7 +697,7 @@ namespace PellelorServer
                 {
                     string source = tally[3].TrimStart('-');
                     decimal amount = long.TryParse(source, out _) ? Paid(record, source) : Num(head[source]);
-                    Head(owner)[tally[2]] = N(Num(Head(owner)[tally[2]]) + (tally[3].StartsWith("-") ? -1 : 1) * amount);
+                    Head(owner)[tally[2]] = NumberToken(Num(Head(owner)[tally[2]]) + (tally[3].StartsWith("-") ? -1 : 1) * amount);
                     Save(tally[0]);
                 }
             }

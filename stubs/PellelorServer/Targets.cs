@@ -47,7 +47,7 @@ namespace PellelorServer
                     JObject month = targets.FirstOrDefault(t => Num(t["PersonnelId"]) == Num(p["Id"]) && TryDate(t["Month"], out DateTime d) && d.Year == year && d.Month == m + 1);
                     foreach (string goal in Goals)
                     {
-                        row[Months[m] + "_" + goal] = N(Num(month?[goal]));
+                        row[Months[m] + "_" + goal] = NumberToken(Num(month?[goal]));
                     }
                 }
                 return row;

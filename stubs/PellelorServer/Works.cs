@@ -115,7 +115,7 @@ namespace PellelorServer
                 return new JObject
                 {
                     ["SubjectId"] = subjectId, ["FullSubject"] = subject?["FullSubject"] ?? subject?["Subject"], ["Subject"] = subject?["Subject"],
-                    ["Debit"] = debit == 0 ? null : N(debit), ["Credit"] = credited == 0 ? null : N(credited), ["Remark"] = remark.Trim()
+                    ["Debit"] = debit == 0 ? null : NumberToken(debit), ["Credit"] = credited == 0 ? null : NumberToken(credited), ["Remark"] = remark.Trim()
                 };
             }
             var lines = (order["SubjectList"] as JArray ?? new JArray()).OfType<JObject>().Where(s => Num(s["Amount"]) != 0).Select(s => Line(s["SubjectId"], Num(s["Amount"]), 0)).ToList();
