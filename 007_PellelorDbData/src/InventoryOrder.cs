@@ -161,19 +161,19 @@ namespace Pellelor.Db.Data
                             InventoryOrderListDb orderListDb = new InventoryOrderListDb();
                             // The list is written inside the same transaction as the header, so a
                             // failure rolls both back.
-                            PellelorResponse pellelorResponse2 = orderListDb.Adapter(order.OrderList.toAdapter(order.OldOrderList), trans);
-                            if (!pellelorResponse2.Succeed) return pellelorResponse2;
+                            PellelorResponse listResponse = orderListDb.Adapter(order.OrderList.toAdapter(order.OldOrderList), trans);
+                            if (!listResponse.Succeed) return listResponse;
                             //服务器操作
-                            PellelorResponse pellelorResponse3 = PellelorHttpHelper.HttpsPost(Utils.PostUrl.InventoryOrder_CreateUpdateOrder(), Com.Token, inventoryOrder, showSplash);
-                            if (!pellelorResponse3.Succeed) return pellelorResponse3;
+                            PellelorResponse serverResponse = PellelorHttpHelper.HttpsPost(Utils.PostUrl.InventoryOrder_CreateUpdateOrder(), Com.Token, inventoryOrder, showSplash);
+                            if (!serverResponse.Succeed) return serverResponse;
                             //服务器后续处理
-                            var dic = pellelorResponse3.Value.deserializeObject<IDictionary<string, string>>();
+                            var dic = serverResponse.Value.deserializeObject<IDictionary<string, string>>();
                             order.Order.ServerOrderId = Convert.ToInt64(dic["id"]);
                             order.Order.Code = dic["code"];
                             // Storing the server id and code locally lets the next save of this
                             // order go to the server as an update, not a new order.
-                            PellelorResponse pellelorResponse4 = orderDb.UpdateServerOrderId(order.Order, trans);
-                            if (!pellelorResponse4.Succeed) return pellelorResponse4;
+                            PellelorResponse serverIdResponse = orderDb.UpdateServerOrderId(order.Order, trans);
+                            if (!serverIdResponse.Succeed) return serverIdResponse;
                             // Commit only while the connection is still open; returning without
                             // Commit leaves the transaction to roll back when it is disposed.
                             if (conn != null && conn.State != System.Data.ConnectionState.Closed)
