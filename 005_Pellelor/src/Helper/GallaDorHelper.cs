@@ -402,25 +402,20 @@ namespace Pellelor.Helper {
 		}
 
 		protected void CopyFile(string source, string target) {
-			try {
-				if(string.IsNullOrWhiteSpace(source)
-				   || string.IsNullOrWhiteSpace(target)) {
-					return;
-				}
-				if(!File.Exists(source)) {
-					return;
-				}
-
-				var tarInfo = new FileInfo(target);
-				if(!Directory.Exists(tarInfo.DirectoryName)) {
-					Directory.CreateDirectory(tarInfo.DirectoryName);
-				}
-
-				File.Copy(source, target, true);
+			if(string.IsNullOrWhiteSpace(source)
+			   || string.IsNullOrWhiteSpace(target)) {
+				return;
 			}
-			catch {
-				throw;
+			if(!File.Exists(source)) {
+				return;
 			}
+
+			var tarInfo = new FileInfo(target);
+			if(!Directory.Exists(tarInfo.DirectoryName)) {
+				Directory.CreateDirectory(tarInfo.DirectoryName);
+			}
+
+			File.Copy(source, target, true);
 		}
 	}
 }

@@ -149,45 +149,25 @@ namespace Pellelor.Business.Depot.ProductImport
                 {
                     return;
                 }
-                SetCellValueFromLast();
+                SetCellValue(true);
             }
 
         }
 
         /// <summary>
         /// Nothing changes unless more than one row is selected. Every selected row gets the first
-        /// selected row's UpDealerId, whichever column is selected.
+        /// (or, fromLast, the last) selected row's UpDealerId, whichever column is selected.
         /// </summary>
-        void SetCellValue()
+        void SetCellValue(bool fromLast = false)
         {
             if (gridView1.GetSelectedRows().Count() > 1)
             {
-                var firstRow = gridView1.GetRow(gridView1.GetSelectedRows().First()) as ProductImportListInfo;
-                if (firstRow != null)
+                var sourceRow = gridView1.GetRow(fromLast ? gridView1.GetSelectedRows().Last() : gridView1.GetSelectedRows().First()) as ProductImportListInfo;
+                if (sourceRow != null)
                 {
                     foreach (var rowHandle in gridView1.GetSelectedRows())
                     {
-                        gridView1.SetRowCellValue(rowHandle, gridView1.Columns[nameof(ProductImportListInfo.UpDealerId)], firstRow.UpDealerId);
-                    }
-                }
-            }
-        }
-
-        /// <summary>
-        /// Nothing changes unless more than one row is selected. Every selected row gets the last
-        /// selected row's UpDealerId.
-        /// </summary>
-        private void SetCellValueFromLast()
-        {
-            if (gridView1.GetSelectedRows().Count() > 1)
-            {
-                var lastRow = gridView1.GetRow(gridView1.GetSelectedRows().Last()) as ProductImportListInfo;
-                if (lastRow != null)
-                {
-                    var upDealerId = lastRow.UpDealerId;
-                    foreach (var rowHandle in gridView1.GetSelectedRows())
-                    {
-                        gridView1.SetRowCellValue(rowHandle, gridView1.Columns[nameof(ProductImportListInfo.UpDealerId)], upDealerId);
+                        gridView1.SetRowCellValue(rowHandle, gridView1.Columns[nameof(ProductImportListInfo.UpDealerId)], sourceRow.UpDealerId);
                     }
                 }
             }
@@ -199,7 +179,7 @@ namespace Pellelor.Business.Depot.ProductImport
 
             if (e.Control && e.KeyCode == Keys.U)
             {
-                SetCellValueFromLast();
+                SetCellValue(true);
             }
 
             if (e.Control && e.KeyCode == Keys.D)

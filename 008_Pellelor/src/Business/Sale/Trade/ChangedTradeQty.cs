@@ -252,8 +252,13 @@ namespace Pellelor.Business.Sale.Trade
         {
             var tradePrice = GridView.GetRowCellValue(rowHandle, GridView.Columns["TradePrice"]).getValue<decimal>();
             var tradeAgio = GridView.GetRowCellValue(rowHandle, GridView.Columns["TradeAgio"]).getValue<decimal>();
+            // A boss may discount up to 100 percentage points below TradeAgio, others only up
+            // to MaxPreferentialPercent. For example, TradeAgio 0.900 with a limit of 15 gives
+            // minAgio 0.750, so 0.700 is refused and 0.800 is accepted.
             var agio = User.IsBoss ? 100 : Limit.Com.Limit.TradeOrder.MaxPreferentialPercent;
             var minAgio = tradeAgio - agio * 0.01m;
+            // Both sides are multiplied by tradePrice, so a zero trade price never triggers
+            // the refusal.
             return !(tradePrice * minAgio > tradePrice * value);
         }
 
@@ -550,16 +555,7 @@ namespace Pellelor.Business.Sale.Trade
             if (GridView.FocusedColumn.FieldName.Equals("Agio"))
             {
                 var row = GridView.GetFocusedDataRow();
-                var tradePrice = row["TradePrice"].getValue<decimal>();
-                var tradeAgio = row["TradeAgio"].getValue<decimal>();
-                // A boss may discount up to 100 percentage points below TradeAgio, others only up
-                // to MaxPreferentialPercent. For example, TradeAgio 0.900 with a limit of 15 gives
-                // minAgio 0.750, so 0.700 is refused and 0.800 is accepted.
-                var agio = User.IsBoss ? 100 : Limit.Com.Limit.TradeOrder.MaxPreferentialPercent;
-                var minAgio = tradeAgio - agio * 0.01m;
-                // Both sides are multiplied by tradePrice, so a zero trade price never triggers
-                // the refusal.
-                if (tradePrice * minAgio > tradePrice * e.Value.getValue<decimal>())
+                if (!AgioAllowed(GridView.FocusedRowHandle, e.Value.getValue<decimal>()))
                 {
                     this.ShowMessage("调整折扣后所产生的优惠金额不能大于最大优惠金额!", MessageBoxIcon.Information);
                     // A refused rate is replaced by the rate already stored in the row, so the
