@@ -61,6 +61,21 @@ namespace Pellelor.Tests
         }
 
         [Fact]
+        public void DownloadBatchWithAFailingItemStillCompletes()
+        {
+            var helper = new PellelorDownLoadHelper();
+            using (var failed = new System.Threading.ManualResetEvent(false))
+            using (var completed = new System.Threading.ManualResetEvent(false))
+            {
+                helper.OnError += (s, e) => failed.Set();
+                helper.OnCompleted += (s, e) => completed.Set();
+                helper.Download(new Dictionary<string, string> { ["http://127.0.0.1:1/missing.zip"] = Path.Combine(Path.GetTempPath(), "pellelor-missing.zip") });
+                Assert.True(failed.WaitOne(10000));
+                Assert.True(completed.WaitOne(5000));
+            }
+        }
+
+        [Fact]
         public void SerializedFilesRoundTripInEachEncryptType()
         {
             var dir = Path.Combine(Path.GetTempPath(), "pellelor-ser-" + Guid.NewGuid().ToString("N"));

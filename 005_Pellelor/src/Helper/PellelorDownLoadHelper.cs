@@ -291,12 +291,15 @@ namespace Pellelor.Helper
             DownloadResult result = ((PellelorDownLoadHelper.BeginDownload)asyncDelegate)?.EndInvoke(asynResult);
             if (result != null)
             {
-                // A failed item raises OnError but does not advance CurrentCount. With 4 items and
-                // 1 failure, progress stops at 75 and OnCompleted is never raised. Events fire on
-                // pool threads.
+                // A failed item raises OnError and counts as done without a progress event, so
+                // OnCompleted is still raised once every item is done. Events fire on pool threads.
                 if (!result.Ok)
                 {
                     OnError?.Invoke(this, new PellelorDownloadBaseEventArgs() { Path = result.Path });
+                    if (++CurrentCount >= Counts)
+                    {
+                        OnCompleted?.Invoke(this, new EventArgs());
+                    }
                 }
                 else
                 {
