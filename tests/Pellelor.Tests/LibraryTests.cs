@@ -76,6 +76,34 @@ namespace Pellelor.Tests
         }
 
         [Fact]
+        public void TcpMessagesArrivingWithTheirHeaderInOneReadAreEachDelivered()
+        {
+            var helper = new PellelorTcpHelper { ListenPort = 31619 };
+            var received = new List<string>();
+            helper.OnReceivedMessage += (s, e) => { lock (received) received.Add(e.Message); };
+            helper.Start();
+            try
+            {
+                using (var tcp = new System.Net.Sockets.TcpClient("127.0.0.1", 31619))
+                {
+                    // two messages, each "msg-length:N" and its N bytes, written at once
+                    byte[] all = new[] { "{\"n\":1}", "{\"n\":\"二\"}" }.SelectMany(m =>
+                    {
+                        byte[] body = System.Text.Encoding.UTF8.GetBytes(m);
+                        return System.Text.Encoding.UTF8.GetBytes("msg-length:" + body.Length).Concat(body);
+                    }).ToArray();
+                    tcp.GetStream().Write(all, 0, all.Length);
+                    for (int i = 0; i < 50 && received.Count < 2; i++) System.Threading.Thread.Sleep(100);
+                    Assert.Equal(new[] { "{\"n\":1}", "{\"n\":\"二\"}" }, received);
+                }
+            }
+            finally
+            {
+                helper.Stop();
+            }
+        }
+
+        [Fact]
         public void SerializedFilesRoundTripInEachEncryptType()
         {
             var dir = Path.Combine(Path.GetTempPath(), "pellelor-ser-" + Guid.NewGuid().ToString("N"));

@@ -141,6 +141,29 @@ namespace Pellelor.Tests
             }
         }
 
+        /// <summary>Sends the messages, each "msg-length:N" and its N bytes, in one write and returns the first answer, or null.</summary>
+        private static string SendTogether(params string[] messages)
+        {
+            using (var client = new TcpClient("127.0.0.1", 31608) { ReceiveTimeout = 5000 })
+            {
+                byte[] all = messages.SelectMany(m =>
+                {
+                    byte[] body = Encoding.UTF8.GetBytes(m);
+                    return Encoding.UTF8.GetBytes("msg-length:" + body.Length).Concat(body);
+                }).ToArray();
+                client.GetStream().Write(all, 0, all.Length);
+                var buffer = new byte[2048];
+                try
+                {
+                    return Encoding.UTF8.GetString(buffer, 0, client.GetStream().Read(buffer, 0, buffer.Length));
+                }
+                catch (IOException)
+                {
+                    return null;
+                }
+            }
+        }
+
         /// <summary>A print job as the service's models read it (PellelorMessage / PellelorActionMessage / PrintInfo).</summary>
         private static string PrintJob(string merchant, object data)
         {
@@ -224,6 +247,18 @@ namespace Pellelor.Tests
                     Message = new { MerchantId = _Merchant, LogoUrl = "http://127.0.0.1/logo.png", ActionType = "print_report", Message = new { Type = "retailtick", Data = new { OrderInfo = (object)null, SourceList = new object[0] } } }
                 });
                 Assert.Contains("successed_message", SendJob(job, 5000) ?? "");
+            }
+        }
+
+        [Fact]
+        public void JobWhoseHeaderArrivesInTheSameReadIsAnswered()
+        {
+            using (new Running())
+            {
+                string job = PrintJob("ps-unknown-merchant", new TorsaZo.Input.RetailTicket());
+                Assert.Contains("非法用户", SendTogether(job) ?? "");
+                // two messages coalesced: a broad (dropped without answer), then the job
+                Assert.Contains("非法用户", SendTogether(BroadMessage(_Merchant), job) ?? "");
             }
         }
 

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace Pellelor.PrintService.Helper
 {
@@ -159,21 +160,36 @@ namespace Pellelor.PrintService.Helper
 
                     acceptedSocket.Buffer.Write(acceptedSocket.DataBuffer, 0, length);
 
-                    string header = Encoding.UTF8.GetString(acceptedSocket.Buffer.ToArray(), 0, acceptedSocket.Buffer.ToArray().Length) ?? "";
+                    // A header and its message, or several messages, can arrive in one read: each header
+                    // and each message of the announced length is taken off the front of the buffer in
+                    // turn, and what follows it stays for the next.
+                    for (byte[] data = acceptedSocket.Buffer.ToArray(); ; data = acceptedSocket.Buffer.ToArray())
+                    {
+                        string header = Encoding.UTF8.GetString(data, 0, data.Length) ?? "";
+                        Match head = Regex.Match(header, "^msg-length:(\\d+)");
+                        int used = head.Success ? head.Length : (int)acceptedSocket.Length;
 
-                    if (header.StartsWith("msg-length:") && long.TryParse(header.Replace("msg-length:", ""), out long msgLength))
-                    {
-                        acceptedSocket.Length = msgLength;
-                        acceptedSocket.ClearBuffer();
-                    }
-                    else if (acceptedSocket.Buffer.Length == acceptedSocket.Length)
-                    {
-                        if (!string.IsNullOrWhiteSpace(header))
+                        if (head.Success && long.TryParse(head.Groups[1].Value, out long msgLength))
                         {
-                            OnReceivedMessage?.Invoke(this, new PellelorTcpClientEventArgs(acceptedSocket.Socket, header, acceptedSocket));
+                            acceptedSocket.Length = msgLength;
+                            acceptedSocket.ClearBuffer();
+                        }
+                        else if (acceptedSocket.Length > 0 && acceptedSocket.Buffer.Length >= acceptedSocket.Length)
+                        {
+                            header = Encoding.UTF8.GetString(data, 0, used);
+                            if (!string.IsNullOrWhiteSpace(header))
+                            {
+                                OnReceivedMessage?.Invoke(this, new PellelorTcpClientEventArgs(acceptedSocket.Socket, header, acceptedSocket));
+                            }
+
+                            acceptedSocket.ReciveNext();
+                        }
+                        else
+                        {
+                            break;
                         }
 
-                        acceptedSocket.ReciveNext();
+                        acceptedSocket.Buffer.Write(data, used, data.Length - used);
                     }
 
                     if (socket != null && socket.Connected)

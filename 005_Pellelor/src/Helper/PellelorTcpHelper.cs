@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace Pellelor.Helper
 {
@@ -148,19 +149,33 @@ namespace Pellelor.Helper
                     }
 
                     client.Buffer.Write(client.DataBuffer, 0, bytesRead);
-                    var text = Encoding.UTF8.GetString(client.Buffer.ToArray(), 0, client.Buffer.ToArray().Length) ?? "";
-                    if (text.StartsWith("msg-length:") && long.TryParse(text.Replace("msg-length:", ""), out long len))
+                    // A header and its message, or several messages, can arrive in one read: each header
+                    // and each message of the announced length is taken off the front of the buffer in
+                    // turn, and what follows it stays for the next.
+                    for (byte[] data = client.Buffer.ToArray(); ; data = client.Buffer.ToArray())
                     {
-                        client.Length = len;
-                        client.ClearBuffer();
-                    }
-                    else if(client.Buffer.Length == client.Length)
-                    {
-                        if (!string.IsNullOrWhiteSpace(text))
+                        var text = Encoding.UTF8.GetString(data, 0, data.Length) ?? "";
+                        var head = Regex.Match(text, "^msg-length:(\\d+)");
+                        int used = head.Success ? head.Length : (int)client.Length;
+                        if (head.Success && long.TryParse(head.Groups[1].Value, out long len))
                         {
-                            OnReceivedMessage?.Invoke(this, new PellelorTcpClientEventArgs(client.Socket, text, client));
+                            client.Length = len;
+                            client.ClearBuffer();
                         }
-                        client.ReciveNext();
+                        else if (client.Length > 0 && client.Buffer.Length >= client.Length)
+                        {
+                            text = Encoding.UTF8.GetString(data, 0, used);
+                            if (!string.IsNullOrWhiteSpace(text))
+                            {
+                                OnReceivedMessage?.Invoke(this, new PellelorTcpClientEventArgs(client.Socket, text, client));
+                            }
+                            client.ReciveNext();
+                        }
+                        else
+                        {
+                            break;
+                        }
+                        client.Buffer.Write(data, used, data.Length - used);
                     }
                     //如果客户端仍然连接,继续监听
                     if (socket != null && socket.Connected)
