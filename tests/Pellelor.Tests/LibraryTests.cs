@@ -104,6 +104,27 @@ namespace Pellelor.Tests
         }
 
         [Fact]
+        public void ErrorForAControlWithoutAWindowHandleIsShownWithoutWaitingForOne()
+        {
+            var response = new Pellelor.Web.PellelorResponse { Code = PellelorWebError.Failed, Message = "查询失败" };
+            var owner = new System.Windows.Forms.Control();
+            int shown = 0;
+            // on a thread of its own, so a wait for a handle that never comes cannot stop the test run
+            var thread = new System.Threading.Thread(() =>
+            {
+                using (var closer = new ModalCloser())
+                {
+                    response.showMessage(owner);
+                    shown = closer.Closed;
+                }
+            }) { IsBackground = true };
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(10000));
+            Assert.Equal(1, shown);
+        }
+
+        [Fact]
         public void SerializedFilesRoundTripInEachEncryptType()
         {
             var dir = Path.Combine(Path.GetTempPath(), "pellelor-ser-" + Guid.NewGuid().ToString("N"));

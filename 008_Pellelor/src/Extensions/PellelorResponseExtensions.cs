@@ -31,22 +31,23 @@ namespace Pellelor.Extensions
 
             if (response.Code == Enums.PellelorWebError.Failed || response.Code == Enums.PellelorWebError.Tips || response.Code == Enums.PellelorWebError.TokenInValid)
             {
-                // The message is marshalled to the owner's UI thread, which needs a window handle,
-                // so this waits until the handle exists. An owner that is not a Control gets no
-                // dialog but still triggers the restart.
+                // The message is marshalled to the owner's UI thread, which needs a window handle;
+                // an owner without one yet (or never) has no thread to marshal to, so the message
+                // shows here without an owner. An owner that is not a Control gets no dialog but
+                // still triggers the restart.
                 if (owner is Control control)
                 {
-                    while (true)
+                    if (!control.IsHandleCreated)
                     {
-                        if (control.IsHandleCreated)
-                        {
-                            break;
-                        }
+                        XtraMessageBox.Show(response.Message, "系统消息", MessageBoxButtons.OK, icon);
                     }
-                    control.Invoke(new Action(() =>
+                    else
                     {
-                        XtraMessageBox.Show(owner, response.Message, "系统消息", MessageBoxButtons.OK, icon);
-                    }));
+                        control.Invoke(new Action(() =>
+                        {
+                            XtraMessageBox.Show(owner, response.Message, "系统消息", MessageBoxButtons.OK, icon);
+                        }));
+                    }
                 }
 
             }
