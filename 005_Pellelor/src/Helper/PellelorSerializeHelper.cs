@@ -1,4 +1,8 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Security.Cryptography;
 using System.Text;
@@ -77,8 +81,8 @@ namespace Pellelor.Helper
                         using (CryptoStream cStream2 = new CryptoStream(fStream, rDelet2.CreateDecryptor(), CryptoStreamMode.Read))
                         {
 
-                            //实例化BinaryFormatter快速序列化
-                            BinaryFormatter bFormat = new BinaryFormatter();
+                            //实例化BinaryFormatter快速序列化，只创建 T 所用的类型
+                            BinaryFormatter bFormat = new BinaryFormatter { Binder = new PellelorSerializationBinder(typeof(T)) };
                             //反序列化数据结果
                             return (T)bFormat.Deserialize(cStream2);
                         }
@@ -90,6 +94,50 @@ namespace Pellelor.Helper
                 return default(T);
             }
 
+        }
+
+        /// <summary>
+        /// 只绑定 T 及其字段、泛型参数与数组元素所用的类型，即 Serialize 存入文件的类型；
+        /// 文件中的其它类型（被替换的文件）不被创建，读取失败
+        /// </summary>
+        private sealed class PellelorSerializationBinder : SerializationBinder
+        {
+            private readonly HashSet<Type> allowed = new HashSet<Type>();
+
+            public PellelorSerializationBinder(Type type)
+            {
+                Allow(type);
+            }
+
+            private void Allow(Type type)
+            {
+                if (type == null || !allowed.Add(type))
+                {
+                    return;
+                }
+                Allow(type.GetElementType());
+                foreach (Type argument in type.GetGenericArguments())
+                {
+                    Allow(argument);
+                }
+                for (Type t = type; t != null; t = t.BaseType)
+                {
+                    foreach (FieldInfo field in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    {
+                        Allow(field.FieldType);
+                    }
+                }
+            }
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName, false);
+                if (type == null || !allowed.Contains(type))
+                {
+                    throw new SerializationException(typeName);
+                }
+                return type;
+            }
         }
 
         #endregion
