@@ -340,6 +340,8 @@ namespace Pellelor.Tests
             decimal owedBefore = owed();
             var up = MakeAndFind(new PaymentIncreasePage(), "S001", "华兴", null, 60m, new PaymentIncreaseQueryPage(), id => new FinancialManger().OpenPaymentIncreaseOrder(id, false));
             Assert.Equal(60m, (decimal)up.SelectToken("Order.Amount"));
+            // a new increase is not yet ticked in the collation (Checked 1), as payments and decreases start
+            Assert.Equal(1, (int)up.SelectToken("Order.Checked"));
             // what the shop owes 华兴 grows by the increase, then falls by the decrease
             Assert.Equal(owedBefore + 60m, owed());
             var down = MakeAndFind(new PaymentRecreasePage(), "S001", "华兴", null, 25m, new PaymentRecreaseOrderQueryPage(), id => new FinancialManger().OpenPaymentRecreaseOrder(id, false));

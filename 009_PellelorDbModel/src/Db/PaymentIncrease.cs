@@ -44,9 +44,9 @@ namespace Pellelor.Db.Model.Db
         }
 
         /// <summary>
-        /// New records start as Process (已处理), not Normal.
+        /// New records start as Normal (正常), not yet ticked, as the other payment records do.
         /// </summary>
-        private PellelorState2 _checked = PellelorState2.Process;
+        private PellelorState2 _checked = PellelorState2.Normal;
 
         public PellelorState2 Checked
         {
