@@ -400,6 +400,25 @@ namespace Pellelor.Tests
             Assert.Equal(("导入2", 2L), ((string)saved["NickName"], (long)saved["State"]));
         }
 
+        [Fact]
+        public void CustomersAreImportedFromAWorkbookWhoseExtensionIsInUpperCase()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "customers-" + Guid.NewGuid().ToString("N") + ".XLS");
+            var book = new NPOI.HSSF.UserModel.HSSFWorkbook();
+            var sheet = book.CreateSheet("会员");
+            sheet.CreateRow(0).CreateCell(0).SetCellValue("手机号");
+            var row = sheet.CreateRow(1);
+            row.CreateCell(0).SetCellValue("13511110003");
+            foreach (var i in new[] { 1, 2, 4, 9 }) row.CreateCell(i).SetCellValue("");
+            foreach (var i in new[] { 3, 8 }) row.CreateCell(i).SetCellValue(new DateTime(1988, 3, 1));
+            foreach (var i in new[] { 5, 6, 7 }) row.CreateCell(i).SetCellValue(1);
+            using (var stream = System.IO.File.Create(file)) book.Write(stream);
+            var page = Host(new CustomerImportPage());
+            Call(page, "ImportExcel", file);
+            var rows = Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource as BindingList<ImportCustomerInfo>;
+            Assert.Equal("13511110003", rows.Single().Mobile);
+        }
+
         private static BindingList<ImportCustomerInfo> Lines(Form dialog) => (BindingList<ImportCustomerInfo>)Get<DevExpress.XtraGrid.GridControl>(dialog, "gridControl1").DataSource;
 
         /// <summary>ticks the box of a tree's node (by its Id) as a user does: a click on the box left of its text</summary>

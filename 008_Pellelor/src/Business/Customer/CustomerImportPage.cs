@@ -444,11 +444,11 @@ namespace Pellelor.Business.Customer
                 List<ImportCustomerInfo> customers = new List<ImportCustomerInfo>();
                 // ".xlsx" is tested before ".xls" because ".xls" is also a substring of ".xlsx".
                 // In the other order, every .xlsx file would be opened with HSSFWorkbook.
-                if (fileName.IndexOf(".xlsx") > 0)
+                if (fileName.IndexOf(".xlsx", StringComparison.OrdinalIgnoreCase) > 0)
                 {
                     book = new XSSFWorkbook(fs);
                 }
-                else if (fileName.IndexOf(".xls") > 0)
+                else if (fileName.IndexOf(".xls", StringComparison.OrdinalIgnoreCase) > 0)
                 {
                     book = new HSSFWorkbook(fs);
                 }
