@@ -838,6 +838,21 @@ namespace Pellelor.Tests
         }
 
         [Fact]
+        public void MembersCapitalSwitchedToPointsWhileRowsAreShownOffersNoStoredValueAction()
+        {
+            string mobile = Member(9010, 0, 0);
+            Assert.True(Pellelor.Helper.PellelorHttpHelper.HttpsPost(Pellelor.Db.Utils.PostUrl.DepositOrder_CreateOrder(), Com.Token,
+                new { Order = new { CustomerId = "9010", DepartmentId = 3, Amount = 100m, Payment = 100m }, OrderList = new[] { new { Amount = 100m } } }, false, Pellelor.Enums.ContentType.Json).Succeed);
+            var page = Host(new CustomerCapitalPage());
+            Get<Control>(page, "Customer").Text = mobile;
+            using (new Answerer()) Call(page, "butFind_Click");
+            Assert.Equal(1, View(page).RowCount);
+            Get<DevExpress.XtraEditors.RadioGroup>(page, "Type").SelectedIndex = 1;
+            var actions = Get<DevExpress.XtraEditors.ComboBoxEdit>(page, "comboBoxEdit1").Properties.Items.Cast<Pellelor.Business.Customer.ListItem>().Select(i => i.Key);
+            Assert.DoesNotContain((byte)Pellelor.Enums.PellelorDepositType.RetailReduce, actions);
+        }
+
+        [Fact]
         public void RetailSalePaidPartlyByStoredValueTakesTheTypedShare()
         {
             // a member with 150 of 储值 buys the T-shirt and the jeans (208): 100 typed into the 储值 box, 108 in cash; the 100 is

@@ -408,10 +408,13 @@ namespace Pellelor.Business.Customer
         private void CapitalType_SelectedIndexChanged(object sender, EventArgs e)
         {
             // While rows are shown, the columns stay as they are so they keep matching the bound
-            // list, and the next query rebuilds them. The action list is also left unchanged in
-            // this case.
+            // list, and the next query rebuilds them. The action list is rebuilt for the new type
+            // in either case.
             if (GridView.RowCount > 0)
+            {
+                AddBehavior();
                 return;
+            }
 
             CreateColumns();
             AddBehavior();
