@@ -434,6 +434,16 @@ namespace Pellelor.Tests
             Assert.Equal(new[] { 300m, 320m, 0m }, new[] { row.Jan_PerCustomer, row.Feb_PerCustomer, row.Mar_PerCustomer });
         }
 
+        /// <summary>A user without the target edit permission who switches to next year still gets a read-only grid.</summary>
+        [Fact]
+        public void SkillTargetGridStaysReadOnlyForNextYearWithoutEditPermission()
+        {
+            Com.Limit.Target.Edited = false;
+            var page = Host(new TargetPage());
+            Set(page, "cmbYear", Com.Date.Year + 1);
+            Assert.False(View(page).OptionsBehavior.Editable);
+        }
+
         [Fact]
         public void AttendanceRecordsAreListedAndPrinted()
         {

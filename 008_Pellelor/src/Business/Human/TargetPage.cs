@@ -631,9 +631,10 @@ namespace Pellelor.Business.Human
         {
             if (cmbYear.EditValue != null && cmbYear.EditValue.ToString() != "")
             {
-                // Only the current year or a later one can be edited. For a later year, every
-                // editor's ReadOnly flag is cleared, including on columns already built.
-                gridView1.OptionsBehavior.Editable = Convert.ToInt32(cmbYear.EditValue) >= Limit.Com.Date.Year;
+                // Only a user with edit permission can edit, and only the current year or a later
+                // one. For a later year, every editor's ReadOnly flag is cleared, including on
+                // columns already built.
+                gridView1.OptionsBehavior.Editable = Limit.Com.Limit.Target.Edited && Convert.ToInt32(cmbYear.EditValue) >= Limit.Com.Date.Year;
                 if (Convert.ToInt32(cmbYear.EditValue) > Limit.Com.Date.Year)
                 {
                     gridView1.Columns.Where(x => x.ColumnEdit != null)
