@@ -376,6 +376,23 @@ namespace Pellelor.Tests
         }
 
         [Fact]
+        public void RetailRoundingStaysOffWithoutItsPermissionWhenThePreferentialIsLeft()
+        {
+            Com.Limit.RetailOrder.AllowIgnore = false;
+            var page = new RetailPage();
+            bool? rounding = null;
+            using (new Modals().On<PaymentForm>(pay => { Call(pay, "Preferential_Leave", null, EventArgs.Empty); rounding = Field<Control>(pay, "Round").Enabled; pay.Close(); }))
+            using (Host(page))
+            {
+                Edit(page, "Store").Value = Shop;
+                Edit(page, "Saler").Value = Clerk;
+                Enter(page, "ProductCode", "6900000000011");
+                Click(page, "bitPay_ItemClick");
+            }
+            Assert.False(rounding);
+        }
+
+        [Fact]
         public void RetailQueryPageFindsTheSaleAndOpensItsLines()
         {
             SellRetail();

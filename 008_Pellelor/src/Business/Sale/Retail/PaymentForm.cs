@@ -618,9 +618,9 @@ namespace Pellelor.Business.Sale.Retail
         private void Preferential_Leave(object sender, EventArgs e)
         {
             this._Order.RefreshPreferential();
-            // Rounding needs a non-zero amount due. This overrides the AllowIgnore setting applied
-            // in the constructor.
-            this.Round.Enabled = this._Order.TotalPayment != 0.00M;
+            // Rounding needs the AllowIgnore permission, as in the constructor, and a non-zero
+            // amount due.
+            this.Round.Enabled = Pellelor.Limit.Com.Limit.RetailOrder.AllowIgnore && this._Order.TotalPayment != 0.00M;
         }
 
         private void Round_CheckStateChanged(object sender, EventArgs e)
