@@ -149,6 +149,9 @@ namespace Pellelor.Business.Supplier
                         // rows are not left in that list.
                         datasource?.Clear();
                         this.gridControl1.DataSource = productList;
+                        // The rows above were summed while the old list was still bound, so the
+                        // order totals and advance are worked out again from the new one.
+                        this.CalcAmount();
                         // 应付金额 is the order amount less its discount, as for an order opened from its query.
                         this.PayableAmount.EditValue = this._CreateStockOrder.Order.Amount - this._CreateStockOrder.Order.Preferential;
                         return;
@@ -194,8 +197,8 @@ namespace Pellelor.Business.Supplier
             currentRow.RetailAveragePrice2 = Math.Round(currentRow.PriceList.Average(x => x.RetailPrice2), 2, MidpointRounding.AwayFromZero);//零售价2均价
             currentRow.RetailAveragePrice3 = Math.Round(currentRow.PriceList.Average(x => x.RetailPrice3), 2, MidpointRounding.AwayFromZero);//零售价3均价
             currentRow.TradeAveragePrice = Math.Round(currentRow.PriceList.Average(x => x.TradePrice), 2, MidpointRounding.AwayFromZero);//批发价均价
-            // Order totals are recomputed after each row, so they are correct once the last row is
-            // processed.
+            // Order totals are recomputed after each row of the bound list, so they are correct
+            // once its last row is processed.
             CalcAmount();
         }
 
