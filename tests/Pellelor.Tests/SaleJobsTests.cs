@@ -393,6 +393,24 @@ namespace Pellelor.Tests
         }
 
         [Fact]
+        public void RetailPaymentF1GoesToThePreferentialWithoutSavingTheSale()
+        {
+            var before = Rows(new SaleManager().QueryRetailOrder(All())).Count;
+            var page = new RetailPage();
+            bool? open = null;
+            using (new Modals().On<PaymentForm>(pay => { Call(pay, "OnKeyDown", new KeyEventArgs(Keys.F1)); open = pay.Visible; pay.Close(); }))
+            using (Host(page))
+            {
+                Edit(page, "Store").Value = Shop;
+                Edit(page, "Saler").Value = Clerk;
+                Enter(page, "ProductCode", "6900000000011");
+                Click(page, "bitPay_ItemClick");
+            }
+            Assert.True(open);
+            Assert.Equal(before, Rows(new SaleManager().QueryRetailOrder(All())).Count);
+        }
+
+        [Fact]
         public void RetailQueryPageFindsTheSaleAndOpensItsLines()
         {
             SellRetail();

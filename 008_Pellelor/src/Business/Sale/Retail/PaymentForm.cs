@@ -343,7 +343,10 @@ namespace Pellelor.Business.Sale.Retail
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
-            base.OnKeyDown(e);
+            // F1 goes to the preferential here (OK is F4), so the base dialog's F1 for OK is not
+            // run for it.
+            if (e.KeyCode != Keys.F1)
+                base.OnKeyDown(e);
             switch (e.KeyCode)
             {
                 case Keys.F1:
