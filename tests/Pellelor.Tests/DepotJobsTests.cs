@@ -443,6 +443,30 @@ namespace Pellelor.Tests
         }
     
 
+        /// <summary>A trade return's discount above the user's 5% of the payable amount: it is held at that 5%, not raised to the whole amount.</summary>
+        [Fact]
+        public void TradeReturnDiscountAboveTheLimitIsHeldAtTheAllowedMaximum()
+        {
+            var page = Host(new TradeReturnOrderPage());
+            Pick(page, "DownDealerId", "C001");
+            Pick(page, "DepotId", "D02");
+            var scan = Get<Control>(page, "ProductCode");
+            scan.Text = "A1002";
+            Call(page, "ProductCode_KeyDown", scan, new KeyEventArgs(Keys.Enter));
+            Assert.Equal(81m, decimal.Parse(Text(page, "PayableAmount")));
+            byte max = Com.Limit.TradeReturnOrder.MaxPreferentialPercent;
+            Com.Limit.TradeReturnOrder.MaxPreferentialPercent = 5;
+            try
+            {
+                Get<DevExpress.XtraEditors.BaseEdit>(page, "Preferential").EditValue = 20m;
+                Assert.Equal((4.05m, 76.95m), (decimal.Parse(Text(page, "Preferential")), decimal.Parse(Text(page, "PayableAmount"))));
+            }
+            finally
+            {
+                Com.Limit.TradeReturnOrder.MaxPreferentialPercent = max;
+            }
+        }
+
         /// <summary>A delivery from the depot to the store: a scanned line, retail price 3 and agio 0.9 set by BatchSet on the selection, the quantity typed in the dialog of the double-clicked line, then raised by a repeated scan.</summary>
         [Fact]
         public void DeliveryOrderWithBatchSetAndQuantityChangeIsMadeAndFound()

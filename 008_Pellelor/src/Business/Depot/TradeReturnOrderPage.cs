@@ -959,7 +959,7 @@ namespace Pellelor.Business.Depot
                 var maxPercent = Com.User.IsBoss ? 100 : Com.Limit.TradeReturnOrder.MaxPreferentialPercent;
                 if (preferential > payableAmount * maxPercent * 0.01m)
                 {
-                    Preferential.EditValue = PayableAmount.EditValue;
+                    Preferential.EditValue = payableAmount * maxPercent * 0.01m;
                 }
                 else if (Convert.ToDecimal(Preferential.EditValue) < 0.00m)
                     Preferential.EditValue = 0.00m;
