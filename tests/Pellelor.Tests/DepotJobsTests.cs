@@ -467,6 +467,25 @@ namespace Pellelor.Tests
             }
         }
 
+        /// <summary>An online trade return reopened from its tile: each scan counts its line up and the order's amount and payable follow.</summary>
+        [Fact]
+        public void OnlineTradeReturnScansRecomputeTheAmount()
+        {
+            var posted = Pellelor.Helper.PellelorHttpHelper.HttpsPost(PostUrl.TradeReturnOrder_CreateUpdateOrder(), Com.Token,
+                new { Order = new { Code = "TRONLINE1", Date = DateTime.Now, DownDealerId = 1, DepartmentId = 2, AgentId = 3, IsOnline = true }, OrderList = new[] { new { ProductCodeId = 2, Qty = 2, Price = 81m } }, Action = 0 }, false, Pellelor.Enums.ContentType.Json);
+            Assert.True(posted.Succeed, posted.Message);
+            var page = Host(new TradeReturnOrderPage());
+            Tile(page, "TRONLINE1");
+            var scan = Get<Control>(page, "ProductCode");
+            using (new Answerer())
+            {
+                scan.Text = "6900000000028";
+                Call(page, "ProductCode_KeyDown", scan, new KeyEventArgs(Keys.Enter));
+            }
+            Assert.Equal(1, ((IEnumerable<TradeReturnOrderListInfo>)Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource).Single().Qty);
+            Assert.Equal((81m, 81m), (decimal.Parse(Text(page, "Amount")), decimal.Parse(Text(page, "PayableAmount"))));
+        }
+
         /// <summary>A delivery from the depot to the store: a scanned line, retail price 3 and agio 0.9 set by BatchSet on the selection, the quantity typed in the dialog of the double-clicked line, then raised by a repeated scan.</summary>
         [Fact]
         public void DeliveryOrderWithBatchSetAndQuantityChangeIsMadeAndFound()

@@ -467,6 +467,7 @@ namespace Pellelor.Business.Depot
                         if (product.OrderQty > product.Qty)
                         {
                             product.Qty += 1;
+                            CalAmount();
                             new Thread(Speck).Start(AudioType.Succeed);
                         }
                     }
