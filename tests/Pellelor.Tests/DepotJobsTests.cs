@@ -486,6 +486,32 @@ namespace Pellelor.Tests
             Assert.Equal((81m, 81m), (decimal.Parse(Text(page, "Amount")), decimal.Parse(Text(page, "PayableAmount"))));
         }
 
+        /// <summary>A trade return draft reopened by a user without the right to edit: its lines take no edit; a new order after it does.</summary>
+        [Fact]
+        public void TradeReturnDraftReopenedWithoutEditRightIsLocked()
+        {
+            var page = Host(new TradeReturnOrderPage());
+            Until(() => !string.IsNullOrEmpty(Text(page, "Code")));
+            string code = Text(page, "Code");
+            Pick(page, "DownDealerId", "C001");
+            Pick(page, "DepotId", "D02");
+            Agent(page);
+            var scan = Get<Control>(page, "ProductCode");
+            scan.Text = "A1002";
+            Call(page, "ProductCode_KeyDown", scan, new KeyEventArgs(Keys.Enter));
+            var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridView1");
+            using (new Answerer())
+            {
+                Call(page, "bitSave_ItemClick");
+                Com.Limit.TradeReturnOrder.Edit.Edited = false;
+                Tile(page, code);
+                Assert.Equal(1, view.RowCount);
+                Assert.False(view.OptionsBehavior.Editable);
+                Call(page, "bitNew_ItemClick");
+                Assert.True(view.OptionsBehavior.Editable);
+            }
+        }
+
         /// <summary>A delivery from the depot to the store: a scanned line, retail price 3 and agio 0.9 set by BatchSet on the selection, the quantity typed in the dialog of the double-clicked line, then raised by a repeated scan.</summary>
         [Fact]
         public void DeliveryOrderWithBatchSetAndQuantityChangeIsMadeAndFound()

@@ -190,6 +190,10 @@ namespace Pellelor.Business.Depot
             {
                 gridView1.OptionsBehavior.Editable = Com.Limit.TradeReturnOrder.Edit.Edited;
             }
+            else
+            {
+                gridView1.OptionsBehavior.Editable = true;
+            }
             // The round-off box follows the user's permission for ignoring small change.
             Round.Enabled = Com.Limit.TradeReturnOrder.AllowIgnore;
         }
@@ -589,6 +593,7 @@ namespace Pellelor.Business.Depot
                     // Reset first so the loaded values go into a freshly bound order object.
                     SetDefault();
                     orderInfo.copyTo(_Order.Order);
+                    gridView1.OptionsBehavior.Editable = Com.Limit.TradeReturnOrder.Edit.Edited;
                     _IsOnline = orderInfo.IsOnline;
                     DepotId.Text = orderInfo.Department;
                     DownDealerId.Text = orderInfo.DownDealer;
@@ -1100,6 +1105,7 @@ namespace Pellelor.Business.Depot
             {
                 SetDefault();
                 Round.Enabled = false;
+                gridView1.OptionsBehavior.Editable = false;
                 value.Order.copyTo(_Order.Order);
                 DepotId.Text = value.Order.Department;
                 DownDealerId.Text = value.Order.DownDealer;
