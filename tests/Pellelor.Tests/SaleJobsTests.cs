@@ -513,6 +513,25 @@ namespace Pellelor.Tests
             }
         }
 
+        /// <summary>a return of two T-shirts reopened from its tile: its line and the order count both shirts</summary>
+        [Fact]
+        public void RetailReturnReopenedFromItsTileCountsTheLinesQuantity()
+        {
+            var posted = Pellelor.Helper.PellelorHttpHelper.HttpsPost(PostUrl.RetailReturnOrder_UpdateOrder(), Com.Token, new { Order = new { DepartmentId = Shop.Id, State = 1, Amount = 138m, Qty = 2 },
+                OrderList = new[] { new { ProductCodeId = 1, Qty = 2, RetailPrice = 69m, RetailAgio = 1m, Amount = 138m } } }, false, ContentType.Json);
+            Assert.True(posted.Succeed, posted.Message);
+            long id = (long)Rows(new SaleManager().QueryRetailReturnOrder(All())).Last()["Id"];
+            var page = new RetailReturnPage();
+            using (new Modals())
+            using (Host(page))
+            {
+                var tiles = Field<Pellelor.Controls.PellelorControls.Editors.PellelorTileControl>(page, "TileControl1");
+                Call(tiles.Groups[0].Items.OfType<Pellelor.Controls.PellelorControls.Editors.PellelorTileItem>().Single(x => x.OrderId == id), "RaiseClick", tiles);
+                Assert.Equal(138m, GridRows(page).Cast<RetailReturnOrderListInfo>().Single().Amount);
+                Assert.Equal((138m, 138m), (Field<Control>(page, "Amount").Text.getValue<decimal>(), Field<Control>(page, "PayableAmount").Text.getValue<decimal>()));
+            }
+        }
+
         /// <summary>
         /// A sold pair of jeans taken in for repair: the product dialog's reply holds the jeans' two after-sale problems, the
         /// line takes the second, and the order saved inbound is found in 售后单查询 (数量 1) with that problem.

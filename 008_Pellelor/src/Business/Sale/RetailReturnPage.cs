@@ -377,7 +377,7 @@ namespace Pellelor.Business.Sale
 
                     orders?.Clear();
                     BindingList<RetailReturnOrderListInfo> newOrders = new BindingList<RetailReturnOrderListInfo>(list);
-                    newOrders.ToList().ForEach(x => { x.Amount = x.RetailAgio * x.RetailPrice; });
+                    newOrders.ToList().ForEach(x => { x.Amount = x.RetailAgio * x.RetailPrice * x.Qty; });
                     gridControl1.DataSource = newOrders;
                     _Order.Order.Amount = newOrders.Sum(x => x.Amount);
                     _Order.Order.Preferential = newOrders.Sum(x => x.Preferential);
