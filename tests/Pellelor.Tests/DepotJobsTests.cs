@@ -774,5 +774,36 @@ namespace Pellelor.Tests
             Assert.Contains("6900000000011", System.IO.File.ReadAllText(job));
             Assert.True(System.IO.File.Exists(job.Replace(".txt", "-2.png")) && !System.IO.File.Exists(job.Replace(".txt", "-3.png")));
         }
+
+        /// <summary>图片中心: a center image whose removal the user cancels (删除 of the checked ones, the image's own remove button) stays on the server; a product holding five images takes no sixth (设置, double-click).</summary>
+        [Fact]
+        public void ImageCenterKeepsCancelledImagesAndFiveProductImagesAtMost()
+        {
+            string png = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "center.png");
+            new System.Drawing.Bitmap(4, 4).Save(png);
+            string url = new ProductManager().UploadImages(new[] { png }, false).Value.ToString(), date = DateTime.Now.ToString("yyyy-MM-dd");
+            using (var center = new Pellelor.Business.Depot.ProductManager.ImageCenter(new List<Pellelor.Db.Model.Base.Product.BaseProductInfo>()))
+            using (new ModalCloser())
+            {
+                Func<bool> kept = () => new ProductManager().QueryImages(date, false).Value.deserializeObject<string[]>().Contains(url);
+                Get<BindingList<DevExpress.XtraBars.Ribbon.GalleryItem>>(center, "CenterCheckedItems").Add(new DevExpress.XtraBars.Ribbon.GalleryItem { Caption = url });
+                Call(center, "OnDeleteButtonClick", Get<Control>(Get<object>(center, "CenterHeader"), "butDelete"), EventArgs.Empty);
+                Assert.True(kept());
+                Call(center, "galleryControl2_Gallery_ContextButtonClick", null, new DevExpress.Utils.ContextItemClickEventArgs(new DevExpress.Utils.ContextButton { Name = "itemRemove" }, new DevExpress.XtraBars.Ribbon.GalleryItem { Caption = url }));
+                Assert.True(kept());
+
+                var product = Get<Pellelor.Controls.PellelorControls.Editors.PellelorProductImageGroupCaptionControl>(center, "ProductHeader");
+                product.DataSource = new Pellelor.Class.PellelorGroupData();
+                product.ProductId = 1;
+                for (int i = 1; i <= 5; i++) product.DataSource.Paths.Add(new Pellelor.Class.PellelorPath { Url = "~/p" + i + ".png" });
+                var group = new DevExpress.XtraBars.Ribbon.GalleryItemGroup();
+                group.Items.Add(new DevExpress.XtraBars.Ribbon.GalleryItem { Caption = url, Tag = png, Checked = true });
+                center.CenterImageControl.Gallery.Groups.Add(group);
+                Call(center, "OnSetButtonClick");
+                Assert.Equal(5, product.DataSource.Paths.Count);
+                Call(center, "galleryControl2_Gallery_ItemDoubleClick", null, new DevExpress.XtraBars.Ribbon.GalleryItemClickEventArgs(null, group.Items[0]));
+                Assert.Equal(5, product.DataSource.Paths.Count);
+            }
+        }
     }
 }

@@ -104,7 +104,7 @@ namespace Pellelor.Business.Depot
         }
 
         /// <summary>
-        /// 选中商品的图片管理（每个商品最多 6 张）
+        /// 选中商品的图片管理（每个商品最多 5 张）
         /// </summary>
         private void bitImage_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {

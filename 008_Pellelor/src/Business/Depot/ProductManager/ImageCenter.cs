@@ -374,7 +374,10 @@ namespace Pellelor.Business.Depot.ProductManager
                     this.CenterImageControl.Gallery.LayoutChanged();
                     break;
                 case "itemRemove":
-                    this.RemoveItem(this.CenterHeader, new string[] { galleryItem.Caption });
+                    if (!this.RemoveItem(this.CenterHeader, new string[] { galleryItem.Caption }))
+                    {
+                        return;
+                    }
                     var result = new ProductManager().DeleteDirectoryImages(new string[] { galleryItem.Caption }, showSplash: true);
                     if (!result.Succeed)
                     {
@@ -396,25 +399,27 @@ namespace Pellelor.Business.Depot.ProductManager
         /// </summary>
         /// <param name="header"></param>
         /// <param name="urls"></param>
-        protected void RemoveItem(PellelorPhotoGroupCaptionControlBase header, string[] urls)
+        /// <returns>false when the user cancels the confirmation</returns>
+        protected bool RemoveItem(PellelorPhotoGroupCaptionControlBase header, string[] urls)
         {
             // Only the center gallery warns that server deletion cannot be undone. Cancelling
             // leaves the list and gallery unchanged.
             if (!this.ShowQuestionMessage(header is PellelorImageCenterCaptionControl ? "您所选择的图片将从服务器中进行删除，图片删除后将无法恢复\n是否确定继续操作?" : "是否确定将您所选择的图片删除?      "))
             {
-                return;
+                return false;
             }
             // The check comes after the confirmation, so a null list still shows the question
             // once.
             if (header.DataSource == null)
             {
-                return;
+                return true;
             }
             foreach (var item in urls)
             {
                 header.DataSource.Paths.Remove(item);
             }
             this.ControlReload(header);
+            return true;
         }
 
         /// <summary>
@@ -650,11 +655,11 @@ namespace Pellelor.Business.Depot.ProductManager
                 {
                     if (!this.ProductHeader.DataSource.Paths.Contains(item.Caption))
                     {
-                        // An item is added only while the product group holds fewer than 6 paths.
+                        // An item is added only while the product group holds fewer than 5 paths.
                         // At the first checked item past that, the message is shown and the
                         // remaining checked items are skipped. Items already present by URL are
                         // skipped without counting.
-                        if (this.ProductHeader.DataSource.Paths.Count < 6)
+                        if (this.ProductHeader.DataSource.Paths.Count < 5)
                         {
                             this.ProductHeader.DataSource.Paths.Add(new PellelorPath { Url = item.Caption, Path = pathHelper.ProductUrlToLocalPath(item.Caption), Name = Path.GetFileName(pathHelper.ProductUrlToLocalPath(item.Caption)) });
                         }
@@ -858,7 +863,10 @@ namespace Pellelor.Business.Depot.ProductManager
                     if (this.CenterCheckedItems.Any())
                     {
                         var urls = this.CenterCheckedItems.Select(x => x.Caption).ToArray();
-                        this.RemoveItem(header, urls);
+                        if (!this.RemoveItem(header, urls))
+                        {
+                            return;
+                        }
                         this.CenterCheckedItems.Clear();
                         var result = new ProductManager().DeleteDirectoryImages(urls, showSplash: true);
                         if (!result.Succeed)
@@ -908,8 +916,8 @@ namespace Pellelor.Business.Depot.ProductManager
                 if (!this.ProductHeader.DataSource.Paths.Contains(e.Item.Caption))
                 {
                     // Same limit as the set button: a single double-clicked image is added only
-                    // while fewer than 6 paths are held, and a URL already present is ignored.
-                    if (this.ProductHeader.DataSource.Paths.Count < 6)
+                    // while fewer than 5 paths are held, and a URL already present is ignored.
+                    if (this.ProductHeader.DataSource.Paths.Count < 5)
                     {
                         this.ProductHeader.DataSource.Paths.Add(new PellelorPath { Url = e.Item.Caption, Path = pathHelper.ProductUrlToLocalPath(e.Item.Caption), Name = Path.GetFileName(pathHelper.ProductUrlToLocalPath(e.Item.Caption)) });
                         this.ControlReload(this.ProductHeader);
