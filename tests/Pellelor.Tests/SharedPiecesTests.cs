@@ -98,6 +98,17 @@ namespace Pellelor.Tests
         }
 
         [Fact]
+        public void SetDefaultResetsASpinEditorToZero()
+        {
+            // a spin editor goes back to 0, not to the text editors' empty string
+            var spin = new Pellelor.Controls.PellelorControls.Editors.PellelorSpinEdit { EditValue = 7 };
+            var panel = new Panel();
+            panel.Controls.Add(spin);
+            panel.setDefault();
+            Assert.Equal(0m, spin.EditValue);
+        }
+
+        [Fact]
         public void MoneyAgioAndDateDisplayRules()
         {
             var money = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Float2);

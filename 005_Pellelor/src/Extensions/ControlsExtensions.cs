@@ -58,19 +58,21 @@ namespace Pellelor.Extensions
             var edits = control.Controls.OfType<BaseEdit>().ToList();
             edits.ForEach(x =>
             {
-                // The first matching branch wins, so a derived editor type has to be checked
-                // before its base type.
+                // The first matching branch wins, so a spin editor is checked before TextEdit, its
+                // base. The project's button and date editors derive from TextEdit too and take its
+                // empty value, which the pages' resets rest on: it drops a button editor's value and
+                // Id without raising OnValueChanged, and leaves a date empty rather than today.
                 if (x is PellelorTextEdit)
                 {
                     (x as PellelorTextEdit)?.Clear();
                 }
-                else if (x is TextEdit)
-                {
-                    (x as TextEdit).EditValue = "";
-                }
                 else if (x is SpinEdit)
                 {
                     (x as SpinEdit).EditValue = 0;
+                }
+                else if (x is TextEdit)
+                {
+                    (x as TextEdit).EditValue = "";
                 }
                 else if (x is PellelorButtonEdit)
                 {
