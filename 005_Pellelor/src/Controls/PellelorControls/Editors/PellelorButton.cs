@@ -126,9 +126,8 @@ namespace Pellelor.Controls.PellelorControls.Editors
             }
             set
             {
-                // At a DPI rate of exactly 1 the value passed in is ignored and 5 is stored.
                 // Callers add the DPI scaling themselves by multiplying by X_Rate.
-                _Separation = ((_Dpi.X_Rate == 1f) ? 5 : value);
+                _Separation = value;
                 Invalidate();
             }
         }
