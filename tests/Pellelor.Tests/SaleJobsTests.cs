@@ -411,6 +411,31 @@ namespace Pellelor.Tests
         }
 
         [Fact]
+        public void RetailPaymentOkWithTheCashBoxAsShownIsSavedAsTheAmountDueInCash()
+        {
+            // the cash box starts at the amount due, 69; F4 without typing takes 69 in cash and gives no change
+            var page = new RetailPage();
+            string cash = null, change = null;
+            using (new Modals().On<PaymentForm>(pay =>
+            {
+                (cash, change) = (Field<Control>(pay, "Payment").Text, Field<Control>(pay, "Change").Text);
+                Call(pay, "OnKeyDown", new KeyEventArgs(Keys.F4));
+                if (pay.DialogResult != DialogResult.OK) pay.Close();
+            }))
+            using (Host(page))
+            {
+                Edit(page, "Store").Value = Shop;
+                Edit(page, "Saler").Value = Clerk;
+                Enter(page, "ProductCode", "6900000000011");
+                Click(page, "bitPay_ItemClick");
+            }
+            Assert.Equal((69m, 0m), (cash.getValue<decimal>(), change.getValue<decimal>()));
+            var saved = Reply(new SaleManager().OpenRetailOrder((long)Rows(new SaleManager().QueryRetailOrder(All())).Last()["Id"]));
+            Assert.Equal((69m, 69m, 0m), ((decimal)saved["Order"]["Payment"], (decimal)saved["Order"]["GatheringAmount"], (decimal)saved["Order"]["ChangeAmount"]));
+            Assert.Equal(69m, saved["SubjectList"].Where(x => (int)x["SubjectId"] == 3).Sum(x => (decimal)x["Amount"]));
+        }
+
+        [Fact]
         public void RetailQueryPageFindsTheSaleAndOpensItsLines()
         {
             SellRetail();

@@ -84,9 +84,9 @@ namespace Pellelor.Business.Sale.Retail
             // and Payment 0.
             this._Order.Deposit = ((this._Order.TotalPayment > 0) && !(this._Order.MemberCard == null)) && (this._Order.Paymented < this._Order.TotalAmount) ? ((this._Order.MemberCard.Deposit > this._Order.TotalPayment) ? this._Order.TotalPayment : this._Order.MemberCard.Deposit) : decimal.Zero;
             this._Order.Payment = this._Order.TotalPayment - this._Order.Deposit;
-            // Adds to the existing CollectedAmount rather than replacing it.
-            this._Order.CollectedAmount = this._Order.CollectedAmount + (this._Order.Deposit + this._Order.Payment);
-            this.Payment.SetStyle((this._Order.Paymented >= (this._Order.TotalAmount - this._Order.Preferential)) ? PellelorTextDisplay.None : PellelorTextDisplay.Number);
+            // What is collected starts as the stored value and the cash shown, so there is no change.
+            this._Order.CollectedAmount = this._Order.Deposit + this._Order.Payment;
+            this.Payment.SetStyle((this._Order.Paymented >= (this._Order.TotalAmount - this._Order.Preferential)) ? PellelorTextDisplay.None : PellelorTextDisplay.Float2);
         }
 
         protected override void OnClosing(CancelEventArgs e)
@@ -998,7 +998,7 @@ namespace Pellelor.Business.Sale.Retail
                 }
             }
             this.panelControl4.Visible = (this._Order.MemberCard != null) && (this._Order.MemberCard.Deposit > decimal.Zero) && (this._Order.Paymented < (this._Order.TotalAmount - this._Order.Preferential));
-            this.Payment.SetStyle((this._Order.Paymented > (this._Order.TotalAmount - this._Order.Preferential)) ? PellelorTextDisplay.None : PellelorTextDisplay.Number);
+            this.Payment.SetStyle((this._Order.Paymented > (this._Order.TotalAmount - this._Order.Preferential)) ? PellelorTextDisplay.None : PellelorTextDisplay.Float2);
             // Recomputes the amount due and the cash share from the validated preferential.
             // Deposit is left as it is.
             this._Order.TotalPayment = (this._Order.TotalAmount - this._Order.Preferential) - this._Order.Paymented;
