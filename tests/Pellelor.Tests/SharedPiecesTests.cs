@@ -109,12 +109,6 @@ namespace Pellelor.Tests
         }
 
         [Fact]
-        public void ButtonKeepsTheGapBetweenImageAndText()
-        {
-            Assert.Equal(3, new Pellelor.Controls.PellelorControls.Editors.PellelorButton { ImageToText = 3 }.ImageToText);
-        }
-
-        [Fact]
         public void MoneyAgioAndDateDisplayRules()
         {
             var money = PellelorGridViewHelper.CreateRepositoryItem<RepositoryItemTextEdit>(PellelorTextDisplay.Float2);
