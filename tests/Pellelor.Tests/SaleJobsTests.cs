@@ -375,13 +375,11 @@ namespace Pellelor.Tests
             Assert.Equal(before, Rows(new SaleManager().QueryRetailOrder(All())).Count);
         }
 
-        [Fact]
-        public void RetailRoundingStaysOffWithoutItsPermissionWhenThePreferentialIsLeft()
+        /// <summary>one T-shirt at the shop, by the clerk, to 收款: the payment dialog goes to atPayment</summary>
+        private static void PayForAShirt(Action<PaymentForm> atPayment)
         {
-            Com.Limit.RetailOrder.AllowIgnore = false;
             var page = new RetailPage();
-            bool? rounding = null;
-            using (new Modals().On<PaymentForm>(pay => { Call(pay, "Preferential_Leave", null, EventArgs.Empty); rounding = Field<Control>(pay, "Round").Enabled; pay.Close(); }))
+            using (new Modals().On<PaymentForm>(atPayment))
             using (Host(page))
             {
                 Edit(page, "Store").Value = Shop;
@@ -389,6 +387,14 @@ namespace Pellelor.Tests
                 Enter(page, "ProductCode", "6900000000011");
                 Click(page, "bitPay_ItemClick");
             }
+        }
+
+        [Fact]
+        public void RetailRoundingStaysOffWithoutItsPermissionWhenThePreferentialIsLeft()
+        {
+            Com.Limit.RetailOrder.AllowIgnore = false;
+            bool? rounding = null;
+            PayForAShirt(pay => { Call(pay, "Preferential_Leave", null, EventArgs.Empty); rounding = Field<Control>(pay, "Round").Enabled; pay.Close(); });
             Assert.False(rounding);
         }
 
@@ -396,16 +402,8 @@ namespace Pellelor.Tests
         public void RetailPaymentF1GoesToThePreferentialWithoutSavingTheSale()
         {
             var before = Rows(new SaleManager().QueryRetailOrder(All())).Count;
-            var page = new RetailPage();
             bool? open = null;
-            using (new Modals().On<PaymentForm>(pay => { Call(pay, "OnKeyDown", new KeyEventArgs(Keys.F1)); open = pay.Visible; pay.Close(); }))
-            using (Host(page))
-            {
-                Edit(page, "Store").Value = Shop;
-                Edit(page, "Saler").Value = Clerk;
-                Enter(page, "ProductCode", "6900000000011");
-                Click(page, "bitPay_ItemClick");
-            }
+            PayForAShirt(pay => { Call(pay, "OnKeyDown", new KeyEventArgs(Keys.F1)); open = pay.Visible; pay.Close(); });
             Assert.True(open);
             Assert.Equal(before, Rows(new SaleManager().QueryRetailOrder(All())).Count);
         }
@@ -414,21 +412,13 @@ namespace Pellelor.Tests
         public void RetailPaymentOkWithTheCashBoxAsShownIsSavedAsTheAmountDueInCash()
         {
             // the cash box starts at the amount due, 69; F4 without typing takes 69 in cash and gives no change
-            var page = new RetailPage();
             string cash = null, change = null;
-            using (new Modals().On<PaymentForm>(pay =>
+            PayForAShirt(pay =>
             {
                 (cash, change) = (Field<Control>(pay, "Payment").Text, Field<Control>(pay, "Change").Text);
                 Call(pay, "OnKeyDown", new KeyEventArgs(Keys.F4));
                 if (pay.DialogResult != DialogResult.OK) pay.Close();
-            }))
-            using (Host(page))
-            {
-                Edit(page, "Store").Value = Shop;
-                Edit(page, "Saler").Value = Clerk;
-                Enter(page, "ProductCode", "6900000000011");
-                Click(page, "bitPay_ItemClick");
-            }
+            });
             Assert.Equal((69m, 0m), (cash.getValue<decimal>(), change.getValue<decimal>()));
             var saved = Reply(new SaleManager().OpenRetailOrder((long)Rows(new SaleManager().QueryRetailOrder(All())).Last()["Id"]));
             Assert.Equal((69m, 69m, 0m), ((decimal)saved["Order"]["Payment"], (decimal)saved["Order"]["GatheringAmount"], (decimal)saved["Order"]["ChangeAmount"]));

@@ -296,20 +296,17 @@ namespace Pellelor.Helper
                 if (!result.Ok)
                 {
                     OnError?.Invoke(this, new PellelorDownloadBaseEventArgs() { Path = result.Path });
-                    if (++CurrentCount >= Counts)
-                    {
-                        OnCompleted?.Invoke(this, new EventArgs());
-                    }
+                    CurrentCount++;
                 }
                 else
                 {
                     CurrentCount++;
                     // The value is truncated: 2 of 3 gives 66.
                     OnDownloading?.Invoke(this, new PellelorDownloadingEventArgs() { Path = result.Path, CompletionRate = (int)(CurrentCount / (float)Counts * 100) });
-                    if (CurrentCount >= Counts)
-                    {
-                        OnCompleted?.Invoke(this, new EventArgs());
-                    }
+                }
+                if (CurrentCount >= Counts)
+                {
+                    OnCompleted?.Invoke(this, new EventArgs());
                 }
             }
         }
